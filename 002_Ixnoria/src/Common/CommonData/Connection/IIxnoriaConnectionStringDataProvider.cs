@@ -1,0 +1,11 @@
+using Ixnoria.Common.Shared.Abstractions.Database;
+
+namespace Ixnoria.Common.CommonData.Connection;
+
+/// <summary>
+/// Supplies the connection data for the main database.
+/// </summary>
+public interface IIxnoriaConnectionStringDataProvider
+{
+    IConnectionStringData GetIxnoriaConnectionStringData();
+}

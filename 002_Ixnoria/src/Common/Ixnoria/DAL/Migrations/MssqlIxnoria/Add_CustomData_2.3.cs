@@ -1,0 +1,14 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20230711125254_Add_CustomData")]
+    public partial class Add_CustomData_2 : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20221122095932_CreatePPPrzesylkaStructure")]
+    public partial class CreatePPPrzesylkaStructure : Migration
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20230717174116_UpdateIxnoriaKRZStructure_2")]
+    public partial class UpdateIxnoriaKRZStructure_2 : Migration
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20230726181608_UpdateIxnoriaSmartSMSStructure_1")]
+    public partial class UpdateIxnoriaSmartSMSStructure_1 : Migration
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    public partial class UpdateIxnoriaSmartSMSStructure_3 : Migration
+    {
+    }
+}

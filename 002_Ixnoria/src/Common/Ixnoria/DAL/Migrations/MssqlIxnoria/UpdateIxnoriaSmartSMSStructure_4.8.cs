@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20230802075739_UpdateIxnoriaSmartSMSStructure_4")]
+    public partial class UpdateIxnoriaSmartSMSStructure_4 : Migration
+    {
+    }
+}

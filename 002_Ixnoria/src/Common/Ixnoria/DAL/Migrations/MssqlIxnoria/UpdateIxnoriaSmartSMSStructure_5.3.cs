@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    /// <inheritdoc />
+    public partial class UpdateIxnoriaSmartSMSStructure_5 : Migration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    /// <inheritdoc />
+    public partial class UpdateIxnoriaOgnivoStructure_8 : Migration
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    [DbContext(typeof(NpgsqlIxnoriaContext))]
+    [Migration("20230726181837_UpdateIxnoriaSmartSMSStructure_1")]
+    public partial class UpdateIxnoriaSmartSMSStructure_1 : Migration { }
+}

@@ -1,0 +1,17 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    [DbContext(typeof(NpgsqlIxnoriaContext))]
+    [Migration("20230803124117_UpdateIxnoriaSmartSMSStructure_5")]
+    public partial class UpdateIxnoriaSmartSMSStructure_5 : Migration
+    {
+        
+    }
+}

@@ -1,0 +1,18 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    [DbContext(typeof(NpgsqlIxnoriaContext))]
+    [Migration("20230810121043_UpdateIxnoriaSmartSMSStructure_7")]
+    public partial class UpdateIxnoriaSmartSMSStructure_7 : Migration
+    {
+    }
+}

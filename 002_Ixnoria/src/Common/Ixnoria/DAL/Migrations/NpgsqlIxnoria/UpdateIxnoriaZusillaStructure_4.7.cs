@@ -1,0 +1,16 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    [DbContext(typeof(NpgsqlIxnoriaContext))]
+    [Migration("20230710104110_UpdateIxnoriaZusillaStructure_4")]
+    public partial class UpdateIxnoriaZusillaStructure_4 : Migration
+	{
+    }
+}

@@ -1,0 +1,17 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+{
+    /// <inheritdoc />
+    [DbContext(typeof(NpgsqlIxnoriaContext))]
+    [Migration("20230220085624_UpdatePPPrzesylkaStructure_3")]
+    public partial class UpdatePPPrzesylkaStructure_3 : Migration
+    {
+        
+    }
+    
+}

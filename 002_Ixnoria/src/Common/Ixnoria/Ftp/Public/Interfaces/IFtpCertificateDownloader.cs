@@ -1,0 +1,8 @@
+using Ixnoria.Common.Log.Encryption;
+
+namespace Ixnoria.Common.Ixnoria.Ftp.Public.Interfaces;
+
+public interface IFtpCertificateDownloader
+{
+    IxnoriaLogCertificate DownloadLogCertificate();
+}

@@ -1,0 +1,6 @@
+namespace Ixnoria.Common.Ixnoria.Ftp.Public.LicenseDirNameProviders;
+
+public interface ILicenseDirNameProvider
+{
+    string GetLicenseDirName();
+}

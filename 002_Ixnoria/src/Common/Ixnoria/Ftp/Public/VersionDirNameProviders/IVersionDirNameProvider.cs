@@ -1,0 +1,6 @@
+namespace Ixnoria.Common.Ixnoria.Ftp.Public.VersionDirNameProviders;
+
+public interface IVersionDirNameProvider
+{
+    string GetVersionDirName();
+}

@@ -1,0 +1,14 @@
+namespace Ixnoria.Common.Shared.Abstractions.Enums
+{
+    public enum EStatusAdnotacji
+    {
+        /// <summary>
+        /// Niewyslana is -1, so the zero default is Wyslana. An uninitialised field reads as sent.
+        /// </summary>
+        Niewyslana = -1,
+        Wyslana = 0,
+        Podpisana = 1,
+        Anulowana = 2,
+        Blad = 3
+    }
+}

@@ -1,0 +1,30 @@
+using Ixnoria.Common.Shared.Abstractions.Attributes;
+
+namespace Ixnoria.Common.Shared.Abstractions.Enums
+{
+    /// <summary>
+    /// Members without an explicit value continue counting from the previous one, so Inne ends up
+    /// as 14. Both 15 and 16 are set explicitly and do not collide. EPUOrder is set on four members
+    /// only; the others carry no such rank.
+    /// </summary>
+    public enum ETypTytuluWykonawczego
+    {
+        [EPUOrder(10)] PostanowienieONadaniuKlauzuliWykonalnosci,
+        [EPUOrder(40)] Postanowienie,
+        [EPUOrder(30)] NakazZaplatyWPostepowaniuUpominawczym,
+        Wyrok,
+        BankowyTytulEgzekucyjny,
+        NakazZaplatyWPostepowaniuNakazowym,
+        WyrokZaoczny,
+        Protokol,
+        OrzeczenieSadu,
+        NakazKarny,
+        WyrokNakazowy,
+        WyciagZWyroku,
+        AktNotarialny,
+        Ugoda,
+        Inne,
+        Administracyjny = 16,
+        [EPUOrder(20)] NakazZaplatyWElektronicznymPostepowaniuUpominawczym = 15
+    }
+}

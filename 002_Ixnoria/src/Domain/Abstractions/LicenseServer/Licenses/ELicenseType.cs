@@ -1,0 +1,12 @@
+namespace Ixnoria.Domain.Abstractions.LicenseServer.Licenses;
+
+/// <summary>
+/// Licence categories.
+/// </summary>
+public enum ELicenseType
+{
+    Demo,
+    Limited,
+    Full,
+    Tandem
+}

@@ -1,0 +1,25 @@
+namespace EpuDAL.EpuServiceReference {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(
+        Name = "ListaWnioskowEgzekucyjnychPDFOutputData",
+        Namespace = "http://schemas.datacontract.org/2004/07/EpuWS.DataTypes")]
+
+    internal partial class ListaWnioskowEgzekucyjnychPDFOutputData : OutputData {
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        internal ListaWnioskowEgzekucyjnychPDFOutputElement[] listaWnioskowEgzekucyjnychPDFOutputElement {
+            get {
+                return this.listaWnioskowEgzekucyjnychPDFOutputElementField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.listaWnioskowEgzekucyjnychPDFOutputElementField, value) !=
+                     true)) {
+                    this.listaWnioskowEgzekucyjnychPDFOutputElementField = value;
+                    this.RaisePropertyChanged("listaWnioskowEgzekucyjnychPDFOutputElement");
+                }
+            }
+        }
+    }
+}

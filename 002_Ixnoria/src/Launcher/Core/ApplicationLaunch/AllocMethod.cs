@@ -1,0 +1,11 @@
+namespace Ixnoria.Launcher.Core.ApplicationLaunch
+{
+    /// <summary>
+    /// The two kinds of unmanaged memory allocation.
+    /// </summary>
+    enum AllocMethod
+    {
+        HGlobal,
+        CoTaskMem
+    }
+}

@@ -1,0 +1,14 @@
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.Launcher.Core.SharedSetting;
+using Ixnoria.WebServers.Client.Interfaces;
+
+namespace Ixnoria.Launcher.Core.InitHandlers
+{
+    /// <summary>
+    /// Verifies wether the user is logged in. <br/>
+    /// <inheritdoc cref="ConditionalHandler"/>
+    /// </summary>
+    internal class UserLoggedInChecker : ConditionalHandler
+    {
+    }
+}

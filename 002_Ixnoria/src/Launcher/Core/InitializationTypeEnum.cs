@@ -1,0 +1,11 @@
+namespace Ixnoria.Launcher.Core;
+
+/// <summary>
+/// Unknown is the default.
+/// </summary>
+public enum InitializationTypeEnum
+{
+    Unknown,
+    SharedSettings,
+    TokenManager
+}

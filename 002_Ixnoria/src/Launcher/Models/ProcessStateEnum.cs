@@ -1,0 +1,12 @@
+namespace Ixnoria.Launcher.Models
+{
+    /// <summary>
+    /// Offline is the first member, so it is also the default value.
+    /// </summary>
+    public enum ProcessStateEnum
+    {
+        Offline,
+        Running,
+        Working
+    }
+}

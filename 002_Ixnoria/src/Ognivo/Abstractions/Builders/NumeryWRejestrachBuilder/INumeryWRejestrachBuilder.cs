@@ -1,0 +1,27 @@
+using Ixnoria.Ognivo.Abstractions.Builders.AdresInnyBuilder;
+using Ixnoria.Ognivo.Abstractions.Builders.AdresPolskiBuilder;
+using Ixnoria.Ognivo.Abstractions.Builders.Base;
+
+namespace Ixnoria.Ognivo.Abstractions.Builders.NumeryWRejestrachBuilder;
+/// <summary>
+/// Register numbers; every method returns this builder, so entries are optional and can be
+/// repeated.
+/// </summary>
+public interface INumeryWRejestrachBuilder<out TParentBuilder> :
+    IOgnivoEntityBuilder<TParentBuilder>
+{
+    /// <summary>
+    /// The numbers are ints, so leading zeros are not kept, and a value too large for an int cannot
+    /// be stored.
+    /// </summary>
+    INumeryWRejestrachBuilder<TParentBuilder> AddOptionalSimpleData(int? krs = null, int? nip = null, int? regon = null);
+
+    /// <summary>
+    /// Registers outside KRS, NIP and REGON are named by the caller together with their number.
+    /// </summary>
+    INumeryWRejestrachBuilder<TParentBuilder> AddOptionalInnyRejestr(string nazwaRejestru, string oznaczenie);
+
+    IAdresPolskiBuilder<INumeryWRejestrachBuilder<TParentBuilder>> AddOptionalAdresPolski();
+
+    IAdresInnyBuilder<INumeryWRejestrachBuilder<TParentBuilder>> AddOptionalAdresInny();
+}

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using Ixnoria.Ognivo.Domain.Model.Pisma.PismoBase;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.DaneAdresata;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.DaneNadawcy;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.NaglowekPisma;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.OznaczeniePisma;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.TytulyWykonawcze;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.WierzycieleDluznicy.Dluznicy;
+using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.WierzycieleDluznicy.Wierzyciele;
+
+namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
+{
+    /// <summary>
+    /// Body of letter 5104: creditors, debtors, enforcement titles, amounts due and a footer on top
+    /// of the common header, marking and party data.
+    /// </summary>
+    public sealed class Pismo5104Tresc : TrescPismaBase
+    {
+        internal Pismo5104Tresc(
+            NaglowekPisma naglowek,
+            OznaczeniePismaSygnaturaAkt oznaczenie,
+            DaneNadawcy<DaneKomornika> daneNadawcy,
+            DaneAdresata<DaneBanku> daneAdresata,
+            IEnumerable<WierzycielBase> wierzyciele,
+            IEnumerable<DluznikBase> dluznicy,
+            IEnumerable<TytulWykonawczyBase> tytulyWykonawcze,
+            NaleznosciKMS naleznosciKMS,
+            Stopka stopka) : base(naglowek, oznaczenie, daneNadawcy, daneAdresata)
+        {
+            // The sequences are copied into arrays once, so later changes to the caller's
+            // collections do not reach the letter.
+            _wierzyciele = wierzyciele.ToArraySafe();
+            _dluznicy = dluznicy.ToArraySafe();
+            _tytulyWykonawcze = tytulyWykonawcze.ToArraySafe();
+            NaleznosciKMS = naleznosciKMS;
+            Stopka = stopka;
+        }
+
+        /// <summary>
+        /// These hiding properties return null when the base value is of another type, rather than
+        /// throwing.
+        /// </summary>
+        public new OznaczeniePismaSygnaturaAkt Oznaczenie => base.Oznaczenie as OznaczeniePismaSygnaturaAkt;
+
+        public new DaneNadawcy<DaneKomornika> DaneNadawcy
+            => base.DaneNadawcy as DaneNadawcy<DaneKomornika>;
+
+        public new DaneAdresata<DaneBanku> DaneAdresata
+            => base.DaneAdresata as DaneAdresata<DaneBanku>;
+
+        private readonly WierzycielBase[] _wierzyciele;
+        public IEnumerable<WierzycielBase> Wierzyciele => _wierzyciele;
+
+        private readonly DluznikBase[] _dluznicy;
+        public IEnumerable<DluznikBase> Dluznicy => _dluznicy;
+
+        private readonly TytulWykonawczyBase[] _tytulyWykonawcze;
+
+        public IEnumerable<TytulWykonawczyBase> TytulyWykonawcze =>
+            _tytulyWykonawcze;
+
+        public NaleznosciKMS NaleznosciKMS { get; }
+
+        public Stopka Stopka { get; }
+
+        /// <summary>
+        /// True only when all five amount groups carry a currency split; a single group without one
+        /// yields false. Each group's Value is read, so none of them may be missing.
+        /// </summary>
+        public bool CzyZajecieWalutowe => NaleznosciKMS.Grzywny.Value.RozbicieWalutowe != null
+                                          && NaleznosciKMS.KaryPieniezne.Value.RozbicieWalutowe != null
+                                          && NaleznosciKMS.OplatyIKosztyPostepowania.Value.RozbicieWalutowe !=
+                                          null && NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value.RozbicieWalutowe
+                                          != null &&
+                                          NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value.RozbicieWalutowe != null;
+    }
+}

@@ -1,0 +1,48 @@
+namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
+{
+    using Abstractions.Builders;
+    using Abstractions.Builders.Base;
+    using Base;
+
+    internal abstract class IdentyfikatoryBuilderBase<TIdentyfikatory, TParentBuilder> :
+        OgnivoEntityBuilder<TIdentyfikatory, TParentBuilder>,
+        IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>
+        where TIdentyfikatory : IdentyfikatoryBase
+    {
+        private InneIdentyfikatoryBuilder<IdentyfikatoryBuilderBase<TIdentyfikatory, TParentBuilder>> _inneIdentyfikatoryBuilder;
+
+        protected IdentyfikatoryBuilderBase(TParentBuilder parentBuilder) : base(parentBuilder)
+        {
+        }
+
+        /// <summary>
+        /// The parameter order is nip then pesel, which is the reverse of the constructor's pESEL,
+        /// nIP order. Any mapping done under "DaneIdentyfikacyjne" has to account for this.
+        /// </summary>
+        public IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder> AddOptionalData(
+            string nip = null,
+            string pesel = null)
+        {
+            AddParameters(new object[] { nip, pesel }, "DaneIdentyfikacyjne");
+            return this;
+        }
+
+        public InneIdentyfikatoryBuilder.IInneIdentyfikatoryBuilder<IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>> AddOptionalInneIdentyfikatory()
+        {
+            // The child builder is kept so that Build can assemble it later. Calling this again
+            // replaces the earlier child builder and discards what it held.
+            _inneIdentyfikatoryBuilder = InneIdentyfikatoryBuilder<IdentyfikatoryBuilderBase<TIdentyfikatory, TParentBuilder>>.StartBuilding(this);
+            return _inneIdentyfikatoryBuilder;
+        }
+
+        public override TIdentyfikatory Build()
+        {
+            // The nested identifiers are built only at this point, and only when the optional
+            // branch was started. Otherwise the parameter is never added.
+            if (_inneIdentyfikatoryBuilder != null)
+                AddParameter(nameof(InneIdentyfikatory), _inneIdentyfikatoryBuilder.Build());
+
+            return base.Build();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Ixnoria.Ognivo;
+
+/// <summary>
+/// Member names carry the response code number; OK_10000 and OK_10020 are the only successes.
+/// </summary>
+public enum EOgnivoNotification
+{
+	OK_10000,
+	ERROR_10001,
+	ERROR_10003,
+	ERROR_10005,
+	ERROR_10006,
+	ERROR_10007,
+	ERROR_10008,
+	ERROR_10009,
+	ERROR_10010,
+	ERROR_10011,
+	ERROR_10012,
+	ERROR_10013,
+	ERROR_10014,
+	ERROR_10015,
+	ERROR_10016,
+	ERROR_10017,
+	ERROR_10018,
+	OK_10020,
+	ERROR_10023,
+	ERROR_10024,
+	ERROR_10025,
+	ERROR_10026,
+	ERROR_10027,
+	ERROR_10028,
+	ERROR_10031,
+	ERROR_10032
+}

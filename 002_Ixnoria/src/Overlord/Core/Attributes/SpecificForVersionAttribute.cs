@@ -1,0 +1,15 @@
+using System;
+
+namespace Ixnoria.Overlord.Core.Attributes
+{
+  /// <summary>
+  /// Ties a class to one database version, one per class.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+  public sealed class SpecificForVersionAttribute : OverlordAttributeBase
+  {
+    readonly string _version;
+
+    public string DatabaseVersion { get { return _version; } }
+  }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Ixnoria.Overlord.Core.Attributes
+{
+  /// <summary>
+  /// Maps a class to its table; read by GetTableName.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+  public sealed class TableNameAttribute : OverlordAttributeBase
+  {
+    readonly string _tableName;
+
+    public string TableName { get { return _tableName; } }
+  }
+}

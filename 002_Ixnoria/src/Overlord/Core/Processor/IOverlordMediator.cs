@@ -1,0 +1,20 @@
+using Ixnoria.Utils;
+
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Ixnoria.Overlord.Core.Processor
+{
+    /// <summary>
+    /// Sends a task to the handler that matches its type and returns the handler's result.
+    /// </summary>
+    public interface IOverlordMediator
+    {
+        Task<FunctionResult<TResult>> ExecuteTaskAsync<TTask, TResult>
+        (
+            TTask command,
+            CancellationToken cancellationToken = default
+        )
+            where TTask : IOverlordTask<TResult>;
+    }
+}

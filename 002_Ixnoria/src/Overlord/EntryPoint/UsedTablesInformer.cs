@@ -1,0 +1,49 @@
+using Ixnoria.Overlord.Core.Attributes;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Ixnoria.Overlord.EntryPoint;
+
+public static class UsedTablesInformer
+{
+    public static string[] GetUsedTablesKK()
+    {
+        return GetUsedTablesCore(Ixnoria.Overlord.Processor.KK._AssemblyHook.CurrentAssembly,
+            Ixnoria.Overlord.DAL.KK.Models._AssemblyHook.CurrentAssembly);
+    }
+    public static string[] GetUsedTablesKSQL()
+    {
+        return GetUsedTablesCore(Ixnoria.Overlord.Processor.KSQL._AssemblyHook.CurrentAssembly,
+            Ixnoria.Overlord.DAL.KSQL.Models._AssemblyHook.CurrentAssembly);
+    }
+
+    /// <summary>
+    /// Collects table names from both assemblies, looking at UsedTablesAttribute and
+    /// TableNameAttribute, inherited ones included. A type may carry both attributes.
+    /// </summary>
+    private static string[] GetUsedTablesCore(Assembly processorAssembly, Assembly modelsAssembly)
+    {
+        // GetTypes throws ReflectionTypeLoadException if any type in either assembly cannot be
+        // loaded.
+        var types = processorAssembly.GetTypes().Concat(modelsAssembly.GetTypes()).ToArray();
+        var usedTables = new List<string>();
+        foreach (var type in types)
+        {
+            if (type.GetCustomAttributes(typeof(UsedTablesAttribute), true).FirstOrDefault() is UsedTablesAttribute usedTablesAttribute)
+            {
+                // Skips a null or empty TableNames list.
+                if (usedTablesAttribute.TableNames?.Any() == true)
+                { usedTables.AddRange(usedTablesAttribute.TableNames); }
+            }
+            if (type.GetCustomAttributes(typeof(TableNameAttribute), true).FirstOrDefault() is TableNameAttribute tableNameAttribute)
+            {
+                usedTables.Add(tableNameAttribute.TableName);
+            }
+        }
+        // Drops null, empty and whitespace names, then removes exact duplicates and sorts.
+        // Case-sensitive, so "Sprawy" and "sprawy" both stay.
+        var result = usedTables.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct().OrderBy(x => x).ToArray();
+        return result;
+    }
+}

@@ -1,0 +1,28 @@
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.Overlord.Abstractions.Identifiers;
+using Ixnoria.Overlord.Tasks;
+
+namespace Ixnoria.Overlord.Manager;
+partial class Overlord
+{
+	/// <summary>
+	/// One annotation text is sent for every case id in idsSprawy. The activity id may be null.
+	/// </summary>
+	public async Task<FunctionResult<int>> InsertAdnotacjaAsync(
+		ThirdPartyID? idCzynnosci, 
+		IEnumerable<int> idsSprawy, 
+		string tresc, 
+		CancellationToken cancellationToken, 
+		bool throwIfNegativeResult = true
+		)
+		=> (await _overlordMediator.ExecuteTaskAsync<InsertAdnotacjeCommand, int>(
+			new InsertAdnotacjeCommand(
+				idCzynnosci,
+				idsSprawy,
+				tresc
+				),
+			cancellationToken
+			))
+			.GetPositiveResultOrThrow(throwIfNegativeResult);
+
+}

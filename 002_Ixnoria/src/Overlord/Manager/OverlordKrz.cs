@@ -1,0 +1,24 @@
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.Common.Shared.Overlord.KRZ;
+using Ixnoria.Overlord.Tasks;
+
+namespace Ixnoria.Overlord.Manager;
+partial class Overlord
+{
+	/// <summary>
+	/// The external debtors are copied into a new collection before the comparison query is built.
+	/// </summary>
+	public async Task<FunctionResult<KomparecjaDluznikow>> KomparacjaDluznikowKrzAsync(
+		int idSprawy,
+		IEnumerable<IZewnetrznyDluznik> zewnetrzniDluznicy,
+		CancellationToken cancellationToken,
+		bool throwIfNegativeResult = true
+		)
+		=> (await _overlordMediator.ExecuteTaskAsync(
+			new KomparacjaDluznikowQuery(
+				idSprawy,
+				new(zewnetrzniDluznicy)
+				),
+			cancellationToken))
+			.GetPositiveResultOrThrow(throwIfNegativeResult);
+}

@@ -1,0 +1,114 @@
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.Overlord.Abstractions.SmartSmsQueries;
+using Ixnoria.Overlord.Core.Attributes;
+using Ixnoria.Overlord.Core.Connection.Services;
+using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
+using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
+using Ixnoria.Overlord.Processor.KK.Converters;
+using Ixnoria.Overlord.Processor.KK.Handlers.Base;
+using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
+using Ixnoria.Utils.Elements;
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Ixnoria.Overlord.Processor.KK.Handlers;
+
+[UsedTables]
+internal class GetSmartCasesByParticipantIdQueryHandler
+    : KKQueryTaskHandlerBase<GetSmartCasesByParticipantIdQuery, IEnumerable<ISmartCase>>
+{
+    public GetSmartCasesByParticipantIdQueryHandler(IDbOperationContextFactory<IKKConnectionStringProvider> dbOperationContextFactory)
+        : base(dbOperationContextFactory)
+    { }
+
+    public override async Task<FunctionResult<IEnumerable<ISmartCase>>> ExecuteTaskAsync(GetSmartCasesByParticipantIdQuery query,
+        string mainDbVersion,
+        CancellationToken cancellationToken = default
+        )
+    {
+        // Jeżeli deklaruje ctx, to żeby ona istnieała, to ta referencja MUSI być w continuation. 
+        using var ctx = await _dbOperationContextFactory.CreateContextAsync(cfg => cfg.GetConnectionStringToMainDatabase());
+        var fun = query.IdUczestnika;
+        // Returns one row per participant of every case that the given participant takes part in,
+        // not only the given participant's own rows. Only role 2 is joined as the debtor. DISTINCT
+        // removes only exact duplicate rows.
+        var rows = await ctx.QueryAsync(@"  select DISTINCT smartcase.*,
+	uczest.ID AS IdOsobyUczestnika, uczest.Nazwa1, uczest.Nazwa2, uczest.PESEL, uczest.NIP, uczest.REGON, uczest.Email, uczest.Telefon1 AS PhoneNumber, uczest.Telefon2,
+	dluznik.ID AS IdDluznika, KK.Sprawy.Stan AS StanSprawy
+FROM KK.vw_SprawyDlASMS smartcase
+	INNER JOIN KK.vw_RolaUczestnikowSpraw sprawaUczestnik ON smartcase.ID = sprawaUczestnik.IDSprawy
+	LEFT	 JOIN KK.vw_UczestnicyPostepowania uczest on sprawaUczestnik.IDUczestnika = uczest.ID_Part
+	LEFT JOIN KK.vw_RolaUczestnikowSpraw dluznikstw on smartcase.ID = dluznikstw.IDSprawy and dluznikstw.RolaUczestnika = 2
+	LEFT	 JOIN KK.vw_UczestnicyPostepowania dluznik on dluznikstw.IDUczestnika = dluznik.ID_Part
+where smartcase.ID in (SELECT ROLEU.IDSprawy
+  FROM KK.vw_RolaUczestnikowSpraw ROLEU
+  WHERE ROLEU.IDUczestnika = @IdUczestnika)", new { IdUczestnika = fun });
+        var res = new List<SmartCase>();
+        foreach (dynamic u in rows)
+        {
+            var status = new StatusSprawy()
+            {
+                StanGlownySprawy_FromDB = u.DataZawieszenia != null
+                    ? EStanSprawy.Zawieszona
+                    : StanSprawyConverter.Convert((int)u.StanSprawy)
+            };
+            EStanSprawy state = status.StanAktualnySprawy_FromDB;
+            SygnaturaSprawy localCase = GetKKSygnatura((int)u.ID, (short)u.TypSprawy, (int)u.NumerSprawy, (short)u.RokSprawy, u.Postfix);
+            // The contact and name fields come from the participant row (uczest); only IdDluznika
+            // comes from the role-2 join. Because both joins are LEFT joins, a null IdDluznika or
+            // IdOsobyUczestnika makes the int cast throw at run time.
+            var debtor = new SmartDebtor()
+            {
+                IdDluznika = (int)u.IdDluznika,
+                IdOsobyUczestnika = (int)u.IdOsobyUczestnika,
+                Nazwa1 = (string)u.Nazwa1,
+                Nazwa2 = (string)u.Nazwa2,
+                PESEL = (string)u.PESEL,
+                NIP = (string)u.NIP,
+                REGON = (string)u.REGON,
+                Email = (string)u.Email,
+            };
+            // Telefon1 (aliased PhoneNumber) is applied last, so it wins over Telefon2. If both
+            // are empty, PhoneNumber is left unset.
+            if (!string.IsNullOrEmpty((string)u.Telefon2))
+                debtor.PhoneNumber = (string)u.Telefon2;
+            if (!string.IsNullOrEmpty((string)u.PhoneNumber))
+                debtor.PhoneNumber = (string)u.PhoneNumber;
+            // For non-companies the names are replaced by Imie and Nazwisko. A null CzyFirma fails
+            // the bool cast.
+            if (!(bool)u.CzyFirma)
+            {
+                debtor.Nazwa1 = (string)u.Imie;
+                debtor.Nazwa2 = (string)u.Nazwisko;
+            }
+            // Each row becomes its own SmartCase holding a single debtor. A case with three
+            // participants therefore appears three times in the result.
+            res.Add(new SmartCase()
+            {
+                Id = localCase.IdSprawy,
+                SygnaturaSprawy = localCase.ToSygnaturaSprawy(),
+                State = state,
+                Debtors = new List<SmartDebtor>()
+                {
+                    debtor
+                }
+            });
+        }
+        // An empty query result still returns Success, with an empty list.
+        return FunctionResult<IEnumerable<ISmartCase>>.Success(res);
+    }
+
+    private SygnaturaSprawy GetKKSygnatura(int idSprawy, short typSprawy, int nrSprawy, short rokSprawy, string postfix) =>
+        new SygnaturaSprawy
+        {
+            IdSprawy = idSprawy,
+            TypSprawy = typSprawy,
+            NumerSprawy = nrSprawy,
+            RokSprawy = rokSprawy,
+            Postfix = postfix
+        };
+}

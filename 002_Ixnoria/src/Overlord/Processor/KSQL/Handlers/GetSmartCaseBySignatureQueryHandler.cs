@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.Overlord.Abstractions.SmartSmsQueries;
+using Ixnoria.Overlord.Core.Attributes;
+using Ixnoria.Overlord.Core.Connection.Services;
+using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
+using Ixnoria.Overlord.Processor.KSQL.Converters;
+using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
+using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
+
+namespace Ixnoria.Overlord.Processor.KSQL.Handlers
+{
+    /// <summary>
+    /// Lists the tables this handler reads; both queries touch only "sprawa".
+    /// </summary>
+    [UsedTables(new[]
+    {
+        "sprawa"
+    })]
+    internal class GetSmartCaseBySignatureQueryHandler :
+        KSQLQueryTaskHandlerBase<GetSmartCaseBySignatureQuery, ISmartCase>
+    {
+        public GetSmartCaseBySignatureQueryHandler(
+            IDbOperationContextFactory<IKSQLConnectionStringProvider> dbOperationContextFactory) :
+            base(dbOperationContextFactory)
+        {
+        }
+
+        // mainDbVersion and cancellationToken are not used here; the connection always goes to the
+        // main database.
+        public override async Task<FunctionResult<ISmartCase>> ExecuteTaskAsync(
+            GetSmartCaseBySignatureQuery query,
+            string mainDbVersion,
+            CancellationToken cancellationToken = new CancellationToken())
+        {
+            using var contextKSQL =
+                await _dbOperationContextFactory.CreateContextAsync(cfg => cfg.GetConnectionStringToMainDatabase());
+
+            var typSprawy = GetTypeOfCase(query.Signature.TypSprawy);
+            var numerSprawy = query.Signature.NumerSprawy;
+            var rokSprawy = query.Signature.RokSprawy;
+
+            // Values are formatted straight into the SQL text rather than passed as parameters;
+            // the type is the raw code from GetTypeOfCase, and number and year come from the query
+            // signature.
+            var sqlGetCase = string.Format(
+                @"SELECT * FROM public.""sprawa"" WHERE ""typsprawy"" = {0} AND ""numersprawy"" = {1} AND ""rok2"" = {2}",
+                typSprawy, numerSprawy, rokSprawy);
+
+            var result_caseRaw = await contextKSQL.QueryAsync(sqlGetCase, null);
+            var caseRaw = result_caseRaw;
+
+            // No matching case is still a success, just with no value, so callers must handle an
+            // empty result rather than a failure.
+            if (caseRaw.Count() == 0)
+            {
+                return FunctionResult<ISmartCase>.Success();
+            }
+
+            // The signature can match several rows; the one with the highest ident is taken, so
+            // the newest row wins when a signature repeats.
+            var caseRawSingle = caseRaw.OrderByDescending(e => e.ident).FirstOrDefault();
+
+            var case_state = new StatusSprawy
+            {
+                StanGlownySprawy_FromDB = StanSprawyConverter.Convert((int?)(int)caseRawSingle.Stanglownysprawy),
+                StanDodatkowySprawy_FromDB = StanSprawyConverter.Convert((int?)(int)caseRawSingle.Standodatkowysprawy)
+            };
+            var caseState = case_state.StanAktualnySprawy_FromDB;
+
+            SygnaturaSprawy case_ = GetKSQLSygnatura((int)caseRawSingle.ident, (int)caseRawSingle.Typsprawy, (int)caseRawSingle.Numersprawy,
+                (int)caseRawSingle.Rok2,
+                caseRawSingle.Litera);
+            var caseId = case_.Ident;
+
+            // The second query reads the same table by the chosen row's ident, and each returned
+            // row becomes one debtor; a case with several debtor rows yields several entries.
+            var seq = $@"SELECT * FROM public.""sprawa"" WHERE ""ident"" = {caseId}";
+
+            var result_debtorsRaw = await contextKSQL.QueryAsync(seq, null);
+            var debtorsRaw = result_debtorsRaw;
+            
+            var debtors = new List<SmartDebtor>();
+            foreach(var debtor in debtorsRaw)
+            {
+                debtors.Add(
+                    new SmartDebtor
+                    {
+                        IdDluznika = (int)debtor.IdDluznika,
+                        IdOsobyUczestnika = (int)debtor.idosuczestnika,
+                        Nazwa1 = (string)debtor.Nazwa1,
+                        Nazwa2 = (string)debtor.Nazwa2,
+                        Nazwa3 = (string)debtor.Nazwa3,
+                        PESEL = (string)debtor.PESEL,
+                        NIP = (string)debtor.NIP,
+                        REGON = (string)debtor.REGON,
+                        Email = (string)debtor.Email,
+                        PhoneNumber = (string)debtor.NrTelefonu
+                    }
+                );
+            }
+            var result = new SmartCase
+            {
+                Id = caseId,
+                SygnaturaSprawy = case_.ToSygnaturaSprawy(),
+                State = caseState,
+                Debtors = debtors
+            };
+
+            return FunctionResult<ISmartCase>.Success(result);
+        }
+
+        // Maps the enum member to its raw database code through KomornikSqlRawTypeAttribute; a
+        // member without the attribute gives 0, which then matches only rows stored with type 0.
+        private int GetTypeOfCase(ETypSprawy caseType)
+        {
+            var fi = caseType.GetType().GetField(caseType.ToString());
+            var attr = fi.GetCustomAttributes(typeof(KomornikSqlRawTypeAttribute), false).FirstOrDefault() as
+                KomornikSqlRawTypeAttribute;
+            if (attr == null)
+            {
+                return 0;
+            }
+
+            return (int)attr.Value;
+        }
+
+        private SygnaturaSprawy GetKSQLSygnatura(int idSprawy, int typSprawy, int nrSprawy, int rokSprawy, string litera)
+        {
+            
+            return new SygnaturaSprawy
+            {
+                Ident = idSprawy,
+                TypSprawy = typSprawy,
+                NrSprawy = nrSprawy,
+                RokSprawy = rokSprawy,
+                Litera = litera
+            };
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Ixnoria.Security.Abstractions.Common
+{
+    public static class VerifyDeviceAndPinErrorEnumExtensions
+    {
+        /// <summary>
+        /// Only OK_NoErrors counts as success; every other value, including values added later,
+        /// gives false.
+        /// </summary>
+        public static bool IsOK(this VerifyDeviceAndPinErrorEnum value)
+        {
+            var result = value == VerifyDeviceAndPinErrorEnum.OK_NoErrors;
+            return result;
+        }
+    }
+}

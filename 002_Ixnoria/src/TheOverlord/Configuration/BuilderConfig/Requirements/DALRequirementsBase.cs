@@ -1,0 +1,18 @@
+using Ixnoria.Common.Log;
+using Ixnoria.DataAccess.Interfaces;
+using Ixnoria.Utils.Exceptions;
+using Ixnoria.Utils.Validators;
+using System;
+namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
+{
+    /// <summary>
+    /// Podstawowa klasa z wymaganmi do aplikacji (zbiór typów rekordów do ściągnięcia).
+    /// </summary>
+    internal abstract class DALRequirementsBase
+    {
+        /// <summary>
+        /// Wymagane rekordy
+        /// </summary>
+        public Type[] TypesOfColumnsToDownload { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+#nullable enable
+
+namespace Ixnoria.TheOverlord.DAL.Common.Exceptions;
+
+public class BailiffOverflowException : Exception
+{
+    
+}

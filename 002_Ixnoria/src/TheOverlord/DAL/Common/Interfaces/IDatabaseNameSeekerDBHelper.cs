@@ -1,0 +1,9 @@
+namespace Ixnoria.TheOverlord.DAL.Common.Interfaces
+{
+    public interface IDatabaseNameSeekerDBHelper
+    {
+        public string ExtractMainDatabaseName(string connectionString);
+
+        public string GetListTablesQuery();
+    }
+}

@@ -1,0 +1,38 @@
+using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
+using Ixnoria.TheOverlord.DAL.Common.Interfaces.DbManagers;
+using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
+{
+    internal class KKDbAdnotacjeManager : IDbAdnotacjeManager
+    {
+        /// <summary>
+        /// Highest annotation batch number. Max on an empty table with a non-nullable Paczka throws
+        /// instead of returning zero.
+        /// </summary>
+        public int GetMaxNumerPaczkiAdnotacji()
+        {
+            int result = 0;
+
+            using (KKContext context = ContextFactory.CreateContext<KKContext>(true))
+            {
+                result = context.Adnotacje.Max(x => x.Paczka);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Runs the synchronous query on a pool thread; it is not a true asynchronous database
+        /// call.
+        /// </summary>
+        public async Task<int> GetMaxNumerPaczkiAdnotacjiAsync()
+        {
+            return await Task.Run(
+                () => GetMaxNumerPaczkiAdnotacji()
+            );
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Ixnoria.TheOverlord.DAL.KK.KKModels;
+using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
+using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
+
+namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
+{
+    internal class KsiegaPienieznaManager :
+        KKSprawaDependentSingleTableManagerBase<KKContext, KsiegaPieniezna>
+    {
+        public KsiegaPienieznaManager(Func<KKContext> contextFactoryMethod, IKKIncludeChecker<KsiegaPieniezna> includeChecker, bool disposeContext)
+            : base(contextFactoryMethod, includeChecker, disposeContext)
+        { }
+
+        protected override KsiegaPieniezna[] Download(KKContext context)
+        {
+            // Rows are selected by the case IDs the base class collects, not by their own keys.
+            var ids = GetIdSpraw();
+            var data = this.GetDataByIdSpraw(ids, context.KsiegaPieniezna);
+            return data;
+        }
+        protected override Type[] GetDependencies()
+        {
+            // Wierzytele must be loaded first. This manager's own Download does not read those
+            // rows, so keep the entry unless the base class no longer needs it.
+            return new Type[] { typeof(Wierzytele) };
+        }
+    }
+}

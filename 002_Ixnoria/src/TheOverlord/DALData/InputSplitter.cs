@@ -1,0 +1,58 @@
+using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.TheOverlord.Configuration.BuilderConfig;
+using Ixnoria.TheOverlord.Configuration.ModuleSettings;
+using Ixnoria.TheOverlord.DALData.Interfaces;
+using System;
+using System.Linq;
+
+
+namespace Ixnoria.TheOverlord.DALData;
+
+internal class InputSplitter : IInputSplitter, ILoggable
+{
+    static readonly int DATA_PORTION = Defaults.DOWNLOADING_DATA_PORTION;
+
+
+
+
+
+    /// <summary>
+    /// Splits the sprawy list into portions of at most DATA_PORTION so each download keeps server
+    /// memory use low. With a portion of 500, 1200 sprawy give three inputs of 500, 500 and 200,
+    /// all sharing the same config.
+    /// </summary>
+    public InputData[] SplitInputData(InputData data)
+    {
+        string msg = $"IInputSplitter '{this.GetType().Name}' broke down the whole downloading task into portions containing {( data.SprawyToProcess.Length > DATA_PORTION ? $"maximally {DATA_PORTION} sprawy" : $"{data.SprawyToProcess.Length} sprawy [those are SPLIT-LESS DATA]" )}"+
+                     $"in order to keep the usage of a server-side memory relatively low."+
+                     $"[IInputSplitter_InputSplitter_IInputSplitter]";
+        this.Log(msg, ConsoleColor.Magenta, false, 18);
+
+
+
+        InputData[] result;
+        // A list at or below the limit is returned as the single original input, not copied.
+        if (data.SprawyToProcess.Length <= DATA_PORTION)
+        {
+            result = new[] { data };
+        }
+        else
+        {
+            var config = data.Config;
+            var sprawyToProcess = data.SprawyToProcess;
+            // inExcessIgnore is passed as the library defines it; portion boundaries come from
+            // SplitCollection.
+            var splittedData = sprawyToProcess.SplitCollection(DATA_PORTION, inExcessIgnore: true);
+
+            result = splittedData
+                .Select(x => new InputData(config, x))
+                .ToArray();
+
+
+            this.Log($"Overall, it won't be needed to struggle with {result.Length} downloading iterations.", ConsoleColor.Magenta, false, 28);
+        }
+
+        return result;
+    }
+}

@@ -1,0 +1,21 @@
+using Ixnoria.Common.Shared.Abstractions.TheOverlord;
+using System;
+
+namespace Ixnoria.TheOverlord.Exceptions
+{
+    class UnsupportedSprawaTypeException : Exception
+    {
+        private readonly ISprawa _sprawa;
+
+        public ISprawa Sprawa => _sprawa;
+
+        private static string GetMsg(ISprawa sprawa)
+        {
+            // A null case gives "Null" instead of throwing, so the exception can still be built.
+            var spawaType = sprawa?.GetType()?.FullName ?? "Null";
+
+            var msg = "Wystąpił wyjątek o nieobsługiwanej sprawie typu " + spawaType;
+            return msg;
+        }
+    }
+}

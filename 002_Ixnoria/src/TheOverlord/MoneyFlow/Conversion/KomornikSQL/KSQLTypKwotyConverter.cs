@@ -1,0 +1,34 @@
+using System;
+
+using static Ixnoria.TheOverlord.DAL.KSQL.Conversion.KSQLCommonEnumConverters;
+
+using dbModels = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using publicModels = Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
+using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
+
+namespace Ixnoria.TheOverlord.MoneyFlow.Conversion.KomornikSQL
+{
+    /// <summary>
+    /// Turns a payment-type code into the payment kind used by the money-flow module.
+    /// </summary>
+    internal class KSQLTypKwotyConverter
+    {
+        public ERodzajWplaty Convert(int? typKwoty, bool? czyZaliczkaSadu = null)
+        {
+            if (typKwoty == null)
+            {
+                return ERodzajWplaty.NIEZNANY;
+            }
+
+            // Codes not defined in ETypKwoty give NIEZNANY before the lookup, so GetRodzajWplaty
+            // only ever gets defined codes.
+            if (Enum.IsDefined(typeof(ETypKwoty), typKwoty) == false)
+            {
+                return ERodzajWplaty.NIEZNANY;
+            }
+
+            // A missing court-advance flag counts as false.
+            return GetRodzajWplaty(typKwoty.Value, czyZaliczkaSadu ?? false);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Ixnoria.Common.Tools.DateTimeProvider;
+using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
+using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
+using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
+using System;
+using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Calculator;
+using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
+using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.Logic;
+
+namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
+{
+    /// <summary>
+    /// Calculates interest for the period between the start and end dates.
+    /// </summary>
+    internal interface IKSQLOdsetkiProcessor
+    {
+        /// <summary>
+        /// When the single claim is null, all claims in the context are processed. The KMP flag
+        /// switches to the KMP claim set.
+        /// </summary>
+        void Processing(KSQLSwiadczeniaContext context, DateTime dataStart, DateTime dataEnd, bool sprawaKmp = false, KSQLRoszczenia roszczeniePojedyncze = null);
+    }
+}

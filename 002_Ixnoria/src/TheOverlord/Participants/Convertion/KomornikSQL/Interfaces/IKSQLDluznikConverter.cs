@@ -1,0 +1,17 @@
+using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
+using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using DTO = Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
+
+
+namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
+{
+    /// <summary>
+    /// Converts debtor records.
+    /// </summary>
+    internal interface IKSQLDluznikConverter
+    {
+        KSQLDluznik Convert( DAL.Dluznik dluznik );
+        KSQLDluznik [] Convert( System.Collections.Generic.IEnumerable<DAL.Dluznik> dluznicy );
+    }
+}

@@ -1,0 +1,14 @@
+using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
+using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+
+namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
+{
+    internal interface IKSQLTrzeciodluznikConverter
+    {
+        /// <summary>
+        /// Gets all third-party debtors attached to one debtor.
+        /// </summary>
+        KSQLTrzeciodluznik [] ConvertAll( Dluznik dluznik );
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint.Data.KomornikSQL;
+
+namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KomornikSQL.Interfaces
+{
+    /// <summary>
+    /// Converts KomornikSQL records into a fixed array of Pismo.
+    /// </summary>
+    interface IKSQLPismaCreator
+    {
+        Pismo[] CreatePisma(IEnumerable<KSQLPismo> ksqlPisma);
+    }
+}

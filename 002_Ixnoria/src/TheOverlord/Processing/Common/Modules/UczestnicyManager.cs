@@ -1,0 +1,41 @@
+using Ixnoria.Common.Shared.DataContainers;
+using Ixnoria.TheOverlord.DAL.KK.KKModels;
+using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using Ixnoria.TheOverlord.Exceptions;
+using Ixnoria.TheOverlord.Processing.Common.Interfaces;
+using Ixnoria.TheOverlord.Processing.Common.MainFlow.DownloadProcessing;
+using global::Ixnoria.TheOverlord.Configuration.BuilderConfig;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
+
+namespace Ixnoria.TheOverlord.Processing.Common.Modules
+{
+    /// <inheritdoc cref="IModuleManager{TResult}"/>
+    internal class UczestnicyManager : IModuleManager<UczestnicySprawy>
+    {
+        /// <summary>
+        /// Takes one getter for KSQL cases (Sprawa) and one for KK cases (Sprawy).
+        /// </summary>
+        public UczestnicyManager(IUczestnicyGetter<Sprawa> ksqlGetter, IUczestnicyGetter<Sprawy> kkGetter)
+        {
+            _ksqlGetter = ksqlGetter;
+            _kkGetter = kkGetter;
+        }
+
+        private readonly IUczestnicyGetter<Sprawa> _ksqlGetter;
+        private readonly IUczestnicyGetter<Sprawy> _kkGetter;
+
+        /// <summary>
+        /// Sends the case to the matching typed getter together with the individual config. Any
+        /// other case type throws UnsupportedSprawaTypeException.
+        /// </summary>
+        public UczestnicySprawy ProcessModule(RawSprawa rawSprawa, BuildingConfig config)
+        {
+            if (rawSprawa.Sprawa is Sprawa sprawaKSQL)
+                return _ksqlGetter.GetUczestnicySprawy(new RawSprawa<Sprawa>(sprawaKSQL, rawSprawa.IndividualBuildingConfig), config);
+            else if (rawSprawa.Sprawa is Sprawy sprawaKK)
+                return _kkGetter.GetUczestnicySprawy(new RawSprawa<Sprawy>(sprawaKK, rawSprawa.IndividualBuildingConfig), config);
+            else
+                throw new UnsupportedSprawaTypeException(rawSprawa.Sprawa);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Ixnoria.Utils.MutexMethods;
+
+/// <summary>
+/// The result of an attempt to create a mutex.
+/// </summary>
+public enum EMutexCreatedStatus
+{
+    Created,
+    Occupied,
+    Existing,
+    Error
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Threading.Tasks;
+
+namespace Ixnoria.Utils
+{
+    /// <summary>
+    /// It prvide resetable lazy behaviour in way, that it is possible to refresh/reinitialize <see cref="ResetableLazy{T}"/> object
+    /// to make it "fresh and new".
+    /// </summary>
+    public sealed class ResetableLazy<T>
+    {
+        private readonly object _locker;
+        private Func<T> _valueInitializer;
+        private T _value;
+        private bool _isInitialized;
+
+        public ResetableLazy(Func<T> valueInitializer)
+        {
+            _locker = new object();
+            ReapplyValueInitializer(valueInitializer);
+        }
+
+        public ResetableLazy(Func<Task<T>> asyncValueInitializer)
+        {
+            _locker = new object();
+            ReapplyValueInitializer(asyncValueInitializer);
+        }
+
+        public T Value => GetValue();
+
+        public void ReapplyValueInitializer(Func<T> valueInitializer)
+        {
+            if (valueInitializer == null)
+            {
+                throw new ArgumentNullException(nameof(valueInitializer));
+            }
+
+            // Swapping the initializer and clearing the value under one lock means no reader can
+            // get a value built by the old initializer after this returns.
+            lock (_locker)
+            {
+                _valueInitializer = valueInitializer ?? throw new ArgumentNullException(nameof(valueInitializer));
+                ResetCore();
+            }
+        }
+
+        public void ReapplyValueInitializer(Func<Task<T>> valueInitializer)
+        {
+            if (valueInitializer == null)
+            {
+                throw new ArgumentNullException(nameof(valueInitializer));
+            }
+
+            // The async initializer is wrapped into a synchronous one, so the first Value read
+            // blocks until the task completes.
+            ReapplyValueInitializer(() => Synchronizer.AwaitAsyncAction(valueInitializer));
+        }
+
+        public void Reset()
+        {
+            lock (_locker)
+            {
+                ResetCore();
+            }
+        }
+
+        private void ResetCore()
+        {
+            _isInitialized = false;
+            _value = default;
+        }
+
+        /// <summary>
+        /// Double-checked read: the fast path skips the lock once a value exists, and the second
+        /// check inside the lock keeps the initializer from running twice when threads race.
+        /// </summary>
+        private T GetValue()
+        {
+            if (_isInitialized)
+            {
+                return _value;
+            }
+
+            lock (_locker)
+            {
+                if (_isInitialized)
+                {
+                    return _value;
+                }
+
+                // If the initializer throws, the flag stays false and the next read calls it
+                // again.
+                _value = _valueInitializer();
+                // Set after the value is stored, so a lock-free reader that sees true also finds
+                // the value assigned.
+                _isInitialized = true;
+                return _value;
+            }
+        }
+    }
+}

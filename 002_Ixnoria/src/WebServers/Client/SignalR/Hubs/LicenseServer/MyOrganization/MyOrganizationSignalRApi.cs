@@ -1,0 +1,26 @@
+using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
+using Ixnoria.WebServers.Client.Abstractions;
+using Ixnoria.WebServers.Client.Interfaces;
+using Ixnoria.WebServers.Client.SignalR.Hubs.LicenseServer;
+
+namespace Ixnoria.WebServers.Client.SignalR.Hubs.LicenseServer.MyOrganization
+{
+    /// <summary>
+    /// Hub API for the current organisation's own licence events.
+    /// </summary>
+    public class MyOrganizationSignalRApi : LicenseServerSignalREndpointSecuredAPI
+    {
+        protected MyOrganizationSignalRApi(IAccessTokenAuthorizer accessTokenAuthorizer
+            , IWebApiConfiguration webApiConfiguration
+            , IAsyncStateBroadcaster<AccessTokenInfo> authorizeTokenInfoStateBroadcaster
+            , IState<AccessTokenInfo> authorizeTokenInfoState
+            )
+            : base(accessTokenAuthorizer, webApiConfiguration, authorizeTokenInfoStateBroadcaster, authorizeTokenInfoState)
+        {
+        }
+        /// <summary>
+        /// The hub name is the class name, so a rename changes the connection target.
+        /// </summary>
+        protected override string EndpointName { get; } = nameof(MyOrganizationSignalRApi);
+    }
+}

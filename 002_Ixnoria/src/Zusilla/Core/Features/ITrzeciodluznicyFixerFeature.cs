@@ -1,0 +1,15 @@
+using Ixnoria.Zusilla.Models.Pdf.Processing;
+using Ixnoria.Zusilla.Models.Features.TrzeciodluznicyFixer;
+using System.Threading.Tasks;
+
+namespace Ixnoria.Zusilla.Core.Features
+{
+    public interface ITrzeciodluznicyFixerFeature
+    {
+        /// <summary>
+        /// Errors pair each failing reply with its exception message; success reports the whole
+        /// run.
+        /// </summary>
+        Task<(bool success, (string ExceptionMessage, IProcessedOdpowiedz Odpowiedz)[] errors)> CompleteTrzeciodluznicyAsync();
+    }
+}
