@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Ixnoria.Common.Configuration.Exceptions;
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;

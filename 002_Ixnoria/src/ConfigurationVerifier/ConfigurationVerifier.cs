@@ -1,42 +1,18 @@
 using AutoMapper;
 
-using Ixnoria.Common.AutoMapperProfiles.Mail;
 using Ixnoria.Common.Configuration;
-using Ixnoria.Common.Configuration.Middleware;
-using Ixnoria.Common.CSV.DataTransformationModels.Pisma;
-using Ixnoria.Common.CSV.Transformators.BusinessLogic.Pisma;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.DBConnection.ErrorAnalyzers;
 using Ixnoria.Common.DBConnection.Exceptions;
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Mail;
 using Ixnoria.Common.Mail.Configuration;
-using Ixnoria.Common.MotifDB.DBModels;
-using Ixnoria.Common.Pisma.Validations;
-using Ixnoria.Common.ProcessManagement;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Models;
 using Ixnoria.ConfigurationVerifier.Models;
-using Ixnoria.Epu.Abstractions.Configuration;
-using Ixnoria.Epu.Abstractions.Exceptions;
-using Ixnoria.Epu.Abstractions.Http.Acceptance;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Data;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Info;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GenerowanieFakturPGK;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GetFormularzDodatkowy;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GetStatusDokumenty;
-using Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GetUczestnikByPesel;
-using Ixnoria.EPUDAL.BusinessLogic;
-using Ixnoria.EpuDAL.Exceptions;
 using Ixnoria.Ognivo.Abstractions.Configuration;
-using Ixnoria.Ognivo.Abstractions.Exceptions;
 using Ixnoria.Ognivo.DAL.API.WebServices.ConnectionChecking;
-using Ixnoria.Ognivo.DAL.Communication;
 using Ixnoria.Security.Abstractions.Certificates;
 using Ixnoria.Security.Abstractions.Common;
-using Ixnoria.Security.Abstractions.Smartcard;
-using Ixnoria.TabelaPGK.BusinessLogic;
 using Ixnoria.Zusilla.Core.Http;
 using Ixnoria.Zusilla.Models.Http;
 
@@ -44,9 +20,7 @@ using CommandLine;
 
 using CertificateManagerNamespace;
 
-using Ognivo_Aktualny.Ognivo.POST;
 
-using PGKDAL.Exceptions;
 
 using System;
 using System.Collections.Generic;
@@ -61,13 +35,7 @@ using System.ServiceProcess;
 using System.Threading.Channels;
 using System.Threading.Tasks;
 
-using static Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GetUczestnikByPesel.GetUczestnikByPeselResponseBody;
-using EBuildingConfiguration = Ixnoria.Common.Configuration.Enums.EBuildingConfiguration;
 using EMelnotor = Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor;
-using EPermission = Ixnoria.Common.MotifDB.DBModels.EPermission;
-using EPUResult = Ixnoria.Epu.Abstractions.Http.Acceptance.Operations.GetFormularzDodatkowy.EPUResult;
-using EWWWPersonType = Ixnoria.Common.AutoMapperProfiles.Mail.EWWWPersonType;
-using FileData = Ixnoria.Common.Pisma.Models.FileData;
 using MailConfiguration = Ixnoria.Common.Mail.Configuration.MailConfiguration;
 
 namespace Ixnoria.ConfigurationVerifier

@@ -9,7 +9,7 @@ using Ixnoria.Common.Shared.Constants;
 namespace Ixnoria.Common.Configuration;
 
 [Serializable]
-public class DatabaseConfiguration : IConfiguration, IConnectionStringData, ILoggable, ICloneable
+public class DatabaseConfiguration : IConfiguration, IConnectionStringData, ILoggable, ICloneable, IDatabaseConfiguration
 {
     /// <summary>
     /// The timeout starts at the shared default, so configurations loaded without a TimeoutSeconds

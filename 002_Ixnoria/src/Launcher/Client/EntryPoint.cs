@@ -5,7 +5,6 @@ using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Unities;
 using Ixnoria.Launcher.Client.Arguments;
 using Ixnoria.Launcher.Client.Configuration;
 using Ixnoria.Launcher.Client.Exceptions;

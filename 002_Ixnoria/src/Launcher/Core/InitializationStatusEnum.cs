@@ -20,5 +20,7 @@ public enum InitializationStatusEnum
     ClientMailCheck,
     CustomConfiguration,
     WelcomeCheck,
-    DbSchemaGuardRun
+    DbSchemaGuardRun,
+    ConfigurationStateCheck,
+    None = Unknown
 }

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Launcher.Common.Enums;
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.Configuration;
 using Ixnoria.Launcher.Core.Managers;

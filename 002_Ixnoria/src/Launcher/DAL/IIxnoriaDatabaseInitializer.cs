@@ -1,17 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using Ixnoria.Ixnoria.Server.Database.Enums;
-using Ixnoria.Common.DAL.RunSqlScript;
-using Ixnoria.Common.Launcher;
-using Ixnoria.Common.Server;
-using Ixnoria.Launcher.Installation.Launcher;
 using Ixnoria.Launcher.Installation.Program;
 using Ixnoria.Launcher.Models;
 using Microsoft.Win32;
 using Ixnoria.Common.Configuration.Interfaces;
 using System.Collections.Generic;
-using Ixnoria.Common.DAL.Migrations;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Ixnoria.Launcher.DAL.OldIxnoriaDatabase;

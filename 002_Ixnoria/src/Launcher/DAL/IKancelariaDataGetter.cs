@@ -1,5 +1,3 @@
-using Ixnoria.Common.Business.Models.DatabaseModels;
-using Ixnoria.Common.Server;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Launcher.Models;
 using Microsoft.Data.SqlClient;

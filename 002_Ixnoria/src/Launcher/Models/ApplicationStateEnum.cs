@@ -73,6 +73,14 @@ namespace Ixnoria.Launcher.Models
 
 		[Severity(Severity.Fail)]
 		[ShowConfiguration(true)]
-		FailedToStart
+		FailedToStart,
+
+		[ShowConfiguration(false)]
+		[Severity(Severity.Good)]
+		Stopped,
+
+		[ShowConfiguration(false)]
+		[Severity(Severity.Good)]
+		Unknown
 	}
 }

@@ -7,6 +7,10 @@ namespace Ixnoria.Launcher.Models
     {
         Offline,
         Running,
-        Working
+        Working,
+        Unknown,
+        Closed = Offline,
+        Stopped = Offline,
+        WaitingToStart = Offline
     }
 }

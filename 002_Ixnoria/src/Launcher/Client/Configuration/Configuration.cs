@@ -1,7 +1,5 @@
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
-using Ixnoria.Common.DAL.Repository.Exceptions;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Versioning.Packages;
 using Ixnoria.Launcher.Client.Parsers;
 using Ixnoria.Utils.Encryption;
 using System;

@@ -1,6 +1,5 @@
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Exceptions;
 using System;
 using System.IO;
 using System.Text;
@@ -10,9 +9,7 @@ using Ixnoria.Utils;
 using Ixnoria.Utils.Serialization;
 using Ixnoria.Utils.Encryption;
 using Ixnoria.Common.Configuration.Interfaces;
-using Ixnoria.Common.Log.Verbosity;
 using System.Security.Cryptography;
-using Ixnoria.Common.Data.JSON;
 using System.Threading;
 
 namespace Ixnoria.Launcher.Common.Configuration

@@ -8,9 +8,6 @@ using Newtonsoft.Json;
 
 
 
-using Ixnoria.Utils.SystemPath;
-using Ixnoria.Utils.Processes;
-using Ixnoria.Common.Shared.Configuration;
 
 namespace Ixnoria.Launcher.Core.ApplicationLaunch;
 

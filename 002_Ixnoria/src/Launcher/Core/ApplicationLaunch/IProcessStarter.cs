@@ -6,7 +6,6 @@ using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Launcher.Client;
-using Ixnoria.Common.Shared.Configuration;
 using AutoMapper;
 
 namespace Ixnoria.Launcher.Core.ApplicationLaunch;

@@ -2,15 +2,12 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Windows;
-using Ixnoria.Launcher.Installation.ApplicationLaunch;
 using CommandLine;
 using Ixnoria.Common.Log;
 using Ixnoria.Domain.Abstractions.LicenseServer.Licenses;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Client.Arguments;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.Launcher.Core.TaskQueue;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Models;
 

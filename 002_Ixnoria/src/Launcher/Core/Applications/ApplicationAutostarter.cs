@@ -39,7 +39,7 @@ internal class ApplicationAutostarter : ISimpleInitializable
             // are skipped without notifying subscribers.
             if (!application.LaunchOptions.HasFlag(LaunchOptions.AutoStart)
                 || !application.IsInstalled
-                || application.ProcessState != ApplicationProcessState.WaitingToStart
+                || application.ProcessState != ProcessStateEnum.WaitingToStart
                 || application.State == ApplicationStateEnum.Unknown)
             {
                 continue;

@@ -1,4 +1,3 @@
-using Ixnoria.Common.ApplicationProcess;
 using Ixnoria.Common.Log;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Common.Extensions;

@@ -9,11 +9,8 @@ using System.Threading.Tasks;
 using System.Threading;
 using Ixnoria.Common.Log;
 using System.IO;
-using Ixnoria.Launcher.Common.Environments;
-using Ixnoria.Launcher.Core.Services;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.ApplicationServer.Enums;
-using Ixnoria.Strategies.Common;
 
 namespace Ixnoria.Launcher.Core.Applications
 {

@@ -1,4 +1,3 @@
-using Ixnoria.Launcher.Configuration;
 using Ixnoria.Launcher.Models;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using System;

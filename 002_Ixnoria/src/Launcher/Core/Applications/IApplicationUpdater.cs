@@ -1,5 +1,3 @@
-using Ixnoria.Common.Shared.Configuration;
-using Ixnoria.Launcher.Configuration;
 using Ixnoria.Launcher.Models;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Optional;

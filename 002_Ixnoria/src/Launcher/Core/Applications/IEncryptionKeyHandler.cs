@@ -1,4 +1,3 @@
-using Ixnoria.Launcher.API.AppServer;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using System.Threading.Tasks;
 

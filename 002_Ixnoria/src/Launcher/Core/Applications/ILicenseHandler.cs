@@ -1,5 +1,3 @@
-using Ixnoria.Launcher.API.LicenseServer;
-using Ixnoria.Launcher.Configuration;
 using Ixnoria.WebServers.Models.LicenseServer;
 using Ixnoria.WebServers.Models.LicenseServer.LicenseModels;
 using Optional;

@@ -1,8 +1,4 @@
 using Ixnoria.Launcher.Core.Applications;
-using Ixnoria.Launcher.API.LicenseServer;
-using Ixnoria.Launcher.Helpers;
-using Ixnoria.Launcher.Windows.Windows10;
-using Ixnoria.WebServers.Interface.Helpers;
 using Ixnoria.WebServers.Models.LicenseServer.Dto;
 using System;
 

@@ -1,8 +1,6 @@
-using Ixnoria.Launcher.API.WebSocket;
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using System;
-using Ixnoria.Launcher.Configuration;
 
 namespace Ixnoria.Launcher.Core.Applications;
 

@@ -4,7 +4,6 @@ using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Requests;
 using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
-using Ixnoria.WebServers.Client.APIManagers.Requests.Result;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.Common;
 using System;

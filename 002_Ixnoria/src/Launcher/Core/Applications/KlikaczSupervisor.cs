@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Helpers.MicrosoftExtensions;
 using Ixnoria.Launcher.Installation.Process;
 using Ixnoria.Launcher.Models;
 using System;

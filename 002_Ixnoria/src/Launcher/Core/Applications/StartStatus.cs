@@ -9,5 +9,6 @@ public enum StartStatus
     Started,
     NotFound,
     WrongState,
-    FailedToStart
+    FailedToStart,
+    Failed = FailedToStart
 }

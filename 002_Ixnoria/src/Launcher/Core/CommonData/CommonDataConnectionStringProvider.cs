@@ -1,7 +1,6 @@
 using Ixnoria.Common.CommonData.Connection;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.Common.Configuration.Configurations;
 
 namespace Ixnoria.Launcher.Core.CommonData
 {

@@ -1,13 +1,11 @@
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Client;
 using System.Threading.Tasks;
-using Ixnoria.Launcher.API.AppServer;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.Launcher.Core.API;
-using static Ixnoria.Launcher.Core.SettingsProvider;
 
 namespace Ixnoria.Launcher.Core.Configuration
 {

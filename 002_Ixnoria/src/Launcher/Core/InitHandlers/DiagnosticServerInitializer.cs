@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Abstractions.Models;
 using Ixnoria.Common.Shared.Diagnostic;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Common.Configuration;

@@ -3,7 +3,6 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Constants;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Core.SharedSetting;
-using Ixnoria.Launcher.InitHandlers.InitHandlers;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,12 +1,6 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Launcher.Core.Managers;
-using Ixnoria.Launcher.InitHandlers.DataManagers.SprawComCareManager;
-using Ixnoria.Launcher.InitHandlers.InitHandlers;
-using Ixnoria.Launcher.Managers.PasswordResetManager;
 using Ixnoria.Launcher.Models;
-using Ixnoria.Launcher.Utils.PositiveInteger;
-using Ixnoria.Common.Shared.Behaviours.Abstraction.Authorization;
-using Ixnoria.Common.Shared.Behaviours.Abstraction.LauncherState;
 using Optional;
 using System;
 using Windows.Security.Credentials;
@@ -16,10 +10,7 @@ using System.Threading.Tasks;
 using Ixnoria.Utils.Encryption;
 using Ixnoria.WebServers.Client;
 using Ixnoria.Launcher.Common;
-using Ixnoria.Launcher.Core.HardwareIdHelpers.Utils;
-using Ixnoria.Launcher.Core.Managers.CredentialsManagers;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Utils.OptionHelpers;
 
 namespace Ixnoria.Launcher.Core.InitHandlers
 {

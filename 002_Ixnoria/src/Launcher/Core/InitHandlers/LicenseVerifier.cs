@@ -1,17 +1,11 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Launcher.Core.HardwareIdHelpers.Abstractions;
-using Ixnoria.Launcher.Core.HardwareIdHelpers.Utils;
-using Ixnoria.Launcher.Core.KomornikServices;
-using Ixnoria.Launcher.InitHandlers.InitHandlers;
 using Ixnoria.Launcher.Models;
-using Ixnoria.WebServers.Client.AccessTokenManagers;
 using Ixnoria.WebServers.Client.APIManagers.Requests;
 using Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.LicenseServer.Organization;
 using Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze;
 using Ixnoria.WebServers.Models.LicenseServer.PendingBailiffChanges;
 using Optional;
@@ -19,7 +13,6 @@ using Optional.Unsafe;
 using System;
 using System.Linq;
 using Ixnoria.Launcher.Common;
-using Ixnoria.Launcher.Utils.PositiveInteger;
 
 namespace Ixnoria.Launcher.Core.InitHandlers
 {

@@ -1,10 +1,7 @@
 using System;
 using Ixnoria.Common.Configuration;
-using Ixnoria.Common.Models;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Launcher.Calculations.Managers;
 using Ixnoria.Launcher.Core.SharedSetting;
-using Ixnoria.Common.Shared.Abstractions.Options;
 using Ixnoria.Common.Shared.Abstractions.Mediators;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.Common.Shared.Abstractions;

@@ -1,8 +1,6 @@
-using Ixnoria.Common.DBConnection.Utils;
 using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
 using System.Security;
-using Ixnoria.Common.Models;
 using System;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Common.Shared.Abstractions.Enums;
@@ -10,7 +8,6 @@ using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Log;
 using Optional.Unsafe;
-using Ixnoria.Common.Scopes.Custodian;
 using Ixnoria.Utils.ExtensionMethods;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.DAL.ThridPartyWorker;

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Ixnoria.Common.Log;
-using Ixnoria.Launcher.Calculations.Managers;
 using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Common.Shared.Abstractions.Enums;

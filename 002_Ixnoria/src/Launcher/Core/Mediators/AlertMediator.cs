@@ -19,7 +19,6 @@ using Ixnoria.WebServers.Models.ApplicationServer.Enums;
 using Optional.Unsafe;
 using System;
 using System.Threading.Tasks;
-using System.Windows;
 
 namespace Ixnoria.Launcher.Core.Mediators
 {

@@ -1,11 +1,6 @@
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.Common.Dialogs;
-using Ixnoria.Launcher.Core.Models;
-using Ixnoria.Launcher.Core.Events;
 using Ixnoria.Launcher.Core.Managers;
-using Ixnoria.Launcher.Core.Utils;
 using Ixnoria.Common.Log;
-using Ixnoria.Launcher.Core.Services;
 
 namespace Ixnoria.Launcher.Core.Mediators
 {

@@ -14,6 +14,13 @@ namespace Ixnoria.Launcher.Core.Refreshers
 
         public event Action Stop;
 
+        public AccessTokenRefreshableAdapter(IAccessTokenAuthorizer accessTokenAuthorizer)
+        {
+            _accessTokenAuthorizer = accessTokenAuthorizer;
+            _accessTokenAuthorizer.Authorized += AccessTokenAuthorizer_Authorized;
+            _accessTokenAuthorizer.Unauthorized += AccessTokenAuthorizer_Unauthorized;
+        }
+
         /// <summary>
         /// The exception is logged here so it is not thrown back into the authorizer that raised
         /// the notice.

@@ -1,7 +1,5 @@
-using Ixnoria.Common.CodeAnalysis.Attributes;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization;
-using Ixnoria.Common.Shared.Helpers.MicrosoftExtensions;
 using Ixnoria.Utils.CrossprocessCommunication;
 using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.Interfaces;

@@ -2,14 +2,8 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.DAL.Models;
-using Ixnoria.Common.Shared.Absctracitions;
-using Ixnoria.Common.Shared.Abstractions.Configuration;
-using Ixnoria.Common.Shared.Abstractions.Configuration.Entities;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Launcher.Core.Managers;
-using Ixnoria.Launcher.Core.Notifiers;
-using Ixnoria.Launcher.Core.Permission;
-using Ixnoria.WebServers.Servers.LicenseServer;
 
 namespace Ixnoria.Launcher.Core.SharedSetting
 {

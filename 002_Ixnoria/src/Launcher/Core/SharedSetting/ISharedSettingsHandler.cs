@@ -5,7 +5,6 @@ using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.ConfigurationVerifier.Models;
-using Ixnoria.Launcher.Core.Notifiers;
 using Ixnoria.Launcher.DAL;
 
 namespace Ixnoria.Launcher.Core.SharedSetting

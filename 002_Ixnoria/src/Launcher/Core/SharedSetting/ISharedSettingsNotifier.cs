@@ -1,14 +1,11 @@
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Interfaces;
-using Ixnoria.Common.Logger;
-using Ixnoria.Common.Shared.Absctracitions;
 using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.ConfigurationVerifier.Models;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.Client.Configuration;
-using Ixnoria.WebServers.Servers.LicenseServer;
 
 namespace Ixnoria.Launcher.Core.SharedSetting
 {

@@ -1,5 +1,3 @@
-using Ixnoria.Common.Ixnoria.DAL.Abstractions.UnitOfWork;
-using Ixnoria.Common.Ixnoria.DAL.Context;
 using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Common.Configuration;
@@ -17,7 +15,6 @@ using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Utils.Serialization;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.Zusilla.Abstractions.Http;
 using Ixnoria.Zusilla.Core.Http;
 using System;
 using System.Linq;

@@ -7,5 +7,7 @@ public enum ECheckExistTableRow
 {
 	ExistsTableRow,
 	NotExistsTableRow,
-	ErrorCheckTableRow
+	ErrorCheckTableRow,
+	Exist = ExistsTableRow,
+	NotExist = NotExistsTableRow
 }

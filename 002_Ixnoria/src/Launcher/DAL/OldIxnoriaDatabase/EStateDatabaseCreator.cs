@@ -10,5 +10,9 @@ public enum EStateDatabaseCreator
 	ErrorInvalidArgument,
 	ErrorCreated,
 	ErrorSchemaCreated,
-	ErrorInsertTable
+	ErrorInsertTable,
+	ErrorTableCalendar,
+	DatabaseCreated = Created,
+	ErrorDatabaseExists = DatabaseExist,
+	Success = DatabaseExist
 }

@@ -9,7 +9,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Internal;
 using Microsoft.EntityFrameworkCore.Storage;
 using Npgsql;
-using Task = System.Threading.Tasks.Task;
+using System.Threading.Tasks;
 
 namespace Ixnoria.Launcher.DAL.OldIxnoriaDatabase;
 

@@ -1,8 +1,6 @@
 using Ixnoria.Common.DAL;
-using Ixnoria.Common.DAL.Queries;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Database;
-using Ixnoria.Launcher.BL.Queries.ServerVersionFetcher;
 using System;
 using System.Data;
 using System.Data.Common;

@@ -1,6 +1,3 @@
-using System.Windows.Controls;
-using Ixnoria.Common.Launcher;
-using Ixnoria.Common.Server;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.Launcher.Models;
 

@@ -1,6 +1,5 @@
 using Ixnoria.Common;
 using Ixnoria.Common.Configuration.Interfaces;
-using Ixnoria.Common.Utils;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Client.Configuration;
 using Ixnoria.Launcher.Client.Exceptions;

@@ -1,13 +1,9 @@
-using Ixnoria.Common.Ixnoria.DAL.AdminLogin;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Mapping;
 using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.DAL.ThridPartyWorker;
-using Ixnoria.Log;
-using Ixnoria.Log.Common;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Hosting;
 

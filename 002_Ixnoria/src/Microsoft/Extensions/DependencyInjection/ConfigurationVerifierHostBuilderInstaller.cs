@@ -1,6 +1,4 @@
 using ConfigurationImporter;
-using ConfigurationVerifier.Interfaces;
-using Zusilla.Http.Installer;
 
 namespace Microsoft.Extensions.DependencyInjection;
 

@@ -16,5 +16,8 @@ public enum SharedSettingEnum
     EPU,
     QualifiedSignature,
     Common,
-    ZusCredentials
+    ZusCredentials,
+    Templates,
+    Tasks,
+    None
 }

@@ -8,5 +8,11 @@ public enum EDBProvider
     Unknown,
     SQLServer,
     PostgreSQL,
-    InMemory
+    InMemory,
+    NONE = Unknown,
+    SqlServer = SQLServer,
+    SQLSERVER = SQLServer,
+    SQL_SERVER = SQLServer,
+    POSTGRESQL = PostgreSQL,
+    Npgsql = PostgreSQL
 }
