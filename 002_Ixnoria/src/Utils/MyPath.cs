@@ -228,7 +228,7 @@ namespace Ixnoria.Utils
                     // taken is retried unchanged.
                     dccTempPath = Path.GetFullPath(Path.Combine(rootPath, rndDirName));
                 }
-                while (_mutexManager.CreateMutex(dccTempPath, true) != EMutexCreatedStatus.NewSignalUnmodified); // Jeśli na ścieżce jest mutex, szuka jeszcze raz, inaczej zwraca ścieżkę tymczasową
+                while (_mutexManager.CreateMutex(dccTempPath, true) != EMutexCreatedStatus.Created); // Jeśli na ścieżce jest mutex, szuka jeszcze raz, inaczej zwraca ścieżkę tymczasową
 
                 // The mutex stays owned by this manager, which marks the folder as in use until
                 // ReleasePath or Dispose.
@@ -314,7 +314,7 @@ namespace Ixnoria.Utils
                         EMutexStatus mutexStatus = _mutexManager.GetMutexState(dir);
                         this.Log(string.Format("Wyczyść - Create status: {0} mutex status: {1}", createdStatus, mutexStatus));
 
-                        if (createdStatus == EMutexCreatedStatus.NewSignalUnmodified ||
+                        if (createdStatus == EMutexCreatedStatus.Created ||
                             (createdStatus == EMutexCreatedStatus.Existing && _mutexManager.GetMutexState(dir) != EMutexStatus.Set))
                         {
                             Directory.Delete(dir, true);

@@ -2,7 +2,7 @@ namespace Ixnoria.Common.Log
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Ixnoria.Common.Log.Interfaces;
+    using global::Ixnoria.Common.Log.Interfaces;
 
     /// <summary>
     /// Emits log entries through LogProduced.

@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.Log.Interfaces
 {
-    using Ixnoria.Common.Log.Data;
+    using global::Ixnoria.Common.Log.Data;
 
     /// <summary>
     /// Gives the settings used to open the log file stream.

@@ -6,7 +6,6 @@ using Ixnoria.Common.Log.Interfaces;
 using Ixnoria.Common.Log.Suppliers;
 using Ixnoria.Common.Log.Writers;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Data.ConfigFiles;
 using Ixnoria.Utils;
 using Newtonsoft.Json;
 using System;

@@ -6,11 +6,11 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using Ixnoria.Common.Log.Data;
-using Ixnoria.Common.Log.Encryption;
-using Ixnoria.Common.Log.Interfaces;
-using Ixnoria.Common.Log.Suppliers;
-using Ixnoria.Common.Log.Writers;
+using global::Ixnoria.Common.Log.Data;
+using global::Ixnoria.Common.Log.Encryption;
+using global::Ixnoria.Common.Log.Interfaces;
+using global::Ixnoria.Common.Log.Suppliers;
+using global::Ixnoria.Common.Log.Writers;
 
 
 public class CertificateEncryptedFileStreamWriterSupplier : FileStreamWriterSupplierBase

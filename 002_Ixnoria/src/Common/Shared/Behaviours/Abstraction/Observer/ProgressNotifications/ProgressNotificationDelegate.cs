@@ -1,0 +1,3 @@
+namespace Ixnoria.Common.Shared.Behaviours.Abstraction.Observer.ProgressNotifications;
+
+public delegate void ProgressNotificationDelegate(IProgressNotificationSource sender, ProgressNotification notification);
