@@ -37,3 +37,22 @@ public abstract class EntityBase
         }
     }
 }
+
+/// <summary>
+/// Base for entities keyed by a single Id column of type TID.
+/// </summary>
+public abstract class EntityBase<TID> : EntityBase
+{
+    public virtual TID Id { get; set; }
+
+    public abstract class EntityBaseGenericConfiguration<TEntity> : EntityBaseConfiguration<TEntity>
+        where TEntity : EntityBase<TID>
+    {
+        public override void Configure(EntityTypeBuilder<TEntity> builder)
+        {
+            base.Configure(builder);
+
+            builder.HasKey(t => t.Id);
+        }
+    }
+}

@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.DAL.Models.EPU;
 
-using Shared.Abstractions.Enums;
+using global::Ixnoria.Common.Shared.Abstractions.Enums;
 
 using System;
 using System.ComponentModel.DataAnnotations.Schema;

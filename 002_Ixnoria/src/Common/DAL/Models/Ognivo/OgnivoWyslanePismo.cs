@@ -1,4 +1,3 @@
-using Ixnoria.Common.DAL.Models.Obligations;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;

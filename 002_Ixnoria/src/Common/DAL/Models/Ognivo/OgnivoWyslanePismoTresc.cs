@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Ixnoria.Common.DAL.Models;
 using Ixnoria.Common.DAL.Models.Ognivo;
-using Ixnoria.Common.DAL.Models.Wpis;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

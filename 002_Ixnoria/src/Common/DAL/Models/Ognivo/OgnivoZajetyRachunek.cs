@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Abstractions.DAL.Models;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Common;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;

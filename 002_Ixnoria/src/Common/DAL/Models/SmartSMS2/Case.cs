@@ -6,7 +6,6 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-using Ixnoria.Common.Database.Models;
 using Ixnoria.Common.DAL.Models;
 
 namespace Ixnoria.Common.DAL.Models.SmartSMS2

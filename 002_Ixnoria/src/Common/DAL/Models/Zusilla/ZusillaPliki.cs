@@ -2,7 +2,6 @@ using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System.Collections.Generic;
-using IxnoriaApiCommon.DAL.Models;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Ixnoria.Common.DAL.Models.Zusilla;

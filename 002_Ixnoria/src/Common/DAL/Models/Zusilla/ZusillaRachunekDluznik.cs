@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using Ixnoria.Common.Database.Models;
 
 namespace Ixnoria.Common.DAL.Models.Zusilla
 {

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.CrossCutting;
 using Ixnoria.Common.DAL.Models;
 using Ixnoria.Common.DAL.Models.Ognivo;
 using System;
@@ -101,7 +100,7 @@ public class OgnivoUnitOfWork : IIxnoriaOgnivoUnitOfWork, IDisposable
         // GenericRepository<OgnivoResponse>.
         var dictionary = GetType()
             .GetProperties()
-            .Where(x => x.PropertyType.GetGenericTypeDefinition() == typeof(GenericRepository<>))
+            .Where(x => x.PropertyType.GetGenericTypeDefinition() == typeof(IGenericRepository<>))
             .ToDictionary(
             x => x.PropertyType.GenericTypeArguments[0],
             x => (object)this.GetPropertyValue(x.Name, true));

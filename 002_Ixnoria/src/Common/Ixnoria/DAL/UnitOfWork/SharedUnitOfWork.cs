@@ -8,10 +8,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 public class SharedUnitOfWork : IDisposable, ISharedUnitOfWork
 {
     private ISharedContext _context;
-    private GenericRepository<Configuration>? _configurationRepository;
+    private GenericRepository<global::Ixnoria.Common.DAL.Models.Shared.Configuration>? _configurationRepository;
     private bool disposed = false;
 
-    public GenericRepository<Configuration> ConfigurationRepository
+    public GenericRepository<global::Ixnoria.Common.DAL.Models.Shared.Configuration> ConfigurationRepository
     {
         get
         {
@@ -19,7 +19,7 @@ public class SharedUnitOfWork : IDisposable, ISharedUnitOfWork
             // repository over this context.
             if (_configurationRepository == null)
             {
-                _configurationRepository = new GenericRepository<Configuration>(_context);
+                _configurationRepository = new GenericRepository<global::Ixnoria.Common.DAL.Models.Shared.Configuration>(_context);
             }
             return _configurationRepository;
         }
