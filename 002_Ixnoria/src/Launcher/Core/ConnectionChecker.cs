@@ -92,7 +92,7 @@ namespace Ixnoria.Launcher.Core
             {
                 // The no-log tester is used because this test repeats and an unreachable database
                 // is an expected state, not an error to record.
-                ConnectionTestResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
+                ConnectionTesterResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
                     connectionStringData: _dbConfiguration.DatabaseConfiguration,
                     timeout: true
                     );
@@ -121,7 +121,7 @@ namespace Ixnoria.Launcher.Core
 
                 if (tpDbConfig != null)
                 {
-                    ConnectionTestResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
+                    ConnectionTesterResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
                         connectionStringData: tpDbConfig,
                         timeout: true
                         );

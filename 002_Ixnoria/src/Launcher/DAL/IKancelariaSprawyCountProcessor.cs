@@ -6,4 +6,4 @@ namespace Ixnoria.Launcher.DAL;
 /// <summary>
 /// Turns a list of cases into counts grouped per day.
 /// </summary>
-public interface IKancelariaSprawyCountProcessor { IEnumerable<SprawyCountSingleDay> Process(IEnumerable<Common.Shared.DataContainers.TinySprawa> sprawy); }
+public interface IKancelariaSprawyCountProcessor { IEnumerable<SprawyCountSingleDay> Process(IEnumerable<Ixnoria.Common.Shared.DataContainers.TinySprawa> sprawy); }

@@ -137,11 +137,11 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            Common.DBConnection.ConnectionStringData data = new(_connectionStringData);
+            Ixnoria.Common.DBConnection.ConnectionStringData data = new(_connectionStringData);
             data.Login = login;
             data.Password = password;
 
-            return Common.DBConnection.ConnectionTester.Default.SimpleTestConnection(data, true).IsSuccessful;
+            return Ixnoria.Common.DBConnection.ConnectionTester.Default.SimpleTestConnection(data, true).IsSuccessful;
         }
         catch (Exception ex)
         {

@@ -1,7 +1,7 @@
 using Ixnoria.Common.Configuration.Interfaces;
 using IConfiguration = Ixnoria.Common.Configuration.Interfaces.IConfiguration;
 
-namespace Ixnoria.Launcher.Client.Configuration
+namespace Ixnoria.Launcher.Core.Configuration
 {
     /// <summary>
     /// Pairs a configuration with a success flag; the configuration is visible only inside its own

@@ -9,9 +9,23 @@ using System.Security.Principal;
 namespace Ixnoria.Launcher.Client.Protocol
 {
     /// <summary>
-    /// Has no members.
+    /// Looks for the protocol's key under HKEY_CLASSES_ROOT.
     /// </summary>
     public static class ProtocolChecker
     {
+        public static ProtocolCheckResultEnum CheckIfExists(string protocolName)
+        {
+            try
+            {
+                using RegistryKey key = Registry.ClassesRoot.OpenSubKey(protocolName);
+
+                return key?.GetValue("URL Protocol") != null ? ProtocolCheckResultEnum.Found : ProtocolCheckResultEnum.NotFound;
+            }
+            catch (System.Exception)
+            {
+                // No registry on this system, or no right to read it.
+                return ProtocolCheckResultEnum.Error;
+            }
+        }
     }
 }

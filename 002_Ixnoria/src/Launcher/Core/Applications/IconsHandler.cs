@@ -104,7 +104,7 @@ namespace Ixnoria.Launcher.Core.Applications
                 return;
 
             _icons.Add(resultIcon);
-            _launcherUnitOfWork.IconRepository.Insert(new Common.DAL.Models.Launcher.Icon { ApplicationName = resultIcon.ApplicationName, Data = resultIcon.IconData, LastModified = resultIcon.LastModified });
+            _launcherUnitOfWork.IconRepository.Insert(new Ixnoria.Common.DAL.Models.Launcher.Icon { ApplicationName = resultIcon.ApplicationName, Data = resultIcon.IconData, LastModified = resultIcon.LastModified });
             _launcherUnitOfWork.Save();
         }
 

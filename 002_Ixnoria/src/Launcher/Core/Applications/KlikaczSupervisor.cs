@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Ixnoria.Launcher.Core.Applications
 {
-    internal class KlikaczSupervisor : ILoggable, Common.Shared.Behaviours.Abstraction.Initialization.ISimpleInitializable, IKlikaczSupervisor
+    internal class KlikaczSupervisor : ILoggable, Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization.ISimpleInitializable, IKlikaczSupervisor
     {
         IApplicationHandler _applicationHandler;
         IProcessManager _processManager;

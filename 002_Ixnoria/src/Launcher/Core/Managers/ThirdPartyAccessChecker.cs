@@ -21,7 +21,7 @@ namespace Ixnoria.Launcher.Core.Managers
         public ThirdPartyAccessChecker(ISharedSettingsHandler sharedSettingsHandler)
         {
             _sharedSettingsHandler = sharedSettingsHandler;
-            _connectionStringData = new ConnectionStringData(_sharedSettingsHandler.GetSharedSettingValue(Common.Shared.Abstractions.Enums.SharedSettingEnum.ThirdPartyDatabase) as DatabaseConfiguration);
+            _connectionStringData = new ConnectionStringData(_sharedSettingsHandler.GetSharedSettingValue(Ixnoria.Common.Shared.Abstractions.Enums.SharedSettingEnum.ThirdPartyDatabase) as DatabaseConfiguration);
             _serverDatabaseGetter = new ServerDatabaseGetter(_connectionStringData);
         }
         public (bool canAccess, IEnumerable<string> inaccessibleDatabases) CanReadWriteOnAllThirdPartyDatabases()

@@ -4,9 +4,9 @@ using Optional.Unsafe;
 namespace Ixnoria.Launcher.Core.NotifyRequests
 {
     public class ChangeMyLoginCredentialsRequestObserver :
-        Common.Log.ILoggable,
-        Common.Shared.Behaviours.Abstraction.Initialization.IInitializable,
-        Common.Shared.Behaviours.Abstraction.Initialization.ISimpleInitializable
+        Ixnoria.Common.Log.ILoggable,
+        Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization.IInitializable,
+        Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization.ISimpleInitializable
     {
         private readonly WebServers.Client.Interfaces.IAccessTokenStore _accessTokenStore;
 
@@ -21,7 +21,7 @@ namespace Ixnoria.Launcher.Core.NotifyRequests
             WebServers.Client.Interfaces.IAccessTokenAuthorizer accessTokenAuthorizer,
             Launcher.Common.Configuration.ILauncherConfiguration launcherConfiguration,
             Managers.ICredentialsManager sharedSettingsHandler,
-            Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateBroadcaster<
+            Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateBroadcaster<
             ChangeMyLoginCredentialsNotifyArgs> stateBroadcaster)
         {
             _accessTokenStore = accessTokenStore;

@@ -9,12 +9,12 @@ namespace Ixnoria.Launcher.Core.NotifyRequests
     public class ChangeMyPasswordNotifyRequest :
         WebServers.Client.APIManagers.Requests.LicenseServer.ChangeMyPasswordRequest
     {
-        private readonly Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateController<
+        private readonly Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateController<
             ChangeMyLoginCredentialsNotifyArgs> _stateController;
 
         internal ChangeMyPasswordNotifyRequest(
             WebServers.Client.APIManagers.Interfaces.ILicenseAPIManager licenseAPIManager,
-            Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateController<
+            Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues.IStateController<
             ChangeMyLoginCredentialsNotifyArgs> stateController)
             : base(licenseAPIManager)
         {

@@ -143,7 +143,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
             // legacy-system check run.
             try
             {
-                _sharedSettingsHandler.VerifySetting(Common.Shared.Abstractions.Enums.SharedSettingEnum.ClientMail, combinedConfiguration.Settings.ClientMail,
+                _sharedSettingsHandler.VerifySetting(Ixnoria.Common.Shared.Abstractions.Enums.SharedSettingEnum.ClientMail, combinedConfiguration.Settings.ClientMail,
                     new ConfigurationVerifyOptions(false, true, true, true));
             }
             catch (Exception ex)
@@ -153,7 +153,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
 
             try
             {
-                _sharedSettingsHandler.VerifySetting(Common.Shared.Abstractions.Enums.SharedSettingEnum.OldIxnoria, combinedConfiguration.Settings.OldIxnoria,
+                _sharedSettingsHandler.VerifySetting(Ixnoria.Common.Shared.Abstractions.Enums.SharedSettingEnum.OldIxnoria, combinedConfiguration.Settings.OldIxnoria,
                     new ConfigurationVerifyOptions(false, true, true, true));
             }
             catch (Exception ex)
