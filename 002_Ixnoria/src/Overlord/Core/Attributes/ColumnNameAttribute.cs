@@ -10,6 +10,11 @@ namespace Ixnoria.Overlord.Core.Attributes
   {
     readonly string _columnName;
 
+    public ColumnNameAttribute(string columnName) : base(columnName)
+    {
+      _columnName = columnName;
+    }
+
     public string ColumnName { get { return _columnName; } }
   }
 }

@@ -10,6 +10,11 @@ namespace Ixnoria.Overlord.Core.Attributes
   {
     readonly string _version;
 
+    public SpecificForVersionAttribute(string version) : base(version)
+    {
+      _version = version;
+    }
+
     public string DatabaseVersion { get { return _version; } }
   }
 }

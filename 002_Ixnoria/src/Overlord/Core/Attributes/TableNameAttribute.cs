@@ -10,6 +10,11 @@ namespace Ixnoria.Overlord.Core.Attributes
   {
     readonly string _tableName;
 
+    public TableNameAttribute(string tableName) : base(tableName)
+    {
+      _tableName = tableName;
+    }
+
     public string TableName { get { return _tableName; } }
   }
 }

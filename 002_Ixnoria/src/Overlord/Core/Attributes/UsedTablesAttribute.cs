@@ -10,5 +10,11 @@ namespace Ixnoria.Overlord.Core.Attributes;
 public sealed class UsedTablesAttribute : OverlordAttributeBase
 {
     private readonly string[] tableNames;
+
+    public UsedTablesAttribute(params string[] tableNames) : base(tableNames)
+    {
+        this.tableNames = tableNames;
+    }
+
     public string[] TableNames => tableNames;
 }

@@ -19,4 +19,11 @@ namespace Ixnoria.Overlord.Core.Processor
             CancellationToken cancellationToken = default
         );
     }
+
+    /// <summary>
+    /// Any task handler; the DI installer registers and resolves handlers by it.
+    /// </summary>
+    public interface IOverlordTaskHandler
+    {
+    }
 }

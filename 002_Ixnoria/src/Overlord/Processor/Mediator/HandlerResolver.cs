@@ -14,8 +14,8 @@ namespace Ixnoria.Overlord.Processor.Mediator
     /// </summary>
     internal class HandlerResolver : IHandlerResolver
     {
-        private static readonly string KsqlNamespaceBeginning;
-        private static readonly string KkNamespaceBeginning;
+        private static readonly string KsqlNamespaceBeginning = typeof(Ixnoria.Overlord.Processor.KSQL._AssemblyHook).Namespace;
+        private static readonly string KkNamespaceBeginning = typeof(Ixnoria.Overlord.Processor.KK._AssemblyHook).Namespace;
         private readonly Func<Type, IOverlordTaskHandler> _instanceProvider;
         private readonly Assembly _kkHandlersAssembly;
         private readonly Assembly _ksqlHandlersAssembly;
