@@ -11,7 +11,7 @@ namespace Ixnoria.Zusilla.Http.Services
     /// subclass data step. The first failing check decides the result, so later checks never run on
     /// a rejected response.
     /// </summary>
-    internal abstract class BaseResponseHandler : ILoggable
+    internal abstract class BaseResponseHandler : ILoggable, IResponseHandler
     {
         public IResponseData ResponseData { get; internal set; }
 

@@ -16,9 +16,8 @@ namespace Ixnoria.Zusilla.Http.Services
 
         public HttpClientWrapper(string domainUrl = null)
         {
-            // Cookies added through AddCookieToContainer take this domain, so it must match the
-            // portal host or the handler never sends them.
-            _domainUrl = "www.google.com";
+            // Cookies added through AddCookieToContainer take the portal host as their domain.
+            _domainUrl = new Uri(Consts.ZusPortal.BaseAddress).Host;
             if (domainUrl != null)
             {
                 _domainUrl = domainUrl;

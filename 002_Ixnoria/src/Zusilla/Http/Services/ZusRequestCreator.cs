@@ -1,7 +1,6 @@
 using Ixnoria.Zusilla.Http.Attributes;
 using Ixnoria.Zusilla.Http.Enums;
 using Ixnoria.Zusilla.Http.Helpers;
-using Ixnoria.Zusilla.Zaiks.Api;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,7 +44,7 @@ namespace Ixnoria.Zusilla.Http.Services
             // referer.
             _refererHandler.UpdateReferer(zusRequestMetadata);
             // Content is ignored for every method except POST.
-            if (zusRequestMetadata.Type == EHttpRequestType.Post)
+            if (zusRequestMetadata.Type == ERequestType.POST)
             {
                 httpBuilder.SetContent(content);
             }            

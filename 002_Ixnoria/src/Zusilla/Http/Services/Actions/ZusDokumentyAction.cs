@@ -1,10 +1,6 @@
 using Ixnoria.Zusilla.Http.Enums;
-using Ixnoria.Zusilla.Http.Interfaces.ActionS;
-using Ixnoria.Zusilla.Http.Interfaces.Builders;
-using Ixnoria.Zusilla.Http.Interfaces.Factories;
 using Ixnoria.Zusilla.Http.Models.FormData;
 using Ixnoria.Zusilla.Http.Models.ResponseData;
-using Ixnoria.Zusilla.Http.Services.Wrappers;
 using Ixnoria.Zusilla.Models.Http;
 using System;
 using System.Threading.Tasks;
@@ -20,7 +16,7 @@ internal class ZusDokumentyAction : BaseZusAction, IZusDokumentyAction
         _filtrujAction = filtrujAction;
     }
 
-    public async Task<(bool result, int dokumenty)> SprwadzAsync()
+    public async Task<(bool isSuccess, int documentsCount)> SprwadzAsync()
     {
         var result = await ProcessRequestAsync<PobierzInformacjeResponse>(EZusRequest.PostPobierzInformacje, null);
         if (HasRequestFailed(result))
@@ -78,7 +74,7 @@ internal class ZusDokumentyAction : BaseZusAction, IZusDokumentyAction
         return EResponseResult.Success;
     }
 
-    public async Task<(EResponseResult result, DownloadFileResponse)> PobierzAsync(string fullId)
+    public async Task<(EResponseResult reponseResult, DownloadFileResponse response)> PobierzAsync(string fullId)
     {
         // The export request has to succeed before the file download, which takes no form data.
         var przywrocDokumentyResult = await ProcessRequestAsync(EZusRequest.PostEksportujDokument, new EksportujFormData(fullId));

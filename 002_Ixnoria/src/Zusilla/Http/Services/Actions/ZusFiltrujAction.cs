@@ -37,7 +37,7 @@ internal class ZusFiltrujAction : BaseZusAction, IZusFiltrujAction
         return EResponseResult.Success;
     }
 
-    public async Task<(EResponseResult Result, string? NewDokumentFullId)> FiltrujAndFindNewDokumentFullId()
+    public async Task<(EResponseResult reponseResult, string? newDokumentFullId)> FiltrujAndFindNewDokumentFullId()
     {
         // FiltrujAsync must have succeeded first; without a baseline every document would look
         // new, so this reports failure instead.
@@ -66,7 +66,7 @@ internal class ZusFiltrujAction : BaseZusAction, IZusFiltrujAction
         _previousPoswiadczenia = poswiadczeniaFilterResponse;
         _previousDokumentyPrzychodzace = dokumentyPrzychodzaceFilterResponse;
 
-        return (EResponseResult.Success, NewDokumentFullId: newDokumentFullId);
+        return (EResponseResult.Success, newDokumentFullId: newDokumentFullId);
     }
 
     private async Task<(EResponseResult Result, PoswiadczeniaFilterResponse? Poswiadczenia, DokumentyPrzychodzaceFilterResponse? DokumentyPrzychodzace)> FilterAsync()

@@ -4,7 +4,6 @@ using Ixnoria.Zusilla.Http.Enums;
 using Ixnoria.Zusilla.Http.Models;
 using Ixnoria.Zusilla.Http.Models.FormData;
 using Ixnoria.Zusilla.Http.Models.ResponseData;
-using Ixnoria.Zusilla.Http.Services.Factories;
 using Ixnoria.Zusilla.Http.Services.Utils;
 using Ixnoria.Zusilla.Models.Http;
 using Microsoft.Extensions.Logging;

@@ -12,7 +12,6 @@ using Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers;
 using Ixnoria.Ognivo.Serialization;
 using GetMessageService;
 using ListService;
-using Response = Ixnoria.Ognivo.Abstractions.Responses.Response;
 
 namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers;
 
@@ -43,7 +42,7 @@ internal class GetMessageServiceManager : ApiManagerBase, IGetMessageServiceMana
             // Each client is disposed at the end of its own block, so at most one client is open
             // at a time.
             using var client = _getMessageServiceClientProvider.CreateClient();
-            var response = await client.GetMessageListAsync(new GetMessageListRequest(DateTimeFrom: dateTimeFrom, DateTimeTo: dateTimeTo)).ConfigureAwait(false);
+            var response = await client.GetMessageListAsync(new GetMessageListRequest(StartDate: dateTimeFrom, EndDate: dateTimeTo)).ConfigureAwait(false);
             ThrowIfNegativeResponse(response?.GetMessageListResult);
 
             // The null-conditional check above only guards the result code; once it passes, the
@@ -55,7 +54,7 @@ internal class GetMessageServiceManager : ApiManagerBase, IGetMessageServiceMana
         if (includeRead)
         {
             using var client = _listServiceClientProvider.CreateClient();
-            var response = await client.GetMessageListSelfServiceAsync(new GetMessageListSelfServiceRequest(DateTimeFrom: dateTimeFrom, DateTimeTo: dateTimeTo)).ConfigureAwait(false);
+            var response = await client.GetMessageListSelfServiceAsync(new GetMessageListSelfServiceRequest(StartDate: dateTimeFrom, EndDate: dateTimeTo)).ConfigureAwait(false);
             ThrowIfNegativeResponse(response?.GetMessageListSelfServiceResult);
 
             readMessages = response.DocumentList.Select(x => new ResponseHeader(x.idPisma, x.DocumentId, true, x.DocumentDate)).ToListSafe();

@@ -59,9 +59,9 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
                     // identifier, and it keeps DateTo after DateFrom, which code -50 would
                     // otherwise reject.
                     var getInstitutionHistoryRequest = new InstitutionHistoryGetRequest(
-                        institutionID: _configuration.InstitutionIdentifier,
-                        documentsDateFrom: DateTime.Now.AddDays(-1),
-                        documentsDateTo: DateTime.Now
+                        InstitutionReferenceNo: _configuration.InstitutionIdentifier,
+                        DateFrom: DateTime.Now.AddDays(-1),
+                        DateTo: DateTime.Now
                     );
 
                     var institutionHistoryGetResponse = await serviceClient.InstitutionHistoryGetAsync(getInstitutionHistoryRequest);
@@ -80,9 +80,9 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
                     // The user is checked only after the institution is accepted, so when both are
                     // wrong only InvalidInstitution is reported.
                     var getUserHistoryRequest = new UserHistoryGetRequest(
-                        userID: _configuration.UserIdentifier,
-                        documentsDateFrom: DateTime.Now.AddDays(-1),
-                        documentsDateTo: DateTime.Now
+                        UserReferenceNo: _configuration.UserIdentifier,
+                        DateFrom: DateTime.Now.AddDays(-1),
+                        DateTo: DateTime.Now
                     );
 
                     var userHistoryGetResponse = await serviceClient.UserHistoryGetAsync(getUserHistoryRequest);

@@ -1,0 +1,10 @@
+using Ixnoria.Ognivo.Abstractions.Builders.Base;
+
+namespace Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5105.Koperta;
+
+/// <summary>
+/// Last stage of the letter: Submit hands the finished letter builder back to its parent.
+/// </summary>
+public interface IPismo5105BuilderFinalizer<out TParentBuilder> : IOgnivoEntityBuilder<TParentBuilder>
+{
+}
