@@ -12,6 +12,9 @@ namespace Ixnoria.Launcher.GUI.State;
 public partial class ViewModelDelegateRenavigator<TViewModel> : IRenavigator
     where TViewModel : ViewModelBase
 {
+    private readonly INavigator _navigator;
+    private readonly CreateViewModel<TViewModel> _createViewModel;
+
     #region LIFE
     public ViewModelDelegateRenavigator(INavigator navigator, CreateViewModel<TViewModel> createViewModel)
     {

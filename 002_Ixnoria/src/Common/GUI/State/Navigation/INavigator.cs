@@ -1,6 +1,7 @@
 namespace Ixnoria.Common.GUI.State.Navigation
 {
     using System;
+    using global::Ixnoria.Common.Shared.Behaviours.Abstraction.ViewModels;
 
     /// <summary>
     /// Holds the navigator state and raises event calls hte state changes.
@@ -11,5 +12,15 @@ namespace Ixnoria.Common.GUI.State.Navigation
         /// Occurs when the current view model was changed.
         /// </summary>
         event Action StateChanged;
+
+        /// <summary>
+        /// The view model on display; setting it disposes the previous one.
+        /// </summary>
+        IViewModelBase CurrentViewModel { get; set; }
+
+        /// <summary>
+        /// Shows the view model and keeps the previous one alive.
+        /// </summary>
+        void SetViewModelWithoutDispose(IViewModelBase viewModelBase);
     }
 }

@@ -1,7 +1,5 @@
 namespace Ixnoria.Common.GUI.State.Navigation
 {
-    using Ixnoria.Common.GUI.ViewModels.Base;
-
     /// <summary>
     /// Raised when the view model on display changes.
     /// </summary>

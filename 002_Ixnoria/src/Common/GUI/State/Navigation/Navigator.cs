@@ -5,6 +5,8 @@ namespace Ixnoria.Common.GUI.State.Navigation;
 
 public partial class Navigator : INavigator
 {
+    private IViewModelBase _currentViewModel;
+
     public event Action StateChanged;
 
     public IViewModelBase CurrentViewModel

@@ -7,6 +7,9 @@ public partial class Renavigator<TViewModel> :
     IRenavigator
     where TViewModel : ViewModelBase
 {
+    private readonly INavigator _navigator;
+    private readonly CreateViewModel<TViewModel> _createViewModel;
+
     public Renavigator(
         INavigator navigator,
         CreateViewModel<TViewModel> createViewModel)

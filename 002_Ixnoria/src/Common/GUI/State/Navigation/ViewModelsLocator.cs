@@ -4,9 +4,16 @@ namespace Ixnoria.Common.GUI.State.Navigation;
 
 public abstract partial class ViewModelsLocator : IViewModelsLocator
 {
+    private IViewModelBase _currentlyDisplayedVM;
+
     public event DisplayedViewModelChangedEventHandler DisplayedViewModelChanged;
 
     protected abstract bool DisposeViewModels { get; }
+
+    /// <summary>
+    /// Gives the screen of type T.
+    /// </summary>
+    protected abstract T GetScreen<T>() where T : class, IViewModelBase;
 
     protected ViewModelsLocator()
     {

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace Ixnoria.Common.Shared.Behaviours.ViewModels
 {
-	public abstract class ViewModelBase : INotifyPropertyChanged, IDisposable, ILoggable
+	public abstract class ViewModelBase : INotifyPropertyChanged, IDisposable, ILoggable, Abstraction.ViewModels.IViewModelBase
 	{
 		public event PropertyChangedEventHandler? PropertyChanged;
 		public event EventHandler<Exception>? ErrorOccured;
