@@ -37,6 +37,87 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 {
     internal partial class MainViewModel : ViewModelBase, ILoggable
     {
+        private readonly INavigator _navigator;
+        private readonly ILauncherConfiguration _configuration;
+        private readonly IIxnoriaDatabaseInitializer _ixnoriaDatabaseInitializer;
+        private readonly IOrganizationSettingHandler _organizationSettingHandler;
+        private readonly IAdvertisementWindowManager _advertisementWindowManager;
+        private readonly IDiagnosticWindowManager _diagnosticWindowManager;
+        private readonly CancellationTokenSource _cancellationTokenSource = new();
+        // Screens covered by a panel (about, my account, requirements, privileges), newest on top.
+        private readonly Stack<IViewModelBase> _tmpViewModels = new();
+        // Panels kept for the whole run, never disposed when the panel stack is emptied.
+        private readonly List<IViewModelBase> _vms;
+
+        public MainViewModel(
+            INavigator navigator,
+            IViewModelFactory<ViewTypeEnum> viewModelFactory,
+            EntryPoint entryPoint,
+            Initializer initializer,
+            ILauncherConfiguration configuration,
+            IIxnoriaDatabaseInitializer ixnoriaDatabaseInitializer,
+            IOrganizationSettingHandler organizationSettingHandler,
+            IAdvertisementWindowManager advertisementWindowManager,
+            IDiagnosticWindowManager diagnosticWindowManager,
+            ICoreUpdater coreUpdater,
+            LicenseChangeChecker licenseChangeChecker,
+            PopupManagerViewModel popupManager,
+            MyAccountViewModel myAccountViewModel,
+            IStateController<ComputerParametersExtended> computerParametersState,
+            IStateBroadcaster<DatabaseParams> databaseParamsBroadcaster)
+        {
+            _navigator = navigator;
+            _configuration = configuration;
+            _ixnoriaDatabaseInitializer = ixnoriaDatabaseInitializer;
+            _organizationSettingHandler = organizationSettingHandler;
+            _advertisementWindowManager = advertisementWindowManager;
+            _diagnosticWindowManager = diagnosticWindowManager;
+
+            UpdateCurrentViewModelCommand = new UpdateCurrentViewModelCommand<ViewTypeEnum>(navigator, viewModelFactory);
+            GoToIxnoriaCommand = new Command(GoToIxnoriaAction, () => true);
+            PopupManager = popupManager;
+            TitleBarViewModel = new LauncherTitleBarViewModel();
+            AboutViewModel = new AboutViewModel();
+            MyAccountViewModel = myAccountViewModel;
+            RequirementsNotMetViewModel = new RequirementsNotMetViewModel(computerParametersState, databaseParamsBroadcaster, configuration);
+            OnWarningClickCommand = new Command(o => PopWindowOpenAction(RequirementsNotMetViewModel), () => true);
+            RestartDatabasePrivilegeViewModel(configuration, ixnoriaDatabaseInitializer);
+            _vms = new List<IViewModelBase> { AboutViewModel, MyAccountViewModel, RequirementsNotMetViewModel };
+
+            if (RequirementsNotMetViewModel.AnyError)
+            {
+                WarningMessage = "Komputer nie spełnia minimalnych wymagań";
+                WarningMessageSet = true;
+            }
+
+            TitleBarViewModel.OnHelpButtonClicked += TitleBarViewModel_OnHelpButtonClicked;
+            TitleBarViewModel.OnMyAccountButtonClicked += () => PopWindowOpenAction(MyAccountViewModel);
+            TitleBarViewModel.OnReleaseNotesButtonClicked += TitleBarViewModel_OnButtonReleaseNotes;
+            TitleBarViewModel.OnDiagnosticButtonClicked += TitleBarViewModel_OnButtonDiagnostic;
+            AboutViewModel.OnButtonClose += PopWindowCloseAction;
+            AboutViewModel.OnButtonRequirements += () => PopWindowOpenAction(RequirementsNotMetViewModel);
+            AboutViewModel.OnButtonPrivileges += () => PopWindowOpenAction(DatabasePrivilegesViewModel);
+            AboutViewModel.OnButtonAllSettings += AboutViewModel_OnButtonAllSettings;
+            AboutViewModel.OnSendDataChanged += AboutViewModel_OnSendDataChanged;
+            MyAccountViewModel.OnButtonClose += PopWindowCloseAction;
+            RequirementsNotMetViewModel.OnButtonClose += PopWindowCloseAction;
+
+            _advertisementWindowManager.OnError += AdvertisementWindowManager_OnError;
+            _diagnosticWindowManager.OnError += DiagnosticWindowManager_OnError;
+            coreUpdater.BeforeUpdatingCore += CoreUpdater_BeforeUpdatingCore;
+            coreUpdater.FinishedUpdatingCore += CoreUpdater_FinishedUpdatingCore;
+            licenseChangeChecker.LicenseChanged += LicenseChangeChecker_LicenseChanged;
+            initializer.InitializationFailed += Initializer_InitializationFailed;
+            // A flow change replaces the screen, so panels opened over the old one are dropped first.
+            entryPoint.FlowRequiresChange += actionType =>
+            {
+                DisposeTempViewModels();
+                EntryPoint_FlowRequiresChange(actionType);
+            };
+            entryPoint.ApplicationCloseRequired += EntryPoint_ApplicationCloseRequired;
+            _navigator.StateChanged += Navigator_StateChanged;
+        }
+
         /// <summary>
         /// Read-only pass-through; changes are announced by Navigator_StateChanged.
         /// </summary>

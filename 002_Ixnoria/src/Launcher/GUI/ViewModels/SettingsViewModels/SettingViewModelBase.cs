@@ -13,6 +13,18 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
 {
     public abstract partial class SettingViewModelBase : InitViewModelBase, ILoggable
     {
+        protected ISharedSettingsHandler _sharedSettingsHandler;
+        protected SharedSettingEnum _sharedSetting;
+        private ConfigurationResult _lastTestResult;
+        private ConfigurationResult _lastAssignResult;
+
+        /// <summary>Ustawienie zbudowane z wartości wpisanych na ekranie</summary>
+        internal abstract IConfiguration GetConfiguration();
+
+        internal abstract bool CanExecuteSaveCommand();
+
+        internal abstract bool CanExecuteTestCommand();
+
         /// <summary>Akcja wywoływana w momencie kliknięcia zapisywania ustawień</summary>
         internal event Action OnSettingSaveClicked;
 
