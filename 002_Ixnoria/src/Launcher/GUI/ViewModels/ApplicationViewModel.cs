@@ -24,7 +24,6 @@ using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Launcher.DAL;
-using Ixnoria.Launcher.GUI.ConfigurationCommands;
 using Ixnoria.Launcher.GUI.Controls.ApplicationEntity;
 using Ixnoria.Launcher.GUI.Properties;
 using Ixnoria.Launcher.GUI.ViewModels.Advertisement;

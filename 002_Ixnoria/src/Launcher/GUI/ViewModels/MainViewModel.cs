@@ -1,15 +1,11 @@
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.GUI.Controls.About;
-using Ixnoria.Common.GUI.Controls.Credits;
-using Ixnoria.Common.GUI.Controls.PopupWindow;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.ViewModels;
-using Ixnoria.Common.Utilities;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Core;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.GUI.Controls.Common.ViewModels;
-using Ixnoria.Launcher.GUI.Controls.MyAccount;
 using Ixnoria.WebServers.Client.APIManagers.Data;
 using Ixnoria.WebServers.Client.Application;
 using Launcher.GUI2.State.ViewType;
@@ -17,10 +13,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows;
 using Ixnoria.Common.GUI.Controls.Popup;
-using Ixnoria.Launcher.AutomaticOrganizationSelection;
-using Ixnoria.Launcher.Client.Manager;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.RequirementsAssessment;
 using Ixnoria.WebServers.Client.Services.Organization;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.Identity;
@@ -29,9 +22,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Ixnoria.Launcher.GUI.ViewModels.State;
-using Ixnoria.Launcher.UpdateNotifications;
-using Ixnoria.Launcher.UpdateNotifications.Manager;
 
 namespace Ixnoria.Launcher.GUI.ViewModels
 {

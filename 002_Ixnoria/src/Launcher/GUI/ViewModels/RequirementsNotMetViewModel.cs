@@ -7,7 +7,6 @@ using System.Security.Principal;
 using System.Windows;
 using Ixnoria.Common.Extensions;
 using Ixnoria.Common.GUI.Commands;
-using Ixnoria.Common.GUI.ViewModels.Base;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Launcher.Common.Configuration;

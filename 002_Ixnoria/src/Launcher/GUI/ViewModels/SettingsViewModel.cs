@@ -1,10 +1,8 @@
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.State.Navigation;
-using Ixnoria.Common.GUI.State.Views;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.ViewModels;
-using Ixnoria.Common.GUI.ViewModels.NavigationItems;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
@@ -16,7 +14,6 @@ using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels;
-using Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels.UpdateServerAuth;
 using Ixnoria.Launcher.Models;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;

@@ -5,7 +5,6 @@ using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.Extensions.Extensions;
 using System;
 using System.Collections.Generic;
-using Ixnoria.Common.GUI.Controls.Extensions;
 
 namespace Ixnoria.Common.GUI.Controls.Basic
 {

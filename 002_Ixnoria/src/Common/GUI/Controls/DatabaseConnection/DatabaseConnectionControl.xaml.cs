@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Ixnoria.Common.GUI.ViewModels.Database;
 
 
 namespace Ixnoria.Common.GUI.Controls.DatabaseConnection

@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using Ixnoria.Common.GUI.ViewModels.Converters;
-using Ixnoria.Common.GUI.ViewModels.Email;
 
 
 namespace Ixnoria.Common.GUI.Controls.EmailConnection

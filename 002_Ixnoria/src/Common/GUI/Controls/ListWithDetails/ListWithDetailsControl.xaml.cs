@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Ixnoria.Utils.Annotations;
-using Ixnoria.Common.GUI.ViewModels.Commands;
 
 
 namespace Ixnoria.Common.GUI.Controls.ListWithDetails

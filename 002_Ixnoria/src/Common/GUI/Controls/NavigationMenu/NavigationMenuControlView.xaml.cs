@@ -1,8 +1,5 @@
 using System.Windows.Controls;
 
-using Ixnoria.Utils.Annotations;
-using Ixnoria.Common.GUI.ViewModels.Commands;
-using Ixnoria.Common.GUI.ViewModels.NavigationMenu;
 
 using System.Windows;
 

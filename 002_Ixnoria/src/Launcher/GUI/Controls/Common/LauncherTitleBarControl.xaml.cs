@@ -1,4 +1,3 @@
-using Ixnoria.Launcher.GUI.Resources.Images;
 using System;
 using System.Windows;
 using System.Windows.Controls;

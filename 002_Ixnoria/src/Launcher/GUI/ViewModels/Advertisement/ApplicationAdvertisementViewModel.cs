@@ -6,7 +6,6 @@ using Ixnoria.Common.GUI.Controls.ListWithDetails;
 using Ixnoria.Common.Log;
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.Managers;
-using Ixnoria.Launcher.GUI.ViewModels.Base;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Optional.Unsafe;
 

@@ -1,9 +1,7 @@
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.GUI.Commands;
-using Ixnoria.Common.GUI.Controls.Basic.Behaviours;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
-using Ixnoria.Common.GUI.Handlers.Messageboxes;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Launcher.Core.SharedSetting;

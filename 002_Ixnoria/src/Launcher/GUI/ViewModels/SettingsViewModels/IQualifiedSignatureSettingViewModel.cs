@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using Ixnoria.Common.GUI.Commands;
-using Ixnoria.Launcher.GUI.Downloaders;
-using Ixnoria.Launcher.GUI.Validators;
-using Ixnoria.Launcher.Signer;
 
 namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
 {

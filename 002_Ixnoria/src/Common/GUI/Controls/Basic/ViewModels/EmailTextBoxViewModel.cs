@@ -8,7 +8,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
     /// Text box that keeps the last value passing the e-mail validator in EmailVerified, or null
     /// when the text does not pass.
     /// </summary>
-    public class EmailTextBoxViewModel : TextBoxViewModel, Ixnoria.Common.Log.ILoggable
+    public class EmailTextBoxViewModel : TextBoxViewModel, global::Ixnoria.Common.Log.ILoggable
     {
         public event Action EmailVerifiedChanged;
 

@@ -1,7 +1,7 @@
 namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 {
-    using Ixnoria.Common.Shared.DataContainers;
-    using Ixnoria.Utils.ExtensionMethods;
+    using global::Ixnoria.Common.Shared.DataContainers;
+    using global::Ixnoria.Utils.ExtensionMethods;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 {
-    using Ixnoria.Common.Shared.Behaviours.ViewModels;
+    using global::Ixnoria.Common.Shared.Behaviours.ViewModels;
     using System;
     using System.ComponentModel;
     using System.Text.RegularExpressions;
