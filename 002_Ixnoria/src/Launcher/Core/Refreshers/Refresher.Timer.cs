@@ -1,4 +1,4 @@
-using System.Timers;
+using Timer = System.Timers.Timer;
 
 namespace Ixnoria.Launcher.Core.Refreshers
 {
