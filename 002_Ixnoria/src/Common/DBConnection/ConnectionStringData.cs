@@ -1,7 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Constants;
 using Ixnoria.Utils.ExtensionMethods;
-using Ixnoria.Utils.Helpers;
 using Microsoft.Data.SqlClient;
 using Npgsql;
 using System.Data.Common;

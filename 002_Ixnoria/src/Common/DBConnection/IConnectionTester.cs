@@ -1,7 +1,7 @@
 namespace Ixnoria.Common.DBConnection
 {
-    using Ixnoria.Common.Shared.Abstractions.Database;
-    using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+    using global::Ixnoria.Common.Shared.Abstractions.Database;
+    using global::Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 
     public interface IConnectionTester
     {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Enums.NET;
+using EnumsNET;
 using Microsoft.EntityFrameworkCore;
 
 namespace Common.Entities;

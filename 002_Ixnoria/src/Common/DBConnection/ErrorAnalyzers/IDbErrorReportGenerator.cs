@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.DBConnection.ErrorAnalyzers
 {
-    using Ixnoria.Common.DBConnection.Exceptions;
+    using global::Ixnoria.Common.DBConnection.Exceptions;
 
     /// <summary>
     /// Builds readable text from a failed connection; unlike the testers, nothing is logged unless

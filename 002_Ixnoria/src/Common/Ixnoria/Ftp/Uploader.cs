@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Retry;
 using static Ixnoria.Common.Ixnoria.Ftp.FtpData;
 
 namespace Ixnoria.Common.Ixnoria.Ftp

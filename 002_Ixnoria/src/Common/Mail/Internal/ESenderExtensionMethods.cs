@@ -1,4 +1,3 @@
-using Ixnoria.Common.Mail.Internal.Attributes;
 using System;
 
 namespace Ixnoria.Common.Mail.Internal

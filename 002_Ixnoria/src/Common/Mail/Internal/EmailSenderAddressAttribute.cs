@@ -9,9 +9,9 @@ internal class EmailSenderAddressAttribute : Attribute
 {
     private readonly EmailSenderData _emailSenderData;
 
-    public EmailSenderAddressAttribute(string email, string senderMailName, string name, string password, string server, int imapPort, int smtpPort)
+    public EmailSenderAddressAttribute(string user, string address, string displayName, string password, string imapHost, int imapPort, int smtpPort)
     {
-        _emailSenderData = new EmailSenderData(email, senderMailName, name, password, server, imapPort, smtpPort);
+        _emailSenderData = new EmailSenderData(user, address, displayName, password, imapHost, imapPort, smtpPort);
     }
 
     public EmailSenderData EmailSenderData => _emailSenderData;

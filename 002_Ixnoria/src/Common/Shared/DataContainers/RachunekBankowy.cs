@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Enums.NET;
+using EnumsNET;
 using Newtonsoft.Json;
 using Ixnoria.Common.Shared.Abstractions;
 

@@ -1,6 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Enums.NET;
+using EnumsNET;
 
 namespace Ixnoria.Common.Shared.DataContainers
 {

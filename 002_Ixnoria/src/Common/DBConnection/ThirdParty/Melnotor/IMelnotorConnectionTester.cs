@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
 {
-    using Ixnoria.Common.Shared.Abstractions.Database;
+    using global::Ixnoria.Common.Shared.Abstractions.Database;
 
     /// <summary>
     /// Tests a connection for a third-party database, taking either parsed data or a raw string.

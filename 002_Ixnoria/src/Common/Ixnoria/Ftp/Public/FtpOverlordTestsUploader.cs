@@ -1,5 +1,4 @@
 using Ixnoria.Common.Ixnoria.Ftp.Public.Interfaces;
-using Ixnoria.Common.Ixnoria.Misc.Helpers;
 
 namespace Ixnoria.Common.Ixnoria.Ftp.Public
 {

@@ -7,7 +7,6 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
 	/// Values are implicit from zero in declaration order, so any new claim type must be appended
 	/// at the end.
 	/// </summary>
-	[ExcludeFromCodeCoverage]
 	public enum ERodzajRoszczenia
 	{
 		[Description("Roszczenie alimentacyjne")]

@@ -10,7 +10,6 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
 	/// mapping. The values run 0 to 35 without gaps and are stored, so changing one renumbers
 	/// existing cases. The comments inside group states by their mapped outcome, not by value.
 	/// </summary>
-	[ExcludeFromCodeCoverage]
 	public enum EStanSprawy
 	{
 		// czynne
@@ -154,7 +153,6 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
 	/// between 290 and 300. Lookups by number are unaffected by declaration order.
 	/// </summary>
 	[Obsolete("Do wyrzucenia")]
-	[ExcludeFromCodeCoverage]
 	public enum EStanSprawyKSQL
 	{
 		/// <summary>

@@ -7,7 +7,6 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
     /// <summary>
     /// Typ kwoty w KS-QL
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public enum ETypKwotyKSQL
     {
         /// <summary>

@@ -1,9 +1,9 @@
 namespace Ixnoria.Common.Shared.DataContainers.OGNIWO;
 
 using System;
-using Ixnoria.Common.Shared.Abstractions.TheOverlord.OGNIWO;
-using Ixnoria.Common.Shared.Abstractions.TheOverlord.PostProcessing;
-using Ixnoria.Common.Shared.DataContainers.OverlordPostProcessing;
+using global::Ixnoria.Common.Shared.Abstractions.TheOverlord.OGNIWO;
+using global::Ixnoria.Common.Shared.Abstractions.TheOverlord.PostProcessing;
+using global::Ixnoria.Common.Shared.DataContainers.OverlordPostProcessing;
 
 /// <summary>
 /// Each amount is held as a _N, _S and _Pz triple of plain setters. Nothing in this class keeps _Pz

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Ixnoria.Misc.Helpers;
 using System;
 
 namespace Ixnoria.Common.Ixnoria.Ftp.Public.Data

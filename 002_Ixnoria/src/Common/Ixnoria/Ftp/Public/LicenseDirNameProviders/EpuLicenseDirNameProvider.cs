@@ -1,4 +1,3 @@
-using Ixnoria.Common.Interfaces;
 
 namespace Ixnoria.Common.Ixnoria.Ftp.Public.LicenseDirNameProviders
 {
