@@ -1,7 +1,7 @@
+using Ixnoria.DbSchemaGuard.Core.Notifications;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Ixnoria.DbSchemaGuard.Abstractions.ApplicationLifecycle.Builders;
 using Ixnoria.DbSchemaGuard.Abstractions.Data.ChangeReport;
 using Ixnoria.DbSchemaGuard.Abstractions.Data.Schema;
 using Ixnoria.DbSchemaGuard.Abstractions.Services;
@@ -12,7 +12,6 @@ using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.DbSchemaGuard.Core.Notifications;
 using Ixnoria.DbSchemaGuard.Core.DAL.WebServers.ApplicationServer;
 using System.Reflection;
 using Ixnoria.DbSchemaGuard.Models.Data;

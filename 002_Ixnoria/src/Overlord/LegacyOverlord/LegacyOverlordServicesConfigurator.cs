@@ -1,5 +1,3 @@
-using Ixnoria.Overlord.LegacyOverlord.LegacyOverlordCore.Services.Implementation;
-using Ixnoria.Overlord.LegacyOverlord.LegacyOverlordCore.Services.Interfaces;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -1,16 +1,8 @@
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Datahouse.Abstractions;
-using Ixnoria.Datahouse.Commands;
-using Ixnoria.Datahouse.Tasks;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.BankData;
-using Ixnoria.Overlord.ExcelOperations.Strategies;
-using Ixnoria.Overlord.Managment.DataContainer;
-using Ixnoria.Overlord.Mediator;
-using Ixnoria.Overlord.Modyfikacje;
-using Ixnoria.Overlord.Operations;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using System;

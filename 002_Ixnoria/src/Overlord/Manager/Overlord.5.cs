@@ -2,41 +2,12 @@
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.DataModels;
-using Ixnoria.Legacy.Abstractions.Overlord;
-using Ixnoria.LegacyAdapter;
 using Ixnoria.Overlord.Abstractions;
-using Ixnoria.Overlord.Abstractions.DocumentsOperations;
-using Ixnoria.Overlord.Abstractions.NotesModels;
-using Ixnoria.Overlord.Abstractions.OgniwoOperations;
 using Ixnoria.Overlord.Abstractions.SmartSmsQueries;
 using Ixnoria.Overlord.Abstractions.SprawyRepositoriesBuilding;
 using Ixnoria.Overlord.Core;
-using Ixnoria.Overlord.Core.Language;
-using Ixnoria.Overlord.Core.LocalQueries;
-using Ixnoria.Overlord.Core.OverlordOperationsSubModules;
 using Ixnoria.Overlord.Tasks;
-using Ixnoria.Overlord.Utils;
-using Ixnoria.Overlord.Utils.OperationOperators;
-using Ixnoria.Overlord.Utils.OperationOperators.Docs;
 using Ixnoria.Utils;
-using CommonParts.Common.Exceptions;
-using Encjusz.ExtensionMethods;
-using Encjusz.Manager.Common;
-using Encjusz.Manager.Coordination;
-using Encjusz.Manager.External;
-using Ixnoria.Overlord.Utils.OperationOperators.Party;
-using Ixnoria.Updater.Common.Utility;
-using CommonParts.Common.ExtensionMethods.CollectionOperations;
-using Encjusz.Core.Controllers.SkanyManagement;
-using Encjusz.Manager.Overlord.Execution;
-using Ixnoria.Common.Shared.Abstractions.Overlord.OperationModels;
-using Ixnoria.Common.Shared.Abstractions.Overlord.OperationModels.Core;
-using Ixnoria.OverlordAdnotacje.Adnotacje;
-using Ixnoria.OverlordAdnotacje.Abstractions;
-using Ixnoria.OverlordAdnotacje.GuiApi;
-using MetaPack.DataAnnotations;
-using MetaPack.DataAnnotations.AttributeModels;
 
 using System;
 using System.Collections.Generic;
@@ -44,11 +15,6 @@ using System.Net.Mail;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
-using Ixnoria.Common.Shared.Abstractions.Overlord.Common.RachunkiActions;
-using Encjusz.Manager.Common.DocumentsPreview;
-using Encjusz.Manager.Common.DocumentsPreview.PreviewModels;
-using Encjusz.Core.Base;
-using Encjusz.Core.Base.ModelRoutes;
 
 namespace Ixnoria.Overlord.Manager
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Abstractions.Overlord.KRZ;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using AsyncEnumerator;
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Abstractions.Overlord.Repositories;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Tasks;

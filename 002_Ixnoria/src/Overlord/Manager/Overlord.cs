@@ -1,19 +1,10 @@
-using Ixnoria.Overlord.Core.CqrsCommands.Czynnosci;
-using Ixnoria.Overlord.Core.CqrsCommands.Czynnosci.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.Dluznicy.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.Sprawy.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.Sprawy.Queries;
-using Ixnoria.Overlord.Core.CqrsCommands.Tytuly.Queries;
-using Ixnoria.Overlord.Core.DataSets;
-using Ixnoria.Overlord.Core.DataSets.Generic;
-using Ixnoria.Overlord.Core.DataSets.Generic.Interfaces;
-using Ixnoria.Overlord.Core.DataSets.POCOs;
-using Ixnoria.Overlord.Core.Extensions;
-using Ixnoria.Overlord.Core.POCOs;
-using Ixnoria.Overlord.Core.POCOs.Abstractions;
-using Ixnoria.Overlord.Core.POCOs.KRZ;
+using Ixnoria.Overlord.Abstractions.BankData;
+using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.Overlord.Abstractions.SmartSmsQueries;
+using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
+using Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand;
+using Ixnoria.Overlord.Abstractions.SprawyRepositoriesBuilding;
 using Ixnoria.Overlord.Core.Processor;
-using Ixnoria.Overlord.Core.Utils;
 using Ixnoria.Overlord.LegacyOverlord;
 using AutoMapper;
 using AutoMapper.QueryableExtensions;
@@ -21,25 +12,14 @@ using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Abstractions.TheThreeOne;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.TheOverlord.Enums;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 using Ixnoria.Overlord.Abstractions.Identifiers;
-using Ixnoria.Overlord.Abstractions.InsertDluznikCommand;
 using Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand;
 using Ixnoria.Overlord.Abstractions.InsertUczestnikZusCommand;
-using Ixnoria.Overlord.Abstractions.Source.Kancelaria;
 using Ixnoria.Overlord.AdditionalData;
-using Ixnoria.Overlord.Core.CqrsCommands.AdnotacjeTytuly.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.Ogniwo.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.Ogniwo.Queries;
-using Ixnoria.Overlord.Core.CqrsCommands.SkanyTytulow.Commands;
-using Ixnoria.Overlord.Core.CqrsCommands.SkanyTytulow.Queries;
-using Ixnoria.Overlord.Core.Source;
 using Ixnoria.Utils;
-using Ixnoria.Utils.Extensions;
 using EnumsNET;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -48,9 +28,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
-using static Ixnoria.Overlord.Core.CqrsCommands.Ogniwo.Commands.InsertToOgniwoCommand;
-using ReplaceAdnotacjeItemFilePartDto = Ixnoria.Overlord.Core.CqrsCommands.AdnotacjeTytuly.Commands.ReplaceAdnotacjeCommand.ReplaceAdnotacjeItemFilePartDto;
-using SkanTytuluTypeDto = Ixnoria.Overlord.Core.CqrsCommands.SkanyTytulow.Commands.ReplaceSkanyTytulowInSprawaCommand.SkanTytuluTypeDto;
+using Ixnoria.Overlord.Tasks;
 #nullable enable
 
 #pragma warning disable S1006
@@ -78,37 +56,34 @@ namespace Ixnoria.Overlord.Manager
 
         /// <summary>
         /// Every public member follows one pattern. A request is built from the arguments and sent
-        /// to the mediator, and FunctionResult.CreateTask wraps the outcome. When
+        /// to the mediator, and GetPositiveResultOrThrow takes the outcome. When
         /// throwIfNegativeResult is true, a negative result is raised as an exception instead of
         /// being returned, with the exact behaviour set by FunctionResult.
         /// </summary>
         public async Task<FunctionResult<ReplaceAdnotacjeResult>> ReplaceAdnotacjeCommandAsync(IEnumerable<IReplaceAdnotacjeItemDto> adnotacjeToInsert, int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            // The items are mapped lazily with Select, so the caller's sequence is enumerated only
-            // when the command handler reads it, not here. A source that can be read only once, or
-            // that changes before the handler runs, reaches the handler in that state.
-            return await FunctionResult<ReplaceAdnotacjeResult>.CreateTask(
-                _overlordMediator.Send(new ReplaceAdnotacjeCommand(adnotacjeToInsert.Select(x => new ReplaceAdnotacjeItemFilePartDto(x.AdnotacjaTytulu, x.ContentType, x.FileName, x.FileSizeInBytes, x.ContentAsByteArray)), idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<ReplaceAdnotacjeCommand, ReplaceAdnotacjeResult>(
+                new ReplaceAdnotacjeCommand(adnotacjeToInsert, idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IEnumerable<IGetSkanTytuluDto>>> GetAllSkanyTytulowInSprawaQueryAsync(int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<IGetSkanTytuluDto>>.CreateTask(
-                _overlordMediator.Send(new GetAllSkanyTytulowInSprawaQuery(idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetAllSkanyTytulowInSprawaQuery, IEnumerable<IGetSkanTytuluDto>>(
+                new GetAllSkanyTytulowInSprawaQuery(idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult> ReplaceSkanyTytulowInSprawaCommandAsync(int idSprawy, IEnumerable<IInsertSkanyTytuluDto> skanyToInsert, IEnumerable<IDeleteSkanTytuluPOCO> skanyToRemove, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
             // Inserts and removals for one case travel in one command. Whether both apply together
-            // is up to the handler, but neither is sent separately from here. The scans to insert
-            // are mapped lazily, as in ReplaceAdnotacjeCommandAsync.
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new ReplaceSkanyTytulowInSprawaCommand(idSprawy,
-                    skanyToInsert.Select(x => new SkanTytuluTypeDto(x.Glowny, x.TypTytulu, x.FileName, x.ContentType, x.ContentAsByteArray)),
-                    skanyToRemove),
-                    cancellationToken), throwIfNegativeResult);
+            // is up to the handler, but neither is sent separately from here.
+            return (await _overlordMediator.ExecuteTaskAsync<ReplaceSkanyTytulowInSprawaCommand, Void>(
+                new ReplaceSkanyTytulowInSprawaCommand(idSprawy, skanyToInsert, skanyToRemove),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -117,9 +92,10 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult> EditTytulyWykonawczeCommandAsync(IEnumerable<ITytulWykonawczy> modifiedTytulyToPersist, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new EditTytulyWykonawczeCommand(modifiedTytulyToPersist), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<EditTytulyWykonawczeCommand, Void>(
+                new EditTytulyWykonawczeCommand(modifiedTytulyToPersist),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -131,16 +107,18 @@ namespace Ixnoria.Overlord.Manager
             // Both sequences are copied with ToArray before the command is built, unlike the
             // overload without selectors. The command therefore holds a snapshot, and each
             // selector in that snapshot lines up with the titles at the moment of the call.
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new EditTytulyWykonawczeCommand(modifiedTytulyToPersist.ToArray(), modifiedPropertySelectors.ToArray()), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<EditTytulyWykonawczeCommand, Void>(
+                new EditTytulyWykonawczeCommand(modifiedTytulyToPersist.ToArray(), modifiedPropertySelectors.ToArray()),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult> EditTytulWykonawczyCommandAsync(ITytulWykonawczy tytul, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new EditTytulyWykonawczeCommand(tytul), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<EditTytulyWykonawczeCommand, Void>(
+                new EditTytulyWykonawczeCommand(new[] { tytul }),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -149,23 +127,26 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult> EditTytulWykonawczyCommandAsync(ITytulWykonawczy tytul, IEnumerable<Expression<Func<ITytulWykonawczy, object?>>> modifiedPropertySelectors, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new EditTytulyWykonawczeCommand(tytul, modifiedPropertySelectors.ToArray()), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<EditTytulyWykonawczeCommand, Void>(
+                new EditTytulyWykonawczeCommand(new[] { tytul }, modifiedPropertySelectors.ToArray()),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult> InsertPismoCommandAsync(string nazwaCzynnosci, int idSprawy, string trescPismaRtf, DateTime dataCzynnosci, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new InsertPismoCommand(nazwaCzynnosci, idSprawy, trescPismaRtf, dataCzynnosci), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertPismoCommand, Void>(
+                new InsertPismoCommand(nazwaCzynnosci, idSprawy, trescPismaRtf, dataCzynnosci),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<Ezajecie>> InsertEzajecieCommandAsync(IInsertEzajecieInputDto input, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<Ezajecie>.CreateTask(
-                _overlordMediator.Send(new InsertEzajecieCommand(input.Nazwa, input.Tresc, input.IdSprawy, input.UczestnikKod, input.TrybDodania, input.SygnaturaInfo), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertEzajecieCommand, Ezajecie>(
+                new InsertEzajecieCommand(input),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<Ezajecie>> InsertNotyfikacjaToEzajecieCommandAsync(IInsertEzajecieNotyfikacjaInputDto notificationData, Guid pismoId, int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
@@ -175,11 +156,12 @@ namespace Ixnoria.Overlord.Manager
             // throwIfNegativeResult is ignored on this path: the caller gets a failed result back
             // even when it asked for a throw.
             if (pismoId == default)
-                return FunctionResult<Ezajecie>.CreateInvalidDataResult(nameof(pismoId), pismoId);
+                return FunctionResult<Ezajecie>.Failure($"Invalid {nameof(pismoId)}: {pismoId}");
 
-            return await FunctionResult<Ezajecie>.CreateTask(
-                _overlordMediator.Send(new InsertNotyfikacjaToEzajecieCommand(notificationData.WydzialSadu, notificationData.SygnaturaDoreczenia, notificationData.DataDoreczenia, notificationData.DataZaplaty, notificationData.KodUczestnika, pismoId, idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertNotyfikacjaToEzajecieCommand, Ezajecie>(
+                new InsertNotyfikacjaToEzajecieCommand(notificationData, pismoId, idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -188,34 +170,37 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<Common.Shared.DataContainers.Czynnosc>> InsertCzynnoscDluznikaCommandAsync(int idSprawy, int idDluznika, ERodzajCzynnosci rodzajCzynnosci, DateTime? dataCzynnosci, string nazwaCzynnosci, string trescNotatki, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<Common.Shared.DataContainers.Czynnosc>.CreateTask(
-                _overlordMediator.Send(new InsertCzynnoscDluznikaCommand(idSprawy, idDluznika, rodzajCzynnosci, dataCzynnosci, nazwaCzynnosci, trescNotatki), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertCzynnoscDluznikaCommand, Common.Shared.DataContainers.Czynnosc>(
+                new InsertCzynnoscDluznikaCommand(idSprawy, idDluznika, rodzajCzynnosci, dataCzynnosci, nazwaCzynnosci, trescNotatki),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
-        /// The method name spells KopertoZwrotki, but the command it sends is
-        /// UpdateDataPotwierdzeniaKopertaZwrotkaCommand.
+        /// Sends UpdateDataPotwierdzeniaKopertoZwrotkiCommand.
         /// </summary>
         public async Task<FunctionResult> UpdateDataPotwierdzeniaKopertoZwrotkiCommandAsync(IEnumerable<IPocztaPolskaDataPotwierdzenia> dataPotwierdzenia, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new UpdateDataPotwierdzeniaKopertaZwrotkaCommand(dataPotwierdzenia), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<UpdateDataPotwierdzeniaKopertoZwrotkiCommand, Void>(
+                new UpdateDataPotwierdzeniaKopertoZwrotkiCommand(dataPotwierdzenia),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<bool>> UpdateFlagaEsadCommandAsync(bool isEsad, int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<bool>.CreateTask(
-                _overlordMediator.Send(new UpdateFlagaEsadCommand(isEsad, idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<UpdateFlagaEsadCommand, bool>(
+                new UpdateFlagaEsadCommand(isEsad, idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult> InsertTytulWykonawczyCommandAsync(DateTime dataTytulu, DateTime dataKlauzuli, string sygnaturaTytulu, string kodKlauzuli, int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new InsertTytulWykonawczyCommand(dataTytulu, dataKlauzuli, sygnaturaTytulu, kodKlauzuli, idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertTytulWykonawczyCommand, Void>(
+                new InsertTytulWykonawczyCommand(dataTytulu, dataKlauzuli, sygnaturaTytulu, kodKlauzuli, idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -224,9 +209,10 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<ThirdPartyID>> InsertSkanZusCommandAsync(string nazwaCzynnosci, int idSprawy, DateTime dataCzynnosci, byte[] skanContents, string skanFileName, int? idDluznika = null, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<ThirdPartyID>.CreateTask(
-                _overlordMediator.Send(new InsertSkanZusCommand(nazwaCzynnosci, idSprawy, dataCzynnosci, skanContents, skanFileName, idDluznika), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertSkanZusCommand, ThirdPartyID>(
+                new InsertSkanZusCommand(nazwaCzynnosci, idSprawy, dataCzynnosci, skanContents, skanFileName, idDluznika),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -235,23 +221,26 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<IEnumerable<IDluznikInfo>>> GetDluznicySprawyInfoByIdentifiersQueryAsync(string pesel, string nip, string regon, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<IDluznikInfo>>.CreateTask(
-                _overlordMediator.Send(new GetDluznicySprawyInfoByIdentifiersQuery(pesel, nip, regon), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetDluznicySprawyInfoByIdentifiersQuery, IEnumerable<IDluznikInfo>>(
+                new GetDluznicySprawyInfoByIdentifiersQuery(pesel, nip, regon),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IEnumerable<TinySprawa>>> GetSprawyBySygnaturaSprawyQueryAsync(Common.Shared.DataContainers.SygnaturaSprawy sygnaturaSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<TinySprawa>>.CreateTask(
-                _overlordMediator.Send(new GetSprawyBySygnaturaSprawyQuery(sygnaturaSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetSprawyBySygnaturaSprawyQuery, IEnumerable<TinySprawa>>(
+                new GetSprawyBySygnaturaSprawyQuery(sygnaturaSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IEnumerable<IDluznikInfoSimple>>> GetDluznicyBySygnaturaSprawyQueryAsync(Common.Shared.DataContainers.SygnaturaSprawy sygnaturaSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<IDluznikInfoSimple>>.CreateTask(
-                _overlordMediator.Send(new GetDluznicyBySygnaturaSprawyQuery(sygnaturaSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetDluznicyBySygnaturaSprawyQuery, IEnumerable<IDluznikInfoSimple>>(
+                new GetDluznicyBySygnaturaSprawyQuery(sygnaturaSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -260,36 +249,45 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<bool>> UpdateSkanZusAttachDluznikCommandAsync(ThirdPartyID skanZusThirdPartyIdentifier, int idDluznika, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<bool>.CreateTask(
-                _overlordMediator.Send(new UpdateSkanZusAttachDluznikCommand(skanZusThirdPartyIdentifier, idDluznika), cancellationToken), throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<UpdateSkanZusAttachDluznikCommand, bool>(
+                new UpdateSkanZusAttachDluznikCommand(skanZusThirdPartyIdentifier, idDluznika),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IEnumerable<IDluznikInfoKRZExtend>>> GetDluznicyByIdSprawyQueryAsync(int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<IDluznikInfoKRZExtend>>.CreateTask(
-                _overlordMediator.Send(new GetDluznicyByIdSprawyQuery(idSprawy), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetDluznicyByIdSprawyQuery, IEnumerable<IDluznikInfoKRZExtend>>(
+                new GetDluznicyByIdSprawyQuery(idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IEnumerable<ISimpleSprawa>>> GetSprawyCzynneAndZawieszoneQueryAsync(DateTime dataWplywu, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<ISimpleSprawa>>.CreateTask(
-                _overlordMediator.Send(new GetSprawyCzynneAndZawieszoneQuery(dataWplywu), cancellationToken), throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetSprawyCzynneAndZawieszoneQuery, IEnumerable<ISimpleSprawa>>(
+                new GetSprawyCzynneAndZawieszoneQuery(dataWplywu),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
-        /// The method name says ByDate, but the command it sends is GetDluznicyForKRZByDataQuery.
+        /// Sends GetDluznicyForKRZByDateQuery.
         /// </summary>
         public async Task<FunctionResult<IEnumerable<IDluznikInfoKRZExtend>>> GetDluznicyForKRZByDateQueryAsync(DateTime dataWplywu, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IEnumerable<IDluznikInfoKRZExtend>>.CreateTask(
-                _overlordMediator.Send(new GetDluznicyForKRZByDataQuery(dataWplywu), cancellationToken), throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetDluznicyForKRZByDateQuery, IEnumerable<IDluznikInfoKRZExtend>>(
+                new GetDluznicyForKRZByDateQuery(dataWplywu),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<ISimpleSprawa>> GetSimpleSprawaByIdQueryAsync(int idSprawy, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<ISimpleSprawa>.CreateTask(
-                _overlordMediator.Send(new GetSimpleSprawaByIdQuery(idSprawy), cancellationToken), throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetSimpleSprawaByIdQuery, ISimpleSprawa>(
+                new GetSimpleSprawaByIdQuery(idSprawy),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -299,8 +297,10 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<IInsertPrzelewZusCommandResult>> InsertPrzelewZusCommandAsync(ThirdPartyID idCzynnosci, DateTime dataKsiegowania, decimal kwotaPrzelewu, decimal? oplataZaPrzelew, string numerRachunkuZus, string sygnaturaZus, IDluznikInfoBasic dluznikInfo, INadawcaPrzelewuInfo nadawcaPrzelewuInfo, IOdbiorcaPrzelewuInfo odbiorcaPrzelewuInfo, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IInsertPrzelewZusCommandResult>.CreateTask(
-                _overlordMediator.Send(new InsertPrzelewZusCommand(idCzynnosci, dataKsiegowania, kwotaPrzelewu, oplataZaPrzelew, numerRachunkuZus, sygnaturaZus, dluznikInfo, nadawcaPrzelewuInfo, odbiorcaPrzelewuInfo), cancellationToken), throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertPrzelewZusCommand, IInsertPrzelewZusCommandResult>(
+                new InsertPrzelewZusCommand(idCzynnosci, dataKsiegowania, kwotaPrzelewu, oplataZaPrzelew, numerRachunkuZus, sygnaturaZus, dluznikInfo, nadawcaPrzelewuInfo, odbiorcaPrzelewuInfo),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         /// <summary>
@@ -309,23 +309,140 @@ namespace Ixnoria.Overlord.Manager
         /// </summary>
         public async Task<FunctionResult<IKomornik>> GetKomornikInfoQueryAsync(bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IKomornik>.CreateTask(
-                _overlordMediator.Send(new GetKomornikInfoQuery(), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetKomornikInfoQuery, IKomornik>(
+                new GetKomornikInfoQuery(),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult<IUczestnik>> GetUczestnikZusByKodUrzeduQueryAsync(int kodUrzedu, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult<IUczestnik>.CreateTask(
-                _overlordMediator.Send(new GetUczestnikZusByKodUrzeduQuery(kodUrzedu), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<GetUczestnikZusByKodUrzeduQuery, IUczestnik>(
+                new GetUczestnikZusByKodUrzeduQuery(kodUrzedu),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
         }
 
         public async Task<FunctionResult> InsertUczestnikZusCommandAsync(IZusUczestnik zus, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
         {
-            return await FunctionResult.CreateTask(
-                _overlordMediator.Send(new InsertUczestnikZusCommand(zus), cancellationToken),
-                throwIfNegativeResult);
+            return (await _overlordMediator.ExecuteTaskAsync<InsertUczestnikZusCommand, Void>(
+                new InsertUczestnikZusCommand(zus),
+                cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+        }
+
+        public async Task<FunctionResult<IBank>> GetBankByNumerRachunkuQueryAsync(string numerRachunku, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetBankByNumerRachunkuQuery, IBank>(new GetBankByNumerRachunkuQuery(numerRachunku), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<ThirdPartyID>> InsertBankCommandAsync(IBankExtended bankData, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<InsertBankCommand, ThirdPartyID>(new InsertBankCommand(bankData), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<EMelnotor>> GetThirdPartyTypeQueryAsync(bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetThirdPartyTypeQuery, EMelnotor>(new GetThirdPartyTypeQuery(), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IGetOrAddZusWithTheirBankCommandResult>> GetOrAddZusWithTheirBankCommandAsync(IZusUczestnik zusInfo, IBankExtended bankInfo, string docelowyNumerRachunku, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetOrAddZusWithTheirBankCommand, IGetOrAddZusWithTheirBankCommandResult>(
+                    new GetOrAddZusWithTheirBankCommand(zusInfo, bankInfo, docelowyNumerRachunku), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IEnumerable<ISimpleSprawa>>> GetAllSimpleSprawyQueryAsync(bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetAllSimpleSprawyQuery, IEnumerable<ISimpleSprawa>>(new GetAllSimpleSprawyQuery(), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IEnumerable<ISmartCase>>> GetSmartCasesByParticipantIdQueryAsync(int id, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetSmartCasesByParticipantIdQuery, IEnumerable<ISmartCase>>(new GetSmartCasesByParticipantIdQuery(id), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<ISmartCase>> GetSmartCaseBySignatureQueryAsync(Common.Shared.DataContainers.SygnaturaSprawy signature, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetSmartCaseBySignatureQuery, ISmartCase>(new GetSmartCaseBySignatureQuery(signature), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        /// <summary>
+        /// Every identifier is optional; how nulls are treated is up to the query handler.
+        /// </summary>
+        public async Task<FunctionResult<IEnumerable<int>>> GetUczestnicyIdsByIdentifiersQueryAsync(string? fullName = null, string? identificator = null, string? phoneNumber = null, string? email = null, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetUczestnicyIdsByIdentifiersQuery, IEnumerable<int>>(
+                    new GetUczestnicyIdsByIdentifiersQuery(fullName, identificator, phoneNumber, email), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<ICompleteTrzeciodluznicyResult>> CompleteTrzeciodluznicyCommandAsync(IEnumerable<ITrzeciodluznikInput> trzeciodluznicy, IEnumerable<string> numeryRachunku, int idSprawy, int idDluznika, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<CompleteTrzeciodluznicyCommand, ICompleteTrzeciodluznicyResult>(
+                    new CompleteTrzeciodluznicyCommand(trzeciodluznicy, numeryRachunku, idSprawy, idDluznika), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IInsertWplataDluznikaCommandResult>> InsertWplataDluznikaCommandAsync(DateTime dataKsiegowania, decimal kwotaWplaty, int idDluznika, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<InsertWplataDluznikaCommand, IInsertWplataDluznikaCommandResult>(
+                    new InsertWplataDluznikaCommand(dataKsiegowania, kwotaWplaty, idDluznika), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IEnumerable<IBank>>> GetAllBankiQueryAsync(bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetAllBankiQuery, IEnumerable<IBank>>(new GetAllBankiQuery(), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        /// <summary>
+        /// The handler also sets the date of death in every case of the debtor when asked to.
+        /// </summary>
+        public async Task<FunctionResult> UpdateDluznikInfoCommandAsync(DateTime dataZgonu, int idDluznika, bool updateDataZgonuInAllSprawyDluznika, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<UpdateDluznikInfoCommand, Void>(
+                    new UpdateDluznikInfoCommand(dataZgonu, idDluznika, updateDataZgonuInAllSprawyDluznika), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IEnumerable<int>>> GetRachunkiNotToBeTakenQueryAsync(IEnumerable<int> idSpraw, bool throwIfNegativeResult = true, CancellationToken cancellationToken = default)
+            => (await _overlordMediator.ExecuteTaskAsync<GetRachunkiNotToBeTakenQuery, IEnumerable<int>>(new GetRachunkiNotToBeTakenQuery(idSpraw), cancellationToken))
+                .GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        public async Task<FunctionResult<IOplatyStosunkowe>> GetOplatyStosunkoweAsync(IOverlordSprawa sprawa, DateTime? calculationDate = null, bool throwIFNegativeResult = true)
+            => (await _additionalDataManager.GetOplatyStosunkoweAsync(sprawa, calculationDate)).GetPositiveResultOrThrow(throwIFNegativeResult);
+
+        public async Task<FunctionResult<IStaleOplatyEgzekucyjne>> GetOplatyEgzekucyjneStaleAsync(IOverlordSprawa sprawa, DateTime? calculationDate = null, bool throwIFNegativeResult = true)
+            => (await _additionalDataManager.GetStaleOplatyEgzekucyjneAsync(sprawa, calculationDate)).GetPositiveResultOrThrow(throwIFNegativeResult);
+
+        // The case repositories are built by the legacy facade; the fees are read afterwards, on request.
+        public async Task<FunctionResult<IEnumerable<IOverlordSprawa>>> GetSprawyRepositoriesWithAllDataAsync(SprawyIdentifiersBatch sprawyIdentifiersBatch, DateTime? dataPracy = default, bool includePismaContent = false, bool includeSkanyContent = default, bool detailedLogInMoneyFlow = false, bool includeOplatyStale = false, bool includeOplatyStosunkowe = false, bool throwIfNegativeResult = true, ProgressController? progressController = null)
+            => await PostProcessOverlordSprawy(
+                await _legacyOverlordFacade.GetSprawyRepositoriesWithAllDataAsync(sprawyIdentifiersBatch, dataPracy, includePismaContent, includeSkanyContent, detailedLogInMoneyFlow, progressController),
+                includeOplatyStale, includeOplatyStosunkowe, throwIfNegativeResult, dataPracy);
+
+        public async Task<FunctionResult<IEnumerable<IOverlordSprawa>>> GetSprawyRepositoriesWithBasicUczestnicyDataAsync(SprawyIdentifiersBatch sprawyIdentifiersBatch, DateTime? dataPracy = default, bool includeOplatyStale = false, bool includeOplatyStosunkowe = false, bool throwIfNegativeResult = true, ProgressController? progressController = null)
+            => await PostProcessOverlordSprawy(
+                await _legacyOverlordFacade.GetSprawyRepositoriesWithBasicUczestnicyDataAsync(sprawyIdentifiersBatch, dataPracy, progressController),
+                includeOplatyStale, includeOplatyStosunkowe, throwIfNegativeResult, dataPracy);
+
+        public async Task<FunctionResult<IEnumerable<IOverlordSprawa>>> GetSprawyRepositoriesWithBasicUczestnicyRachunkiAndMoneyFlowDataAsync(SprawyIdentifiersBatch sprawyIdentifiersBatch, DateTime? dataPracy = default, bool detailedLogInMoneyFlow = false, bool includeOplatyStale = false, bool includeOplatyStosunkowe = false, bool throwIfNegativeResult = true, ProgressController? progressController = null)
+            => await PostProcessOverlordSprawy(
+                await _legacyOverlordFacade.GetSprawyRepositoriesWithBasicUczestnicyRachunkiAndMoneyFlowDataAsync(sprawyIdentifiersBatch, dataPracy, detailedLogInMoneyFlow, progressController),
+                includeOplatyStale, includeOplatyStosunkowe, throwIfNegativeResult, dataPracy);
+
+        public async Task<FunctionResult<IEnumerable<IOverlordSprawa>>> GetSprawyRepositoriesWithFullMoneyFlowDataAsync(SprawyIdentifiersBatch sprawyIdentifiersBatch, DateTime? dataPracy = default, bool detailedLogInMoneyFlow = false, bool includeOplatyStale = false, bool includeOplatyStosunkowe = false, bool throwIfNegativeResult = true, ProgressController? progressController = null)
+            => await PostProcessOverlordSprawy(
+                await _legacyOverlordFacade.GetSprawyRepositoriesWithFullMoneyFlowDataAsync(sprawyIdentifiersBatch, dataPracy, detailedLogInMoneyFlow, progressController),
+                includeOplatyStale, includeOplatyStosunkowe, throwIfNegativeResult, dataPracy);
+
+        public async Task<FunctionResult<IUczestnikSprawyBindingSingle>> GetSprawyWierzycielByIdentyficationAsync(IPersonalIdentification personalIdentification, bool throwIfNegativeResult = true)
+            => (await _legacyOverlordFacade.GetSprawyUczestnikaByIdentyficationAsync(personalIdentification)).GetPositiveResultOrThrow(throwIfNegativeResult);
+
+        /// <summary>
+        /// Fixed fees are read only on request and a failure stops the batch; a failure of the
+        /// proportional fees does not.
+        /// </summary>
+        private async Task<FunctionResult<IEnumerable<IOverlordSprawa>>> PostProcessOverlordSprawy(FunctionResult<IEnumerable<IOverlordSprawa>> sprawy, bool includeOplatyStale, bool includeOplatyStosunkowe, bool throwIfNegativeResult, DateTime? dataPracy)
+        {
+            if (sprawy.HasFailed)
+                return sprawy.GetPositiveResultOrThrow(throwIfNegativeResult);
+
+            foreach (var sprawa in sprawy.Data)
+            {
+                if (includeOplatyStale && (await GetOplatyEgzekucyjneStaleAsync(sprawa, dataPracy, false)).HasFailed)
+                    throw new Exception($"Problem w trakcie pobierania opłat stałych dla sprawy o sygnaturze `{sprawa.SygnaturaSprawy}`");
+
+                if (includeOplatyStosunkowe)
+                    await GetOplatyStosunkoweAsync(sprawa, dataPracy, false);
+            }
+
+            return sprawy;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.DataContainers.Dluznicy;
 using Ixnoria.Overlord.Tasks;
 
 namespace Ixnoria.Overlord.Manager;

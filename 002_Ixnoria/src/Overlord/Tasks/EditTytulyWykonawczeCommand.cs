@@ -12,7 +12,7 @@ namespace Ixnoria.Overlord.Tasks
 
     using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 
-    using Void = Overlord.Core.Processor.Void;
+    using Void = global::Ixnoria.Void;
 
     /// <summary>
     /// Komenda edycji tytułów wykonawczych.

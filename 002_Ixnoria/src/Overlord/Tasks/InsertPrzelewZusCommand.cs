@@ -1,6 +1,5 @@
 using System;
 
-using Ixnoria.Common.Shared.Abstractions.Extensions;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Core.Processor;

@@ -1,9 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 
-using Ixnoria.DbSchemaGuard.Abstractions.Database;
-using Ixnoria.DbSchemaGuard.Abstractions.Database.DBConnection;
 using Ixnoria.DbSchemaGuard.Core.DAL.LocalDb.Connection;
-using Ixnoria.DbSchemaGuard.Abstractions.Database.Enums;
 using Ixnoria.DbSchemaGuard.Core.DAL;
 
 using System.Data.Common;

@@ -39,7 +39,7 @@ namespace Ixnoria.DbSchemaGuard.Processing.Services
         /// <summary>
         /// This method does the shared sending work for both notification kinds.
         /// </summary>
-        private async Task NotifyCoreAsync(string compressedJson, string localDbSchemaHash, string imapCatalog, string attachementFileNameWithExtension, string header)
+        private async Task NotifyCoreAsync(string compressedJson, string localDbSchemaHash, string attachementFileNameWithExtension, string imapCatalog, string header)
         {
             var listeners = await _mailNotificationsListenersRepository.GetListenersAsync();
 

@@ -1,7 +1,7 @@
+using Ixnoria.DbSchemaGuard.Core.Notifications;
 using Ixnoria.Common.Log;
 using Ixnoria.DbSchemaGuard.Abstractions.Services;
 using Ixnoria.DbSchemaGuard.Core.DAL.LocalDb.Services;
-using Ixnoria.DbSchemaGuard.Core.Notifications;
 using System.Threading.Tasks;
 using System;
 using System.Collections.Generic;

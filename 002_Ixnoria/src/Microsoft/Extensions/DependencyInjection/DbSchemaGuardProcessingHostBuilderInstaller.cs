@@ -1,5 +1,5 @@
-using Ixnoria.DbSchemaGuard.Abstractions.Services;
 using Ixnoria.DbSchemaGuard.Core.Notifications;
+using Ixnoria.DbSchemaGuard.Abstractions.Services;
 using Ixnoria.DbSchemaGuard.Core.Processing;
 using Ixnoria.DbSchemaGuard.Processing.Services;
 using Ixnoria.DbSchemaGuard.Processing.Services.Contracts;

@@ -4,14 +4,9 @@ using System.Linq;
 using AutoMapper.Internal;
 
 using Ixnoria.Common.Shared.Abstractions.Database;
-using Ixnoria.Common.Shared.Data.Extensions;
-using Ixnoria.Data.DatabaseExecutionLogging;
-using Ixnoria.Dividend.Logging;
-using Ixnoria.Is.Logging;
 using Ixnoria.Overlord;
 using Ixnoria.Overlord.AdditionalData;
 using Ixnoria.Overlord.Caching;
-using Ixnoria.Overlord.Configuration.Services;
 using Ixnoria.Overlord.Core.Caching;
 using Ixnoria.Overlord.Core.Configuration.Services;
 using Ixnoria.Overlord.Core.Logging;
@@ -20,7 +15,6 @@ using Ixnoria.Overlord.Logging;
 using Ixnoria.Overlord.Manager;
 using Ixnoria.Utils;
 
-using Dapper.FluentMap.Dommel.Execution;
 
 using Microsoft.Extensions.DependencyInjection.Extensions;
 

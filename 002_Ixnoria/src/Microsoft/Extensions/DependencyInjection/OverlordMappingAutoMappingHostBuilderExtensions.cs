@@ -18,7 +18,16 @@ namespace Microsoft.Extensions.DependencyInjection
         /// </summary>
         public static IHostBuilder AddOverlordMappingAutoMapper(this IHostBuilder hostBuilder)
         {
-            hostBuilder.ConfigureServices((ctx, services) =>
+            hostBuilder.ConfigureServices((ctx, services) => services.AddOverlordMappingAutoMapping());
+
+            return hostBuilder;
+        }
+
+        /// <summary>
+        /// The same registrations on a service collection, as AddOverlord makes them.
+        /// </summary>
+        public static IServiceCollection AddOverlordMappingAutoMapping(this IServiceCollection services)
+        {
             {
                 services.AddAutoMapper((sp, cfg) =>
                 {
@@ -38,9 +47,9 @@ namespace Microsoft.Extensions.DependencyInjection
                     .WithSingletonLifetime());
 
 
-            });
+            }
 
-            return hostBuilder;
+            return services;
         }
     }
 }

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Abstractions.Overlord.CompleteTrzeciodluznicyCommand;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Abstractions.Overlord.CompleteTrzeciodluznicyCommand;
 
 namespace Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand
 {

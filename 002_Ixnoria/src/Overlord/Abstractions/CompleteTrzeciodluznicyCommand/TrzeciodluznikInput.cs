@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Abstractions.Overlord.CompleteTrzeciodluznicyCommand;
 using Ixnoria.Domain.SprawyKomornicze;
 using Ixnoria.Domain.Zus;
 using System;

@@ -6,6 +6,14 @@ namespace Ixnoria.Overlord.Abstractions.Identifiers
     public partial class SkanID : IEquatable<SkanID>
     {
         /// <summary>
+        /// The key of one scan in the KK or KSQL database.
+        /// </summary>
+        public interface ISkanID
+        {
+            int SkanId { get; }
+        }
+
+        /// <summary>
         /// Scan key made of a scanned-document id and a scan id; two keys are equal only when both
         /// ids match.
         /// </summary>

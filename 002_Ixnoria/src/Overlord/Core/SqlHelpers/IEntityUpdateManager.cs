@@ -47,7 +47,7 @@ namespace Ixnoria.Overlord.Core.SqlHelpers
         (
             TEntityType entityDataWithOldValues,
             EDbProviderType dbProviderType,
-            IEnumerable<(Expression<Func<TEntityType, dynamic>>, dynamic)> modifiedProperties
+            IEnumerable<(Expression<Func<TEntityType, dynamic>> propSelector, dynamic freshValue)> modifiedProperties
         )
             where TEntityType : class, IDatabaseEntity;
     }

@@ -8,7 +8,6 @@ using Ixnoria.Common.Log;
 using Ixnoria.Overlord.Core.Configuration.Data;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.DAL.Mapping;
 
 namespace Ixnoria.Overlord.DAL.SqlHelpers
 {

@@ -1,7 +1,6 @@
 using Ixnoria.Common.Log;
 using Ixnoria.DbSchemaGuard.Core.Configuration;
 using Ixnoria.DbSchemaGuard.Core.DAL.WebServers.ApplicationServer;
-using Ixnoria.DbSchemaGuard.Extensions;
 using Ixnoria.DbSchemaGuard.Models.Data;
 using Ixnoria.DbSchemaGuard.Models.Data.Abstraction;
 using Ixnoria.WebServers.Client.APIManagers.Requests;
@@ -38,10 +37,10 @@ internal class ApplicationServerDownloader : IApplicationServerDownloader, ILogg
         // on the next request without rebuilding this object.
         var configService = await _configService.GetConfigAsync();
 
-        // Only two combinations per flag exist: false maps to Omega and SqlServer, never to any
+        // Only two combinations per flag exist: false maps to KomornikSQL and SQLServer, never to any
         // other value.
-        var melnotorParam = isKK ? Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KK : Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.Omega;
-        var dbprviderParam = isPostgres ? Common.Shared.Abstractions.Enums.DbInitialization.EDBProvider.PostgreSQL : Common.Shared.Abstractions.Enums.DbInitialization.EDBProvider.SqlServer;
+        var melnotorParam = isKK ? Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KancelariaKomornika : Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KomornikSQL;
+        var dbprviderParam = isPostgres ? Common.Shared.Abstractions.Enums.DbInitialization.EDBProvider.PostgreSQL : Common.Shared.Abstractions.Enums.DbInitialization.EDBProvider.SQLServer;
 
         var result = configService.UseBorrowedAccessToken switch
         {

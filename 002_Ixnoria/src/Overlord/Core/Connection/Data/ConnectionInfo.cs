@@ -9,7 +9,7 @@ namespace Ixnoria.Overlord.Core.Connection.Data
   /// Mutable connection settings; equality and hash use every field, so changing a field after use
   /// as a dictionary key loses the entry.
   /// </summary>
-  public class ConnectionInfo : IConnectionInfo
+  public class ConnectionInfo : IConnectionInfo, IConnectionStringData
   {
     /// <summary>
     /// Timeout, in seconds, used when none is supplied.

@@ -114,11 +114,11 @@ namespace Ixnoria.Overlord.Core.Connection.Services
         /// <br/><br/>
         /// IColumnUpdateInfo[] - Change history. Containt each updated column name, old and new values. (Useful in logging)
         /// </returns>
-        Task<(int updatedColumns, IColumnUpdateInfo[] changes)> UpdateAsync<TEntity>
+        Task<(int ret, IColumnUpdateInfo[] usedColumns)> UpdateAsync<TEntity>
         (
             TEntity entityToUpdate,
 
-            IEnumerable<(Expression<Func<TEntity, dynamic>> propertySelector, dynamic newValue)> modifiedProperties
+            IEnumerable<(Expression<Func<TEntity, dynamic>> propertyInfo, dynamic originalValue)> modifiedProperties
         )
             where TEntity : class, IDatabaseEntity;
 
@@ -131,11 +131,11 @@ namespace Ixnoria.Overlord.Core.Connection.Services
         /// <br/><br/>
         /// IColumnUpdateInfo[] - Change history. Containt each updated column name, old and new values. (Useful in logging)
         /// </returns>
-        Task<(int updatedColumns, IColumnUpdateInfo[] changes)> UpdateAsync<TEntity>
+        Task<(int ret, IColumnUpdateInfo[] usedColumns)> UpdateAsync<TEntity>
         (
             TEntity entityToUpdate,
 
-            params (Expression<Func<TEntity, dynamic>> propertySelector, dynamic newValue)[] modifiedProperties
+            params (Expression<Func<TEntity, dynamic>> propertyInfo, dynamic originalValue)[] modifiedProperties
         )
             where TEntity : class, IDatabaseEntity;
 

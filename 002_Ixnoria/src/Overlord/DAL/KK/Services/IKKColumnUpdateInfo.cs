@@ -1,8 +1,6 @@
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.DAL.KK.Models.Converters;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
-using Ixnoria.Overlord.DAL.KK.Services.ModelsConverters;
 
 namespace Ixnoria.Overlord.DAL.KK.Services
 {

@@ -1,11 +1,7 @@
 using System.Data;
 using System.Linq;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.Utils.Extensions;
-using Ixnoria.Overlord.Core.Wrappers;
 using Ixnoria.Overlord.Core.Connection.Data;
-using Ixnoria.Overlord.Core.Profiles.Models.Database;
-using Ixnoria.Overlord.DAL.KK.Constants;
 using Ixnoria.Overlord.DAL.KK.Models.UtilsEntities;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;

@@ -4,14 +4,9 @@ using Ixnoria.Overlord.Core.Processor;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
-using Ixnoria.Overlord.DAL.KSQL.Models.Historia;
-using Ixnoria.Overlord.DAL.KSQL.Services.KSQLHistory;
 using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
 using Ixnoria.Overlord.Core.Caching;
 using Optional;
-using Ixnoria.Overlord.DAL.KSQL.Providers;
-using Ixnoria.Overlord.Core.History.Services;
-using ViewSharedLib.Utilities;
 
 namespace Ixnoria.Overlord.DAL.KSQL.Services
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AutoMapper;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Overlord.Common.Extensions;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.Mapping.AutoMapping.Utilities;

@@ -4,7 +4,6 @@ using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
-using Ixnoria.Overlord.DAL.KK.Models.DomainEntities.EntityTypes;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.Common;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;

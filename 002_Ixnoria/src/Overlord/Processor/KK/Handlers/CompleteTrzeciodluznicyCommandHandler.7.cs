@@ -1,4 +1,3 @@
-using Ixnoria.Domain.Identyfikacja;
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
 using Ixnoria.Overlord.Core.Attributes;
@@ -6,7 +5,6 @@ using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.Common;
-using Ixnoria.Overlord.Processor.Common.Databases.Validators;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using System;

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Entities;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Domain.SprawyKomornicze;
 using Ixnoria.Overlord.Core.Attributes;
@@ -6,8 +5,6 @@ using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
-using Ixnoria.Overlord.DAL.KK.Models.DomainEntities.WierzytelnosciKomornicze;
-using Ixnoria.Overlord.DAL.KK.Models.DomainEntities.WierzytelnosciPozostalych;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.Common;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;

@@ -2,8 +2,6 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.Extensions;
-using Ixnoria.Overlord.Core.Helpers;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services;

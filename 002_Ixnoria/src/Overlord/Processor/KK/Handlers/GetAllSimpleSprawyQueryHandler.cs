@@ -5,13 +5,11 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.Resources;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
-using Ixnoria.Utils.Tasks;
 using Ixnoria.Overlord.Core.Attributes;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;

@@ -9,8 +9,6 @@ using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.Processing;
-using Ixnoria.Overlord.Core.Processing.TaskHandling;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;

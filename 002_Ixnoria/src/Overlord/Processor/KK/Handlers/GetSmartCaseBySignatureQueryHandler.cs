@@ -8,11 +8,9 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Overlord.Abstractions.SmartSmsQueries;
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Connection.Models;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
-using Ixnoria.Overlord.Processor.Base.Services.Context.Queries;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
@@ -21,9 +19,8 @@ using Dapper.FluentMap.Dommel.Resolvers;
 
 using SgmInstalatorBazy.Commons.Entities;
 using Ixnoria.Overlord.Processor.KK.Converters;
-using Ixnoria.Overlord.Processor.KK.Resolvers.Types;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Overlord.Processor.KK.Models;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers
 {

@@ -9,11 +9,11 @@ using Ixnoria.Overlord.Processor.KK.Converters;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
-using Ixnoria.Utils.Elements;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;
 

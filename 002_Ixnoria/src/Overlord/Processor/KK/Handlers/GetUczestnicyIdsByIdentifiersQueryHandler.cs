@@ -5,7 +5,6 @@ using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
-using Ixnoria.Overlord.Shared.Abstractions.Queries;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using System.Collections.Generic;

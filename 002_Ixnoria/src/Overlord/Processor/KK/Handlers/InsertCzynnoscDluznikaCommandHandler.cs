@@ -3,7 +3,6 @@ using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
-using Ixnoria.Overlord.DAL.KK.Repositories.Interfaces;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;

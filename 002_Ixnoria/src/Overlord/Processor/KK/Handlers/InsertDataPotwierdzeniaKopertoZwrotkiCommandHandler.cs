@@ -4,7 +4,6 @@ using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.DAL.Extensions;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;

@@ -7,7 +7,6 @@ using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.Common.Converters;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
-using Ixnoria.Overlord.Processor.KK.Processors.Constants;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using System;

@@ -11,11 +11,9 @@ using Optional;
 using Optional.Unsafe;
 
 using Ixnoria.Common.Log;
-using Ixnoria.Overlord.Core.Connection.Extensions;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.Connection.Data;
 
-using Ixnoria.Overlord.DAL.KK.Extensions;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Overlord.Abstractions;
@@ -24,7 +22,7 @@ using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.Core.Attributes;
 
-using static Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand;
+using Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
 using InsertWplataDluznikaCommand = Ixnoria.Overlord.Tasks.InsertWplataDluznikaCommand;
 

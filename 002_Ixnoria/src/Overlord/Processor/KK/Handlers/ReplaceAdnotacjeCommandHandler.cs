@@ -1,9 +1,7 @@
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.Mapping;
-using Ixnoria.Overlord.Core.Queries.Handlers;
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.DAL.KK.Models.Queries;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Tasks;

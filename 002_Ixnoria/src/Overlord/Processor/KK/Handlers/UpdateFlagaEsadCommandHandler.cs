@@ -1,7 +1,4 @@
-using Ixnoria.Common.Shared.Abstractions.Interfaces;
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Extensions;
-using Ixnoria.Overlord.Core.Handlers;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services;

@@ -1,6 +1,4 @@
-using Ixnoria.Common.Shared.Abstractions.Interfaces;
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Extensions;
 using Ixnoria.Overlord.DAL.KK.Services;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;

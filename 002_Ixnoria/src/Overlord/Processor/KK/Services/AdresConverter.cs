@@ -5,7 +5,6 @@ using Ixnoria.Common.Validators.Data;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.Processor.Common;
-using Ixnoria.Overlord.Processor.KK.Services.Abstraction;
 
 namespace Ixnoria.Overlord.Processor.KK.Services;
 

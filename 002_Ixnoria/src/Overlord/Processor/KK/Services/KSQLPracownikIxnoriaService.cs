@@ -1,7 +1,6 @@
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.Caching;
 using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
-using Ixnoria.Overlord.DAL.KSQL.Providers;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using System;
 using System.Linq;

@@ -1,17 +1,9 @@
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Extensions;
-using Ixnoria.Overlord.Abstractions.CompleteEntityCache;
-using Ixnoria.Overlord.Abstractions.CompleteEntityCache.Results;
-using Ixnoria.Overlord.Abstractions.CompleteEntityCache.Results.Uczestnik;
 using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
-using Ixnoria.Overlord.Abstractions.MainDbInfo;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.ExceptionsSystem;
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.Core.Telemetry.Tracing;
-using Ixnoria.Overlord.DAL.Common.Services.Interfaces;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
@@ -25,10 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Ixnoria.Common.Shared.Extensions;
 using TaskResult = Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand.ICompleteTrzeciodluznicyResult;
-using Ixnoria.Overlord.Core.Helpers;
-using Ixnoria.Overlord.Config;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

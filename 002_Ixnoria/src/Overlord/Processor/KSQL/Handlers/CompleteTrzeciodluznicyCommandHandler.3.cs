@@ -7,7 +7,6 @@ using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
-using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities.HistoryEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;

@@ -1,14 +1,11 @@
 using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.Connection.UnitOfWork;
 using Ixnoria.Overlord.Core.Exceptions;
 using Ixnoria.Overlord.Core.Mapping;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
-using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Collections;
 using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
-using Ixnoria.Overlord.DAL.WSOverlord.Dtos;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;

@@ -1,7 +1,6 @@
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.DAL.KSQL.Converters;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;

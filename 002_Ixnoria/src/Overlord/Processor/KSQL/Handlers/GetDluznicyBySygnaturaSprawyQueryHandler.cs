@@ -12,7 +12,7 @@ using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
-using static Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
+using Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

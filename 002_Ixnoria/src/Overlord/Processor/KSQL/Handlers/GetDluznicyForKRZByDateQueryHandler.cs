@@ -13,7 +13,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using static Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
+using Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers;
 

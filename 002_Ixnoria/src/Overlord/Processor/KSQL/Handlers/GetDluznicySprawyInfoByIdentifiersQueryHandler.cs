@@ -1,7 +1,6 @@
 using Ixnoria.Overlord.Abstractions;
 using Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Base;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;

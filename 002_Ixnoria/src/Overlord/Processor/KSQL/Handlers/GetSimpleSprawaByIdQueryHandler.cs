@@ -13,6 +13,7 @@ using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using JetBrains.Annotations;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

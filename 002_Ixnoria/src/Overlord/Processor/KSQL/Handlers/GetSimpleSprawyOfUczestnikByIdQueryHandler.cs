@@ -1,6 +1,5 @@
 #nullable enable
 
-using Ixnoria.Common.KSQL.Model.Shared;
 using Ixnoria.Common.Shared.Abstractions.Overlord;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Core.Attributes;
@@ -13,6 +12,7 @@ using Ixnoria.Utils;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers;
 

@@ -12,6 +12,7 @@ using Ixnoria.Overlord.Processor.KSQL.Converters;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

@@ -5,7 +5,6 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
-using Ixnoria.Overlord.Core.HostedServices.Extensions;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;

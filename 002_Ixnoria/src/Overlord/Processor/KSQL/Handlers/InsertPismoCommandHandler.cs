@@ -14,8 +14,6 @@ using Ixnoria.Overlord.Processor.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.Utils.Compression;
-using Ixnoria.Utils.Constants;
-using Ixnoria.Utils.Helpers;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers;
 

@@ -1,7 +1,5 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Utils.StringUtils;
 using Ixnoria.Overlord.Abstractions.Identifiers;
-using Ixnoria.Overlord.Common;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;

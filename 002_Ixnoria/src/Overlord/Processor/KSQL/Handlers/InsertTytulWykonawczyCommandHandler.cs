@@ -6,7 +6,6 @@ using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Converters;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
-using Ixnoria.Overlord.Processor.KSQL.Handlers.Utils;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using System.Threading;

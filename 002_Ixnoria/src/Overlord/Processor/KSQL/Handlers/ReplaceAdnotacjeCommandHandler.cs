@@ -1,15 +1,12 @@
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Connection.Functions;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.Mapping;
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.DAL.KSQL.Extensions;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
-using Ixnoria.Utils.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

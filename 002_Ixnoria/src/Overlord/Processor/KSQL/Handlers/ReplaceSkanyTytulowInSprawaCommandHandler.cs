@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Ixnoria.Overlord.Abstractions.Identifiers.SkanID;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
-using Ixnoria.Overlord.DAL.KSQL.Services.Modify;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
-using Ixnoria.Overlord.Tasks.Dto;
 using Ixnoria.Utils;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers;

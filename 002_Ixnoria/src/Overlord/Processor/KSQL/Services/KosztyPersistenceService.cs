@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using Ixnoria.Common.HelperClasses.LinqHelpers;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Overlord.Core.Connection.Data;
-using Ixnoria.Overlord.Core.Connection.Data.Interfaces;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
-using Ixnoria.Overlord.DAL.KSQL.Services.HistoryFunctions.UpdateHistoryHelpers.SimpleValueConverters.BaseConverters;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.Processor.KSQL.Services.Interfaces;
-using Ixnoria.Overlord.Common.Interfaces.Services;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Services;
 

@@ -1,4 +1,3 @@
-using Ixnoria.Database.Data.Schema;
 using System;
 
 namespace Ixnoria.DbSchemaGuard.Abstractions.Data.Schema.Concrete

@@ -3,7 +3,6 @@ using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KK.Models.Data;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
-using Ixnoria.Overlord.DAL.KK.Services.ModelsConverters;
 
 using System;
 using System.Collections.Generic;

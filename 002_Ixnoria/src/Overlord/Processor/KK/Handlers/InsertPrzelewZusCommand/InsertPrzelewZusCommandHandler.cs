@@ -7,7 +7,6 @@ using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
-using Ixnoria.Overlord.DAL.KK.Models.ValueObjects;
 using Ixnoria.Overlord.DAL.KK.Services.Data;
 using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Converters;
@@ -16,13 +15,13 @@ using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.Zusilla.KsiegowanieTool.MivetiaModels;
-using Ixnoria.Overlord.Abstractions.GetKsiegaPienieznaQuery;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Common.Shared.Abstractions.Enums;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 {

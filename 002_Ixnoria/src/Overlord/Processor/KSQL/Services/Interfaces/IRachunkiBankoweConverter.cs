@@ -11,7 +11,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Services.Interfaces
         /// Matches each account with its bank taken from allBanki and keeps the participant the
         /// account belongs to.
         /// </summary>
-        IEnumerable<(RachunekBankowy, KontoBankowe bankAccount, Uczestnik participant, Bank bank)>
+        IEnumerable<(RachunekBankowy rachunek, KontoBankowe konto, Uczestnik uczestnik, Bank bank)>
             ConvertRachunkiBankowe
             (
                 IEnumerable<Bank> allBanki,
