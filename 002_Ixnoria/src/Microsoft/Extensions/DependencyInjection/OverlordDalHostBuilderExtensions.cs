@@ -34,6 +34,7 @@ internal static class OverlordDalHostBuilderExtensions
 		services.AddSingleton<IDbParamConverterProvider, DbParamConverterProvider>();
 		services.AddSingleton<IEntityUpdateManager, EntityUpdateManager>();
 		services.AddSingleton(typeof(IServiceProvider<>), typeof(ServiceProvider<>));
+		services.AddSingleton(typeof(IDbOperationContextFactory<>), typeof(DbOperationContextFactory<>));
 
 		services.AddSingleton<IDbConnectionFactoryProvider, DbConnectionFactoryProvider>();
 		services.AddSingleton<IOverlordConfigurationService, OverlordConfigurationService>();

@@ -75,7 +75,7 @@ namespace Ixnoria.Overlord.DAL.Connection
         {
             var connectionFactory = _connectionProviderPicker.ProvideDbConnectionFactory(connectionString.ProviderType);
             var sqlConnection = connectionFactory.CreateConnection(connectionString.ConnectionString);
-            var connection = new Data.Connection(sqlConnection, connectionFactory.DbProviderType);
+            var connection = new Core.Connection.Data.Connection(sqlConnection, connectionFactory.DbProviderType);
             var context = new DbOperationContext(connection, _entityUpdateManager);
             // With true, the returned context already holds a started transaction, so the caller
             // must commit or roll it back.
