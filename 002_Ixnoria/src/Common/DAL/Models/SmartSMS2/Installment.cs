@@ -28,11 +28,11 @@ namespace Ixnoria.Common.DAL.Models.SmartSMS2
                 builder.Property(x => x.NextPaymentDate).HasColumnName("data_nastepnej_platnosci").IsRequired();
                 // FinishDate is the only nullable date. Null means the plan has no end date
                 // recorded.
-                builder.Property(x => x.FinishDate).HasColumnName("data_zakonczenia").IsRequired(isRequired: false);
+                builder.Property(x => x.FinishDate).HasColumnName("data_zakonczenia").IsRequired(required: false);
                 builder.Property(x => x.IsManuallyFinished).HasColumnName("flaga_recznie_zakonczenie").IsRequired();
                 // The column name does not match the property name; the mapping binds Comments to
                 // this existing column, so renaming either side breaks reads and writes.
-                builder.Property(x => x.Comments).HasColumnName("mail_wiadomosc_box").IsRequired(isRequired: false);
+                builder.Property(x => x.Comments).HasColumnName("mail_wiadomosc_box").IsRequired(required: false);
 
                 // DebtorId is both the required column and the foreign key for Debtor. Setting
                 // only the navigation still fills it on save.

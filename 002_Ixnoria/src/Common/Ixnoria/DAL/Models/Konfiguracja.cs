@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Ixnoria.Common.Ixnoria.Helpers;
 using Microsoft.EntityFrameworkCore;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Models

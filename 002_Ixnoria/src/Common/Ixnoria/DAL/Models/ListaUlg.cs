@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Severity = Ixnoria.Common.Ixnoria.Helpers.Severity;
 
 #nullable disable
 

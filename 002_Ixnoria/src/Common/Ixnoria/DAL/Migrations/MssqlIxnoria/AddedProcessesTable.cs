@@ -6,7 +6,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     using Microsoft.EntityFrameworkCore.Metadata;
     using Microsoft.EntityFrameworkCore.Migrations;
     using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
-    using Ixnoria.Common.Ixnoria.DAL.Contexts;
+    using global::Ixnoria.Common.Ixnoria.DAL.Contexts;
 
     /// <inheritdoc />
     [Migration("20221028064837_AddedProcessesTable")]

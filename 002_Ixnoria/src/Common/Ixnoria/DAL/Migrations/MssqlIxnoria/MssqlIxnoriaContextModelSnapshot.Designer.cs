@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using System;
+using Microsoft.EntityFrameworkCore;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {

@@ -13,7 +13,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     /// </summary>
     [DbContext(typeof(MssqlIxnoriaContext))]
     [Migration("20230711121512_UpdateIxnoriaKRZStructure_1")]
-    public class UpdateIxnoriaKRZStructure_1 : Migration
+    public partial class UpdateIxnoriaKRZStructure_1 : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

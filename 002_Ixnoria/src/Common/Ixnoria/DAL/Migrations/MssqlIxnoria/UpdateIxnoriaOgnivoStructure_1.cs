@@ -1,4 +1,5 @@
 using System;
+using Microsoft.EntityFrameworkCore;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {

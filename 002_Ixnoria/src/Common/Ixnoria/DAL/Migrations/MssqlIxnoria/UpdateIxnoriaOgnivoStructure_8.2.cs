@@ -1,6 +1,6 @@
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
-    using Ixnoria.Common.Ixnoria.DAL.Contexts;
+    using global::Ixnoria.Common.Ixnoria.DAL.Contexts;
     using Microsoft.EntityFrameworkCore.Infrastructure;
     using Microsoft.EntityFrameworkCore.Migrations;
 

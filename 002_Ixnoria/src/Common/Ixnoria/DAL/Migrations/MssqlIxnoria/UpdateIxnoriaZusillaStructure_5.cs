@@ -13,7 +13,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     /// </summary>
     [DbContext(typeof(Contexts.MssqlIxnoriaContext))]
     [Migration("20230724140447_UpdateIxnoriaZusillaStructure_5")]
-    public class UpdateIxnoriaZusillaStructure_5 : Migration
+    public partial class UpdateIxnoriaZusillaStructure_5 : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

@@ -9,7 +9,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria;
 /// <inheritdoc />
 [DbContext(typeof(NpgsqlIxnoriaContext))]
 [Migration("20230711121329_UpdateIxnoriaKRZStructure_1")]
-public class UpdateIxnoriaKRZStructure_1 : Migration
+public partial class UpdateIxnoriaKRZStructure_1 : Migration
 {
     /// <inheritdoc />
     protected override void Up(MigrationBuilder migrationBuilder)

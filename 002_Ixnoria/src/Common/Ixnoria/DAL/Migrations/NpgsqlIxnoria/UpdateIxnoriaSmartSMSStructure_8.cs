@@ -7,7 +7,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     /// <inheritdoc />
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230901112237_UpdateIxnoriaSmartSMSStructure_8")]
-    public class UpdateIxnoriaSmartSMSStructure_8 : Migration
+    public partial class UpdateIxnoriaSmartSMSStructure_8 : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
