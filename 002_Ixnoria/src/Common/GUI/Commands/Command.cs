@@ -60,6 +60,14 @@ public class Command : ICommand
     /// <returns>
     ///     <see langword="true" /> if this command can be executed; otherwise, <see langword="false" />.
     /// </returns>
+    /// <summary>
+    ///     For a canExecute written over the parameter; it is asked with none.
+    /// </summary>
+    public Command(Action<object> action, Func<object, bool> canExecute)
+        : this(action, () => canExecute(null))
+    {
+    }
+
     public bool CanExecute(object parameter)
     {
         return _canExecute();

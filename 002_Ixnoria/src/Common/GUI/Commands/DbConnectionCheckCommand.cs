@@ -7,6 +7,7 @@ namespace Ixnoria.Common.GUI.Commands;
 
 internal partial class DbConnectionCheckCommand : ICommand
 {
+    private readonly ConnectionStringViewModel _connectionStringViewModel;
     private readonly Func<DatabaseConfiguration, bool> _connectionCheck;
 
     public DbConnectionCheckCommand(ConnectionStringViewModel connectionStringData,

@@ -13,6 +13,16 @@ public partial class ConnectionStringViewModel :
     ViewModelBase,
     IConnectionStringData
 {
+    private bool _isPostgres;
+    private bool _trustedConnection;
+    private string _server;
+    private string _database;
+    private string _login;
+    private string _password;
+    private string _port;
+    private int _timeoutSeconds;
+    private bool _canConnect;
+
     public string SettingName { get; set; }
     
     public string DatabaseName

@@ -8,6 +8,8 @@ namespace Ixnoria.Common.GUI.ViewModels;
 public abstract partial class MainViewModelBase : 
     ViewModelBase
 {
+    private readonly INavigator _navigator;
+
     public IViewModelBase CurrentViewModel => _navigator.CurrentViewModel;
 
     public ICommand UpdateCurrentViewModelCommand { get; protected set; }

@@ -12,6 +12,24 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 {
     internal partial class DatabasePrivilegesViewModel : InitViewModelBase, ILoggable
     {
+        private string _title;
+        private string _connectCommandName;
+        private string _hintText;
+        private bool _showCancelButton;
+        private bool _showRestoreDefaultButton;
+        private DatabaseConnectionViewModel _databaseConnectionViewModel;
+        private CommandAsync _connectCommand;
+        private Command _cancelCommand;
+        private Command _restoreDefaultCommand;
+        private readonly IIxnoriaDatabaseInitializer _ixnoriaDatabaseInitializer;
+        private readonly ILauncherConfiguration _configuration;
+
+        // The server administrator's login, as the database setup recognises it.
+        private readonly string _ixnoriaDefaultDbAdminUsername = "sa";
+        private readonly string _ixnoriaDefaultDbAdminPassword = "<SA_PASSWORD>";
+
+        private const string LoaderText = "Nie udało się zapisać ustawień bazy danych.";
+
 
         /// <summary>
         /// Raised only by the cancel button; the screen closes without saving anything to the

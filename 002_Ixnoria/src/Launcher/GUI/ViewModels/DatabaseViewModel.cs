@@ -14,6 +14,28 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 {
     internal partial class DatabaseViewModel : InitViewModelBase, ILoggable
     {
+        private string _title;
+        private string _connectCommandName;
+        private string _hintText;
+        private bool _showCancelButton;
+        private bool _showRestoreDefaultButton;
+        private DatabaseConnectionViewModel _databaseConnectionViewModel;
+        private CommandAsync _connectCommand;
+        private Command _cancelCommand;
+        private Command _restoreDefaultCommand;
+        private readonly IIxnoriaDatabaseInitializer _ixnoriaDatabaseInitializer;
+        private readonly IDatabaseConnectionMediator _databaseConnectionMediator;
+
+        // The launcher's own login, as the database setup creates it.
+        private readonly string _ixnoriaDefaultDbUsername = DbConsts.SERVER_LOGIN;
+        private readonly string _ixnoriaDefaultDbPassword = DbConsts.SERVER_PASSWORD;
+
+        private const string LoaderTextFoConnecting = "Nie udało się połączyć z bazą danych. Spróbuj ponownie.";
+        private const string _errorMigrationCheckUnknow = "Nie udało się sprawdzić bazy danych Ixnoria.";
+        private const string _errorMigrationCheckConnectionFail = "Nie udało się połączyć z bazą danych Ixnoria.";
+        private const string _errorMigrationCheckMigrationFail = "Nie udało się zaktualizować bazy danych Ixnoria.";
+        private const string _errorMigrationCheckMigrationInsufficientVersion = "Wersja serwera bazy danych jest za stara, by zaktualizować bazę Ixnoria.";
+
         public bool ShowCancelButton
         {
             get { return _showCancelButton; }

@@ -7,11 +7,49 @@ using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.APIManagers;
 using Ixnoria.WebServers.Client.APIManagers.Data;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
+using Ixnoria.WebServers.Client.APIManagers.Requests;
+using Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;
+using Ixnoria.WebServers.Client.Interfaces;
 
 namespace Ixnoria.Launcher.GUI.ViewModels
 {
     partial class MyAccountViewModel : InitViewModelBase, ILoggable
     {
+        private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
+        private readonly ChangeMyEmailRequest _changeMyEmailRequest;
+        private readonly ChangeMailPasswordRequest _changeMailPasswordRequest;
+        private readonly ChangeMyPasswordRequest _changeMyPasswordRequest;
+        // One message per tab: the e-mail, the mail password and the account password.
+        private readonly string[] _errorMessages = { "", "", "" };
+        private int _selectedIndex;
+
+        public MyAccountViewModel(IAccessTokenAuthorizer accessTokenAuthorizer, IServerRequestProvider serverRequestProvider)
+        {
+            _accessTokenAuthorizer = accessTokenAuthorizer;
+            _changeMyEmailRequest = serverRequestProvider.ProvideRequest<ChangeMyEmailRequest>();
+            _changeMailPasswordRequest = serverRequestProvider.ProvideRequest<ChangeMailPasswordRequest>();
+            _changeMyPasswordRequest = serverRequestProvider.ProvideRequest<ChangeMyPasswordRequest>();
+
+            UserMailViewModel = new EmailTextBoxViewModel { IsLockedOnValue = true };
+            NewUserMailViewModel = new EmailTextBoxViewModel();
+            ConfirmNewUserMailViewModel = new EmailTextBoxViewModel();
+            UserMailIxnoriaViewModel = new EmailTextBoxViewModel { IsLockedOnValue = true };
+            NewUserMailPasswordViewModel = new PasswordTextBoxViewModel();
+            ConfirmNewUserMailPasswordViewModel = new PasswordTextBoxViewModel();
+            NazwaKomornikaViewModel = new TextBoxViewModel { IsLockedOnValue = true };
+            KontoKomornikaNewPasswordViewModel = new PasswordTextBoxViewModel(true, true, true);
+            ConfirmKontoKomornikaNewPasswordViewModel = new PasswordTextBoxViewModel(true, true, true);
+            KontoKomornikaCurrentPasswordViewModel = new PasswordTextBoxViewModel();
+
+            ChangeUserMailCommand = new CommandAsync(ChangeUserMailAction, CanExecuteChangeUserMailCommand);
+            ChangeUserMailPasswordCommand = new CommandAsync(ChangeUserMailPasswordAction, CanExecuteChangeUserMailPasswordCommand);
+            ChangeAccountPasswordCommand = new CommandAsync(ChangeAccountPasswordAction, CanExecuteChangeAccountPasswordCommand);
+            CancelCommand = new Command(o => ButtonCloseAction(), () => true);
+
+            _accessTokenAuthorizer.Authorized += AccessTokenAuthorizer_Authorized;
+            _accessTokenAuthorizer.Unauthorized += AccessTokenAuthorizer_Unauthorized;
+        }
+
         public EmailTextBoxViewModel UserMailViewModel { get; private set; }
         public EmailTextBoxViewModel NewUserMailViewModel { get; private set; }
         public EmailTextBoxViewModel ConfirmNewUserMailViewModel { get; private set; }

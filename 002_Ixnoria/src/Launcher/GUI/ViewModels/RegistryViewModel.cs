@@ -7,6 +7,18 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 {
     partial class RegistryViewModel : InitViewModelBase, ILoggable
     {
+        private readonly IRegistryManager _registryManager;
+        private Command _addRegistryKeysCommand;
+        private Command _openRegistryKeysLocalizationCommand;
+        private Command _checkRegistryKeysCommand;
+        private bool _addRegistryKeysFailed;
+
+        /// <summary>
+        /// True once adding the keys was tried and the screen is still shown: the user then adds
+        /// them by hand from the opened folder.
+        /// </summary>
+        public bool State => _addRegistryKeysFailed;
+
         public Command AddRegistryKeysCommand
         {
             get => _addRegistryKeysCommand;

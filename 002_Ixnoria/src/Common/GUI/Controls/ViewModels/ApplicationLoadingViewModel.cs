@@ -8,6 +8,8 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class ApplicationLoadingViewModel : ProgressViewModel
 {
+    private Action _onButtonAbortAction;
+
     public ICommand ButtonCommand { get; private set; }
 
     /// <summary>

@@ -10,6 +10,17 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class ApplicationLockedViewModel : ViewModelBase
 {
+    private bool _isVisible;
+    private string? _headerText;
+    private string? _hintText;
+    private string? _buttonText;
+    private ButtonActionDelegate? _buttonActionDelegate;
+
+    /// <summary>
+    /// What the button of the locked screen does.
+    /// </summary>
+    public delegate void ButtonActionDelegate();
+
     public event Action? ShowWindowEvent;
     public event Action? HideWindowEvent;
     public event Action<bool>? VisibilityChanged;

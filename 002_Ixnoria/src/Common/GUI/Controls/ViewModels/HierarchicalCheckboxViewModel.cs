@@ -8,6 +8,12 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class HierarchicalCheckboxViewModel : ViewModelBase
 {
+    private bool _isSelected;
+
+    public HierarchicalCheckboxViewModel? Parent { get; }
+
+    public List<HierarchicalCheckboxViewModel?> Children { get; }
+
     private event Action? _selectedChanged;
 
     /// <summary>

@@ -7,6 +7,10 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class ProgressViewModel : ViewModelBase, IProgressViewModel
 {
+    private bool _isVisible;
+    private string _messageText;
+    private string _headerText;
+
     public event Action? ShowWindowEvent;
     public event Action? HideWindowEvent;
 

@@ -7,6 +7,19 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class SuccessViewModel : ViewModelBase
 {
+    private readonly Timer _timer;
+    private bool _isVisible;
+    private bool _isFailure;
+
+    /// <summary>
+    /// The window hides itself a few seconds after it is shown.
+    /// </summary>
+    public SuccessViewModel()
+    {
+        _timer = new Timer(3000) { AutoReset = false };
+        _timer.Elapsed += AutoWindowHideTimerTick;
+    }
+
     public event Action<bool>? ShowWindowEvent;
     public event Action? HideWindowEvent;
 

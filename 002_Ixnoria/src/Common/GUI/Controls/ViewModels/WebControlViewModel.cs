@@ -6,6 +6,8 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class WebControlViewModel : ViewModelBase
 {
+    private string _content;
+
     public string Content
     {
         // Never returns null, even if the field was set to null.
