@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Ixnoria.Launcher.GUI.Diagnostic;
+
+public partial class DiagnosticWindow : Window
+{
+    public DiagnosticWindow()
+    {
+        InitializeComponent();
+    }
+}
