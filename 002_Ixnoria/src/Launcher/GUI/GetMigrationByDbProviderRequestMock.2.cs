@@ -11,7 +11,7 @@ namespace Ixnoria.Launcher.GUI;
 /// <summary>
 /// Stands in for IGetMigrationByDbProviderRequest inside the launcher.
 /// </summary>
-internal class GetMigrationByDbProviderRequestMock: IGetMigrationByDbProviderRequest
+internal partial class GetMigrationByDbProviderRequestMock: IGetMigrationByDbProviderRequest
 {
     /// <summary>
     /// Nested and private, so this error type can be created only inside the mock.

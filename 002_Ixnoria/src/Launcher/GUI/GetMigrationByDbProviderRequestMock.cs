@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace Ixnoria.Launcher.GUI;
 
-internal class GetMigrationByDbProviderRequestMock : IGetMigrationByDbProviderRequest
+internal partial class GetMigrationByDbProviderRequestMock : IGetMigrationByDbProviderRequest
 {
     private readonly IGetMigrationByDbProviderRequest _originalService;
 

@@ -22,6 +22,14 @@ namespace Ixnoria.Launcher.GUI.ViewModels;
 
 internal partial class LoginViewModel : InitViewModelBase, ILoggable
 {
+    private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
+    private readonly ILauncherConfiguration _configuration;
+    private readonly RegisterAndMailMediator _registerMediator;
+    private readonly PasswordResetMediator _passwordResetMediator;
+    private readonly IApplicationLauncher _applicationLauncher;
+    private bool _showPasswordRemember;
+    private bool _showLicenseWarning;
+
     public LoginViewModel(IAccessTokenAuthorizer accessTokenAuthorizer, ILauncherConfiguration configuration, ICredentialsManager credentialsManager, RegisterAndMailMediator registerMediator, PasswordResetMediator passwordResetMediator, IApplicationLauncher applicationLauncher, IStateController<ComputerParametersExtended> computerParametersState, IStateBroadcaster<DatabaseParams> databaseParamsBroadcaster)
     {
         // Default used when the requirements check below throws, so the remember option stays

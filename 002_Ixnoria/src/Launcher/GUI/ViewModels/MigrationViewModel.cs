@@ -16,6 +16,20 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 {
     partial class MigrationViewModel : InitViewModelBase, ILoggable
     {
+        private readonly IIxnoriaDatabaseInitializer _ixnoriaDatabaseInitializer;
+        private readonly IDbConfiguration _dbConfiguration;
+        private readonly ILauncherConfiguration _launcherConfiguration;
+        private readonly IDatabaseConnectionMediator _mediatorDb;
+        private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
+        private List<string> _dbNames;
+        private string _selectedDbName;
+        private CurrentDatabaseState _currentDatabaseState;
+        private TextBoxViewModel _dbNameViewModel;
+        private bool _showCancelButton;
+        private CommandAsync _createDbCommand;
+        private Command _cancelCommand;
+        private bool postgres;
+
         public bool CautionOfPostgres
         {
             get

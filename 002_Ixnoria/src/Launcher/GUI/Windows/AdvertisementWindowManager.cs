@@ -18,6 +18,7 @@ namespace Ixnoria.Launcher.GUI.Windows;
 
 internal partial class AdvertisementWindowManager : IAdvertisementWindowManager
 {
+    private readonly AdvertisementViewModel _advertisementViewModel;
     private AdvertisementWindow _advertisementWindow;
     private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
     private readonly AlertMediator _alertMediator;

@@ -15,6 +15,12 @@ public partial class AdvertisementContentViewModel :
     ViewModelBase
 {
     private event Func<AdvertisementContentViewModel, Task> _buttonClicked;
+    private ViewModelBase _contentViewModel;
+    private bool _isChecked;
+    private string _buttonContent;
+    private string _checkBoxContent;
+    private bool _buttonVisible;
+    private bool _checkBoxVisible;
 
     public event Func<AdvertisementContentViewModel, Task> ButtonClicked
     {

@@ -12,6 +12,8 @@ namespace Ixnoria.Launcher.GUI.Diagnostic.ViewModels;
 
 internal partial class DiagnosticViewModel : ViewModelBase
 {
+    private readonly IDiagnosticManager _diagnosticManager;
+
     #region FIELDS AND PROPERTIES
 
     public TitleBarViewModel TitleViewModel { get; private set; }

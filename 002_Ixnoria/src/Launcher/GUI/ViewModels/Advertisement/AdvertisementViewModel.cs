@@ -16,6 +16,9 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
 {
     public partial class AdvertisementViewModel : InitViewModelBase, ILoggable
     {
+        private readonly IAdvertisementHandler _advertisementHandler;
+        private readonly IPreviousVersionRunner _previousVersionRunner;
+
         public CommandAsync InitializeCommand { get; private set; }
         public Command GoToIxnoriaCommand { get; private set; }
         public TitleBarViewModel TitleBarViewModel { get; private set; }

@@ -16,6 +16,9 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement;
 
 internal partial class VersionAdvertisementViewModel : InitViewModelBase, ILoggable
 {
+    private readonly IAdvertisementHandler _advertisementHandler;
+    private readonly IPreviousVersionRunner _previousVersionRunner;
+
     public AdvertisementContentViewModel DetailsViewModel { get; private set; }
     public ListWithDetailsElementViewModel ListWithDetailsElementViewModel { get; private set; }
 

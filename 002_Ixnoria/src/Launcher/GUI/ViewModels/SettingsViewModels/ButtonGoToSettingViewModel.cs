@@ -3,12 +3,22 @@ using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Launcher.Core.SharedSetting;
+using Ixnoria.Launcher.Models;
 using System.Windows.Input;
 
 namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
 {
     public partial class ButtonGoToSettingViewModel : ViewModelBase
     {
+        private readonly ConfigurationData _configurationData;
+
+        public ButtonGoToSettingViewModel(ConfigurationData configurationData, string? buttonName, ICommand? goToSettingViewCommand, SharedSettingEnum settingType)
+        {
+            _configurationData = configurationData;
+            ButtonName = buttonName;
+            GoToSettingViewCommand = goToSettingViewCommand;
+            SettingType = settingType;
+        }
 
         /// <summary>
         /// Read live from _configurationData on every access, so the value tracks the stored

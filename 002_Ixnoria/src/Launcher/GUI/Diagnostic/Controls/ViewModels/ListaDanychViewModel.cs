@@ -12,6 +12,8 @@ namespace Ixnoria.Launcher.GUI.Diagnostic.Controls.ViewModels;
 
 internal partial class ListaDanychElementViewModel : ViewModelBase
 {
+    private readonly DiagnosticData _diagnosticData;
+
     public ListaDanychElementViewModel(DiagnosticData diagnosticData)
     {
         _diagnosticData = diagnosticData;
