@@ -8,7 +8,6 @@ using Ixnoria.Ognivo.Core.DAL;
 using Ixnoria.Ognivo.DAL.ApiManagers.Base;
 using Ixnoria.Ognivo.DAL.ApiProviders.Interfaces;
 using Ixnoria.Ognivo.Serialization;
-using Ixnoria.Ognivo.Utils;
 
 namespace Ixnoria.Ognivo.DAL.ApiManagers
 {

@@ -1,6 +1,7 @@
 using Ixnoria.Security.Abstractions.Common;
 using System;
 using System.Security;
+using System.Security.Cryptography.X509Certificates;
 
 namespace Ixnoria.Security.Abstractions.Certificates
 {
@@ -9,6 +10,8 @@ namespace Ixnoria.Security.Abstractions.Certificates
     /// </summary>
     public interface ICertificateManager : IDisposable
     {
+        X509Certificate2 Certificate { get; }
+
         SecureString PinCode { get; }
 
         VerifyDeviceAndPinErrorEnum VerifyDeviceAndPin();

@@ -1,3 +1,4 @@
+using System;
 namespace Ixnoria.Ognivo.Domain.Model.Institutions
 {
     /// <summary>

@@ -122,10 +122,10 @@ public static class ConnectionChecker
             PinCode?.Dispose();
         }
 
-        public (bool isValid, EOgnivoError? error) VerifyPin()
+        public (bool success, EOgnivoError? errorCode) VerifyPin()
         {
             var ver = CertificateData.VerifyDeviceAndPin();
-            if (ver == VerifyDeviceAndPinErrorEnum.OK) return (true, null);
+            if (ver == VerifyDeviceAndPinErrorEnum.OK_NoErrors) return (true, null);
 
             // Maps device and PIN results to domain errors; any unlisted value becomes the
             // unknown-error code.

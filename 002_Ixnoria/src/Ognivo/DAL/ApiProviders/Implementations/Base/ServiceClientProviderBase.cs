@@ -113,6 +113,8 @@ internal abstract partial class ServiceClientProviderBase<TServiceClient> : ILog
             // handshake.
             basic.Security.Mode = BasicHttpSecurityMode.Transport;
             basic.Security.Transport.ClientCredentialType = HttpClientCredentialType.Certificate;
+            if (EndpointAddress.Uri.Scheme == Uri.UriSchemeHttp)
+                basic.Security.Mode = BasicHttpSecurityMode.None;
             _httpBinding = basic;
         }
 
@@ -129,7 +131,7 @@ internal abstract partial class ServiceClientProviderBase<TServiceClient> : ILog
                 {
                     // The derived class is asked for the address only once; its result is cached
                     // and logged.
-                    _endpointAddress = OnEndpointAddressInitialization(this.Configuration);
+                    _endpointAddress = OgnivoServerAddress.Apply(OnEndpointAddressInitialization(this.Configuration));
                     this.Log("EndPoint: " + $"{_endpointAddress.Uri}");
                 }
             }

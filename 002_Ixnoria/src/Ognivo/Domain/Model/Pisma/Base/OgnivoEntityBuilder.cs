@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixnoria.Ognivo.Abstractions.Builders.Base;
 using System.ComponentModel;
 using System.Globalization;

@@ -183,9 +183,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 		}
 		public IPismo5101TrescBuilderFinalizerAfterOtherInfo<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
 		{
-			// Both flags are passed together under the OtherInfo name, in the order savings
-			// deposit and then wage enforcement. The second flag may be null.
-			AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, nameof(OtherInfo));
+			// Both flags are stored under this method's parameter names, which are the body's
+			// constructor parameters. The second flag may be null.
+			AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia });
 			return this;
 		}
 		public override Pismo5101Tresc Build()

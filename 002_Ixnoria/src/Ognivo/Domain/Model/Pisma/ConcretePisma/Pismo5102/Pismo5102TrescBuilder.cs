@@ -213,11 +213,8 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
         /// </summary>
         public IPismo5102TrescBuilderFinalizerAfterStopka<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
         {
-            // Values and names are paired by position. The first value goes with
-            // CzyObejmujeWkladOszczednosciowy, the second with CzyEgzekucjaWynagrodzenia, so keep
-            // the two lists in the same order.
-            AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, nameof(Pismo5102Tresc.CzyObejmujeWkladOszczednosciowy),
-               nameof(Pismo5102Tresc.CzyEgzekucjaWynagrodzenia));
+            // Values are paired by position with this method's parameter names.
+            AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia });
             return this;
         }
 

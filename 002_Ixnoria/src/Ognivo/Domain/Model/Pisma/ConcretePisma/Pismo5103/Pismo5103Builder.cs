@@ -1,7 +1,5 @@
 using System;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Exceptions;
-using Ixnoria.Common.Shared.ObjectBuilder;
 using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5103.Koperta;
 using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5103.Tresc;
 using Ixnoria.Ognivo.Abstractions.Data;

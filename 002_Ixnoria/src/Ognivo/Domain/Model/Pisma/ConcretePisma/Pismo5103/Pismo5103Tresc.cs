@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using Ixnoria.Common.Shared.CollectionsExtensions;
-using Ixnoria.Common.Shared.Exceptions;
-using Ixnoria.Ognivo.Domain.Model.Pisma.AppParameters;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoBase;
-using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements._TresciElementow;
 using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.DaneAdresata;
 using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.DaneNadawcy;
 using Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy;

@@ -236,12 +236,12 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         public IPismo5103TrescBuilderFinalizerAfterOtherInfo<TParentBuilder> AddOtherInfo(
             bool czyObejmujeWkladOszczednosciowy)
         {
-            // The flag is passed through the array overload with the property name last, unlike
-            // the other steps that use AddParameter with the name first.
+            // The flag is stored under this method's parameter name, unlike the other steps that
+            // use AddParameter with the name first.
             AddParameters(new object[]
             {
                 czyObejmujeWkladOszczednosciowy
-            }, nameof(Pismo5103Tresc.Part12_CzyObejmujeWkladOszczednosciowy));
+            });
             return this;
         }
 

@@ -5,7 +5,6 @@ using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
 using System;
-using Ixnoria.Ognivo.Database.EntityPisma;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoBase;
 using Ixnoria.Common.Shared.DataContainers;
 

@@ -207,8 +207,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         public IPismo5104TrescBuilderFinalizerAfterStopka<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
         {
             AddParameters(
-                new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, 
-                nameof(Pismo5104Tresc.ZakresZajmowanychRachunkow)
+                new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }
             );
 
             return this;

@@ -225,10 +225,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         //J -------------------------------------------------------------------------
         public IPismo5106TrescBuilderFinalizerAfterStopka<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
         {
-            // Both flags are passed as one array under a single OtherInfo key, and the nullable
+            // Both flags are stored under this method's parameter names, and the nullable
             // wage-enforcement flag may be null. This step returns the same stage it was called
             // from, so it can be repeated or skipped.
-            AddParameters(new object?[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, typeof(OtherInfo).Name);
+            AddParameters(new object?[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia });
 
             return this;
         }

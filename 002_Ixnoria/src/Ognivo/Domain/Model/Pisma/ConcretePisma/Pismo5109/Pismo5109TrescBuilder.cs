@@ -158,7 +158,7 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
 
     public IPismo5109TrescBuilderFinalizerAfterStopka<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
     {
-        this.AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, "tutajJakiesNazwanie();");
+        this.AddParameters(new object[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia });
         return this;
     }
 

@@ -6,7 +6,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
 
     internal abstract class IdentyfikatoryBuilderBase<TIdentyfikatory, TParentBuilder> :
         OgnivoEntityBuilder<TIdentyfikatory, TParentBuilder>,
-        IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>
+        Abstractions.Builders.IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>
         where TIdentyfikatory : IdentyfikatoryBase
     {
         private InneIdentyfikatoryBuilder<IdentyfikatoryBuilderBase<TIdentyfikatory, TParentBuilder>> _inneIdentyfikatoryBuilder;
@@ -19,7 +19,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
         /// The parameter order is nip then pesel, which is the reverse of the constructor's pESEL,
         /// nIP order. Any mapping done under "DaneIdentyfikacyjne" has to account for this.
         /// </summary>
-        public IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder> AddOptionalData(
+        public Abstractions.Builders.IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder> AddOptionalData(
             string nip = null,
             string pesel = null)
         {
@@ -27,7 +27,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
             return this;
         }
 
-        public InneIdentyfikatoryBuilder.IInneIdentyfikatoryBuilder<IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>> AddOptionalInneIdentyfikatory()
+        public Abstractions.Builders.InneIdentyfikatoryBuilder.IInneIdentyfikatoryBuilder<Abstractions.Builders.IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder>> AddOptionalInneIdentyfikatory()
         {
             // The child builder is kept so that Build can assemble it later. Calling this again
             // replaces the earlier child builder and discards what it held.

@@ -1,7 +1,6 @@
 namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
 {
     using Base;
-    using Helpers;
     using Utils;
 
     /// <summary>

@@ -5,7 +5,6 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy
     using Abstractions.Builders.Base;
     using Base;
     using Utils;
-    using Helpers;
 
     public sealed class DaneRachunkuPLN : OgnivoEntity
     {

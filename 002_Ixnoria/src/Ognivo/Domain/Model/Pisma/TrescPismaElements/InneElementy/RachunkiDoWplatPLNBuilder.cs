@@ -4,7 +4,6 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy
     using Abstractions.Builders.Base;
     using Base;
     using Utils;
-    using Helpers;
 
     /// <summary>
     /// This builds the PLN-only payment account set. The single account is supplied through

@@ -3,7 +3,6 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy
     using System.Collections.Generic;
     using Base;
     using Utils;
-    using Helpers;
 
     public sealed class Stopka : OgnivoEntity
     {

@@ -2,7 +2,6 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.NaglowekPisma
 {
     using System;
     using Base;
-    using Helpers;
 
     public sealed class NaglowekPisma : OgnivoEntity
     {

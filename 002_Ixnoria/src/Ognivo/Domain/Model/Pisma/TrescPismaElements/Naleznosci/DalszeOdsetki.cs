@@ -1,3 +1,4 @@
+using System;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using E = Ixnoria.Ognivo.Domain.Model.Exceptions;
 

@@ -1,6 +1,5 @@
 using System;
 
-using Ixnoria.Core.ValueObject;
 
 using Ixnoria.Ognivo.Abstractions.Builders;
 using Ixnoria.Ognivo.Abstractions.Builders.AlimentySwiadczeniaBiezaceBuilder;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using Ixnoria.Ognivo.Abstractions.Builders.ParametryUchyleniaBuilder;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;

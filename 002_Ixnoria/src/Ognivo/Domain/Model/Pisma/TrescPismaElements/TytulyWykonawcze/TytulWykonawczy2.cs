@@ -1,3 +1,4 @@
+using System;
 using Ixnoria.Utils;
 using E = Ixnoria.Ognivo.Domain.Model.Exceptions;
 
