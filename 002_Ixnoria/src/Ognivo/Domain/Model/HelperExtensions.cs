@@ -35,6 +35,24 @@ internal static class HelperExtensions
         return string.IsNullOrWhiteSpace(argument) ? string.Empty : argument;
     }
 
+    /// <summary>
+    /// The text up to its first white space, leading white space dropped.
+    /// </summary>
+    public static string OnlyFirstWord(this string argument)
+    {
+        var trimmed = argument.Trim();
+        var end = trimmed.IndexOfAny(new[] { ' ', '\t', '\r', '\n' });
+        return end < 0 ? trimmed : trimmed.Substring(0, end);
+    }
+
+    /// <summary>
+    /// The first letter upper case and the rest lower case, e.g. "KOWALSKI" gives "Kowalski".
+    /// </summary>
+    public static string OnlyFirstLetterBig(this string argument)
+    {
+        return argument.Length == 0 ? argument : char.ToUpper(argument[0]) + argument.Substring(1).ToLower();
+    }
+
     public static bool IsEmpty(this string? argument)
     {
         return string.IsNullOrWhiteSpace(argument);

@@ -1,4 +1,3 @@
-using System;
 namespace Ixnoria.Ognivo.Domain.Model.Exceptions;
 
 

@@ -64,8 +64,8 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
 
                     if (error != null)
                         return new OgnivoConnectionCheckingResult(
-                            isConnected: false,
-                            connectionError: EOgnivoConnectionError.InvalidInstitution,
+                            canConnect: false,
+                            error: EOgnivoConnectionError.InvalidInstitution,
                             exception: error.Value.ToException()
                         );
 
@@ -82,11 +82,11 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
 
                     if (error != null)
                         return new OgnivoConnectionCheckingResult(
-                            isConnected: false,
-                            connectionError: EOgnivoConnectionError.InvalidUser,
+                            canConnect: false,
+                            error: EOgnivoConnectionError.InvalidUser,
                             exception: error.Value.ToException());
 
-                    return new OgnivoConnectionCheckingResult(isConnected: true);
+                    return new OgnivoConnectionCheckingResult(canConnect: true, error: null, exception: null);
                 }
             }
             catch (Exception ex)
@@ -97,8 +97,8 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
                 this.LogWarning(Logging.Configuration + Logging.Sections.Send, ex, ItemType.Configuration, ItemID.CheckConnection);
 
                 return new OgnivoConnectionCheckingResult(
-                    isConnected: false,
-                    connectionError: EOgnivoConnectionError.NoConnectionWithApi,
+                    canConnect: false,
+                    error: EOgnivoConnectionError.NoConnectionWithApi,
                     exception: ex
                 );
             }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Ixnoria.Ognivo.Abstractions.Builders.Base;
 using System.ComponentModel;
 using System.Globalization;
@@ -82,5 +81,46 @@ public abstract class OgnivoEntityBuilderBase<TOgnivoEntity>
     protected virtual void AddParameter(string parameterName, object? parameterValue)
     {
         _constructorParams[parameterName.ToLower()] = parameterValue;
+    }
+
+    protected void AddParameter<TValue>(string parameterName, TValue parameterValue) =>
+        AddParameter(parameterName, (object?)parameterValue);
+
+    /// <summary>
+    /// Stores a value under the constructor parameter whose type takes it; null leaves the
+    /// parameter unset (null).
+    /// </summary>
+    protected void AddParameter(object? parameterValue)
+    {
+        if (parameterValue is null)
+            return;
+
+        var parameter = typeof(TOgnivoEntity).GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Single()
+            .GetParameters()
+            .First(x => x.ParameterType.IsInstanceOfType(parameterValue));
+        AddParameter(parameter.Name!, parameterValue);
+    }
+
+    /// <summary>
+    /// The calling builder step's values, in the order of its parameters: each is stored under the
+    /// name of the step's parameter it stands at.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected void AddParameters(params object?[] values)
+    {
+        var builderTypes = new List<Type>();
+        for (var type = GetType(); type is not null; type = type.BaseType)
+            builderTypes.Add(type.IsGenericType ? type.GetGenericTypeDefinition() : type);
+
+        var caller = new System.Diagnostics.StackTrace().GetFrames()
+            .Select(x => x.GetMethod())
+            .First(x => x is not null && x.Name != nameof(AddParameters) && x.DeclaringType is not null
+                && builderTypes.Contains(x.DeclaringType.IsGenericType ? x.DeclaringType.GetGenericTypeDefinition() : x.DeclaringType));
+
+        var parameters = caller!.GetParameters();
+        for (int i = 0; i < values.Length; i++)
+        {
+            _constructorParams[parameters[i].Name!.ToLower()] = values[i];
+        }
     }
 }

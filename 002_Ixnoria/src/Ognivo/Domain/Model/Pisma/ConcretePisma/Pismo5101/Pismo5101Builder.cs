@@ -51,7 +51,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 		public IPismo5101BuilderAfterWysylaneOdbierane<TParentBuilder> AddWysylaneOdbieraneType(
 			EWysylaneOdbierane wysylaneOdbieraneType)
 		{
-			this.AddParameter("WysylaneOdbierane", wysylaneOdbieraneType);
+			this.AddParameter("WysylaneOdbieraneType", wysylaneOdbieraneType);
 
 			return this;
 		}

@@ -108,7 +108,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 		}
 		public IPismo5101TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(string sygnaturaAkt)
 		{
-			AddParameter(nameof(Pismo5101Tresc.OznaczeniePisma), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+			AddParameter(nameof(Pismo5101Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
 			return this;
 		}
 		public IDaneKomornikaBuilder<IPismo5101TrescBuilderAfterDaneNadawcyBeforeDaneAdresata<TParentBuilder>> AddDaneNadawcyKomornika()

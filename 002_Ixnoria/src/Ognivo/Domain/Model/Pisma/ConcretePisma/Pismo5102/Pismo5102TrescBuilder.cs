@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Common.Tresc;
 using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc;
 using Ixnoria.Ognivo.Abstractions.Builders.Base;
 using Ixnoria.Ognivo.Abstractions.Builders.DaneBankuBuilder;
@@ -30,7 +31,15 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
     /// </summary>
     internal sealed class Pismo5102TrescBuilder<TParentBuilder>
         : OgnivoEntityBuilder<Pismo5102Tresc, TParentBuilder>,
-          IPismo5102TrescBuilder<TParentBuilder>
+          IPismo5102TrescBuilder<TParentBuilder>,
+          IPismo5102TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder>,
+          IPismo5102TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder>,
+          IPismo5102TrescBuilderAfterDaneNadawcyBeforeDaneAdresata<TParentBuilder>,
+          IPismo5102TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>,
+          IPismoWithTytulWykonawczyBuilder<IPismo5102TrescBuilderAfterTytulyWykonawczeBeforeNaleznosciKM<TParentBuilder>>,
+          IPismo5102TrescBuilderAfterTytulyWykonawczeBeforeNaleznosciKM<TParentBuilder>,
+          IPismo5102TrescBuilderAfterNaleznosciKMBeforeStopka<TParentBuilder>,
+          IPismo5102TrescBuilderFinalizerAfterStopka<TParentBuilder>
     {
         private DaneKomornikaBuilder<Pismo5102TrescBuilder<TParentBuilder>> _daneNadawcyBuilder;
         private DaneBankuBuilder<Pismo5102TrescBuilder<TParentBuilder>> _daneAdresataBuilder;
@@ -129,13 +138,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
         public IPismo5102TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder> AddNaglowek(string miejscowosc,
                                                                                                      DateTime dataSporzadzeniaPisma)
         {
-            AddParameter(nameof(Pismo5102Tresc.NaglowekPisma), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
+            AddParameter(nameof(Pismo5102Tresc.Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
             return this;
         }
 
         public IPismo5102TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(string sygnaturaAkt)
         {
-            AddParameter(nameof(Pismo5102Tresc.OznaczeniePisma), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+            AddParameter(nameof(Pismo5102Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
             return this;
         }
 

@@ -38,7 +38,7 @@ public sealed class Pismo5103Builder<TParentBuilder> :
 
         // The sender is always a bailiff built from the enforcement authority code plus the user
         // code.
-        this.AddParameter(nameof(Pismo), new NadawcaPisma<Komornik>(new Komornik(kodOrganuEgzekucyjnego),
+        this.AddParameter(nameof(Pismo5103.NadawcaPisma), new NadawcaPisma<Komornik>(new Komornik(kodOrganuEgzekucyjnego),
             kodUzytkownika));
     }
 
@@ -57,7 +57,7 @@ public sealed class Pismo5103Builder<TParentBuilder> :
 
     public IPismo5103BuilderAfterWysylaneOdbierane<TParentBuilder> AddWysylaneOdbieraneType(
         EWysylaneOdbierane wysylaneOdbieraneType) {
-        this.AddParameter("WysylaneOdbierane", wysylaneOdbieraneType);
+        this.AddParameter("WysylaneOdbieraneType", wysylaneOdbieraneType);
 
         return this;
     }

@@ -98,20 +98,20 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
             // These sub-builders are assigned only by their Add methods, so Build throws
             // NullReferenceException if the sender, addressee, amounts, account range or payment
             // accounts step was never taken.
-            AddParameter(nameof(Pismo5103Tresc.Part01_DaneNadawcy), new DaneNadawcy<DaneKomornika>(this._daneNadawcyBuilder.Build()));
-            AddParameter(nameof(Pismo5103Tresc.Part02_DaneAdresata), new DaneAdresata<DaneBanku>(this._daneAdresataBuilder.Build()));
+            AddParameter(nameof(Pismo5103Tresc.DaneNadawcy), new DaneNadawcy<DaneKomornika>(this._daneNadawcyBuilder.Build()));
+            AddParameter(nameof(Pismo5103Tresc.DaneAdresata), new DaneAdresata<DaneBanku>(this._daneAdresataBuilder.Build()));
             // Select is lazy, so each creditor delegate runs when the sequence is enumerated, not
             // here; the parameter holds a query, and enumerating it twice would build the
             // creditors twice. ConcurrentBag does not keep insertion order, so the listed order
             // may differ from the order of the Add calls.
-            AddParameter(nameof(Pismo5103Tresc.Part03_Wierzyciele), this._wierzycieleBuilders.Select(x =>x.Invoke()));
+            AddParameter(nameof(Pismo5103Tresc.Wierzyciele), this._wierzycieleBuilders.Select(x =>x.Invoke()));
             // Same deferred, unordered enumeration as the creditors; with no debtor added the
             // sequence is empty rather than null.
-            AddParameter(nameof(Pismo5103Tresc.Part04_Dluznicy), this._dluznicyBuilders.Select(x => x.Invoke()));
-            AddParameter(nameof(Pismo5103Tresc.Part05_TytulyWykonawcze), this._tytulyWykonawcze);
-            AddParameter(nameof(Pismo5103Tresc.Part06_NaleznosciKMS), this._naleznosciKMSBuilder.Build());
-            AddParameter(nameof(Pismo5103Tresc.Part07_ZakresZajmowanychRachunkow), this._zakresZajmowanychRachunkowBuilder.Build());
-            AddParameter(nameof(Pismo5103Tresc.Part08_RachunkiDoWplat), this._rachunkiDoWplatBuilder.Build());
+            AddParameter(nameof(Pismo5103Tresc.Dluznicy), this._dluznicyBuilders.Select(x => x.Invoke()));
+            AddParameter(nameof(Pismo5103Tresc.TytulyWykonawcze), this._tytulyWykonawcze);
+            AddParameter(nameof(Pismo5103Tresc.NaleznosciKMS), this._naleznosciKMSBuilder.Build());
+            AddParameter(nameof(Pismo5103Tresc.ZakresZajmowanychRachunkow), this._zakresZajmowanychRachunkowBuilder.Build());
+            AddParameter(nameof(Pismo5103Tresc.RachunkiDoWplat), this._rachunkiDoWplatBuilder.Build());
         }
 
         public static Pismo5103TrescBuilder<TParentBuilder> StartBuilding(TParentBuilder parentBuilder)
@@ -123,14 +123,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         public IPismo5103TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder> AddNaglowek(string miejscowosc,
             DateTime dataSporzadzeniaPisma)
         {
-            AddParameter(nameof(Pismo5103Tresc.Part00_Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
+            AddParameter(nameof(Pismo5103Tresc.Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
             return this;
         }
 
         public IPismo5103TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(
             string sygnaturaAkt)
         {
-            AddParameter(nameof(Pismo5103Tresc.Part00_Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+            AddParameter(nameof(Pismo5103Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
             return this;
         }
 
@@ -221,7 +221,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         public IPismo5103TrescBuilderAfterOznaczenieWczesniejszegoZabezpieczeniaBeforeStopka<TParentBuilder> AddOznaczenieWczesniejszegoZabezpieczenia(
             string sygnaturaAkt)
         {
-            AddParameter(nameof(Pismo5103Tresc.Part10_OznaczenieWczesniejszegoZabezpieczenia),
+            AddParameter(nameof(Pismo5103Tresc.OznaczenieWczesniejszegoZabezpieczenia),
                 new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
             return this;
         }
@@ -229,7 +229,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         public IPismo5103TrescBuilderAfterStopkaBeforeOtherInfo<TParentBuilder> AddStopka(string stanowisko,
             string imieINazwisko)
         {
-            AddParameter(nameof(Pismo5103Tresc.Part11_Stopka), new Stopka(stanowisko, imieINazwisko));
+            AddParameter(nameof(Pismo5103Tresc.Stopka), new Stopka(stanowisko, imieINazwisko));
             return this;
         }
 

@@ -30,7 +30,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             TrescPismaBuilderProvider = () => Pismo5104TrescBuilder<Pismo5104Builder<TParentBuilder>>.StartBuilding(this);
             // The sender is fixed at construction from the enforcement authority code and user
             // code, so no chain step sets it.
-            this.AddParameter(nameof(OgnivoMaster.NadawcaPisma),
+            this.AddParameter(nameof(Pismo5104.NadawcaPisma),
                 new NadawcaPisma<Komornik>(new Komornik(kodOrganuEgzekucyjnego), kodUzytkownika));
         }
 
@@ -60,7 +60,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         public IPismo5104BuilderAfterAdresatPisma<TParentBuilder> AddAdresatPismaUczestnik(
             EightDigitIdentifier kodUczestnika)
         {
-            this.AddParameter(nameof(OgnivoMaster.AdresatPisma),
+            this.AddParameter(nameof(Pismo5104.AdresatPisma),
                 new AdresatPisma<Uczestnik>(new Uczestnik((string)kodUczestnika)));
 
             return this;
@@ -73,8 +73,8 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         public IPismo5104BuilderAfterAdresatPisma<TParentBuilder> AddAdditionalData(
             System.Guid? idPisma = null, System.Guid? idPismaPowiazanego = null)
         {
-            this.AddParameter(nameof(OgnivoMaster.IdPisma), idPisma ?? Guid.NewGuid());
-            this.AddParameter(nameof(OgnivoMaster.IdPismaPowiazanego), idPismaPowiazanego);
+            this.AddParameter(nameof(Pismo5104.IdPisma), idPisma ?? Guid.NewGuid());
+            this.AddParameter(nameof(Pismo5104.IdPismaPowiazanego), idPismaPowiazanego);
 
             return this;
         }
@@ -92,7 +92,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         /// </summary>
         public override Pismo5104 Build()
         {
-            this.AddParameter(nameof(OgnivoMaster.TrescPisma),
+            this.AddParameter(nameof(Pismo5104.TrescPisma),
                 _trescPismaBuilder!.Build());
 
             return base.Build();

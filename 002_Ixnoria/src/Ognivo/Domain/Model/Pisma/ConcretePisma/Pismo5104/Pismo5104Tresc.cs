@@ -69,11 +69,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         /// True only when all five amount groups carry a currency split; a single group without one
         /// yields false. Each group's Value is read, so none of them may be missing.
         /// </summary>
-        public bool CzyZajecieWalutowe => NaleznosciKMS.Grzywny.Value.RozbicieWalutowe != null
-                                          && NaleznosciKMS.KaryPieniezne.Value.RozbicieWalutowe != null
-                                          && NaleznosciKMS.OplatyIKosztyPostepowania.Value.RozbicieWalutowe !=
-                                          null && NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value.RozbicieWalutowe
-                                          != null &&
-                                          NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value.RozbicieWalutowe != null;
+        public bool CzyZajecieWalutowe => NaleznosciKMS.Grzywny.Value.RozbicieWalutowe.HasValue
+                                          && NaleznosciKMS.KaryPieniezne.Value.RozbicieWalutowe.HasValue
+                                          && NaleznosciKMS.OplatyIKosztyPostepowania.Value.RozbicieWalutowe.HasValue
+                                          && NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value.RozbicieWalutowe.HasValue
+                                          && NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value.RozbicieWalutowe.HasValue;
     }
 }

@@ -102,14 +102,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         public IPismo5104TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder> AddNaglowek(string miejscowosc,
             DateTime dataSporzadzeniaPisma)
         {
-            AddParameter(nameof(Pismo5104Tresc.NaglowekPisma), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
+            AddParameter(nameof(Pismo5104Tresc.Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
             return this;
         }
 
         public IPismo5104TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(
             string sygnaturaAkt)
         {
-            AddParameter(nameof(Pismo5104Tresc.OznaczeniePisma), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+            AddParameter(nameof(Pismo5104Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
             return this;
         }
 

@@ -36,7 +36,7 @@ public sealed class Pismo5106Builder<TParentBuilder> : OgnivoEntityBuilder<Pismo
             Pismo5106TrescBuilder<Pismo5106Builder<TParentBuilder>>.StartBuilding(this);
         // The sender is fixed at construction as a bailiff identified by the enforcement body
         // code, with the user code kept beside it.
-        AddParameter(nameof(Koperta.NadawcaPisma), new NadawcaPisma<Komornik>(
+        AddParameter(nameof(Pismo5106.NadawcaPisma), new NadawcaPisma<Komornik>(
             new Komornik(kodOrganuEgzekucyjnego), kodUzytkownika));
     }
 
@@ -57,7 +57,7 @@ public sealed class Pismo5106Builder<TParentBuilder> : OgnivoEntityBuilder<Pismo
     public IPismo5106BuilderAfterWysylaneOdbierane<TParentBuilder> AddWysylaneOdbieraneType(EWysylaneOdbierane
         wysylaneOdbieraneType)
     {
-        AddParameter(nameof(Koperta.EWysylaneOdbierane), wysylaneOdbieraneType);
+        AddParameter(nameof(Pismo5106.WysylaneOdbieraneType), wysylaneOdbieraneType);
 
         return this;
     }
@@ -66,7 +66,7 @@ public sealed class Pismo5106Builder<TParentBuilder> : OgnivoEntityBuilder<Pismo
         EightDigitIdentifier kodUczestnika)
     {
         // The eight-digit identifier is converted to string for the participant code.
-        AddParameter(nameof(Koperta.AdresatPisma), new AdresatPisma<Uczestnik>(new Uczestnik((string)kodUczestnika)));
+        AddParameter(nameof(Pismo5106.AdresatPisma), new AdresatPisma<Uczestnik>(new Uczestnik((string)kodUczestnika)));
 
         return this;
     }
@@ -81,9 +81,9 @@ public sealed class Pismo5106Builder<TParentBuilder> : OgnivoEntityBuilder<Pismo
     {
         // Without an id a fresh Guid is made, so two builds of the same chain get different letter
         // ids.
-        AddParameter(nameof(Koperta.IdPisma), idPisma ?? Guid.NewGuid());
+        AddParameter(nameof(Pismo5106.IdPisma), idPisma ?? Guid.NewGuid());
         // Stored even when null, meaning the letter is linked to no other letter.
-        AddParameter(nameof(Koperta.IdPismaPowiazanego), idPismaPowiazanego);
+        AddParameter(nameof(Pismo5106.IdPismaPowiazanego), idPismaPowiazanego);
 
         return this;
     }
@@ -100,7 +100,7 @@ public sealed class Pismo5106Builder<TParentBuilder> : OgnivoEntityBuilder<Pismo
     {
         // The body is built here, so AddTrescPisma must have been called first or this throws a
         // NullReferenceException.
-        AddParameter(nameof(Koperta.Zawartosc), _trescPismaBuilder.Build());
+        AddParameter(nameof(Pismo5106.TrescPisma), _trescPismaBuilder.Build());
 
         return base.Build();
     }

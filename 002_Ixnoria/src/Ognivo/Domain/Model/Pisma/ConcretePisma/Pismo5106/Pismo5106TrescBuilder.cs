@@ -101,16 +101,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         /// </summary>
         private void BuildAndFillParameters()
         {
-            // The key comes from DaneNadawcy<DaneBanku> while the value is
-            // DaneNadawcy<DaneKomornika>. Both closed generics share the runtime Name, so the key
-            // matches either way.
-            AddParameter(typeof(DaneNadawcy<DaneBanku>).Name, new DaneNadawcy<DaneKomornika>(_daneNadawcyBuilder!.Build()));
-            AddParameter(typeof(DaneAdresata<DaneBanku>).Name, new DaneAdresata<DaneBanku>(_daneAdresataBuilder!.Build()));
+            AddParameter(nameof(Pismo5106Tresc.DaneNadawcy), new DaneNadawcy<DaneKomornika>(_daneNadawcyBuilder!.Build()));
+            AddParameter(nameof(Pismo5106Tresc.DaneAdresata), new DaneAdresata<DaneBanku>(_daneAdresataBuilder!.Build()));
             // Select is lazy, so the creditor builders only run when this sequence is enumerated,
             // not here. Zero creditors give an empty sequence.
-            AddParameter(typeof(WierzycieleWithPelnomocnik).Name, _wierzycieleBuilders.Select(x => x()));
-            AddParameter(typeof(Dluznicy).Name, _dluznicyBuilders.Select(x => x()));
-            AddParameter(typeof(TytulyWykonawcze).Name, _tytulyWykonawcze);
+            AddParameter(nameof(Pismo5106Tresc.Wierzyciele), _wierzycieleBuilders.Select(x => x()));
+            AddParameter(nameof(Pismo5106Tresc.Dluznicy), _dluznicyBuilders.Select(x => x()));
+            AddParameter(nameof(Pismo5106Tresc.TytulyWykonawcze), _tytulyWykonawcze);
             AddParameter(typeof(NaleznosciKMP).Name, _naleznosciKMPBuilder!.Build());
         }
 

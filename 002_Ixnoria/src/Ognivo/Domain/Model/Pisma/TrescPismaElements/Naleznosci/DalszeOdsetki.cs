@@ -1,4 +1,3 @@
-using System;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using E = Ixnoria.Ognivo.Domain.Model.Exceptions;
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Concurrent;
 using Ixnoria.Ognivo.Abstractions.Builders.ParametryUchyleniaBuilder;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;

@@ -1,4 +1,3 @@
-using System;
 using Ixnoria.Utils;
 using E = Ixnoria.Ognivo.Domain.Model.Exceptions;
 
