@@ -4,14 +4,6 @@ using Ixnoria.Ognivo.Abstractions.Errors;
 using Ixnoria.Ognivo.Abstractions.Utils;
 using Ixnoria.Ognivo.Core.Configuration;
 using Ixnoria.Ognivo.Core.DAL;
-using Ixnoria.Ognivo.Core.DAL.Models.Reports.Filters;
-using Ixnoria.Ognivo.Core.DAL.Models.Structure;
-using Ixnoria.Ognivo.DAL.API.WebServices.Abstractions;
-using Ixnoria.Ognivo.DAL.API.WebServices.DTOs.Response.General;
-using Ixnoria.Ognivo.DAL.API.WebServices.DTOs.Response.Structure;
-using Ixnoria.Ognivo.DAL.API.WebServices.DTOs.Response.Structure.InstitutionProxy;
-using Ixnoria.Ognivo.DAL.API.WebServices.DTOs.Response.Structure.UserProxy;
-using Ixnoria.Ognivo.DAL.API.WebServices.Interfaces;
 using Ixnoria.Ognivo.DAL.ApiManagers.Base;
 using Ixnoria.Ognivo.DAL.ApiProviders.Interfaces;
 using StructureMgmtService;
@@ -72,8 +64,8 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
 
                     if (error != null)
                         return new OgnivoConnectionCheckingResult(
-                            isConnected: false,
-                            connectionError: EOgnivoConnectionError.InvalidInstitution,
+                            canConnect: false,
+                            error: EOgnivoConnectionError.InvalidInstitution,
                             exception: error.Value.ToException()
                         );
 
@@ -90,11 +82,11 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
 
                     if (error != null)
                         return new OgnivoConnectionCheckingResult(
-                            isConnected: false,
-                            connectionError: EOgnivoConnectionError.InvalidUser,
+                            canConnect: false,
+                            error: EOgnivoConnectionError.InvalidUser,
                             exception: error.Value.ToException());
 
-                    return new OgnivoConnectionCheckingResult(isConnected: true);
+                    return new OgnivoConnectionCheckingResult(canConnect: true, error: null, exception: null);
                 }
             }
             catch (Exception ex)
@@ -105,8 +97,8 @@ namespace Ixnoria.Ognivo.DAL.API.WebServices.ApiManagers
                 this.LogWarning(Logging.Configuration + Logging.Sections.Send, ex, ItemType.Configuration, ItemID.CheckConnection);
 
                 return new OgnivoConnectionCheckingResult(
-                    isConnected: false,
-                    connectionError: EOgnivoConnectionError.NoConnectionWithApi,
+                    canConnect: false,
+                    error: EOgnivoConnectionError.NoConnectionWithApi,
                     exception: ex
                 );
             }
