@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Utils.PathCopy;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Ixnoria.Utils

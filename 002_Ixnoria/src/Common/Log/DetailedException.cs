@@ -14,6 +14,15 @@ namespace Ixnoria.Common.Log
         private readonly string _memberName;
         private readonly int _line;
 
+        public DetailedException(string message, Exception innerException, string csFileNameWithRuntimeType, string memberName, int line)
+            : base(message, innerException)
+        {
+            _message = message;
+            _csFileNameWithRuntimeType = csFileNameWithRuntimeType;
+            _memberName = memberName;
+            _line = line;
+        }
+
         public override string Message
         {
             get { return _message; }

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Abstractions.ActionResults;
 using Ixnoria.Common.Validators.Data;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Utils.ExtensionMethods;

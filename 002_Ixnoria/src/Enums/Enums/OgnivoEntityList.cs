@@ -1,6 +1,4 @@
-using Ixnoria.DAL.Entities.ObdezoEntities;
 using System;
-using Ixnoria.DAL.Entities.OgnivoEntities;
 
 namespace Ixnoria.Enums.Enums
 {

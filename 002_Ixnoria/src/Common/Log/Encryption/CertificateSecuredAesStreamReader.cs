@@ -18,6 +18,7 @@ namespace Ixnoria.Common.Log.Encryption
         private Stream _stream;
         private ICryptoTransform _cryptoTransform;
         private bool _terminateOnException;
+        private readonly X509Certificate2 _certificate;
 
         public CertificateSecuredAesStreamReader(X509Certificate2 certificate, Stream stream)
         {

@@ -258,8 +258,8 @@ namespace Ixnoria.Common.Log.Ixnoria
                 // An empty or whitespace-only e-mail is written as a fixed placeholder so the line
                 // is never blank.
                 sb.AppendLine("E-mail: " + (string.IsNullOrWhiteSpace(data.KomornikData.Email) ? "NIE PODANO" : data.KomornikData.Email));
-                sb.AppendLine("Licencja Eksport: " + data.KomornikData.GetLicenseString(forExport: false) + " (wazna do: )");
-                sb.AppendLine("Licencja Kompozytor: " + data.KomornikData.GetLicenseString(forExport: true) + " (wazna do: )");
+                sb.AppendLine("Licencja Eksport: " + data.KomornikData.GetLicenseString(withoutPlChars: false) + " (wazna do: )");
+                sb.AppendLine("Licencja Kompozytor: " + data.KomornikData.GetLicenseString(withoutPlChars: true) + " (wazna do: )");
                 sb.AppendLine();
                 sb.AppendLine("USTAWIENIA STARTOWE:");
                 sb.AppendLine("Baza danych: " + data.DbProvider.Description());

@@ -16,14 +16,14 @@ public class PlainFileStreamWriterSupplier : FileStreamWriterSupplierBase
 
     public PlainFileStreamWriterSupplier(IFilePathSupplier fileNameSupplier,
         IFileStreamAttributesSupplier fileStreamAttributesSupplier, SplittingConfig splittingConfig,
-        Encoding encoding) :
+        Encoding encoding = null) :
         base(fileNameSupplier, fileStreamAttributesSupplier, splittingConfig)
     {
         // A new writer is created for each opened file, and the base class owns it and disposes it
         // together with the stream.
         _streamWriterInitializer = fileStream =>
         {
-            return new StreamWriter(fileStream, encoding);
+            return encoding == null ? new StreamWriter(fileStream) : new StreamWriter(fileStream, encoding);
         };
     }
 }

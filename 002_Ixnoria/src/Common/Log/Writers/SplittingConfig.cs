@@ -14,7 +14,7 @@ namespace Ixnoria.Common.Log.Writers
         }
 
 
-        public SplittingConfig(ESplittingByTime modeByTime, int? megabytesAmount)
+        public SplittingConfig(ESplittingByTime modeByTime, int? megabytesAmount = null)
         {
             ModeByTime = modeByTime;
             // Null or negative sizes become 0.

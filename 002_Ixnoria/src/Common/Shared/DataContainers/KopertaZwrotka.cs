@@ -83,7 +83,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         /// carry this data when serialized.
         /// </summary>
         [JsonIgnore]
-		IAdres IKopertaZwrotka.Adres => Adres;
+		Abstractions.TheOverlord.IAdres IKopertaZwrotka.Adres => Adres;
 
         [JsonIgnore]
 		IUczestnik IKopertaZwrotka.Adresat => Adresat;

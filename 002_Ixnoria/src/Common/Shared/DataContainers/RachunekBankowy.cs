@@ -1,7 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Extensions;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Integrations.Abstractions.IDB.DAO;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,7 +49,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         public bool IsBankZlikwidowany => DataKoncowa != null;
 
         [JsonIgnore]
-        IAdres IRachunekBankowy.AdresBanku => AdresBanku;
+        Abstractions.TheOverlord.IAdres IRachunekBankowy.AdresBanku => AdresBanku;
         public virtual Adres AdresBanku { get; set; } = null;
 
         [JsonIgnore]

@@ -94,7 +94,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
 
 
-		IReadOnlyList<IAdres> IUczestnik.Adresy => Adresy;
+		IReadOnlyList<Abstractions.Overlord.Common.IAdres> IUczestnik.Adresy => Adresy;
 
 		public virtual List<Adres> Adresy { get; set; }
 

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Behaviours.Abstraction.PipelineBehaviour;
-using PutService;
 using System;
 using System.Xml.Linq;
 

@@ -2,18 +2,12 @@ using Ixnoria.Common.CommonData.Abstractions;
 using Ixnoria.Common.CommonData.Connection;
 using Ixnoria.Common.CommonData.Core;
 using Ixnoria.Common.CommonData.Mapping;
-using Ixnoria.Common.Services.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Microsoft.Extensions.DependencyInjection;
 using Scrutor;
-using Ixnoria.Common.Environment;
-using Ixnoria.Common.Environment.Online;
-using Ixnoria.Common.Environment.Online.Models;
-using Ixnoria.Common.Environment.Online.Abstractions;
 using AutoMapper;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
-using Ixnoria.Common.DAL.DbContexts;
 using AutoMapper.Configuration.Conventions;
 using AutoMapper.Internal;
 using Dapper;
@@ -26,6 +20,20 @@ namespace Microsoft.Extensions.DependencyInjection
 {
     public static class CommonDataHostBuilderInstaller
     {
+        /// <summary>
+        /// Registers the common data manager over the Ixnoria database that the given connection data points at.
+        /// </summary>
+        public static IServiceCollection AddCommonData(this IServiceCollection services, Func<IServiceProvider, IConnectionStringData> ixnoriaDbConnectionDataProvider)
+        {
+            services.AddSingleton<IIxnoriaConnectionStringDataProvider>(sp => new IxnoriaConnectionStringDataProvider(() => ixnoriaDbConnectionDataProvider(sp)));
+            services.AddSingleton<ICommonDataContextProvider, CommonDataContextProvider>();
+            services.AddAutoMapper(cfg => cfg.AddProfile<MappingProfile>());
+            services.AddSingleton<CommonDataManager>();
+            services.AddSingleton<ICommonDataManager>(sp => sp.GetRequiredService<CommonDataManager>());
+            services.AddSingleton<ICommonDataDownloader>(sp => sp.GetRequiredService<CommonDataManager>());
+            services.AddSingleton<ICommonDataUploader>(sp => sp.GetRequiredService<CommonDataManager>());
+            return services;
+        }
     }
 }
 

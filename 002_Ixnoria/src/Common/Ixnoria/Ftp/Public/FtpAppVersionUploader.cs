@@ -20,7 +20,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
         /// <summary>
         /// Resolves the program folder name from the provider and delegates to the string overload.
         /// </summary>
-        public async Task<(string zipWitFileContentUrl, string fileListUrl)> UploadProgramVersion(
+        public async Task<(string filesPath, string filelistPath)> UploadProgramVersion(
             IVersionDirNameProvider catalogNameProvider, byte[] zipWithFilesContent, byte[] fileListContent
             , string version, string personalizedCatalog = null)
         {
@@ -28,7 +28,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                 fileListContent, version, personalizedCatalog);
         }
 
-        public async Task<(string zipWitFileContentUrl, string fileListUrl)> UploadProgramVersion(
+        public async Task<(string filesPath, string filelistPath)> UploadProgramVersion(
             string programCatalogName, byte[] zipWithFilesContent, byte[] fileListContent
             , string version, string personalizedCatalog = null)
         {

@@ -20,7 +20,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
         private static readonly Lazy<FtpLicenseUploader> _default = new(() => new FtpLicenseUploader(FtpFileUploader.Default));
         public static IFtpLicenseUploader Default => _default.Value;
 
-        public async Task<(string ftpSciezkaPliku, string ftpSciezkaKatalogu)> UploadLicenseDataAsync(string programCatalogName, string komornikName, int stanowiska, DateTime expirationDate, bool epuFull, bool finitoFull, int? pakiety, bool isDelphiApplication = false)
+        public async Task<(string absolutePathOnFtpWithOriginalName, string absolutePathOnFtpWithGeneratedName)> UploadLicenseDataAsync(string programCatalogName, string komornikName, int stanowiska, DateTime expirationDate, bool epuFull, bool finitoFull, int? pakiety, bool isDelphiApplication = false)
         {
             var komornikSanitized = komornikName.ReplacePlChars();
             string ftpPath = FtpData.FTP_LICENSE_FILES_MAIN_CATALOG + programCatalogName + FtpData.FTP_LICENSE_FILES_MIDDLE_CATALOG + komornikSanitized + FtpData.FTP_LICENSE_FILES_EXTENSION_FILE;

@@ -6,7 +6,7 @@ using Optional;
 
 namespace Ixnoria.Common.Shared.Behaviours.Memento
 {
-    public class ObservableMementoCaretaker<TModel> : Ixnoria.Common.Shared.Memento.MementoCaretaker<TModel>,
+    public class ObservableMementoCaretaker<TModel> : global::Ixnoria.Common.Shared.Memento.MementoCaretaker<TModel>,
         IObservableMementoCaretaker<TModel>
         where TModel : class, ICheckpointable, IStateBroadcaster<TModel>
     {

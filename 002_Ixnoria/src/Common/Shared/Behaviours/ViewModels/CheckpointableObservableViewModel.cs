@@ -7,6 +7,12 @@ namespace Ixnoria.Common.Shared.Behaviours.ViewModels
 {
     public abstract class CheckpointableObservableViewModel : ViewModelBase, ICheckpointableObservableViewModel
     {
+        public abstract bool IsStateChanged { get; }
+        public abstract bool CanUndo { get; }
+        public abstract bool CanRedo { get; }
+        public abstract void SaveChanges();
+        public abstract void Undo();
+        public abstract void Redo();
     }
 
     public abstract class

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.Log;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -63,4 +63,10 @@ public partial class ValidationPipelineStepAction<T_Checker, T_Condition>
         _checker = checker;
         _condition = condition;
     }
+
+    /// <summary>
+    /// Runs the checker when the condition holds; a failed check is recorded in the context's validation errors.
+    /// </summary>
+    protected override Task ProcessCore(PipelineContext context)
+        => ValidationStepActionHelper.Process(context, _condition, () => _checker.CheckAsync());
 }
