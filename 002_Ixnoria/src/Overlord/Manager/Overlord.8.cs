@@ -6,12 +6,10 @@ using Optional;
 using Ixnoria.Utils;
 using Ixnoria.Overlord.Tasks;
 using System.Runtime.CompilerServices;
-using System.Windows.Controls;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using System.Threading;
-using System.Windows;
 using Task = System.Threading.Tasks.Task;
-using Void = Ixnoria.Overlord.Core.Extensions.Void;
+using Void = Ixnoria.Void;
 
 namespace Ixnoria.Overlord.Manager
 {

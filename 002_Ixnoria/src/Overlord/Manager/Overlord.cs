@@ -1,3 +1,4 @@
+using IDluznikInfo = Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfo;
 using Ixnoria.Overlord.Abstractions.BankData;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Overlord.Abstractions.SmartSmsQueries;

@@ -118,7 +118,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
             // Cases are cached by id so a batch of many titles under the same case loads it once;
             // the entity is kept for the history record and its converted form alongside it.
-            var cachedSygniatury = new Dictionary<int, (SygnaturaSprawy Entity, Common.Shared.DataContainers.SygnaturaSprawy DTO)>();
+            var cachedSygniatury = new Dictionary<int, (SygnaturaSprawy Entity, global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy DTO)>();
 
             foreach (var dto in command.ModifiedTytulyToPersist)
             {

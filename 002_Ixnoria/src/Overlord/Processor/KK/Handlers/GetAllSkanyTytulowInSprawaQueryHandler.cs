@@ -13,7 +13,6 @@ using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using Dapper;
-using Dapper.FluentMap.Dommel.Resolvers;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;

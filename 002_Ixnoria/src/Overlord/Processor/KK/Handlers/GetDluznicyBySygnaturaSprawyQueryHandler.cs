@@ -19,7 +19,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers;
 [UsedTables]
 internal class GetDluznicyBySygnaturaSprawyQueryHandler :
     KKQueryTaskHandlerBase<GetDluznicyBySygnaturaSprawyQuery,
-        IEnumerable<GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>
+        IEnumerable<Abstractions.GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>
 {
     public GetDluznicyBySygnaturaSprawyQueryHandler(
         IDbOperationContextFactory<IKKConnectionStringProvider> dbOperationContextFactory) : base(
@@ -39,7 +39,7 @@ internal class GetDluznicyBySygnaturaSprawyQueryHandler :
         public virtual IEnumerable<int> IdSpraw { get; set; }
     }
 
-    public override async Task<FunctionResult<IEnumerable<GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>>
+    public override async Task<FunctionResult<IEnumerable<Abstractions.GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>>
         ExecuteTaskAsync(GetDluznicyBySygnaturaSprawyQuery query, string mainDbVersion,
             CancellationToken cancellationToken = default)
     {
@@ -153,6 +153,6 @@ internal class GetDluznicyBySygnaturaSprawyQueryHandler :
             output.Add(dluznikInfoSimple);
         }
 
-        return FunctionResult<IEnumerable<GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>.Success(output);
+        return FunctionResult<IEnumerable<Abstractions.GetDluznicySprawyInfoByIdentifiersQuery.IDluznikInfoSimple>>.Success(output);
     }
 }

@@ -15,9 +15,7 @@ using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 
-using Dapper.FluentMap.Dommel.Resolvers;
 
-using SgmInstalatorBazy.Commons.Entities;
 using Ixnoria.Overlord.Processor.KK.Converters;
 using Ixnoria.Common.Shared.DataContainers;
 using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;

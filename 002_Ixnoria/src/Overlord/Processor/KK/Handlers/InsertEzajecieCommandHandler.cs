@@ -78,7 +78,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 GuidPisma = ezajecie.IdPisma,
                 Id = ezajecie.Id,
                 KodOgnivo = ezajecie.KodOgnivo,
-                TypPisma = (Common.Shared.Abstractions.Enums.ETypPismaOgnivo)ezajecie.Szablon.Value,
+                TypPisma = (global::Ixnoria.Common.Shared.Abstractions.Enums.ETypPismaOgnivo)ezajecie.Szablon.Value,
             };
 
             // A missing notification object, not a missing date, selects the text saying the bank

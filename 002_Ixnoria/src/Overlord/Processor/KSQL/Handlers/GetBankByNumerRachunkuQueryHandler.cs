@@ -1,5 +1,5 @@
 using Ixnoria.Overlord.Abstractions.BankData;
-using Enums.NET;
+using EnumsNET;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.Connection.Services;

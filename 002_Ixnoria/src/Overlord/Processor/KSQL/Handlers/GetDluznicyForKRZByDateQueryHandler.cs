@@ -7,7 +7,7 @@ using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
-using Enums.NET;
+using EnumsNET;
 using System;
 using System.Collections;
 using System.Collections.Generic;

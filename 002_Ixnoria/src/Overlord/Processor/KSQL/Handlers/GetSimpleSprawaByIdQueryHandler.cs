@@ -62,7 +62,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
             // Only an unfinished case (no end method, value 0) or a suspended one yields a result;
             // any other end state falls through to the same "not found" failure as a missing row,
             // so callers cannot tell the two apart.
-            if ((sposobZakonczenia == 0 || sposobZakonczenia == Common.Shared.Abstractions.Enums.ESposobZakonczeniaSprawy.Zawieszona)
+            if ((sposobZakonczenia == 0 || sposobZakonczenia == global::Ixnoria.Common.Shared.Abstractions.Enums.ESposobZakonczeniaSprawy.Zawieszona)
                 && sprawa.typsprawy != null && sprawa.nrsprawy != null && sprawa.roksprawy != null)
             {
                 // The casts to int run only after the null checks above, because casting a null

@@ -114,7 +114,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
             // When includeRachunkiBankowe is false, banki and konta stay null, RachunkiBankowe is
             // set to null, and arrayKonta is null in the result.
-            var uczestnik = new Common.Shared.DataContainers.Uczestnik
+            var uczestnik = new global::Ixnoria.Common.Shared.DataContainers.Uczestnik
             {
                 Nazwa1                     = result.Nazwa1,
                 Nazwa2                     = result.Nazwa2,
@@ -141,11 +141,11 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
         /// </summary>
         internal class GetUczestnikZusByKodUrzeduQueryHandlerResult
         {
-            readonly Common.Shared.DataContainers.Uczestnik                                                             _outputModel;
+            readonly global::Ixnoria.Common.Shared.DataContainers.Uczestnik                                                             _outputModel;
             readonly (RachunekBankowy, KontoBankowe, Uczestnik, Bank)[]                                                 _dbEntityKonta;
             readonly Uczestnik                                                                                          _dbEntityUczestnik;
 
-            public GetUczestnikZusByKodUrzeduQueryHandlerResult(Common.Shared.DataContainers.Uczestnik              outputModel, 
+            public GetUczestnikZusByKodUrzeduQueryHandlerResult(global::Ixnoria.Common.Shared.DataContainers.Uczestnik              outputModel, 
                                                                 (RachunekBankowy, KontoBankowe, Uczestnik, Bank)[]  dbEntityKonta,
                                                                 Uczestnik                                           dbEntityUczestnik)
             {
@@ -154,7 +154,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 _dbEntityUczestnik= dbEntityUczestnik;
             }
 
-            public Common.Shared.DataContainers.Uczestnik OutputModel => _outputModel;
+            public global::Ixnoria.Common.Shared.DataContainers.Uczestnik OutputModel => _outputModel;
             public (RachunekBankowy, KontoBankowe, Uczestnik, Bank)[] DbEntityKonta => _dbEntityKonta;
             public Uczestnik DbEntityUczestnik => _dbEntityUczestnik;
         }

@@ -1,3 +1,4 @@
+using static Ixnoria.Overlord.Abstractions.Identifiers.SkanID;
 using System;
 using System.Collections.Generic;
 using System.Threading;
