@@ -6,15 +6,6 @@ using Dapper;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;
 
-[UsedTables(
-    "osoby",
-    "dodatkowe dane osob",
-    "adresy",
-    "adresy",
-    "konta",
-    "numer rachunku",
-    "dluznicy"
-)]
 partial class CompleteTrzeciodluznicyCommandHandler : KKCommandTaskHandlerBase<CompleteTrzeciodluznicyCommand, Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand.ICompleteTrzeciodluznicyResult>
 {
     /// <summary>

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;
 
-[UsedTables("osoby", "dodatkowe dane osob", "adresy", "adresy", "konta", "numer rachunku", "dluznicy")]
 internal partial class CompleteTrzeciodluznicyCommandHandler :
   KKCommandTaskHandlerBase<CompleteTrzeciodluznicyCommand, ICompleteTrzeciodluznicyResult>
 {

@@ -1,3 +1,4 @@
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand;
 using Ixnoria.Overlord.Core.Attributes;
@@ -21,7 +22,6 @@ using TaskResult = Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand.
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {
-    [UsedTables("konto_uczestnika", "konto_bankowe", "bank", "konto_bankowe", "uczestnik")]
     internal partial class CompleteTrzeciodluznicyCommandHandler
         : KSQLCommandTaskHandlerBase<CompleteTrzeciodluznicyCommand, TaskResult>
     {

@@ -18,12 +18,6 @@ using PeselValidator;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {
-    [UsedTables(
-        "konto_uczestnika",
-        "konto_bankowe",
-        "bank",
-        "konto_bankowe",
-        "uczestnik")]
     internal partial class CompleteTrzeciodluznicyCommandHandler : KSQLCommandTaskHandlerBase<
         CompleteTrzeciodluznicyCommand,
         Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand.ICompleteTrzeciodluznicyResult>
