@@ -24,6 +24,23 @@ namespace Ixnoria.Launcher.Core.InitHandlers
         private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
         private readonly ILauncherConfiguration _launcherConfiguration;
 
+        public LicenseLoginHandler(
+            ICredentialsManager credentialsManager,
+            IAccessTokenAuthorizer accessTokenAuthorizer,
+            ILauncherConfiguration launcherConfiguration,
+            Mediators.PasswordResetMediator passwordResetMediator)
+            : base(ActionTypeEnum.AuthorizationRequired)
+        {
+            _credentialsManager = credentialsManager;
+            _accessTokenAuthorizer = accessTokenAuthorizer;
+            _launcherConfiguration = launcherConfiguration;
+
+            // A sign-in made anywhere (this step or the login view) moves the start-up on; a
+            // password reset takes the fail branch.
+            _accessTokenAuthorizer.Authorized += AccessTokenAuthorizer_Authorized;
+            passwordResetMediator.PasswordResetStarted += PasswordResetMediator_PasswordResetStarted;
+        }
+
         private void PasswordResetMediator_PasswordResetStarted()
         {
             OnFailHandler?.HandleWithAction();

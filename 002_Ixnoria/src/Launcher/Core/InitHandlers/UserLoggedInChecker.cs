@@ -10,5 +10,9 @@ namespace Ixnoria.Launcher.Core.InitHandlers
     /// </summary>
     internal class UserLoggedInChecker : ConditionalHandler
     {
+        public UserLoggedInChecker(IAccessTokenAuthorizer accessTokenAuthorizer)
+            : base((o) => accessTokenAuthorizer.IsAuthorized, ActionTypeEnum.InitializationStarted, InitializationStatusEnum.AuthenticatedCheck)
+        {
+        }
     }
 }

@@ -19,6 +19,13 @@ public class LastLoginManager : ILoggable, IInitializable, ISimpleInitializable
     private readonly ILauncherConfiguration _launcherConfiguration;
     private readonly IAccessTokenAuthorizer _accessTokenAuthorizer;
 
+    public LastLoginManager(ILauncherConfiguration launcherConfiguration, IAccessTokenAuthorizer accessTokenAuthorizer)
+    {
+        _launcherConfiguration = launcherConfiguration;
+        _accessTokenAuthorizer = accessTokenAuthorizer;
+        _accessTokenAuthorizer.Authorized += AccessTokenAuthorizer_Authorized;
+    }
+
     public Task InitializeAsync()
     {
         this.Log($"Initializing: {GetType()}");

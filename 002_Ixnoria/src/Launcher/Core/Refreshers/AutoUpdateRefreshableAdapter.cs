@@ -1,5 +1,6 @@
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.WebServers.Client.APIManagers.Data;
+using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using System;
 using System.Threading;
@@ -23,6 +24,19 @@ public class AutoUpdateRefreshableAdapter : IRefreshable, ILoggable
     public event Action Start;
 
     public event Action Stop;
+
+    /// <summary>
+    /// Refreshing starts once the start-up core update check has ended, either way.
+    /// </summary>
+    public AutoUpdateRefreshableAdapter(IApplicationHandler applicationHandler, ICoreUpdater coreUpdater, IAccessTokenAuthorizer accessTokenAuthorizer)
+    {
+        _applicationHandler = applicationHandler;
+        _coreUpdater = coreUpdater;
+        _coreUpdater.FinishedUpdatingCore += Api_GetHardwareConfigAsync_Answered;
+        _coreUpdater.FailedToGetApplicationData += ApiManager_FailedClientCommunication;
+        accessTokenAuthorizer.Authorized += ApiManager_AccessTokenAuthorizer_Authorised;
+        accessTokenAuthorizer.Unauthorized += ApiManager_AccessTokenAuthorizer_Logout;
+    }
 
     public async Task ActionToRepeatAsync(bool withThreadNameChange = true)
     {
