@@ -1,4 +1,3 @@
-using System.Timers;
 using Timer = System.Timers.Timer;
 
 namespace Ixnoria.Launcher.Core.Refreshers
