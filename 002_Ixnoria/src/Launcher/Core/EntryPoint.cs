@@ -4,7 +4,6 @@ using Ixnoria.Launcher.Client.Protocol;
 using Ixnoria.Launcher.Common;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Common.Protocol;
-using Ixnoria.Launcher.Common.View;
 using Ixnoria.Launcher.Core.InitHandlers;
 using Ixnoria.WebServers.Client.Interfaces;
 using System.Diagnostics.CodeAnalysis;

@@ -9,7 +9,15 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 
     public partial class NipRegonPeselTextBoxViewModel : TextBoxViewModel
     {
+        private Regex _validationRegex;
+        private IEnumerable<PersonalIdentification> _peselNipRegonList;
+
         public event Action<NumberDataPOCO> NumberChanged;
+
+        /// <summary>
+        /// The number last recognised in the text, or null.
+        /// </summary>
+        public NumberDataPOCO Number { get; private set; }
 
         public override string Text
         {
@@ -317,6 +325,17 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 
         public partial class NumberDataPOCO
         {
+            public enum NumberTypeEnum
+            {
+                NIP,
+                PESEL,
+                REGON
+            }
+
+            public string Number { get; }
+            public NumberTypeEnum Type { get; }
+            public string Prefix { get; }
+
             /// <summary>
             /// When no prefix is given, the prefix defaults to "PL".
             /// </summary>

@@ -9,6 +9,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 {
     public partial class SygnaturaRangeViewModel : ViewModelBase
     {
+        private IEnumerable<TinySprawa> _sprawyTiny;
+
         public event Action TextConfirmed;
 
         public SygnaturaTextBoxViewModel ZakresOd { get; private set; }

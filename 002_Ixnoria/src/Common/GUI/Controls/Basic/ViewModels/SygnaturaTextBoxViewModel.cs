@@ -10,6 +10,14 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 {
     public partial class SygnaturaTextBoxViewModel : TextBoxViewModel
     {
+        private IEnumerable<TinySprawa> _sprawyTiny;
+        private IEnumerable<SygnaturaSprawy> _validSygnatury;
+
+        /// <summary>
+        /// The case reference last recognised in the text, or null.
+        /// </summary>
+        public SygnaturaSprawy Sygnatura { get; private set; }
+
         /// <summary>
         /// Compares with Equals on the parsed reference, so a match needs the same postfix as well
         /// as type, number and year.

@@ -10,7 +10,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
     public class TextBoxViewModel : ViewModelBase, ILoggable
     {
         private string _hintText;
-        private string _text;
+        protected string _text;
         private string _validationError;
         private bool _isLockedOnValue;
 
@@ -94,6 +94,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         public virtual bool IsValid => IsError is false && IsEmpty is false;
         public virtual bool IsError => String.IsNullOrWhiteSpace(ValidationError) is false;
         public virtual bool IsEmpty => String.IsNullOrWhiteSpace(Text);
+        public virtual bool HasContent => !IsEmpty;
         public virtual bool HasValidURI { get; protected set; }
         public virtual bool UseHyperlink { get; set; }
         public virtual Func<string, bool> ValidateURI { get; protected set; }

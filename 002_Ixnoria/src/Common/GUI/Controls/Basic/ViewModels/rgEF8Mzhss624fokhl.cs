@@ -79,6 +79,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 
         public double? KwotaVerified { get; set; } = null;
 
+        public double? Number => KwotaVerified;
+
         public override string Text
         {
             get => base._text;
