@@ -95,6 +95,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         public virtual bool IsError => String.IsNullOrWhiteSpace(ValidationError) is false;
         public virtual bool IsEmpty => String.IsNullOrWhiteSpace(Text);
         public virtual bool HasContent => !IsEmpty;
+        public virtual bool HasValidationError => IsError;
         public virtual bool HasValidURI { get; protected set; }
         public virtual bool UseHyperlink { get; set; }
         public virtual Func<string, bool> ValidateURI { get; protected set; }
