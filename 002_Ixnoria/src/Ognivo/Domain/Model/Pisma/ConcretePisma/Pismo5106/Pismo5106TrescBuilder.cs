@@ -101,16 +101,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         /// </summary>
         private void BuildAndFillParameters()
         {
-            // The key comes from DaneNadawcy<DaneBanku> while the value is
-            // DaneNadawcy<DaneKomornika>. Both closed generics share the runtime Name, so the key
-            // matches either way.
-            AddParameter(typeof(DaneNadawcy<DaneBanku>).Name, new DaneNadawcy<DaneKomornika>(_daneNadawcyBuilder!.Build()));
-            AddParameter(typeof(DaneAdresata<DaneBanku>).Name, new DaneAdresata<DaneBanku>(_daneAdresataBuilder!.Build()));
+            AddParameter(nameof(Pismo5106Tresc.DaneNadawcy), new DaneNadawcy<DaneKomornika>(_daneNadawcyBuilder!.Build()));
+            AddParameter(nameof(Pismo5106Tresc.DaneAdresata), new DaneAdresata<DaneBanku>(_daneAdresataBuilder!.Build()));
             // Select is lazy, so the creditor builders only run when this sequence is enumerated,
             // not here. Zero creditors give an empty sequence.
-            AddParameter(typeof(WierzycieleWithPelnomocnik).Name, _wierzycieleBuilders.Select(x => x()));
-            AddParameter(typeof(Dluznicy).Name, _dluznicyBuilders.Select(x => x()));
-            AddParameter(typeof(TytulyWykonawcze).Name, _tytulyWykonawcze);
+            AddParameter(nameof(Pismo5106Tresc.Wierzyciele), _wierzycieleBuilders.Select(x => x()));
+            AddParameter(nameof(Pismo5106Tresc.Dluznicy), _dluznicyBuilders.Select(x => x()));
+            AddParameter(nameof(Pismo5106Tresc.TytulyWykonawcze), _tytulyWykonawcze);
             AddParameter(typeof(NaleznosciKMP).Name, _naleznosciKMPBuilder!.Build());
         }
 
@@ -225,10 +222,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         //J -------------------------------------------------------------------------
         public IPismo5106TrescBuilderFinalizerAfterStopka<TParentBuilder> AddOtherInfo(bool czyObejmujeWkladOszczednosciowy, bool? czyEgzekucjaWynagrodzenia)
         {
-            // Both flags are passed as one array under a single OtherInfo key, and the nullable
+            // Both flags are stored under this method's parameter names, and the nullable
             // wage-enforcement flag may be null. This step returns the same stage it was called
             // from, so it can be repeated or skipped.
-            AddParameters(new object?[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia }, typeof(OtherInfo).Name);
+            AddParameters(new object?[] { czyObejmujeWkladOszczednosciowy, czyEgzekucjaWynagrodzenia });
 
             return this;
         }
