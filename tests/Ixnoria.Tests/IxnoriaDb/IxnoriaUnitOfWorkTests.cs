@@ -2,15 +2,15 @@ using System;
 using System.Linq;
 using Ixnoria.Common.DAL.Models.Launcher;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
+using Microsoft.EntityFrameworkCore;
 using Xunit;
 using SharedConfiguration = Ixnoria.Common.DAL.Models.Shared.Configuration;
 
 namespace Ixnoria.Tests.IxnoriaDb;
 
 /// <summary>
-/// The units of work over the Ixnoria database, with its tables made from the model.
+/// The units of work over a migrated Ixnoria database.
 /// </summary>
 public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
 {
@@ -20,8 +20,8 @@ public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
     public IxnoriaUnitOfWorkTests(IxnoriaPostgresDatabase database)
     {
         _database = database;
-        using var context = _factory.CreateContext(database.Data);
-        context.Instance.Database.EnsureCreated();
+        using var context = new NpgsqlIxnoriaContext(database.Data);
+        context.Database.Migrate();
     }
 
     [Fact]
