@@ -12,6 +12,12 @@ namespace Ixnoria
             private readonly int _attemptNumber;
             private readonly int _totalAttemptsCount;
 
+            public RepeatableOperationException(int attemptNumber, int totalAttemptsCount, Exception innerException) : base(null, innerException)
+            {
+                _attemptNumber = attemptNumber;
+                _totalAttemptsCount = totalAttemptsCount;
+            }
+
             public int AttemptNumber => _attemptNumber;
             public int TotalAttemptsCount => _totalAttemptsCount;
             public override string Message => $"Attempt {AttemptNumber}/{TotalAttemptsCount} finished with error.";

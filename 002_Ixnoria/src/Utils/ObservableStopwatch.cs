@@ -12,6 +12,7 @@ namespace Ixnoria.Utils
     /// </summary>
     public partial class ObservableStopwatch : Stopwatch
     {
+        private long _lastMeasurement;
         public event EventHandler<TimeSpan>? ElapsedChanged;
 
         /// <summary>

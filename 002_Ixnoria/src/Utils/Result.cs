@@ -68,6 +68,9 @@ namespace Ixnoria.Utils
         /// </summary>
         public static Result Success() => new Result();
 
+        public Result() : base(new WithoutData())
+        { }
+
         /// <summary>
         /// Creates new failure result.
         /// </summary>

@@ -192,7 +192,7 @@ namespace Ixnoria.Common.Mail
                     else return MailResultEnum.Failed;
                     #endregion
                 }
-                else if (protocol == ProtocolEnum.POP && _pop3Client != null)
+                else if (protocol == ProtocolEnum.POP3 && _pop3Client != null)
                 {
                     #region POP3
                     if (!_pop3Client.IsConnected)

@@ -12,6 +12,7 @@ namespace Ixnoria.Utils.AssemblyManagement
         /// Names that are sorted as StandAloneDll before the vendor name is looked at.
         /// </summary>
         private List<string> _standaloneDlls;
+        private readonly System.Diagnostics.FileVersionInfo _fileInfo;
 
         /// <summary>
         ///     Builds a new instance of type <see cref="AssemblyPOCO" />.

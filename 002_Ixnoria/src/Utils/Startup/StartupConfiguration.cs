@@ -1,3 +1,4 @@
+using Ixnoria.Common.Log;
 using System;
 using System.IO;
 using System.Linq;

@@ -35,7 +35,7 @@ namespace Ixnoria.Common.DBConnection.Exceptions
             string additionalInfo,
             EDbError resultType,
             Exception actualException,
-            IEnumerable<string> errorCodes) : base(null, actualException)
+            IEnumerable<string> errorCodes = null) : base(null, actualException)
         {
             _provider = provider;
             _resultType = resultType;

@@ -79,8 +79,8 @@ namespace Ixnoria.Common.IoC.Instantiation
 
             var registrationUnit = registrationUnits.Single();
 
-            // Automatic mode is handled as a global singleton.
-            if (registrationUnit.FactoryMethodProvided && registrationUnit.RegistrationMode == ERegistrationMode.Automatic)
+            // A singleton is handled as a global one.
+            if (registrationUnit.FactoryMethodProvided && registrationUnit.RegistrationMode == ERegistrationMode.Singleton)
             {
                 node.Instance = _instanceMaterializer.GetSingletonWithFactory(registrationUnit);
             }
@@ -92,7 +92,7 @@ namespace Ixnoria.Common.IoC.Instantiation
             {
                 node.Instance = _instanceMaterializer.GetInstancePerScopeWithFactory(registrationUnit);
             }
-            else if (!registrationUnit.FactoryMethodProvided && registrationUnit.RegistrationMode == ERegistrationMode.Automatic)
+            else if (!registrationUnit.FactoryMethodProvided && registrationUnit.RegistrationMode == ERegistrationMode.Singleton)
             {
                 // Children are enumerated lazily here; their instances are read when the
                 // constructor arguments are materialized.
@@ -113,7 +113,7 @@ namespace Ixnoria.Common.IoC.Instantiation
 
             // After a singleton or per-scope node, its whole subtree is marked. This happens after
             // the subtree is already resolved, so it only affects later visits to those nodes.
-            if (registrationUnit.RegistrationMode == ERegistrationMode.Automatic || registrationUnit.RegistrationMode == ERegistrationMode.InstancePerScope)
+            if (registrationUnit.RegistrationMode == ERegistrationMode.Singleton || registrationUnit.RegistrationMode == ERegistrationMode.InstancePerScope)
             {
                 NotifyChildrenAboutSingleton(node);
             }

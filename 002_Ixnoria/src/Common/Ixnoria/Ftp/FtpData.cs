@@ -24,6 +24,12 @@ namespace Ixnoria.Common.Ixnoria.Ftp
 
 		public static string ZDA_PUB_ADD_PREF = "Updates";
 		public static string ZDA_PRI_ADD_PREF = "UpdatesP";
+		public static readonly string SFtpPrefix = "sftp://";
+		public static readonly string ProgramFilePackageName = "Files.zip";
+		public static readonly string FilelistName = "Filelist.txt";
+		public static readonly string FTP_LICENSE_FILES_MAIN_CATALOG = "licencje/";
+		public static readonly string FTP_LICENSE_FILES_MIDDLE_CATALOG = "/";
+		public static readonly string FTP_LICENSE_FILES_EXTENSION_FILE = ".lic";
 
 		public static string GetOldCatalogue()
 		{

@@ -20,7 +20,7 @@ namespace Ixnoria.Common.Mail.Internal
             receivers = receivers?.ToArray() ?? Array.Empty<EReceiver>();
             if (receivers.Count() == 0)
                 return Array.Empty<EmailData>();
-            var receiversArray = receivers.SelectMany(x => x.GetFlagMembers()).Distinct().Select(y => y.Value).ToArray();
+            var receiversArray = receivers.SelectMany(x => FlagEnums.GetFlagMembers(x)).Distinct().Select(y => y.Value).ToArray();
             var result = receiversArray.Select(z => z.GetAttributeValue<EReceiver, EmailAddressAttribute, EmailData>(y => y.EmailData)).Where(x => x != null).ToArray();
             // Also throws when the input only held a value with no flag members, such as zero.
             if (receiversArray.Length == 0 || receiversArray.Length != result.Length)

@@ -9,6 +9,8 @@ public partial class MementoCaretaker<T> : IMementoCaretaker<T> where T : ICheck
     private object _mainState;
     private object _lastState;
     private readonly T _model;
+    private readonly Stack<object> _undoStack;
+    private readonly Stack<object> _redoStack;
     public MementoCaretaker(T model)
     {
         _undoStack = new Stack<object>();

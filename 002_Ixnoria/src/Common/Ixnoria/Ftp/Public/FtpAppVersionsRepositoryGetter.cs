@@ -39,7 +39,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                     SetLocation(app, appDir, privateRoot, publicRoot);
                     apps.Add(app);
 
-                    IEnumerable<SftpFile> appVerDirs = sftp.ListDirectory(app.PrivatePath);
+                    IEnumerable<SftpFile> appVerDirs = sftp.ListDirectory(app.PrivatePath).Cast<SftpFile>();
                     var appVers = new List<FtpVersionDirectory>();
                     foreach (SftpFile appVerDir in appVerDirs)
                     {

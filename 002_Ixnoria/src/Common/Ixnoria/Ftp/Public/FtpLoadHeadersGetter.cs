@@ -19,7 +19,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
             using (SftpClient sftp = new SftpClient(FtpData.H_OV_ZDA_VARIABLE, FtpData.L_MA_ZDA_VARIABLE, FtpData.P_MA_ZDA_VARIABLE))
             {
                 sftp.Connect();
-                IEnumerable<SftpFile> files = sftp.ListDirectory(path);
+                IEnumerable<SftpFile> files = sftp.ListDirectory(path).Cast<SftpFile>();
                 return files;
             }
         }

@@ -17,6 +17,9 @@ namespace Ixnoria.Common.Shared.Behaviours.PipelineBehaviour.Steps
         protected readonly TInAction _inAction;
         protected readonly TOutAction _outAction;
 
+        protected TInAction InAction => _inAction;
+        protected TOutAction OutAction => _outAction;
+
         private IPipelineStep? _successor;
         private bool _isDisposed;
 

@@ -11,6 +11,13 @@ namespace Ixnoria.Common.Shared.Behaviours.Abstraction.PipelineBehaviour.Excepti
         private readonly string _parsedFaultyStepType;
         private readonly Exception _actualException;
 
+        public PipelineStepException(Type faultyStepType, Exception actualException) : base(null, actualException)
+        {
+            _faultyStepType = faultyStepType;
+            _parsedFaultyStepType = faultyStepType?.FullName;
+            _actualException = actualException;
+        }
+
         public override string Message => "Pipeline z kroków typu '" + _parsedFaultyStepType + "' natrafił na wyjątek:";
 
         public Type FaultyStepType => _faultyStepType;
