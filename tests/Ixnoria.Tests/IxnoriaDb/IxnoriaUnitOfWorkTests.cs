@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Ixnoria.Common.DAL.Models.Launcher;
+using Ixnoria.Common.DAL.Models.Ognivo;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Microsoft.EntityFrameworkCore;
@@ -64,5 +65,26 @@ public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
         Assert.True(unitOfWork.IconRepository.CheckEntityIsTracked(icon));
         unitOfWork.IconRepository.Detach(icon);
         Assert.False(unitOfWork.IconRepository.CheckEntityIsTracked(icon));
+    }
+
+    [Fact]
+    public void Ognivo_unit_of_work_inserts_by_runtime_type_and_skips_existing_rows()
+    {
+        const string account = "PL61109010140000071219812874";
+        using (var unitOfWork = new OgnivoUnitOfWork(_factory.CreateContext(_database.Data)))
+        {
+            unitOfWork.Insert(new OgnivoRachunekBankowy { Id = Guid.NewGuid(), NrRachunku = account, NazwaBanku = "Bank", CreationTime = DateTime.UtcNow });
+            unitOfWork.SaveAsync().Wait();
+
+            unitOfWork.InsertIfNotExists(
+                new OgnivoRachunekBankowy { Id = Guid.NewGuid(), NrRachunku = account, NazwaBanku = "Bank", CreationTime = DateTime.UtcNow },
+                x => x.NrRachunku == account);
+            unitOfWork.SaveAsync().Wait();
+        }
+
+        using (var unitOfWork = new OgnivoUnitOfWork(_factory.CreateContext(_database.Data)))
+        {
+            Assert.Single(unitOfWork.GetByPredicate<OgnivoRachunekBankowy>(x => x.NrRachunku == account));
+        }
     }
 }
