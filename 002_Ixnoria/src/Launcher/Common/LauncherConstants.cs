@@ -1,4 +1,5 @@
 using Ixnoria.Launcher.DAL;
+using System;
 
 namespace Ixnoria.Launcher.Common;
 
@@ -8,9 +9,13 @@ namespace Ixnoria.Launcher.Common;
 public static class LauncherConstants
 {
     public const string ServerLogin = DbConsts.SERVER_LOGIN;
-    public const string ServerPassword = DbConsts.SERVER_PASSWORD;
+    /// <summary>
+    /// The login's password is not in the sources: the setting IXNORIA_SERVER_PASSWORD (an
+    /// environment variable) supplies it, else the placeholder is used as the password.
+    /// </summary>
+    public static readonly string ServerPassword = Environment.GetEnvironmentVariable("IXNORIA_SERVER_PASSWORD") ?? DbConsts.SERVER_PASSWORD;
     public const string DatabaseUser = DbConsts.DATABASE_USER;
-    public const string DatabaseUserPassword = DbConsts.SERVER_PASSWORD;
+    public static readonly string DatabaseUserPassword = ServerPassword;
 
     /// <summary>
     /// Upper case: database names are upper-cased before they are compared.
