@@ -98,12 +98,13 @@ namespace Ixnoria.Launcher.GUI.ViewModels
             coreUpdater.FinishedUpdatingCore += CoreUpdater_FinishedUpdatingCore;
             licenseChangeChecker.LicenseChanged += LicenseChangeChecker_LicenseChanged;
             initializer.InitializationFailed += Initializer_InitializationFailed;
-            // A flow change replaces the screen, so panels opened over the old one are dropped first.
-            entryPoint.FlowRequiresChange += actionType =>
+            // The flow runs on worker threads; screens are built on the dispatcher thread. A flow
+            // change replaces the screen, so panels opened over the old one are dropped first.
+            entryPoint.FlowRequiresChange += actionType => Application.Current.Dispatcher.Invoke(() =>
             {
                 DisposeTempViewModels();
                 EntryPoint_FlowRequiresChange(actionType);
-            };
+            });
             entryPoint.ApplicationCloseRequired += EntryPoint_ApplicationCloseRequired;
             _navigator.StateChanged += Navigator_StateChanged;
         }
