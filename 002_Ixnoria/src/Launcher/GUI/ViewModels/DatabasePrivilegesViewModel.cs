@@ -1,4 +1,3 @@
-using Ixnoria.Common.Async;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.Controls.DatabaseConnection;

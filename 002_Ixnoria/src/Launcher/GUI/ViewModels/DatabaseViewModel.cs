@@ -1,4 +1,3 @@
-using Ixnoria.Common.Async;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.DBConnection.ErrorAnalyzers;
 using Ixnoria.Common.GUI.Commands;

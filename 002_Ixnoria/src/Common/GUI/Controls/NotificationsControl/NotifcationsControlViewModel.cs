@@ -2,8 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Data;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
-using Ixnoria.Common.Shared.Services.Notifications.Entities;
-using Ixnoria.Common.Shared.Services.Notifications.Interfaces;
 
 namespace Ixnoria.Common.GUI.Controls.NotificationsControl
 {

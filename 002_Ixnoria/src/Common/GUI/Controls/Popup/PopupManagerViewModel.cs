@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Behaviours.LoggingMessages;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using System;
 using System.Collections.ObjectModel;

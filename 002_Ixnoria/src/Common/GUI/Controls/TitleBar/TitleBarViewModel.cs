@@ -1,7 +1,6 @@
 using System;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Log.Extensions;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 
 namespace Ixnoria.Common.GUI.Controls.TitleBar

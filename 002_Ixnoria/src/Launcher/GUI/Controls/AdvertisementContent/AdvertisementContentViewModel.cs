@@ -1,13 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using Ixnoria.Common.Configuration.Logger;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.GUI.Controls.ViewModels;
-using Ixnoria.Common.Shared.Abstractions.Logger;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.Constants;
-using Ixnoria.Common.Shared.Helper;
 
 namespace Ixnoria.Launcher.GUI.Controls.AdvertisementContent;
 

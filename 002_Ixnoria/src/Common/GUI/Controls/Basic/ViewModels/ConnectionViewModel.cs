@@ -1,6 +1,5 @@
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.Enums.Launcher;
 using Ixnoria.Common.Shared.Abstractions.Launcher;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.DataContainers;

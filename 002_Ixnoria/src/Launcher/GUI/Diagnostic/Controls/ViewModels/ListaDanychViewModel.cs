@@ -5,8 +5,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Data;
-using Ixnoria.Common.GUI.Controls.Content.ViewModels;
-using Ixnoria.Common.GUI.Controls.Content.ViewModels.ListContent;
 
 namespace Ixnoria.Launcher.GUI.Diagnostic.Controls.ViewModels;
 
