@@ -49,7 +49,9 @@ namespace Ixnoria.Launcher.Core
             LicenseLoginHandler licenseLogin,
             IDatabaseConnectionMediator mediator,
             IAccessTokenAuthorizer accessTokenAuthorizer,
-            ThirdPartyDatabaseFixHandler thirdPartyDatabaseFix
+            ThirdPartyDatabaseFixHandler thirdPartyDatabaseFix,
+            Applications.ICoreUpdater coreUpdater,
+            UnhandledExceptionStore unhandledExceptionStore
             )
         {
             _dbConfiguration = dbConfiguration;
@@ -61,11 +63,49 @@ namespace Ixnoria.Launcher.Core
             _mediator = mediator;
             _accessTokenAuthorizer = accessTokenAuthorizer;
             _thirdPartyDatabaseFix = thirdPartyDatabaseFix;
+            _unhandledExceptionStore = unhandledExceptionStore;
+
+            coreUpdater.BeforeApplicationCloseRequired += CoreUpdater_BeforeApplicationCloseRequired;
+            coreUpdater.ApplicationCloseRequired += CoreUpdater_ApplicationCloseRequired;
+
+            _handlers = new List<InitHandlerBase>();
+            foreach (var handler in new InitHandlerBase[] { initialConfigCheck, preMigrationFix, applicationInit, licenseLogin, thirdPartyDatabaseFix })
+            {
+                ObserveFlow(handler);
+            }
         }
 
         #endregion
 
         #region Event methods
+
+        /// <summary>
+        /// Follows the linked start-up steps from a step and forwards what each of them reports.
+        /// </summary>
+        private void ObserveFlow(InitHandlerBase handler)
+        {
+            if (handler == null || _handlers.Contains(handler))
+                return;
+
+            _handlers.Add(handler);
+            handler.ActionStarted += actionType => FlowRequiresChange?.Invoke(actionType);
+            handler.StatusChanged += status => StatusChanged?.Invoke(status);
+            handler.UnhandledException += Handler_UnhandledException;
+
+            ObserveFlow(handler.OnSuccessHandler);
+            ObserveFlow(handler.OnFailHandler);
+        }
+
+        /// <summary>
+        /// A step that failed unexpectedly is offered again from the unhandled exception screen.
+        /// </summary>
+        private void Handler_UnhandledException(InitHandlerBase failedHandler)
+        {
+            var unhandledHandler = new UnhandledHandler(_unhandledExceptionStore, UnhandledTypeEnum.Retry);
+            unhandledHandler.SetHandlers(failedHandler, null);
+            unhandledHandler.ActionStarted += actionType => FlowRequiresChange?.Invoke(actionType);
+            unhandledHandler.HandleWithAction();
+        }
 
         /// <summary>
         /// Drops the listeners left from an earlier flow before subscribing, so Mediator_Cancelled
@@ -232,6 +272,11 @@ namespace Ixnoria.Launcher.Core
         /// InitHandler that switches to login view
         /// </summary>
         private readonly LicenseLoginHandler _licenseLogin;
+
+        /// <summary>
+        /// Holds the step to retry after an unexpected failure
+        /// </summary>
+        private readonly UnhandledExceptionStore _unhandledExceptionStore;
 
         #endregion
 
