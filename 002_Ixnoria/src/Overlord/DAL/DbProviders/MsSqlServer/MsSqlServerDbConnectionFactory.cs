@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Ixnoria.Overlord.Core.Configuration.Data;
 using Ixnoria.Overlord.Core.Connection.Services;
 
