@@ -1,16 +1,17 @@
 using System;
 using System.Linq;
 using Ixnoria.Common.DAL.Models.Launcher;
+using Ixnoria.Common.DAL.Models.Ognivo;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
+using Microsoft.EntityFrameworkCore;
 using Xunit;
 using SharedConfiguration = Ixnoria.Common.DAL.Models.Shared.Configuration;
 
 namespace Ixnoria.Tests.IxnoriaDb;
 
 /// <summary>
-/// The units of work over the Ixnoria database, with its tables made from the model.
+/// The units of work over a migrated Ixnoria database.
 /// </summary>
 public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
 {
@@ -20,8 +21,8 @@ public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
     public IxnoriaUnitOfWorkTests(IxnoriaPostgresDatabase database)
     {
         _database = database;
-        using var context = _factory.CreateContext(database.Data);
-        context.Instance.Database.EnsureCreated();
+        using var context = new NpgsqlIxnoriaContext(database.Data);
+        context.Database.Migrate();
     }
 
     [Fact]
@@ -64,5 +65,26 @@ public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
         Assert.True(unitOfWork.IconRepository.CheckEntityIsTracked(icon));
         unitOfWork.IconRepository.Detach(icon);
         Assert.False(unitOfWork.IconRepository.CheckEntityIsTracked(icon));
+    }
+
+    [Fact]
+    public void Ognivo_unit_of_work_inserts_by_runtime_type_and_skips_existing_rows()
+    {
+        const string account = "PL61109010140000071219812874";
+        using (var unitOfWork = new OgnivoUnitOfWork(_factory.CreateContext(_database.Data)))
+        {
+            unitOfWork.Insert(new OgnivoRachunekBankowy { Id = Guid.NewGuid(), NrRachunku = account, NazwaBanku = "Bank", CreationTime = DateTime.UtcNow });
+            unitOfWork.SaveAsync().Wait();
+
+            unitOfWork.InsertIfNotExists(
+                new OgnivoRachunekBankowy { Id = Guid.NewGuid(), NrRachunku = account, NazwaBanku = "Bank", CreationTime = DateTime.UtcNow },
+                x => x.NrRachunku == account);
+            unitOfWork.SaveAsync().Wait();
+        }
+
+        using (var unitOfWork = new OgnivoUnitOfWork(_factory.CreateContext(_database.Data)))
+        {
+            Assert.Single(unitOfWork.GetByPredicate<OgnivoRachunekBankowy>(x => x.NrRachunku == account));
+        }
     }
 }
