@@ -31,6 +31,30 @@ namespace CertificateManagerNamespace
 
         public X509Certificate2 Certificate { get; }
 
+        /// <summary>
+        /// Certificates of the current user's personal store that match every criterion given:
+        /// sign keeps those whose key may sign (digital signature or non-repudiation), exe those
+        /// that have a private key to sign with.
+        /// </summary>
+        public static List<X509Certificate2> GetCertificatesBy(string serial_number = null, string subject = null, string issuer = null,
+            string friendly_name = null, string thumbprint = null, bool include_expired = false, bool sign = false, bool exe = false)
+        {
+            using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            bool Matches(string value, string wanted) => string.IsNullOrEmpty(wanted) || string.Equals(value, wanted, StringComparison.OrdinalIgnoreCase);
+            return store.Certificates.Cast<X509Certificate2>()
+                .Where(x => Matches(x.SerialNumber, serial_number) && Matches(x.Subject, subject) && Matches(x.Issuer, issuer)
+                    && Matches(x.FriendlyName, friendly_name) && Matches(x.Thumbprint, thumbprint))
+                .Where(x => include_expired || (x.NotBefore <= DateTime.Now && DateTime.Now <= x.NotAfter))
+                .Where(x => !sign || x.Extensions.OfType<X509KeyUsageExtension>().All(k => (k.KeyUsages & (X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.NonRepudiation)) != 0))
+                .Where(x => !exe || x.HasPrivateKey)
+                .ToList();
+        }
+
+        public static X509Certificate2 GetCertificateBy(string serial_number, string subject, string issuer, string friendly_name,
+            string thumbprint, bool include_expired, bool sign) =>
+            GetCertificatesBy(serial_number, subject, issuer, friendly_name, thumbprint, include_expired, sign).FirstOrDefault();
+
         public SecureString PinCode { get; }
 
         public VerifyDeviceAndPinErrorEnum VerifyDeviceAndPin()

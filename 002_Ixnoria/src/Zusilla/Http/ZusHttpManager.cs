@@ -108,7 +108,7 @@ internal class ZusHttpManager : IZusHttpManager, ILoggable
         if (response)
             return;
 
-        this.LogWarning("When checking session, it appeared, that is not alive.", groupTag: "CheckSession");
+        this.LogWarning("When checking session, it appeared, that is not alive.");
         // Resetting the role together with the login forces a restore after the next login, since
         // the new session's area is not known.
         _isUserLoggedIn = false;
@@ -137,14 +137,14 @@ internal class ZusHttpManager : IZusHttpManager, ILoggable
     {
         var getCurrentResult = await _zusObszarAction.PrzywrocObszarAsync();
 
-        if (getCurrentResult.result != EPrzywrocObszarResult.Success)
+        if (getCurrentResult.PrzywrocObszarResult != EPrzywrocObszarResult.Success)
         {
-            await _zusHttpErrorNotifier.NotifyErrorAsync(new ErrorData(getCurrentResult.result, BaseZusAction.LastResponse));
+            await _zusHttpErrorNotifier.NotifyErrorAsync(new ErrorData(getCurrentResult.PrzywrocObszarResult, BaseZusAction.LastResponse));
                 
             return false;
         }
 
-        _currentRole = getCurrentResult.role;
+        _currentRole = getCurrentResult.KontekstRole;
 
         return true;
     }

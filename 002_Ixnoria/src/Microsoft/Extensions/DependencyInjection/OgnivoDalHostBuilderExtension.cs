@@ -11,10 +11,18 @@ using DictionaryService;
 using StructureMgmtService;
 using GetMessageService;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using Ixnoria.Common.Configuration;
+using Ixnoria.Ognivo;
+using Ixnoria.Ognivo.Core.Configuration;
+using Ixnoria.Ognivo.Core.DigitalSigning;
+using Ixnoria.Ognivo.Core.Mapping;
+using Ixnoria.Ognivo.Core.Serialization;
+using Ixnoria.Ognivo.Serialization;
 
 namespace Microsoft.Extensions.DependencyInjection;
 
-internal static class OgnivoDalHostBuilderExtension
+public static class OgnivoDalHostBuilderExtension
 {
     /// <summary>
     /// Everything is a singleton, so managers and providers are shared by all callers for the
@@ -39,6 +47,14 @@ internal static class OgnivoDalHostBuilderExtension
         // others.
         services.AddSingleton<IServiceClientProvider<StructureMgmtServiceClient>, StructureMgmtServiceProvider>();
         services.AddSingleton<IServiceClientProvider<GetMessageServiceClient>, GetMessageServiceClientProvider>();
+
+        // Facade: letters to XML, signed, sent; the office's OGNIVO settings come from the host.
+        services.AddSingleton<IOgnivoManager, OgnivoManager>();
+        services.AddSingleton<IPismoMapper, PismoMapper>();
+        services.AddSingleton<IPismaXmlSerializer, PismaXmlSerializer>();
+        services.AddSingleton<IPismaXmlDeserializer, PismaXmlDeserializer>();
+        services.AddSingleton<IDigitalSigner, DigitalSigner>();
+        services.TryAddSingleton<IOgnivoConfiguration>(sp => new OgnivoModuleConfiguration(sp.GetRequiredService<OgnivoConfiguration>()));
         return services;
     }
 }

@@ -1,8 +1,11 @@
+using Ixnoria.Utils;
 using Ixnoria.Zusilla.Core.Http;
+using Ixnoria.Zusilla.Core.Infrastructure.Configuration;
 using Ixnoria.Zusilla.Http;
 using Ixnoria.Zusilla.Http.Services;
 using Ixnoria.Zusilla.Http.Services.Actions;
 using System.Linq;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 
 namespace Microsoft.Extensions.DependencyInjection
 {
@@ -14,6 +17,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<IZusRefererHandler, ZusRefererHandler>();
             services.AddSingleton<IZusHeaderHandler, ZusHeaderHandler>();
             services.AddSingleton<IZusRequestCreator, ZusRequestCreator>();
+            services.TryAddSingleton<IClock, Clock>();
+            services.TryAddSingleton<IConfigurationManager, ConfigurationManager>();
 
             // Handlers and actions are registered before the factory and manager, though
             // registration order does not affect resolution.

@@ -1,5 +1,4 @@
 using Ixnoria.Zusilla.Models.Pdf.Processing;
-using Ixnoria.Zusilla.Models.Features.TrzeciodluznicyFixer;
 using System.Threading.Tasks;
 
 namespace Ixnoria.Zusilla.Core.Features

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Ixnoria.Zusilla.Models.DataStructures;
 
 using Dapper.FluentMap.Dommel.Mapping;
 

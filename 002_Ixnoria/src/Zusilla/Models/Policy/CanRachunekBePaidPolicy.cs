@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixnoria.Zusilla.Helpers;
 using Ixnoria.Zusilla.Models.Pdf.Processing;
 
 namespace Ixnoria.Zusilla.Models.Policy;

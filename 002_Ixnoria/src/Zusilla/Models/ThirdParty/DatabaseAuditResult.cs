@@ -1,5 +1,4 @@
 using System;
-using Ixnoria.Zusilla.Interfaces;
 
 namespace Ixnoria.Zusilla.Models.ThirdParty;
 

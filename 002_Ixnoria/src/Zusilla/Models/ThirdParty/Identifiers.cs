@@ -1,5 +1,4 @@
 using System;
-using Ixnoria.Zusilla.Models.Zus;
 
 namespace Ixnoria.Zusilla.Models.ThirdParty;
 

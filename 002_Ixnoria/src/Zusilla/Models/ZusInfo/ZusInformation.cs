@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Ixnoria.Zusilla.Interfaces;
 
 namespace Ixnoria.Zusilla.Models.ZusInfo;
 

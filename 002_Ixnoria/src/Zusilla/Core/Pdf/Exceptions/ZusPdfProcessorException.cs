@@ -1,5 +1,4 @@
 using Ixnoria.Domain.Zus;
-using Ixnoria.Zusilla.Core.Pdf.Processors;
 using System;
 
 namespace Ixnoria.Zusilla.Core.Pdf.Exceptions

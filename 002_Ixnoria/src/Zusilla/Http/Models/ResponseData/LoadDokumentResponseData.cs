@@ -1,6 +1,5 @@
 using Ixnoria.Zusilla.Http.Attributes;
 using Ixnoria.Zusilla.Http.Enums;
-using Ixnoria.Zusilla.Http.Models.Request.Content;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 // ReSharper disable InconsistentNaming

@@ -8,6 +8,11 @@ namespace Ixnoria.Zusilla.Models.Features.DocManagement
 	/// </summary>
 	public partial class DocManagementFeatureStepResult : DocManagementFeatureStepResult<Void>
 	{
+		private DocManagementFeatureStepResult(EDocManagementFeatureStepResultType resutType, Enum error)
+			: base(resutType, Void.Value, error)
+		{
+		}
+
 		public new static DocManagementFeatureStepResult Completed()
 		{
 			return new DocManagementFeatureStepResult(EDocManagementFeatureStepResultType.Completed, ENoError.NoError);

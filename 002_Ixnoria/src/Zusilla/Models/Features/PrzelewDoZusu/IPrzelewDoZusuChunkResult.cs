@@ -14,4 +14,11 @@ namespace Ixnoria.Zusilla.Models.Features.PrzelewDoZusu
         /// </summary>
         bool IsSuccess();
     }
+
+    /// <summary>
+    /// A chunk result that carries no value.
+    /// </summary>
+    public interface IPrzelewDoZusuChunkResult : IPrzelewDoZusuChunkResult<Void>
+    {
+    }
 }

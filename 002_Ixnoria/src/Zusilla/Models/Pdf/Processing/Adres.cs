@@ -1,5 +1,4 @@
 using System;
-using Ixnoria.Common.Helpers;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 
 namespace Ixnoria.Zusilla.Models.Pdf.Processing;

@@ -1,8 +1,6 @@
-using Ixnoria.Common.Shared.Extensions;
-using Ixnoria.Domain.Sprawy;
 using Ixnoria.Domain.Zus;
 using Ixnoria.Zusilla.Models.ThirdParty;
-using Enums.NET;
+using EnumsNET;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Ixnoria.Domain.Sprawy;
 using System;
 using System.Collections.Generic;
 

@@ -31,6 +31,13 @@ namespace Ixnoria.Zusilla.Models.Pdf.Processing
             Kod3 = kod3;
         }
 
+        public KodUbezpieczenia(int kod1, int kod2, int kod3)
+        {
+            Kod1 = kod1;
+            Kod2 = kod2;
+            Kod3 = kod3;
+        }
+
         public int Kod1 { get; set; }
 
         public int Kod2 { get; set; }

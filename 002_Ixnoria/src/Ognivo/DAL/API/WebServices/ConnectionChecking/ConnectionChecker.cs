@@ -71,7 +71,7 @@ public static class ConnectionChecker
         }
     }
 
-    private class Certificates : ICertificates
+    internal class Certificates : ICertificates
     {
         public Certificates(IOgnivoCertificate ognivoCertificate,
             ISigningCertificate signingCertificate)
@@ -88,7 +88,7 @@ public static class ConnectionChecker
     /// Wraps a certificate and its PIN, implementing both certificate interfaces by delegating to
     /// the manager built by the factory.
     /// </summary>
-    private class Certificate : IOgnivoCertificate, ISigningCertificate
+    internal class Certificate : IOgnivoCertificate, ISigningCertificate
     {
         public Certificate(X509Certificate2 certificate, string pin,
             Func<X509Certificate2, string, ICertificateManager> certManagerFactory)

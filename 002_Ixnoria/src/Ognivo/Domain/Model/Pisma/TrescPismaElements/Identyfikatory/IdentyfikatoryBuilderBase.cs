@@ -17,13 +17,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
 
         /// <summary>
         /// The parameter order is nip then pesel, which is the reverse of the constructor's pESEL,
-        /// nIP order. Any mapping done under "DaneIdentyfikacyjne" has to account for this.
+        /// nIP order; the values are stored by name, so the order does not matter.
         /// </summary>
         public Abstractions.Builders.IdentyfikatoryBuilder.IIdentyfikatoryBuilderAfterOptionalData<TParentBuilder> AddOptionalData(
             string nip = null,
             string pesel = null)
         {
-            AddParameters(new object[] { nip, pesel }, "DaneIdentyfikacyjne");
+            AddParameters(new object[] { nip, pesel });
             return this;
         }
 

@@ -24,10 +24,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy
             string nrRachunku,
             string nazwaBanku = null)
         {
-            // The raw values are grouped under the DaneRachunkuPLN key. Unlike the
+            // The raw values are stored under this method's parameter names. Unlike the
             // PLN-and-currency builder, the account object is not created here, so a null number
             // only fails when Build runs.
-            AddParameters(new object[] { nrRachunku, nazwaBanku }, nameof(DaneRachunkuPLN));
+            AddParameters(new object[] { nrRachunku, nazwaBanku });
             return this;
         }
     }
