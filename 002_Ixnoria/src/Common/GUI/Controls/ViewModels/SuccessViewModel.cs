@@ -7,7 +7,7 @@ namespace Ixnoria.Common.GUI.Controls.ViewModels;
 
 public partial class SuccessViewModel : ViewModelBase
 {
-    private readonly Timer _timer;
+    private readonly System.Timers.Timer _timer;
     private bool _isVisible;
     private bool _isFailure;
 
@@ -16,7 +16,7 @@ public partial class SuccessViewModel : ViewModelBase
     /// </summary>
     public SuccessViewModel()
     {
-        _timer = new Timer(3000) { AutoReset = false };
+        _timer = new System.Timers.Timer(3000) { AutoReset = false };
         _timer.Elapsed += AutoWindowHideTimerTick;
     }
 
