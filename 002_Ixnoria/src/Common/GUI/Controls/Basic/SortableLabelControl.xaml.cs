@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using Ixnoria.Common.GUI.Commands;
-using Ixnoria.Common.Extensions.Extensions;
+using Extensions;
 using System;
 using System.Collections.Generic;
 
@@ -39,6 +39,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         public SortableLabelControl()
         {
             InitializeComponent();
+            Loaded += SortableLabel_Loaded;
         }
 
         private void SortableLabel_Loaded(object sender, RoutedEventArgs e)

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Extensions.Exceptions;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using System;
 using System.Runtime;

@@ -16,6 +16,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels {
     /// exposes the last accepted value separately from the raw text.
     /// </summary>
     public class PasswordTextBoxViewModel : TextBoxViewModel, ILoggable {
+        private bool _isPasswordVisible;
+
         public event Action PasswordVerifiedChanged;
 
         public bool ShouldContainsUppercase { get; private set; }

@@ -15,6 +15,10 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels {
     /// groups of three.
     /// </summary>
     public class PhoneNumberTextBoxViewModel : TextBoxViewModel {
+        private readonly Regex _validationRegex;
+        private readonly string _threeDigitsPattern;
+        private readonly string _replacment;
+
         public override string Text {
             get => _text;
             set {

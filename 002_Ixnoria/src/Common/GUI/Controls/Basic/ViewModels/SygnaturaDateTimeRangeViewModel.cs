@@ -14,6 +14,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels {
     /// inclusive by day.
     /// </summary>
     public class SygnaturaDateTimeRangeViewModel : DateTimeRangeViewModel {
+        private IEnumerable<TinySprawa> _sprawyTiny;
+
         public IEnumerable<SygnaturaSprawy> Sygnatury => !IsValid ? null : GetSygnatury();
 
         private IEnumerable<SygnaturaSprawy> GetSygnatury() {

@@ -12,7 +12,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         private string _hintText;
         protected string _text;
         private string _validationError;
-        private bool _isLockedOnValue;
+        protected bool _isLockedOnValue;
 
         public TextBoxViewModel()
         {
