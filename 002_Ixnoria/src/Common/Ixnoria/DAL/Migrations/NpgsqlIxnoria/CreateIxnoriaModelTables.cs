@@ -16,13 +16,19 @@ public class CreateIxnoriaModelTables : Migration
 {
     private IModel _targetModel;
 
-    public override IModel TargetModel => _targetModel ??= CreateContext().GetService<IDesignTimeModel>().Model;
+    public override IModel TargetModel => _targetModel ??= GetDesignTimeModel();
 
     protected override void Up(MigrationBuilder migrationBuilder)
     {
         using var context = CreateContext();
         var differences = context.GetService<IMigrationsModelDiffer>().GetDifferences(null, TargetModel.GetRelationalModel());
         migrationBuilder.Operations.AddRange(differences);
+    }
+
+    private static IModel GetDesignTimeModel()
+    {
+        using var context = CreateContext();
+        return context.GetService<IDesignTimeModel>().Model;
     }
 
     private static NpgsqlIxnoriaContext CreateContext()
