@@ -7,7 +7,7 @@ namespace Ixnoria.Common.Log
     /// Process-wide front for logging that forwards every call to a replaceable inner producer and
     /// re-raises its LogProduced events, so subscribers to Instance survive a later Initialize.
     /// </summary>
-    public class ActiveLogger : ILogProducer
+    public partial class ActiveLogger : ILogProducer
     {
         private ILogProducer _innerLogger;
         private readonly object _initializationLocker;

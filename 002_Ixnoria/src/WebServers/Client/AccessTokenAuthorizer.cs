@@ -1,9 +1,9 @@
+using Ixnoria.WebServers.Shared.Abstractions.Authorization.Data;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Serialization;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Domain.Abstractions.LicenseServer.Users;
 using Ixnoria.Utils.Encryption;
-using Ixnoria.Utils.Enums;
 using Ixnoria.Utils.Serialization;
 using Ixnoria.WebServers.Client.Abstractions;
 using Ixnoria.WebServers.Client.APIManagers.Data;

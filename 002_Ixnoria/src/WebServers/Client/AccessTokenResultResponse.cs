@@ -29,7 +29,7 @@ public class AccessTokenResultResponse
             ? AccessTokenResult.Description() 
             : WebServerError!.UserFriendlyMessage);
 
-    public AccessTokenResultResponse(AccessTokenResult accessTokenResult, TokenResponse? tokenResponse, WebServerError? webServerError)
+    public AccessTokenResultResponse(AccessTokenResult accessTokenResult, TokenResponse? tokenResponse, WebServerError? webServerError = null)
     {
         _accessTokenResult = accessTokenResult;
         _tokenResponse = tokenResponse;

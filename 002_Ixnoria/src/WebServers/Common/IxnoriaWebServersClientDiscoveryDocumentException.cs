@@ -8,5 +8,8 @@ namespace Ixnoria.WebServers.Common
     /// </summary>
     public class IxnoriaWebServersClientDiscoveryDocumentException : Exception
     {
+        public IxnoriaWebServersClientDiscoveryDocumentException(string error, Exception exception) : base(error, exception)
+        {
+        }
     }
 }

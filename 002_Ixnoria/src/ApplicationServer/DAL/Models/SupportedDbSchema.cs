@@ -1,6 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.WebServers.Shared.Abstractions;
-using Ixnoria.WebServers.Shared.Abstractions.Entities.Security;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,3 @@
-using ListService;
-using StructureMgmtService;
 using System.Runtime.CompilerServices;
 using XmlHelper.XmlBasedDataTypes;
 

@@ -1,5 +1,6 @@
-using Ixnoria.Common.Attributes;
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
+using Ixnoria.Common.Shared.Behaviours.Caching.SingleValues;
 using Ixnoria.Domain.WebServers;
 using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.Abstractions;
@@ -12,10 +13,10 @@ using Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer.Mak
 using Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer.MakeLicensedCzynnosciWithinReservationSlim.InternalLogic.Interfaces;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Client.SignalR;
+using Ixnoria.WebServers.Client.SignalR.Base;
 using Ixnoria.WebServers.Client.SignalR.Configuration;
 using Ixnoria.WebServers.Common;
 using Ixnoria.WebServers.Common.Abstractions;
-using Ixnoria.WebServers.CommonModels;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -144,6 +145,13 @@ public static class WebAPIHostBuilderExtensions
 
         services.AddIxnoriaCommonSharedBehaviours();
 
+        // The access token and organisation states the clients share; nothing else registers them.
+        services.TryAddSingleton(typeof(IStateManager<>), typeof(StateManager<>));
+        services.TryAddSingleton(typeof(IState<>), typeof(StateProxy<>));
+        services.TryAddSingleton(typeof(IStateController<>), typeof(StateControllerProxy<>));
+        services.TryAddSingleton(typeof(IStateBroadcaster<>), typeof(StateBroadcasterProxy<>));
+        services.TryAddSingleton(typeof(IAsyncStateBroadcaster<>), typeof(AsyncStateBroadcasterProxy<>));
+
         // TryAdd keeps any implementation the caller registered before this method runs.
         services.TryAddSingleton<IAccessTokenMemoryRetriever, AccessTokenMemoryRetriever>();
 
@@ -194,8 +202,8 @@ public static class WebAPIHostBuilderExtensions
             }
         }
 
-        var requestsType = typeof(ILicenseRequest);
-        // Only concrete reference types implementing ILicenseRequest in that interface's assembly
+        var requestsType = typeof(IServerRequest);
+        // Only concrete reference types implementing IServerRequest in that interface's assembly
         // are picked up; types in other assemblies must be registered by the caller.
         var allRequestsTypes = requestsType.Assembly
             .GetTypes()
@@ -208,7 +216,7 @@ public static class WebAPIHostBuilderExtensions
             services.TryAddTransient(type, sp => Instantiate(sp, type));
         }
 
-        var signalREndpointApiType = typeof(ISignalREndpointApi);
+        var signalREndpointApiType = typeof(SignalREndpointAPI);
         var allSignalREndpointApiTypes = signalREndpointApiType.Assembly
             .GetTypes()
             .Where(x => signalREndpointApiType.IsAssignableFrom(x) && x.IsValueType == false && x.IsAbstract == false)
@@ -220,7 +228,7 @@ public static class WebAPIHostBuilderExtensions
             services.AddSingleton(type, sp => Instantiate(sp, type));
         }
 
-        var signalRListener = typeof(ISignalRListener);
+        var signalRListener = typeof(ISignalREndpointListener);
         var signalRListenerEndpointResponses = signalRListener.Assembly
             .GetTypes()
             .Where(x => signalRListener.IsAssignableFrom(x) && x.IsValueType == false && x.IsAbstract == false)
@@ -233,7 +241,7 @@ public static class WebAPIHostBuilderExtensions
         // Behaviors
         
         services.Scan(cfg => cfg
-            .FromAssembliesOf(typeof(ISignalRClientRoot))
+            .FromAssembliesOf(typeof(ISignalRServerAddressGetter))
             .AddClasses(filter => filter.AssignableTo<ISignalRServerAddressGetter>())
             .AsSelf()
             .WithSingletonLifetime());

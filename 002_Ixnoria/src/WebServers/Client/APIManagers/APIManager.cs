@@ -1,6 +1,5 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
-using Ixnoria.Utils.Logging.Extensions;
 using Ixnoria.Utils.Serialization;
 using Ixnoria.WebServers.Client.APIManagers.Data;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
@@ -126,7 +125,23 @@ namespace Ixnoria.WebServers.Client.APIManagers
             return DeserializeResponse<T_Result>(responseModel.Json, responseModel.Code, responseModel.RequestId);
         }
 
-        private async Task<(string Json, bool Error, HttpStatusCode? Code, Guid RequestId)> MakeRequest(string requestUri, Dictionary<string, string> parameters, HttpMethod method, string outgoingJson, string param, bool authorizationRequired = true, bool logOutgoingData = true, bool logIncomingData = true)
+        public async Task<ServerResponse<T_Result>> Send<T_Input, T_Result>(string path, Dictionary<string, string> parameters, HttpMethod method, Option<T_Input> body,
+            bool authorizationRequired = true, bool log = true, IDictionary<string, string> headers = null)
+        {
+            string outgoingJson = body.Map(x => JsonSerialization.Default.Serialize(x)).ValueOrDefault();
+            var responseModel = await MakeRequest(path, parameters, method ?? HttpMethod.Get, outgoingJson, null, authorizationRequired, log, log, headers);
+
+            if (!responseModel.Error && typeof(T_Result) == typeof(string))
+            {
+                return string.IsNullOrWhiteSpace(responseModel.Json)
+                    ? new ServerResponse<T_Result>(Option.None<T_Result>(), responseModel.RequestId)
+                    : new ServerResponse<T_Result>(Option.Some((T_Result)(object)responseModel.Json), responseModel.RequestId);
+            }
+
+            return DeserializeResponse<T_Result>(responseModel.Json, responseModel.Code, responseModel.RequestId, responseModel.Error);
+        }
+
+        private async Task<(string Json, bool Error, HttpStatusCode? Code, Guid RequestId)> MakeRequest(string requestUri, Dictionary<string, string> parameters, HttpMethod method, string outgoingJson, string param, bool authorizationRequired = true, bool logOutgoingData = true, bool logIncomingData = true, IDictionary<string, string> headers = null)
         {
 			string fullUri = SetUriAddres(requestUri, parameters, param);
 
@@ -146,7 +161,17 @@ namespace Ixnoria.WebServers.Client.APIManagers
 
                 HttpRequestMessage message = new HttpRequestMessage(method, fullUri);
 
-                if (method == HttpMethod.Post)
+                if (authorizationRequired)
+                {
+                    AttachBearerToken();
+                }
+
+                foreach (var header in headers ?? new Dictionary<string, string>())
+                {
+                    message.Headers.Add(header.Key, header.Value);
+                }
+
+                if (outgoingJson != null)
                 {
                     message.Content = new StringContent(outgoingJson, System.Text.Encoding.UTF8, "application/json");
                 }
@@ -285,7 +310,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
 
         private void AttachBearerToken()
         {
-            var accessToken = _authorizeTokenInfoState.PeekState().ValueOrDefault();
+            var accessToken = _authorizeTokenInfoState?.PeekState().ValueOrDefault();
             if (true == (accessToken?.IsAuthorized))
             {
                 _httpClient.SetBearerToken(accessToken.AccessToken);

@@ -1,8 +1,6 @@
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels;
 using System.Threading.Tasks;
-using Ixnoria.WebServers.Client.Contract;
-using Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels.AccessToken;
 using Ixnoria.Utils.Encryption;
 
 namespace Ixnoria.WebServers.Client.APIManagers

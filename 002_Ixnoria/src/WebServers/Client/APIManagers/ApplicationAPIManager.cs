@@ -2,18 +2,8 @@ using System.Net.Http;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
-using Ixnoria.Common.Shared.PlatformProperties;
-using Ixnoria.Common.Shared.TraceCatcher;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Requests.API.Application.Common;
-using Ixnoria.WebServers.Requests.API.Application.V1;
-using Ixnoria.WebServers.Requests.API.Application.V2;
-using Ixnoria.WebServers.Requests.API.Common;
-using Ixnoria.WebServers.Requests.API.Routes;
-using Ixnoria.WebServers.Requests.Common;
-using Ixnoria.WebServers.Requests.Common.TokenJWT.Responses;
 using Optional;
-using Optional.Async.Extensions;
 
 namespace Ixnoria.WebServers.Client.APIManagers
 {

@@ -1,4 +1,3 @@
-using Ixnoria.ApplicationServer.DAL.Models;
 using Ixnoria.Common.Ixnoria.Ftp;
 using Ixnoria.Common.Ixnoria.Ftp.Public;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;

@@ -3,7 +3,6 @@ using Ixnoria.Utils;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Constants.Endpoints;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.Server.Constants;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

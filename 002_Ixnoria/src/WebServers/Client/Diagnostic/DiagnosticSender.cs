@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Ixnoria.Common.Ixnoria.Common.Diagnostic;
-using Ixnoria.Common.Ixnoria.Common.Exceptions;
 using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Common.DAL.Models;
@@ -15,7 +13,6 @@ using Ixnoria.Common.Serialization;
 using Ixnoria.Common.Shared.Diagnostic;
 using Ixnoria.WebServers.Client.APIManagers.Requests;
 using Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer;
-using Ixnoria.WebServers.Client.Log;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.Utils;
 

@@ -1,3 +1,4 @@
+using Ixnoria.WebServers.Shared.Abstractions.Authorization.Data;
 using System;
 using System.Collections.ObjectModel;
 using System.Security.Claims;

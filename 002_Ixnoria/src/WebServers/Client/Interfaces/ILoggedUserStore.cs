@@ -1,3 +1,4 @@
+using Ixnoria.WebServers.Shared.Abstractions.Authorization.Data;
 using Ixnoria.Domain.Abstractions.LicenseServer.Users;
 using Optional;
 using System;

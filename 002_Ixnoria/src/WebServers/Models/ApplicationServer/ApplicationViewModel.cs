@@ -1,5 +1,4 @@
 using Ixnoria.WebServers.Models.ApplicationServer.Enums;
-using Ixnoria.WebServers.Shared.Helpers;
 using Newtonsoft.Json;
 
 namespace Ixnoria.WebServers.Models.ApplicationServer;

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Abstractions.ApplicationServer;
 
 namespace Ixnoria.WebServers.Models.ApplicationServer;
 

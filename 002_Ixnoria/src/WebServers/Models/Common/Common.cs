@@ -1,15 +1,7 @@
-using Ixnoria.Domain.Abstractions.Auth;
-using Ixnoria.Domain.Abstractions.Charts;
 using Ixnoria.Domain.Abstractions.Common;
-using Ixnoria.DTO.Czynnosci.ScannedDocuments;
-using Ixnoria.DTO.DokumentyOrganizacji.DokumentyOrganizacjiLogEntries;
-using Ixnoria.DTO.Zasoby.Pracownicy;
-using Ixnoria.DTO.Zasoby.Pracownicy.PracownicyUrlopyDelegacje;
-using Ixnoria.DTO.Zasoby.Pracownicy.PracownicyZdarzeniaUrlopoweWczytaneZArkuszaKadr;
 using Ixnoria.Utils.Converters;
 using Ixnoria.Utils.Serialization;
-using Enums.NET;
-using ITdUtils.Extensions.Dictionary;
+using EnumsNET;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -578,7 +570,7 @@ namespace Ixnoria.WebServers.Models.Common
         /// <value>
         /// The request diagnostics steps data store which is mapped via diagnostics data mapper.
         /// </value>
-        public virtual Ixnoria.Domain.Abstractions.Logging.RequestDiagnosticsStepsDataStore RequestDiagnosticsStepsDataStore { get; set; }
+        public virtual RequestDiagnosticsStepsDataStore RequestDiagnosticsStepsDataStore { get; set; }
         /// <summary>
         /// Gets or sets the name of the action.
         /// </summary>

@@ -37,6 +37,8 @@ public abstract class NegativeResponse
 
     public abstract string UserFriendlyMessage { get; }
 
+    public abstract System.Net.HttpStatusCode HttpStatusCode { get; }
+
     public WebServerException ToException()
     {
         var exception = new WebServerException(this);

@@ -49,7 +49,7 @@ public class ServerResponse<T>
         return new(result.Some(), requestId);
     }
 
-    public static ServerResponse<T> Failure(WebServerError error, Guid requestId)
+    public static ServerResponse<T> Failure(WebServerError error, Guid requestId = default)
     {
         return new(error, requestId);
     }

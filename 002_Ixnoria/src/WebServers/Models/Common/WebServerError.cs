@@ -12,6 +12,11 @@ namespace Ixnoria.WebServers.Models.Common
         /// Json.NET uses this constructor to deserialize, because the properties are get-only and
         /// have no setters to fill.
         /// </summary>
+        public WebServerError(EWebServerError type, string userFriendlyMessage, HttpStatusCode httpStatusCode)
+            : this(type, userFriendlyMessage, string.Empty, httpStatusCode)
+        {
+        }
+
         [JsonConstructor]
         public WebServerError(EWebServerError type, string userFriendlyMessage, string additionalMessage,
             HttpStatusCode httpStatusCode)

@@ -3,7 +3,6 @@ using System.Text;
 using Ixnoria.Utils.Compression;
 using Ixnoria.Utils.Converters;
 using Ixnoria.Utils.Serialization;
-using Ixnoria.Utils.Serialization.JsonSerializationExt;
 
 namespace Ixnoria.WebServers.Models.Compression
 {

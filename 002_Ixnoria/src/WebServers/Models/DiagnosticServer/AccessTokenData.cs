@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Domain.Abstractions.LicenseServer.Users;
-using Ixnoria.Utils.InMemoryCacheRecords;
 using Ixnoria.WebServers.Models.Common;
 using Newtonsoft.Json;
 

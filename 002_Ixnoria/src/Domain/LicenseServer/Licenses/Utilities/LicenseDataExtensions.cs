@@ -16,7 +16,7 @@ public static class LicenseDataExtensions
 
     public static ILicensedCzynnoscLimitsReadonlyList AsCustomReadOnly(this IEnumerable<ILicensedCzynnoscLimit> list)
     {
-        var readonlyList = new LicensedCzynnoscLimitsReadonlyList(list);
+        var readonlyList = new LicensedCzynnoscLimitsReadonlyList(list.ToList());
         return readonlyList;
     }
 

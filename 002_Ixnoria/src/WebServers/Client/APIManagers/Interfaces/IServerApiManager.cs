@@ -10,7 +10,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Interfaces;
 /// <summary>
 /// Sends HTTP requests to the server and wraps the answers.
 /// </summary>
-public interface IServerApiManager : IDisposable
+public interface IServerApiManager : IServerRequestForms, IDisposable
 {
     /// <summary>
     /// By default the request needs authorization and both outgoing and incoming data are logged.

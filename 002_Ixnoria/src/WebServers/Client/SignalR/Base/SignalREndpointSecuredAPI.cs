@@ -11,6 +11,20 @@ namespace Ixnoria.WebServers.Client.SignalR.Base {
         private readonly IState<AccessTokenInfo> _authorizeTokenInfoState;
 
         private readonly Option<Func<string>> _agent;
+
+        /// <summary>
+        /// Listening starts once the shared token state turns authorized and stops when it no longer is.
+        /// </summary>
+        protected SignalREndpointSecuredAPI(IAccessTokenAuthorizer accessTokenAuthorizer,
+            IAsyncStateBroadcaster<AccessTokenInfo> authorizeTokenInfoStateBroadcaster, IState<AccessTokenInfo> authorizeTokenInfoState) {
+            _accessTokenAuthorizer = accessTokenAuthorizer;
+            _authorizeTokenInfoState = authorizeTokenInfoState;
+            _agent = Option.Some<Func<string>>(GetAccessToken);
+            authorizeTokenInfoStateBroadcaster.Subscribe(async state => {
+                if(state.ValueOrDefault()?.IsAuthorized == true) { await StartListeningIfAllowed(); }
+                else { await StopListening(); }
+            });
+        }
         protected override Option<Func<string>> AccessTokenGetter
             => _agent;
         /// <summary>

@@ -7,5 +7,8 @@ namespace Ixnoria.WebServers.Common.Authorization.Attributes
     /// </summary>
     public class AnyUserAutorizationAttribute : AutorizationAttribute
     {
+        public AnyUserAutorizationAttribute() : base(EUserRole.User, System.Enum.GetValues<EUserRole>())
+        {
+        }
     }
 }

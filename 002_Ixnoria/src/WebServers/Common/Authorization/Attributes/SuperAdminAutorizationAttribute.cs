@@ -7,5 +7,8 @@ namespace Ixnoria.WebServers.Common.Authorization.Attributes
     /// </summary>
     public class SuperAdminAutorizationAttribute : AutorizationAttribute
     {
+        public SuperAdminAutorizationAttribute() : base(EUserRole.Admin)
+        {
+        }
     }
 }

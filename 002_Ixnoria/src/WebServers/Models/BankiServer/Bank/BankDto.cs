@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixnoria.Domain.Abstractions.BankiServer.Interfaces;
-using Ixnoria.Domain.Banki.Extensions;
 using Newtonsoft.Json;
 
 namespace Ixnoria.WebServers.Models.BankiServer.Bank

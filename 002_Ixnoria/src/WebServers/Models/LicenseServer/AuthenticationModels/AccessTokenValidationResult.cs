@@ -53,6 +53,8 @@ namespace Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels
 		public partial class AccessTokenValidationResultException : Exception
 		{
 			public AccessTokenValidationResult Result { get; }
+
+			public AccessTokenValidationResultException(AccessTokenValidationResult result) => Result = result;
 			/// <summary>
 			/// The message embeds the raw token, so logging it writes the token to the log.
 			/// </summary>

@@ -1,16 +1,13 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Extensions;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
-using Ixnoria.WebServers.DTO.IntegrationServer;
 using Ixnoria.WebServers.Models.Common;
 using System;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Ixnoria.WebServers.Models.ApplicationServer;
-using Ixnoria.WebServers.Models.IntegrationServer;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 

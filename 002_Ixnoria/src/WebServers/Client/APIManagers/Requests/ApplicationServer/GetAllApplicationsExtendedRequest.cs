@@ -1,5 +1,4 @@
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Client.APIManagers.Requests.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.Common;
 using System.Collections.Generic;

@@ -1,11 +1,9 @@
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Client.Server.Models;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.Common;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-using static Ixnoria.WebServers.Models.ServiceHosting.Resources.Constants;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
 {

@@ -1,6 +1,5 @@
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Client.Server.Models;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.ApplicationServer.Errors;
 using Ixnoria.WebServers.Models.Common;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-using static Ixnoria.WebServers.Models.ServiceHosting.Resources.Constants;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
 {

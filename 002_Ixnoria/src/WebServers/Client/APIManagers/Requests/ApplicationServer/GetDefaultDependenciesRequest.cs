@@ -1,13 +1,11 @@
 using Ixnoria.ApplicationServer.DAL.Models;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Client.Server.Models;
 using Ixnoria.WebServers.Models.Common;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-using static Ixnoria.WebServers.Models.ServiceHosting.Resources.Constants;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
 {

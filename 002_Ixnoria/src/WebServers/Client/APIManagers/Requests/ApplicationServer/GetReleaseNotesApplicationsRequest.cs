@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Infrastructure.Security;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.ApplicationServer.Errors;
 using Ixnoria.WebServers.Models.Common;

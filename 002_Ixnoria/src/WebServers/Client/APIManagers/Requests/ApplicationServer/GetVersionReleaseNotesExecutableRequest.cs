@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 
-public class GetVersionReleaseNotesExecutableRequest : IServerRequest
+public class GetVersionReleaseNotesExecutableRequest : IServerRequest, ILoggable
 {
     #region Fields
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;

@@ -1,6 +1,5 @@
 using System.Net.Http;
 using System.Threading.Tasks;
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;

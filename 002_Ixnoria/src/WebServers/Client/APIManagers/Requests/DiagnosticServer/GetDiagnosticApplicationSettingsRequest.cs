@@ -35,7 +35,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer {
         /// Leaves the base class's token-borrowing behaviour at its default.
         /// </summary>
         public virtual Task<ServerResponse<DiagnosticApplicationSettingsModel>> GetDiagnosticApplicationSettingsWithBorrowedAccessTokenAsync(string applicationName) {
-            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName));
+            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), true);
             return result;
         }
         /// <summary>
@@ -43,7 +43,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer {
         /// the method above.
         /// </summary>
         public virtual Task<ServerResponse<DiagnosticApplicationSettingsModel>> GetDiagnosticApplicationSettingsWithoutBorrowedAccessTokenAsync(string applicationName) {
-            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), borrowAccessTokenFromApiAccessInfo: false);
+            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), false);
             return result;
         }
     }

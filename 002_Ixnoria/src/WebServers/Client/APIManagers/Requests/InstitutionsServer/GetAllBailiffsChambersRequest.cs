@@ -2,7 +2,6 @@ using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.InstitutionsServer;
-using Ixnoria.WebServers.Models.InstitutionsServer.LegalAssociationDetails;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -13,6 +13,8 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.InstitutionsServer
     /// </summary>
     public class UpdateActualBailiffOfficeDataRequest : RequestWithBorrowedAccessTokenBase, IServerRequest
     {
+        private const string UpdateActualBailiffOfficeData_Route = "UpdateActualBailiffOfficeData";
+
         #region Constructors
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Client.APIManagers.Models;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.WdrozeniaModels;
 using System;

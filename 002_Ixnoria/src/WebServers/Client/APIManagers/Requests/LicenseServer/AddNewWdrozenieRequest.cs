@@ -1,4 +1,3 @@
-using Ixnoria.ClientServerModels.LicenseServer.WdrożeniaModels;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.WdrozeniaModels;
@@ -8,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Ixnoria.ClientServerModels.WdrożeniaModels;
-using Ixnoria.ClientServerModels;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer
 {

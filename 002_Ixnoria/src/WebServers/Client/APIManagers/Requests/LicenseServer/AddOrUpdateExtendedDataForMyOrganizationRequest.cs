@@ -1,5 +1,3 @@
-using Ixnoria.ClientServerModels;
-using Ixnoria.ClientServerModels.LicenseServer.WdrożeniaModels;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
 using Optional;

@@ -1,4 +1,3 @@
-using Ixnoria.ClientServerModels.LicenseServer.WdrożeniaModels;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.WdrozeniaModels;
@@ -6,7 +5,6 @@ using Optional.Unsafe;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Ixnoria.ClientServerModels.WdrożeniaModels;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer
 {

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Ixnoria.Domain.Abstractions.LicenseServer.Licenses;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.Common.Commands;
 using Ixnoria.WebServers.Models.LicenseServer.LicenseModels;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;

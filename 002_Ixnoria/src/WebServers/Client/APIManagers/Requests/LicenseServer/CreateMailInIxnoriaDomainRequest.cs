@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.Common.Commands;
 using Ixnoria.WebServers.Models.MailServer;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;

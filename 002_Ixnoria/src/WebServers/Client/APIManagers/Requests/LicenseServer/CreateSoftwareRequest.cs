@@ -3,7 +3,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.Common.Commands;
 using Ixnoria.WebServers.Models.LicenseServer.Dto;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;

@@ -1,6 +1,5 @@
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Server.ServiceConstants;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,7 +1,6 @@
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels;
-using Ixnoria.WebServers.Server.ServiceConstants;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -1,8 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
-using Ixnoria.Logs.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
-using Ixnoria.WebServers.Constants.WebAPI.LicenseServer;
 using Ixnoria.WebServers.Models.Common;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer;

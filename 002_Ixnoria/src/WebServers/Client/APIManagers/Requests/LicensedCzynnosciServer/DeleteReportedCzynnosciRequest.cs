@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Utils.LogerHelper;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
 using Ixnoria.WebServers.Models;

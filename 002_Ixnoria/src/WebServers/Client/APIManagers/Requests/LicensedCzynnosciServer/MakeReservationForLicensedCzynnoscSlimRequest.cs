@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Log.ExceptionLogging;
 using Ixnoria.Domain.Abstractions.LicenseServer.LicensedCzynnosci;
+using Ixnoria.Domain.Abstractions.LicenseServer.Softwares;
 using Optional;
 using Optional.Unsafe;
 

@@ -8,7 +8,6 @@ using Ixnoria.Common.Log.ExceptionLogging;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.Requests.Slim;
 
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer
 {

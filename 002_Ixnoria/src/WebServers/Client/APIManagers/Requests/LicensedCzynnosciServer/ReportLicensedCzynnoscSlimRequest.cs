@@ -2,7 +2,6 @@ using Ixnoria.Common.Log;
 using Ixnoria.Common.Log.ExceptionLogging;
 using Ixnoria.Domain.Abstractions.LicenseServer.LicensedCzynnosci;
 using Ixnoria.Domain.Abstractions.LicenseServer.Softwares;
-using Ixnoria.Utilities.CSharpLanguage.AsyncRes;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
 using Ixnoria.WebServers.Models.Common;

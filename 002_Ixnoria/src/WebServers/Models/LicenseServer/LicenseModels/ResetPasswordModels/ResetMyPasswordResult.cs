@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using Ixnoria.WebServers.SqlServer.Services.RegistryService;
 
 namespace Ixnoria.WebServers.Models.LicenseServer.LicenseModels.ResetPasswordModels
 {

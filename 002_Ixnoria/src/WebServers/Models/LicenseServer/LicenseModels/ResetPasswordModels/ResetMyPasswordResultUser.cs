@@ -1,6 +1,5 @@
 using System;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.WebServers.SqlServer.Services.RegistryService;
 using Newtonsoft.Json;
 
 namespace Ixnoria.WebServers.Models.LicenseServer.LicenseModels.ResetPasswordModels

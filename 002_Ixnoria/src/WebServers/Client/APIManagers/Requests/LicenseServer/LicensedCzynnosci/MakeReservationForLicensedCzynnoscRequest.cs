@@ -67,8 +67,8 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicenseServer.LicensedC
                 #region <success>
                 // Reached only when Data has a value, so ValueOrFailure does not throw here.
                 var analyzedReservationResponse = new AnalyzedReservationResponse(
-                    reservationResponse: reservationResponse.Data.ValueOrFailure(),
-                    requestedIdentifierStrings: requestedIdentifiers);
+                    response: reservationResponse.Data.ValueOrFailure(),
+                    requestedIdentifiers: requestedIdentifiers);
 
                 return ServerResponse<AnalyzedReservationResponse>.Success(analyzedReservationResponse.Some(), reservationResponse.RequestId);
                 #endregion

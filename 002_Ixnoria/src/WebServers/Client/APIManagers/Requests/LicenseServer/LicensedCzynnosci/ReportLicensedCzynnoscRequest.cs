@@ -5,7 +5,6 @@ using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.BorrowedAccessToken;
 using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.LicensedCzynnosci;
-using Common.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,5 +12,5 @@ internal interface ISafeExecutor
     /// <summary>
     /// The action may return a null task.
     /// </summary>
-    Task<(bool IsSuccess, Exception? Exception)> ExecuteSafelyAsync(Func<Task?> action, bool logError = true);
+    Task<(bool SuccessResult, Exception? Exception)> ExecuteSafelyAsync(Func<Task?> action, bool logError = true);
 }

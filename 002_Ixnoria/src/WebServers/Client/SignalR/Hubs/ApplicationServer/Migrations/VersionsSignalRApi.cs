@@ -1,7 +1,6 @@
 namespace Ixnoria.WebServers.Client.SignalR.Hubs.ApplicationServer.Migrations;
 
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
-using Ixnoria.Common.Shared.Models;
 using Ixnoria.WebServers.Client.Abstractions;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Client.SignalR.Configuration;

@@ -38,7 +38,7 @@ internal class MidReservationProcessor : IMidReservationProcessor, ILoggable
         Func<T, Task> onDenied,
         Func<T, Task> onFailure,
         Func<T, Task> onWithdraw,
-        Func<(T Item, string Identifier), Task> onLicensedCzynnoscReported)
+        Func<(T DataItem, string Identifier), Task> onLicensedCzynnoscReported)
     {
         // Each callback is run through the safe executor, and any exception is logged here. One
         // element's failure never stops the rest.
@@ -72,7 +72,7 @@ internal class MidReservationProcessor : IMidReservationProcessor, ILoggable
             }
             catch (Exception ex)
             {
-                this.LogError(message: nameof(ProcessSingleElement), exception: ex);
+                this.LogError(nameof(ProcessSingleElement), ex);
             }
         }
 
@@ -129,8 +129,8 @@ internal class MidReservationProcessor : IMidReservationProcessor, ILoggable
 
         await all.ParallelForEachAsync(
             data => _singleElementProcessor.ProcessSingleElementAsync(
-                licensedOperation: licensedOperation,
-                element: data,
+                action: licensedOperation,
+                data: data,
                 licensedCzynnosc: licensedCzynnosc,
                 reportingSoftware: reportingSoftware,
                 reservationData: reservationData,

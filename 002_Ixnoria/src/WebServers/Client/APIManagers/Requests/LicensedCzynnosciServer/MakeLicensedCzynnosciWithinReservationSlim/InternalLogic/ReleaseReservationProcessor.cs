@@ -1,36 +1,12 @@
-using Ixnoria.Comm.RequestsComputing.Requests.ProgramuserServer.Uprawnienia.Zasoby;
 using Ixnoria.Common.Log;
 using Ixnoria.Domain.Abstractions.LicenseServer.LicensedCzynnosci;
-using Ixnoria.Domain.Entities.Dictionaries.LicenseServer.ProgramuserService.LicensedCzynnosci;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.CheckStan.ForBenefits;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.Lifetime;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.LockReservation;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.ReleaseReservation;
-using Ixnoria.WebServers.Client.APIManagers.Requests.ProgramuserServer.Uprawnienia.Zasoby;
-using Ixnoria.WebServers.Client.Model;
-using Ixnoria.WebServers.Client.Services;
-using Ixnoria.WebServers.Client.Services.Stworzone_rozszerzenia.ErrorsSupport;
-using Ixnoria.WebServers.Client.Stan;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.CheckStan.ForBenefits;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.Lifetime;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.LockReservation;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.ReleaseReservation;
 using Ixnoria.WebServers.Models.Common;
-using Ixnoria.WebServers.Models.LicenseServer.LicensedCzynnosci.Lifetime;
-using Ixnoria.WebServers.Models.LicenseServer.LicensedCzynnosci.LockReservations;
-using Ixnoria.WebServers.Models.LicenseServer.Server.Common;
-using Ixnoria.WebServers.Models.ProgramuserServer.Uprawnienia.Zasoby;
 using Microsoft.Extensions.Logging;
 using System;
 using System.IdentityModel.Tokens.Jwt;
 using System.Security.Principal;
 using System.Threading.Tasks;
 using Optional.Unsafe;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.Lifetime.RestWithinReservation;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.Lifetime.RestWithinReservation.ActionsForNoSession.ObtainSession;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.Lifetime.RestWithinReservation.ActionsForNoSession.ObtainSession;
-using Ixnoria.WebServers.Contracts.LicenseServer.LicensedCzynnosci.Lifetime.RestWithinReservation.ActionsForNoSession.FreeOrReleaseSession;
-using Ixnoria.WebServers.Client.APIManagers.Requests.BaseRequests.LicenseServer.LicensedCzynnosci.Lifetime.RestWithinReservation.ActionsForNoSession.FreeOrReleaseSession;
 using Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer.MakeLicensedCzynnosciWithinReservationSlim.InternalLogic.Interfaces;
 namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer.MakeLicensedCzynnosciWithinReservationSlim.InternalLogic
 {
@@ -52,7 +28,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer
         /// server result's IsSuccessful; the message is the server's data, or a fixed text when the
         /// server sent none.
         /// </summary>
-        public async Task<(bool success, string rezultatDlaKlienta)> ReleaseReservationAsync<T>(
+        public async Task<(bool IsSuccess, string ErrorMessage)> ReleaseReservationAsync<T>(
             LicensedCzynnoscResult<T> result,
             DoubleID reservationId,
             ELicensedCzynnosc rodzajCzynnosci,

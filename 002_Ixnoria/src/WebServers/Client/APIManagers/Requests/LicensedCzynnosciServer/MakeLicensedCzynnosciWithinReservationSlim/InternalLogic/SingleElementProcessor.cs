@@ -3,7 +3,6 @@ using Ixnoria.Common.Log.ExceptionLogging;
 using Ixnoria.Common.Log.Interfaces;
 using Ixnoria.Common.Mail;
 using Ixnoria.Common.Mail.Internal;
-using Ixnoria.Common.Mail.Internal.EntityEmailAddresses;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Domain.Abstractions.LicenseServer.LicensedCzynnosci;
 using Ixnoria.Domain.Abstractions.LicenseServer.Softwares;
@@ -40,7 +39,7 @@ internal class SingleElementProcessor : ISingleElementProcessor, ILoggable
         ELicensedCzynnosc licensedCzynnosc,
         EIxnoriaSoftware reportingSoftware, AnalyzedReservationResponseSlim reservationData,
         ValueHolder<Void> abortOperationIndicator, LicensedCzynnoscResult<T> result, bool updateAccessTokenFromMemory,
-        Func<(T InputElement, string Identifier), Task> onLicensedCzynnoscReported)
+        Func<(T DataItem, string Identifier), Task> onLicensedCzynnoscReported)
     {
         try
         {
@@ -106,7 +105,7 @@ internal class SingleElementProcessor : ISingleElementProcessor, ILoggable
         DoubleID reservationID,
         bool updateAccessTokenFromMemory,
         LicensedCzynnoscElement<T> data,
-        Func<(T InputElement, string Identifier), Task> onLicensedCzynnoscReported)
+        Func<(T DataItem, string Identifier), Task> onLicensedCzynnoscReported)
     {
         // The timer covers only the report request, and its value is stored only when the report
         // succeeds.

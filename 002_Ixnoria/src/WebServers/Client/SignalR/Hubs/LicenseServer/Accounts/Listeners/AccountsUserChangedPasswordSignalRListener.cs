@@ -1,6 +1,5 @@
 namespace Ixnoria.WebServers.Client.SignalR.Hubs.LicenseServer.Accounts.Listeners;
 
-using Ixnoria.Common.Shared.Models;
 using Ixnoria.WebServers.Client.SignalR.Base;
 using Ixnoria.WebServers.Models.RListener.Accounts;
 

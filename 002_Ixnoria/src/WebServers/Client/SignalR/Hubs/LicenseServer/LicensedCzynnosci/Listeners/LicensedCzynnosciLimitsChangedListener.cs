@@ -1,7 +1,6 @@
 namespace Ixnoria.WebServers.Client.SignalR.Hubs.LicenseServer.LicensedCzynnosci.Listeners;
 
 using System.Collections.Generic;
-using Ixnoria.Common.Shared.Models;
 using Ixnoria.WebServers.Client.SignalR.Base;
 using Ixnoria.WebServers.Models.LicenseServer.LicenseModels;
 

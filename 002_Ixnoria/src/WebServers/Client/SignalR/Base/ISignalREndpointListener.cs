@@ -1,0 +1,9 @@
+namespace Ixnoria.WebServers.Client.SignalR.Base
+{
+    /// <summary>
+    /// A listener of one server-to-client method of a hub; the installer registers every implementation.
+    /// </summary>
+    public interface ISignalREndpointListener
+    {
+    }
+}
