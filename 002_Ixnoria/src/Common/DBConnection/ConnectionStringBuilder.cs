@@ -44,7 +44,7 @@ namespace Ixnoria.Common.DBConnection
 
             // The SQL Server builder's output is appended to directly, so the extra key is never
             // validated by the builder.
-            return GetConnectionStringMSSQL(data) + "MultipleActiveResultSets=True;";
+            return GetConnectionStringMSSQL(data) + ";MultipleActiveResultSets=True;";
         }
 
         private static string GetConnectionStringMSSQL(IConnectionStringData data)

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ixnoria.Common.Configuration;
+using Ixnoria.Common.Configuration.Helpers;
+using Ixnoria.Common.Configuration.MailSettings;
+using Ixnoria.Common.IoC.EntryPoint;
+using Ixnoria.Common.Log;
+using Ixnoria.Common.Log.Ixnoria;
+using Ixnoria.Common.Serialization;
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
+using Ixnoria.Common.Shared.Behaviours.Initialization;
+using Ixnoria.Common.Shared.Behaviours.Observer.Broadasting.GlobalImplementation.Abstraction;
+using Ixnoria.Common.Validators;
+using Ixnoria.Utils.Encryption;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Ixnoria.Tests.Common
+{
+	public class CommonJobsTests : ILoggable
+	{
+		[Fact]
+		public void PlainLogReceivesWhatTheCodeLogs()
+		{
+			DefaultLogHandler.InitializeLogConsumption(logInPlainLogsDir: true, logInEncryptedLogsDir: false);
+			var marker = "marker-" + Guid.NewGuid();
+			this.Log(marker);
+
+			var logged = Directory.GetFiles(DefaultLogHandler.GetMainLogsPath(), "*", SearchOption.AllDirectories)
+				.Select(ReadShared)
+				.Any(text => text.Contains(marker));
+			Assert.True(logged);
+		}
+
+		[Fact]
+		public void ConfigurationIsClonedDeepAndItsEncryptedElementsAreFound()
+		{
+			var config = new MailConfiguration(new POPSettings(), new SMTPSettings { Server = "127.0.0.1", Username = "kancelaria" }, new IMAPSettings());
+			var clone = config.Clone<MailConfiguration>();
+			clone.SMTPSettings.Server = "changed";
+			Assert.Equal("127.0.0.1", config.SMTPSettings.Server);
+			Assert.Equal("kancelaria", clone.SMTPSettings.Username);
+
+			var encrypted = ConfigurationHelpers.GetEncryptedElementNames().ToArray();
+			Assert.Contains(encrypted, x => x.ParentType == typeof(CredentialsConfiguration) && x.ElementName == "Password");
+		}
+
+		[Fact]
+		public void AesEncryptionNeedsTheSameKey()
+		{
+			var encrypted = AesEncryptor.Default.Encrypt("hasło", "klucz");
+			Assert.NotEqual("hasło", encrypted);
+			Assert.Equal("hasło", AesEncryptor.Default.Decrypt(encrypted, "klucz"));
+			Assert.ThrowsAny<Exception>(() => AesEncryptor.Default.Decrypt(encrypted, "inny"));
+
+			var serialized = AesJsonSerializer.Default.SerializeAndEncrypt(new[] { 1, 2, 3 });
+			Assert.Equal(new[] { 1, 2, 3 }, AesJsonSerializer.Default.DecryptAndDeserialize<int[]>(serialized));
+		}
+
+		[Theory]
+		[InlineData(EIdentifierType.Pesel, "44051401359", true)]
+		[InlineData(EIdentifierType.Pesel, "44051401358", false)]
+		[InlineData(EIdentifierType.Nip, "5260250274", true)]
+		[InlineData(EIdentifierType.Nip, "5260250275", false)]
+		[InlineData(EIdentifierType.Regon, "123456785", true)]
+		[InlineData(EIdentifierType.Regon, "123456786", false)]
+		[InlineData(EIdentifierType.Regon, "12345678512347", true)]
+		[InlineData(EIdentifierType.Krs, "0000012345", true)]
+		[InlineData(EIdentifierType.Krs, "12345", false)]
+		public void IdentifiersAreValidatedByTheirChecksums(EIdentifierType type, string number, bool expected)
+			=> Assert.Equal(expected, IdentifiersValidator.Validate(type, number));
+
+		[Fact]
+		public void AccountPhoneAndPostalCodeRules()
+		{
+			Assert.True(new NumerRachunkuValidator().Validate("PL61 1090 1014 0000 0712 1981 2874"));
+			Assert.False(new NumerRachunkuValidator().Validate("61 1090 1014 0000 0712 1981 2875"));
+
+			var mobile = new NumerTelefonuValidator().Validate("+48 601 234 567");
+			Assert.True(mobile.IsValid);
+			Assert.Equal(ETypNumeruTelefonu.Komorkowy, mobile.TypNumeru);
+			Assert.Equal(ETypNumeruTelefonu.Stacjonarny, new NumerTelefonuValidator().Validate("22 123 45 67").TypNumeru);
+			Assert.False(new NumerTelefonuValidator().Validate("12 34").IsValid);
+
+			Assert.Equal("00-950", new KodPocztowyValidator().ValidateKodPocztowy("00950").KodPocztowy);
+		}
+
+		[Fact]
+		public void IocContainerKeepsSingletonsAndMakesNewInstancesPerDependency()
+		{
+			var container = DependencyContainerBuilder.Create()
+				.RegisterSingleton<Counter>()
+				.RegisterInstancePerDependency<CounterUser>()
+				.Build();
+
+			var first = container.Resolve<CounterUser>();
+			var second = container.Resolve<CounterUser>();
+			Assert.NotSame(first, second);
+			Assert.Same(first.Counter, second.Counter);
+		}
+
+		[Fact]
+		public void SharedBehavioursInstallersResolve()
+		{
+			using var provider = new ServiceCollection()
+				.AddIxnoriaCommonSharedBehaviours()
+				.AddIxnoriaCommonSharedBehavioursInitializableSingletons()
+				.BuildServiceProvider();
+
+			Assert.NotNull(provider.GetRequiredService<IStateControllerProvider>());
+			Assert.NotNull(provider.GetRequiredService<Initializer>());
+			var received = 0;
+			var global = provider.GetRequiredService<IGlobalBroadcastingService>();
+			global.Subscribe(_ => received++);
+			((Ixnoria.Common.Shared.Behaviours.Abstraction.Observer.Broadasting.IBroadcastingController<IGlobalPublishingBroadcastingPayload>)global).Broadcast(null);
+			Assert.Equal(1, received);
+		}
+
+		private static string ReadShared(string path)
+		{
+			using var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
+			return new StreamReader(stream).ReadToEnd();
+		}
+
+		public class Counter
+		{
+		}
+
+		public class CounterUser
+		{
+			public CounterUser(Counter counter) => Counter = counter;
+
+			public Counter Counter { get; }
+		}
+	}
+}

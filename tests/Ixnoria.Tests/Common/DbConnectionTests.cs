@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using Ixnoria.Common.DBConnection;
+using Ixnoria.Common.DBConnection.ErrorAnalyzers;
+using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Npgsql;
+using Xunit;
+
+namespace Ixnoria.Tests.Common
+{
+	/// <summary>
+	/// The tester asks the server for GetDate(), which the bailiff databases on PostgreSQL define; the test database does too.
+	/// </summary>
+	public class DbConnectionTests : IDisposable
+	{
+		private static readonly string Server = Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+			?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria";
+
+		private readonly string _database = "common_conn_" + Guid.NewGuid().ToString("N");
+
+		public DbConnectionTests()
+		{
+			Execute(Server + ";Database=postgres", $"CREATE DATABASE {_database}");
+			Execute(Server + ";Database=" + _database, "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
+		}
+
+		public void Dispose()
+		{
+			NpgsqlConnection.ClearAllPools();
+			Execute(Server + ";Database=postgres", $"DROP DATABASE IF EXISTS {_database} WITH (FORCE)");
+		}
+
+		/// <summary>
+		/// The connection string in the form the program keeps and ConnectionStringReader reads.
+		/// </summary>
+		private static string ProgramForm(string database, string password = null)
+		{
+			var pg = new NpgsqlConnectionStringBuilder(Server);
+			return $"Server={pg.Host};Database Port={pg.Port};Database={database};User Id={pg.Username};Password={password ?? pg.Password};Search Path=public";
+		}
+
+		private static void Execute(string connectionString, string sql)
+		{
+			using var connection = new NpgsqlConnection(connectionString);
+			connection.Open();
+			using var command = new NpgsqlCommand(sql, connection);
+			command.ExecuteNonQuery();
+		}
+
+		[Fact]
+		public void GoodConnectionIsRecognisedAsPostgreSql()
+		{
+			var result = ConnectionTester.DefaultNoLog.SmartTestConnection(ProgramForm(_database), null, false);
+			Assert.True(result.IsSuccessful);
+			Assert.Equal(EDBProvider.PostgreSQL, result.DBProvider);
+		}
+
+		[Fact]
+		public void WrongPasswordIsAnalysedAsInvalidCredentials()
+		{
+			var result = ConnectionTester.DefaultNoLog.SimpleTestConnection(ProgramForm(_database, "wrong-" + Guid.NewGuid().ToString("N")), EDBProvider.PostgreSQL, false);
+
+			Assert.False(result.IsSuccessful);
+			var error = result.Errors.Single();
+			Assert.Equal(EDbError.InvalidCredentials, error.ResultType);
+			Assert.Contains("28P01", error.ErrorCodes);
+			Assert.Contains("28P01", new DbErrorReportGenerator(false).GenerateReport(result));
+		}
+
+		[Fact]
+		public void MissingDatabaseFailsWithTheServersCode()
+		{
+			var result = ConnectionTester.DefaultNoLog.SimpleTestConnection(ProgramForm("missing_" + Guid.NewGuid().ToString("N")), EDBProvider.PostgreSQL, false);
+
+			Assert.False(result.IsSuccessful);
+			Assert.Contains("3D000", result.Errors.Single().ErrorCodes);
+		}
+	}
+}
