@@ -24,18 +24,3 @@ namespace Ixnoria.Common.Log
             => Instance.LogError(ex);
     }
 }
-
-namespace Ixnoria.Common.Log
-{
-    /// <summary>
-    /// The informational and warning forms in which the cross-process communication logs through a producer.
-    /// </summary>
-    public static class LogProducerExtensions
-    {
-        public static void LogInfo(this ILogProducer producer, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
-            => producer.Log(msg, filePath, memberName, line);
-
-        public static void LogWarn(this ILogProducer producer, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
-            => producer.LogWarning(msg, filePath, memberName, line);
-    }
-}

@@ -41,7 +41,7 @@ public partial class AccessTokenRefresher : IAccessTokenRefresher, ILoggable
         // The timer callback cannot await, so failures are logged through the continuation instead
         // of being lost.
         RefreshToken()
-            .Forget(onException: ex => this.LogError(ex, exSourceMethod: nameof(RefreshToken)));
+            .Forget(errorLogger: ex => this.LogError(ex, exSourceMethod: nameof(RefreshToken)));
     }
 
     private async Task RefreshToken()

@@ -1,6 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
-using Ixnoria.Common.Shared.Behaviours.Caching.SingleValues;
 using Ixnoria.Domain.WebServers;
 using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.Abstractions;
@@ -144,13 +142,6 @@ public static class WebAPIHostBuilderExtensions
         services.AddSingleton<IWebApiConfiguration>(apiConfiguration);
 
         services.AddIxnoriaCommonSharedBehaviours();
-
-        // The access token and organisation states the clients share; nothing else registers them.
-        services.TryAddSingleton(typeof(IStateManager<>), typeof(StateManager<>));
-        services.TryAddSingleton(typeof(IState<>), typeof(StateProxy<>));
-        services.TryAddSingleton(typeof(IStateController<>), typeof(StateControllerProxy<>));
-        services.TryAddSingleton(typeof(IStateBroadcaster<>), typeof(StateBroadcasterProxy<>));
-        services.TryAddSingleton(typeof(IAsyncStateBroadcaster<>), typeof(AsyncStateBroadcasterProxy<>));
 
         // TryAdd keeps any implementation the caller registered before this method runs.
         services.TryAddSingleton<IAccessTokenMemoryRetriever, AccessTokenMemoryRetriever>();

@@ -122,7 +122,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.LicensedCzynnosciServer
                     // response.
                     response = positiveResult;
                 },
-                repeatAtMost: 5, firstFailureRepeatInterval: 100, multiplyFailureRepeatInterval: 1.5);
+                5, 100, 1.5);
 
                 return response;
             }
