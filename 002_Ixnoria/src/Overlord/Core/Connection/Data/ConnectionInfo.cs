@@ -54,8 +54,8 @@ namespace Ixnoria.Overlord.Core.Connection.Data
       Server = connectionStringData?.Server ?? string.Empty;
       Database = connectionStringData?.Database ?? string.Empty;
       // Only the IsPostgres flag is carried, so any non-Postgres source maps to
-      // SQLServer2012OrLater.
-      DbProvider = (connectionStringData?.IsPostgres ?? false) ? EDbProviderType.PostgreSQL : EDbProviderType.SQLServer2012OrLater;
+      // MsSqlServer.
+      DbProvider = (connectionStringData?.IsPostgres ?? false) ? EDbProviderType.PostgreSQL : EDbProviderType.MsSqlServer;
       Login = connectionStringData?.Login ?? string.Empty;
       Password = connectionStringData?.Password ?? string.Empty;
       Port = connectionStringData?.Port ?? string.Empty;
@@ -78,7 +78,7 @@ namespace Ixnoria.Overlord.Core.Connection.Data
 
       Server = info?.Server ?? string.Empty;
       Database = info?.Database ?? string.Empty;
-      DbProvider = info?.DbProvider ?? EDbProviderType.SQLServer2012OrLater;
+      DbProvider = info?.DbProvider ?? EDbProviderType.MsSqlServer;
       Login = info?.Login ?? string.Empty;
       Password = info?.Password ?? string.Empty;
       Port = info?.Port ?? string.Empty;
@@ -97,9 +97,9 @@ namespace Ixnoria.Overlord.Core.Connection.Data
 
     /// <summary>
     /// Explicit implementation maps the provider onto a boolean; setting false always picks
-    /// SQLServer2012OrLater.
+    /// MsSqlServer.
     /// </summary>
-    bool IConnectionStringData.IsPostgres { get { return DbProvider == EDbProviderType.PostgreSQL; } set { DbProvider = value ? EDbProviderType.PostgreSQL : EDbProviderType.SQLServer2012OrLater; } }
+    bool IConnectionStringData.IsPostgres { get { return DbProvider == EDbProviderType.PostgreSQL; } set { DbProvider = value ? EDbProviderType.PostgreSQL : EDbProviderType.MsSqlServer; } }
 
 
     /// <summary>
@@ -119,7 +119,7 @@ namespace Ixnoria.Overlord.Core.Connection.Data
     }
 
     public virtual IConnectionInfo Copy() {
-      IConnectionInfo copy = new ConnectionInfo(this);
+      IConnectionInfo copy = new ConnectionInfo((IConnectionInfo)this);
       return copy;
     }
 
