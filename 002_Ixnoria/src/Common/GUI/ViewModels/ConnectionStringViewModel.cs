@@ -22,6 +22,7 @@ public partial class ConnectionStringViewModel :
     private string _port;
     private int _timeoutSeconds;
     private bool _canConnect;
+    private string databaseName;
 
     public string SettingName { get; set; }
     

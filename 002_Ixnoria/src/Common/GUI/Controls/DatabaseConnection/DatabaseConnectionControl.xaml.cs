@@ -10,19 +10,21 @@ namespace Ixnoria.Common.GUI.Controls.DatabaseConnection
         public DatabaseConnectionControl()
         {
             InitializeComponent();
+            DataContextChanged += UserControl_DataContextChanged;
+            Unloaded += UserControl_Unloaded;
         }
 
 
 
         /// <summary>
-        /// This handler is wired in the XAML, so removing it also requires editing the XAML.
+        /// This handler is wired in the constructor.
         /// </summary>
         private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
         }
 
         /// <summary>
-        /// This handler is wired in the XAML through the Unloaded attribute.
+        /// This handler is wired in the constructor.
         /// </summary>
         private void UserControl_Unloaded(object sender, RoutedEventArgs e)
         {
