@@ -70,23 +70,23 @@ namespace ZusPortalServer
         private void Map(WebApplication app)
         {
             app.MapGet(Portal + "/logowanie.npi", () => Page(null));
-            app.MapPost(Portal + "/riu/riuZalogujLoginHaslo.npi", Login);
+            app.MapPost(Portal + "/riu/riuZalogujLoginHaslo.npi", (Func<HttpContext, Task<IResult>>)Login);
             app.MapGet(Portal + "/index.npi", (HttpContext c) => Session(c) is null ? Results.Redirect(Portal + "/logowanie.npi") : Page("index"));
             foreach (var (page, role) in new[] { ("obszar-ogolny", "Ogolna"), ("obszar-ubezpieczonego", "Ubezpieczony"), ("obszar-swiadczeniobiorcy", "Swiadczeniobiorca"), ("obszar-platnika", "Platnik"), ("obszar-komornika", "Komornik") })
                 app.MapGet($"{Portal}/{page}.npi", (HttpContext c) => InRole(c) == role ? Page(role) : Results.StatusCode(StatusCodes.Status403Forbidden));
             app.MapPost(Portal + "/riu/riuKontekstyPrzywrocRole.npi", (HttpContext c) => RoleAnswer(c, null));
-            app.MapPost(Portal + "/riu/riuKontekstyZmienRole.npi", async (HttpContext c) => RoleAnswer(c, (await c.Request.ReadFormAsync())["rola"]));
+            app.MapPost(Portal + "/riu/riuKontekstyZmienRole.npi", (Func<HttpContext, Task<IResult>>)(async c => RoleAnswer(c, (await c.Request.ReadFormAsync())["rola"])));
             app.MapPost(Portal + "/getCurrencyParams.npi", (HttpContext c) => InRole(c) is null ? Results.StatusCode(StatusCodes.Status403Forbidden) : Results.Ok());
             app.MapPost(Portal + "/inactiveSessionServletCheck", (HttpContext c) => Results.Json(new { answer = Session(c) is null ? "nieNadawa" : "nadawa", leftSeconds = 1800 }));
             app.MapPost(Portal + "/pobierzInformacje.npi", (HttpContext c) => InRole(c) is null ? Results.StatusCode(StatusCodes.Status403Forbidden)
                 : Results.Json(new { zle = 0, wiad = 0, kom = 0, dok = _documents.Values.Count(x => !x.Signed) }));
-            app.MapPost(Portal + "/obw/poswiadczenia/filter.npi", async (HttpContext c) => await Page(c, _documents.Values.Where(x => !x.Signed).Select(x => (object)new Dictionary<string, object> { ["id.fullId"] = x.CertificateId })));
-            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/filter.npi", async (HttpContext c) => await Page(c, _documents.Values.Where(x => x.Signed && !x.Archived).Select(x => (object)new Dictionary<string, object> { ["id.fullId"] = x.DocumentId, ["czyArchiwalny"] = false })));
+            app.MapPost(Portal + "/obw/poswiadczenia/filter.npi", (Func<HttpContext, Task<IResult>>)(async c => await Page(c, _documents.Values.Where(x => !x.Signed).Select(x => (object)new Dictionary<string, object> { ["id.fullId"] = x.CertificateId }))));
+            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/filter.npi", (Func<HttpContext, Task<IResult>>)(async c => await Page(c, _documents.Values.Where(x => x.Signed && !x.Archived).Select(x => (object)new Dictionary<string, object> { ["id.fullId"] = x.DocumentId, ["czyArchiwalny"] = false }))));
             app.MapPost(Portal + "/obw/poswiadczenia/validateUPD.npi", (HttpContext c) => InRole(c) is null ? Results.StatusCode(StatusCodes.Status403Forbidden) : Results.Ok());
-            app.MapPost(Portal + "/obw/poswiadczenia/obwPodpiszPoswiadczeniaProfilemPue.npi", async (HttpContext c) => await Sign(c));
-            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/eksportuj.npi", async (HttpContext c) => await Export(c));
+            app.MapPost(Portal + "/obw/poswiadczenia/obwPodpiszPoswiadczeniaProfilemPue.npi", (Func<HttpContext, Task<IResult>>)(async c => await Sign(c)));
+            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/eksportuj.npi", (Func<HttpContext, Task<IResult>>)(async c => await Export(c)));
             app.MapPost(Portal + "/downloadFile.npi", (HttpContext c) => Download(c));
-            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/przeniesDoArchiwum.npi", async (HttpContext c) => await Archive(c));
+            app.MapPost(Portal + "/obw/dokumentyPrzychodzace/przeniesDoArchiwum.npi", (Func<HttpContext, Task<IResult>>)(async c => await Archive(c)));
             app.MapPost(Portal + "/riu/riuWylogujPUE.npi", (HttpContext c) => { if (Session(c) is { } s) _sessionRoles.TryRemove(s, out _); return Results.Ok(); });
         }
 

@@ -3,13 +3,10 @@ using System;
 namespace Ixnoria.Zusilla.Http.Helpers
 {
     /// <summary>
-    /// Enum look-ups of the portal client; the work is done by the Launcher's EnumHelper.
+    /// Enum look-up of the portal client; the work is done by the Launcher's EnumHelper.
     /// </summary>
     internal static class EnumHelper
     {
-        public static T GetAttributeOfType<T>(this Enum enumVal) where T : Attribute =>
-            Ixnoria.Launcher.Common.Extensions.EnumHelper.GetAttributeOfType<T>(enumVal);
-
         /// <summary>
         /// An unknown or null text gives the enum's zero value.
         /// </summary>

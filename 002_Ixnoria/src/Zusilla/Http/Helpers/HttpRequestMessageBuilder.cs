@@ -38,9 +38,11 @@ namespace Ixnoria.Zusilla.Http.Helpers
             _message.Headers.TryAddWithoutValidation("Accept", accept);
         }
 
+        /// <summary>
+        /// A name that is no valid header name is left out.
+        /// </summary>
         public void SetHeader(string name, string value)
         {
-            _message.Headers.Remove(name);
             _message.Headers.TryAddWithoutValidation(name, value);
         }
 
