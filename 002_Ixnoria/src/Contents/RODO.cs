@@ -1,10 +1,4 @@
-using Ixnoria.Classes;
-using Ixnoria.Enums;
-using Ixnoria.Exceptions;
-using Ixnoria.Interfaces;
-using Models = Ixnoria.Models;
 using System.Xml.Serialization;
-using Ixnoria.Helpers;
 namespace Ixnoria.Contents
 {
     /// <summary>

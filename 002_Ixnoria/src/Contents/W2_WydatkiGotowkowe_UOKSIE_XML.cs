@@ -1,21 +1,8 @@
-using _N_S_Xsd.Ixnoria.Contents;
-using _N_S_Xsd.Ixnoria.Contents.Constants;
-using _N_S_Xsd.Ixnoria.Contents.Constants.Reports;
-using Ixnoria.Constants;
-using Ixnoria.Operations.Operations;
-using Ixnoria.Operations.Tables;
-using Ixnoria.Utilities;
-using DataController.DAO;
-using DataController.DataControllerS;
-using Documents.Documents.Credit;
-using Documents.Utilities;
-using Enums.NET;
+using EnumsNET;
 using Newtonsoft.Json.Linq;
 using Optional.Linq;
 using System.ComponentModel.Design;
 using System.Xml.Serialization;
-using static Ixnoria.Contents.Constants.Kwoty_wedlug_XSD.Atr;
-using static DataController.DataControllerS.SzukanieObrazkow;
 
 namespace Ixnoria.Contents
 {

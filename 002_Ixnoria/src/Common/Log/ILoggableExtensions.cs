@@ -10,7 +10,7 @@ namespace Ixnoria.Common.Log
     /// </summary>
     public static class ILoggableExtensions
     {
-        public static void Log(this ILoggable loggable, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
+        public static void Log(this ILoggable loggable, string msg = null, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
         {
             ActiveLogger.Instance.Log(msg, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }

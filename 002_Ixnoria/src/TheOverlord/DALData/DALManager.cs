@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Attributes;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DALData.Interfaces;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data;
@@ -75,7 +74,7 @@ internal class DALManager : IDALManager
     /// Only the two supported databases map to a downloader; any other value throws
     /// WrongThirdPartyAppException.
     /// </summary>
-    IDALDownloader PickDownloader(Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor thirdPartyType)
+    IDALDownloader PickDownloader(global::Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor thirdPartyType)
     {
         switch (thirdPartyType)
         {

@@ -16,7 +16,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
         public class ReportChunk
         {
             public int IdSprawy { get; internal set; }
-            public Common.Shared.Abstractions.Overlord.Common.IOverlordSprawa Sprawa { get; internal set; }
+            public global::Ixnoria.Common.Shared.Abstractions.Overlord.Common.IOverlordSprawa Sprawa { get; internal set; }
             public Exception Exception { get; internal set; }
             public bool IsSuccessful { get; internal set; }
         }
@@ -55,7 +55,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
 
 
 
-        public void ReportProgress(int idSprawy, Common.Shared.DataContainers.SygnaturaSprawy sygnaturaSprawy, Common.Shared.Abstractions.Overlord.Common.IOverlordSprawa sprawa, Exception exception)
+        public void ReportProgress(int idSprawy, global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy sygnaturaSprawy, global::Ixnoria.Common.Shared.Abstractions.Overlord.Common.IOverlordSprawa sprawa, Exception exception)
         {
             // While diagnostics are running, plain progress reports are ignored so each case is
             // reported once, through the diagnostics overload instead.
@@ -156,7 +156,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
         /// Shared header for both report kinds: blank lines and separator rules mark where each
         /// case starts in the log.
         /// </summary>
-        private StringBuilder GetLogBeginning(int idSprawy, Common.Shared.DataContainers.SygnaturaSprawy sygnatura)
+        private StringBuilder GetLogBeginning(int idSprawy, global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy sygnatura)
         {
             var sb = new StringBuilder()
                 .AppendLine()

@@ -1,7 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Bbx;
 
 using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Bbx;
 
 
 

@@ -4,6 +4,7 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Newtonsoft.Json;
+using IAdres = Ixnoria.Common.Shared.Abstractions.TheOverlord.IAdres;
 
 namespace Ixnoria.Common.Shared.DataContainers
 {

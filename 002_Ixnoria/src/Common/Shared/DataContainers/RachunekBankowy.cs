@@ -1,13 +1,12 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Extensions;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
-using Ixnoria.Common.Shared.Integrations.Abstractions.IDB.DAO;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using EnumsNET;
 using Newtonsoft.Json;
+using IAdres = Ixnoria.Common.Shared.Abstractions.TheOverlord.IAdres;
 using Ixnoria.Common.Shared.Abstractions;
 
 namespace Ixnoria.Common.Shared.DataContainers

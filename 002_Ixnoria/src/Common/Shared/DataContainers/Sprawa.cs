@@ -9,7 +9,6 @@ using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.PostProcessing;
 using Ixnoria.Common.Shared.DataContainers.OverlordPostProcessing;
-using Ixnoria.Common.Shared.ExtensionMethods;
 using Newtonsoft.Json;
 
 namespace Ixnoria.Common.Shared.DataContainers;

@@ -10,7 +10,7 @@ namespace Ixnoria.Common.Shared.DataContainers;
 /// <summary>
 /// Records one change of a case's state, with the new state and when it happened.
 /// </summary>
-public class StanSprawyChange : IStanSprawyChange
+public class StanSprawyChange : IStanSprawyChange, IIdentifiable<int>
 {
     public virtual int ID { get; set; }
     int IIdentifiable<int>.Id => ID;

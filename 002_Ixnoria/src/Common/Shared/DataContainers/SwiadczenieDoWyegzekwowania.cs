@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Gtw.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using System;
 using Newtonsoft.Json;

@@ -14,7 +14,7 @@ namespace Ixnoria.Common.Shared.DataContainers
     /// Enforcement title with court, judgment and clause details plus the IDs of the claims it
     /// covers.
     /// </summary>
-    public class TytulWykonawczy : TinyTytulWykonawczy, ITytulWykonawczyRich
+    public class TytulWykonawczy : TinyTytulWykonawczy, ITytulWykonawczyRich, ISprawaChild
     {
 
         public virtual DateTime? DataWyroku { get; set; }

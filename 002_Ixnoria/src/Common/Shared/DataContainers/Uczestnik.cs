@@ -8,6 +8,7 @@ using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.Converters;
 
 using Newtonsoft.Json;
+using IAdres = Ixnoria.Common.Shared.Abstractions.Overlord.Common.IAdres;
 
 namespace Ixnoria.Common.Shared.DataContainers
 {

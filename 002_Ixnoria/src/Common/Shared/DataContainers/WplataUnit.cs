@@ -6,7 +6,7 @@ using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.Utils.ExtensionMethods;
 using Newtonsoft.Json;
-using ReflectionHelpers;
+using static Ixnoria.ReflectionHelpers;
 using static Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty;
 
 namespace Ixnoria.Common.Shared.DataContainers

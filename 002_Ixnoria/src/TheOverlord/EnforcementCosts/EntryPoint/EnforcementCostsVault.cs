@@ -1,6 +1,5 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Constants.ModuleConstants;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.EnforcementCosts.Configuration;
 using Ixnoria.TheOverlord.EnforcementCosts.Convertion.ModuleInputData;

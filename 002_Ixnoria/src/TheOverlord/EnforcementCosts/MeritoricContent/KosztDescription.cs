@@ -15,7 +15,7 @@ internal class KosztDescription : ICloneable<KosztDescription>, System.ICloneabl
         Opis=opis;   
     }
 
-    public Enums.EDBValue Type {get;set;}
+    public global::Ixnoria.Common.Shared.Abstractions.Enums.EDBValue Type {get;set;}
     
     public string Artykul {get;set;}
     

@@ -1,5 +1,4 @@
 using Ixnoria.Common.IoC.EntryPoint;
-using Ixnoria.Common.IoC.Container;
 
 using Ixnoria.TheOverlord.Common.Convertion;
 

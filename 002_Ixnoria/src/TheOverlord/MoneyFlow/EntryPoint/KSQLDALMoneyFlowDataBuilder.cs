@@ -1,27 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Ixnoria.Client.Repository.Config;
-using Ixnoria.Common.Abstractions.Configuration;
-using Ixnoria.Common.Shared.Abstractions.Configurations;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Loggers;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.Common.Configurations;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.MoneyFlow.Common.Extensions;
 using Ixnoria.TheOverlord.MoneyFlow.Conversion.KomornikSQL;
 using Ixnoria.TheOverlord.MoneyFlow.DependencyManagement;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Validations;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.DALModels;
-using Ixnoria.TheOverlord.MoneyFlow.Common.Enums;
-using Ixnoria.Common.Loggers.Loggers;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Common.GlobalSettings;
-using Ixnoria.Common.Shared.Common.XmlFilesAccessors;
-using Ixnoria.Common.Shared.Server.SettingsLoader;
+using Uczestnik = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Uczestnik;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.EntryPoint
 {

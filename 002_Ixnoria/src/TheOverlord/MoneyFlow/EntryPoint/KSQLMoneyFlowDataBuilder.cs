@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Ixnoria.Client.Model.Entities;
-using Ixnoria.Client.Repository.Config;
-using Ixnoria.Common.Abstractions.Configuration;
-using Ixnoria.Common.Dal.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Configurations;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Common.GlobalSettings;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.Common.Configurations;
-using Ixnoria.TheOverlord.MoneyFlow.Common.Extensions;
 using Ixnoria.TheOverlord.MoneyFlow.DependencyManagement;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Validations.Interfaces.KomornikSQL;
 using System.Linq;
 using Microsoft.Extensions.Logging;
 

@@ -11,10 +11,10 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Logging
         /// <summary>
         /// The caller file, member and line are filled in by the compiler when left out.
         /// </summary>
-        void Log( string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0 );
+        void Log( string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int pLineNumber = 0 );
         /// <summary>
         /// A separate entry point for important messages.
         /// </summary>
-        void LogImportant( string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0 );
+        void LogImportant( string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int pLineNumber = 0 );
     }
 }

@@ -7,7 +7,7 @@ using Ixnoria.TheOverlord.Participants.Configuration;
 using Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
-using Ixnoria.TheOverlord.Participants.PublicDataContainers.Sad;
+using Komornik = Ixnoria.TheOverlord.DAL.KK.KKModels.Komornik;
 
 namespace Ixnoria.TheOverlord.Participants.EntryPoint;
 

@@ -5,7 +5,6 @@ using Ixnoria.TheOverlord.Participants.Configuration;
 using Ixnoria.TheOverlord.Participants.InternalDataContainers;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
-using Ixnoria.TheOverlord.Participants.PublicDataContainers.Sad;
 
 namespace Ixnoria.TheOverlord.Participants.EntryPoint;
 

@@ -7,6 +7,7 @@ using Ixnoria.Common.Shared.DataContainers;
 using System;
 using System.Linq;
 using Ixnoria.TheOverlord.Participants.EntryPoint;
+using Uczestnik = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Uczestnik;
 
 namespace Ixnoria.TheOverlord.Participants.EntryPoint
 {

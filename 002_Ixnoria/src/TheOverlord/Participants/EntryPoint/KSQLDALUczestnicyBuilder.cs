@@ -5,6 +5,8 @@ using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 using Ixnoria.Common.Shared.DataContainers;
 using System;
 using System.Collections.Generic;
+using Dluznik = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Dluznik;
+using Uczestnik = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Uczestnik;
 
 namespace Ixnoria.TheOverlord.Participants.EntryPoint
 {

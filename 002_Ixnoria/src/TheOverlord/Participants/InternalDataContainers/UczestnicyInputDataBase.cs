@@ -1,8 +1,6 @@
 using System;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.DataContainers;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
-using Ixnoria.TheOverlord.Participants.PublicDataContainers.Sad;
 
 namespace Ixnoria.TheOverlord.Participants.InternalDataContainers;
 

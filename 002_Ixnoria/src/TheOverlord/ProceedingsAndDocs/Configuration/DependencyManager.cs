@@ -1,5 +1,4 @@
 using Ixnoria.Common.IoC.EntryPoint;
-using Ixnoria.Common.IoC.EntryPoint.Factories;
 using Ixnoria.TheOverlord.Common.Convertion;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;

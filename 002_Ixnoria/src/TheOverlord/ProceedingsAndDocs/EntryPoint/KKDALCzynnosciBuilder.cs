@@ -67,7 +67,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint
         /// Build returns whatever the inner builder holds, including data added before the last
         /// reset only if no reset occurred.
         /// </summary>
-        public Common.Shared.DataContainers.CzynnosciData Build()
+        public global::Ixnoria.Common.Shared.DataContainers.CzynnosciData Build()
         {
             Common.Shared.DataContainers.CzynnosciData content = _innerBuilder.Build();
             return content;

@@ -7,6 +7,8 @@ using Ixnoria.TheOverlord.ProceedingsAndDocs.Processing;
 using Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.Data;
 using System.Collections.Generic;
 using System.Linq;
+using Czynnosc = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Czynnosc;
+using Pismo = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Pismo;
 
 namespace Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint
 {

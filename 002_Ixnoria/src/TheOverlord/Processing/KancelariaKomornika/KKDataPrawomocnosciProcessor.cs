@@ -4,7 +4,6 @@ using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.MainFlow.DownloadProcessing;
-using Ixnoria.TheOverlord.Processing.Common.Modules.DataPrawomocnosciGetter;
 
 namespace Ixnoria.TheOverlord.Processing.KancelariaKomornika
 {

@@ -7,6 +7,8 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
     {
         TAKSA = -1,
         UOKSIE = 1,
-        UKK = 2
+        UKK = 2,
+        UkK = UKK,
+        KrK = UOKSIE,
     }
 }

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Abstractions.TheOverlord.Factories;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.PostProcessing;
-using Ixnoria.Common.Shared.Attributes;
-using Ixnoria.Common.Shared.Types.Collections_Maybe_Immutable;
 
 
 namespace Ixnoria.Common.Shared.DataContainers.OverlordPostProcessing

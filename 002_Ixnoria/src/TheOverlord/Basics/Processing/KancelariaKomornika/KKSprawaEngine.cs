@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Model;
 using Ixnoria.TheOverlord.Basics.EntryPoint.Data.KancelariaKomornika;
 using Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;

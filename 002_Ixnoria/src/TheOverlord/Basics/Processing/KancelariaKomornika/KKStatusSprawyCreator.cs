@@ -2,7 +2,6 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Basics.EntryPoint.Data.KancelariaKomornika;
 using Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika.Interfaces;
-using Ixnoria.TheOverlord.DAL.KK.Common;
 using System;
 using System.Collections.Generic;
 

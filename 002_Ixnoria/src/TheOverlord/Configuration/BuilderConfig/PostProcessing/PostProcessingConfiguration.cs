@@ -1,10 +1,5 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Verificators.Sets;
-using Ixnoria.Data.Entities.Main;
-using Ixnoria.DBAL_p_.DTOTypesIfForceUsage;
 using Ixnoria.Utils;
-using Ixnoria.Utils.Exceptions;
-using static Ixnoria.Common.Verificators.Rules.SetVerificator<Ixnoria.Data.Entities.Main.DPoleznaOsoba>;
 
 namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.PostProcessing
 {

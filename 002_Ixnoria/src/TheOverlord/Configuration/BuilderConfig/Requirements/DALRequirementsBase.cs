@@ -1,7 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.DataAccess.Interfaces;
-using Ixnoria.Utils.Exceptions;
-using Ixnoria.Utils.Validators;
 using System;
 namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
 {

@@ -1,11 +1,45 @@
 using Ixnoria.Common.Log;
-using Ixnoria.DataAccess.Interfaces;
-using Ixnoria.Utils.Exceptions;
-using Ixnoria.Utils.Validators;
 using System;
 using System.Linq;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
+using AdresVSModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Adresy;
+using CzynnoscModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Czynnosci;
+using DokumentBytesModel = Ixnoria.TheOverlord.DAL.KK.KKModelsS.Skany;
+using DokumentsModel = Ixnoria.TheOverlord.DAL.KK.KKModels.DokumentySkanowane;
+using KGUKMPKlasaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.OprocentowaniaStale;
+using KGUKMPPozycjaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.SplatySad;
+using KGUKartotekaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Dluznicy;
+using KGUKomornikKlientModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Komornik;
+using KGUPelnomocnikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Pelnomocnicy;
+using KGURachunekBankowyModel = Ixnoria.TheOverlord.DAL.KK.KKModels.NumerRachunku;
+using KGURachunekBankowyTypyModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Konta;
+using KGUSposobWyliczeniaKosztowModel = Ixnoria.TheOverlord.DAL.KK.KKModels.PobraneKosztyEgzekucji;
+using KGUSposobWyliczeniaKosztowZasadaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.KosztySadowe;
+using KGUSwiadczenieDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.WyplatyWierzycielowi;
+using KGUSwiadczenieModel = Ixnoria.TheOverlord.DAL.KK.KKModels.KsiegaPieniezna;
+using KGUSwiadczenieOldModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Zaleglosci;
+using KGUTrzeciDluznikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Trzeciodluznicy;
+using KGUUkladZalDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.OprocentowaniaIndywidualne;
+using KGUUkladZalDekretacjaModelRaw = Ixnoria.TheOverlord.DAL.KK.KKModels.Kolejnoscsprawa;
+using KGUUkladZalKmpModel = Ixnoria.TheOverlord.DAL.KK.KKModels.KolejnoscRoszczen;
+using KGUWierzycielModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Wierzyciele;
+using KluczTypRachunekSlownikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Banki;
+using KolejkaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.OperatorzyPocztowiUslugi;
+using KosztyEgzekucyjneModel = Ixnoria.TheOverlord.DAL.KK.KKModels.NaliczoneKosztyEgzekucji;
+using OrganModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Sady;
+using PaEmailModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Osoby;
+using PaTelefonModel = Ixnoria.TheOverlord.DAL.KK.KKModels.DodatkoweDaneOsob;
+using PismoKoperta = Ixnoria.TheOverlord.DAL.KK.KKModels.KopertyZwrotki;
+using PismoModel = Ixnoria.TheOverlord.DAL.KK.KKModelsP.Pisma;
+using PismoOdbiorca = Ixnoria.TheOverlord.DAL.KK.KKModels.KopertyZwrotkiCzynnosci;
+using RachunekDluznikaDostepnoscTypyModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Ezajecia;
+using ReczneOperacje = Ixnoria.TheOverlord.DAL.KK.KKModels.Adnotacje;
+using SprawaSwKpaM4KosztyEgzModel = Ixnoria.TheOverlord.DAL.KK.KKModels.PozostaleInformacje;
+using SprawaWSModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Sprawy;
+using SprawaWspolrzTytulSlowDlugModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Roszczenia;
+using TytulWSModel = Ixnoria.TheOverlord.DAL.KK.KKModels.TytulyWykonawcze;
+using UczestnikLacznikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Osoby;
 
 namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
 {
@@ -49,8 +83,8 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
             // These two types are always downloaded, whatever sections were picked.
             var t = new System.Collections.Generic.List<Type>()
             {
-                typeof(SprawaKancelaria.SprawaSwKpaM4KosztyEgzModel),
-                typeof(SprawaKancelaria.SprawaWSModel)
+                typeof(SprawaSwKpaM4KosztyEgzModel),
+                typeof(SprawaWSModel)
             };
 
             bool koszty = false;
@@ -67,7 +101,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
                         t.AddRange(
                              MakeArray
                             (
-                                typeof(KKModelsP.TytulWSModel),
+                                typeof(TytulWSModel),
                                 typeof(SprawaWspolrzTytulSlowDlugModel)
                             )
                         );
@@ -77,7 +111,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
                         (
                             MakeArray
                             (
-                                typeof(KKModelsP.AdresVSModel),
+                                typeof(AdresVSModel),
                                 typeof(PaEmailModel),
                                 typeof(PaTelefonModel)
                             )
@@ -218,7 +252,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
                             (
                                 typeof(KGUSwiadczenieModel),
                                 typeof(KGUSwiadczenieOldModel),
-                                typeof(SprawaKancelaria.SprawaWSModel),
+                                typeof(SprawaWSModel),
                                 typeof(SprawaSwKpaM4KosztyEgzModel),
                                 typeof(TytulWSModel),
                                 typeof(UczestnikLacznikModel),
@@ -242,7 +276,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
                             (
                                 typeof(KGUSwiadczenieModel),
                                 typeof(KGUSwiadczenieOldModel),
-                                typeof(SprawaKancelaria.SprawaWSModel),
+                                typeof(SprawaWSModel),
                                 typeof(SprawaSwKpaM4KosztyEgzModel),
                                 typeof(TytulWSModel),
                                 typeof(UczestnikLacznikModel),

@@ -1,6 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Infrastructure.Implementations.TheOverlord.DbInitialization;
-using Ixnoria.Common.Shared.Infrastructure.ModuleDomain.Bases.ValueObjects;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using System;
 using System.Collections.Generic;

@@ -60,6 +60,16 @@ public abstract class BazaKomornikaContextBase : DbContext, IDbContextEF
     {
     }
 
+    public BazaKomornikaContextBase(DatabaseInfo info, EDBProvider dbProvider, bool disableTracking)
+        : this(info, null, info.ConnectionString, dbProvider, false, disableTracking)
+    {
+    }
+
+    public BazaKomornikaContextBase(DatabaseInfo info, EDBProvider dbProvider, DbConnection connection, bool disableTracking)
+        : this(info, connection, null, dbProvider, true, disableTracking)
+    {
+    }
+
     public EDBProvider DbProvider { get; private set; }
 
     public DbConnection Connection => _managementHelper.Connection;

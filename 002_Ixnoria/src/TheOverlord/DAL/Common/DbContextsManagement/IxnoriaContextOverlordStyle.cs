@@ -1,3 +1,4 @@
+using Ixnoria.Common.Ixnoria.DAL.Models;
 using System;
 using System.Data.Common;
 using System.Linq;
@@ -9,6 +10,7 @@ using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage;
 using Npgsql.EntityFrameworkCore.PostgreSQL;
+using IDbContext = Ixnoria.TheOverlord.DAL.Common.Interfaces.IDbContext;
 
 namespace Ixnoria.TheOverlord.DAL.Common.DbContextsManagement
 {

@@ -1,12 +1,11 @@
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Config.Data;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces.DbManagers;
-using Ixnoria.TheOverlord.DAL.Contexts;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -191,8 +190,8 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbManagers
 
         //  bez wyjątków
         //  single id search, istniejące id
-        public (string fullName, string ulica) GetNazwyDluznika(int id) => _dbDluznicyManager.GetNazwyDluznika(id);
-        public async Task<(string fullName, string ulica)> GetNazwyDluznikaAsync(int id) => await _dbDluznicyManager.GetNazwyDluznikaAsync(id);
+        public (string Imie, string Nazwisko) GetNazwyDluznika(int id) => _dbDluznicyManager.GetNazwyDluznika(id);
+        public async Task<(string Imie, string Nazwisko)> GetNazwyDluznikaAsync(int id) => await _dbDluznicyManager.GetNazwyDluznikaAsync(id);
 
         //  bez wyjątków
         //  global search, wszystkie istniejące
@@ -231,8 +230,8 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbManagers
 
         //  bez wyjątków
         //  single id search, istniejące id
-        public (string fullName, string ulica) GetNazwyWierzyciela(int id) => _dbwierzycieleManager.GetNazwyWierzyciela(id);
-        public async Task<(string fullName, string ulica)> GetNazwyWierzycielaAsync(int id) => await _dbwierzycieleManager.GetNazwyWierzycielaAsync(id);
+        public (string Name, string Surname) GetNazwyWierzyciela(int id) => _dbwierzycieleManager.GetNazwyWierzyciela(id);
+        public async Task<(string Name, string Surname)> GetNazwyWierzycielaAsync(int id) => await _dbwierzycieleManager.GetNazwyWierzycielaAsync(id);
 
         #endregion
 

@@ -1,9 +1,6 @@
 using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
-using Ixnoria.Common.Ixnoria.DAL.UnitOfWork.Entities;
-using Ixnoria.Common.DAL.Models.Ixnoria;
 using Ixnoria.Common.DAL.Models.History;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.UnitOfWork;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Ixnoria.TheOverlord.DAL.Common.Data.Handles;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;

@@ -140,7 +140,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
             return resutl;
         }
 
-        public (string Nazwa1, string Nazwa2) GetNazwyDluznika(int id)
+        public (string Imie, string Nazwisko) GetNazwyDluznika(int id)
         {
             using (KKContext kkContext = ContextFactory.CreateContext<KKContext>(true))
             {
@@ -161,7 +161,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
             }
         }
 
-        public async Task<(string Nazwa1, string Nazwa2)> GetNazwyDluznikaAsync(int id)
+        public async Task<(string Imie, string Nazwisko)> GetNazwyDluznikaAsync(int id)
         {
             var result =  await Task.Run(() => GetNazwyDluznika(id));
 

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.Extensions;
 using Ixnoria.TheOverlord.DAL.Common.Configuration;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Ixnoria.TheOverlord.DAL.Common.DbManagers;

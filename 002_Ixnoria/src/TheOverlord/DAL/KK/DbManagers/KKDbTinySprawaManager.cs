@@ -1,9 +1,9 @@
+using Ixnoria.TheOverlord.DAL.KSQL.Filters;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces.DbManagers;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;
-using Ixnoria.TheOverlord.DAL.KK.Filters;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Microsoft.EntityFrameworkCore;
@@ -141,6 +141,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
             TinySprawaExtended[] sprawy = GetTinySprawaExtended(filter);
             return sprawy;
         }
+
+        public TinySprawaExtended[] GetTinySprawyExtended(IEnumerable<SygnaturaSprawy> sygnatury) => GetTinySprawyExtendedAsync(sygnatury).GetAwaiter().GetResult();
 
 
 

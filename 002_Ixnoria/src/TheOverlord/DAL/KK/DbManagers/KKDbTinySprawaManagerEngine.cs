@@ -10,7 +10,6 @@ using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
-using Ixnoria.TheOverlord.DAL.KK.KKModels.Unions;
 using Optional;
 using Optional.Linq;
 using Optional.Unsafe;

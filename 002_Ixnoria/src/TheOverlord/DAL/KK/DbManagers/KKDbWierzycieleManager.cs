@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -237,7 +238,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
         /// <summary>
         /// Return Wierzyciel name for given ID.
         /// </summary>
-        public (string Name1, string Name2) GetNazwyWierzyciela(int id)
+        public (string Name, string Surname) GetNazwyWierzyciela(int id)
         {
             using (KKContext ctx = ContextFactory.CreateContext<KKContext>(true))
             {
@@ -259,7 +260,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
         /// <summary>
         /// Return Wierzyciel name for given ID.
         /// </summary>
-        public async Task<(string Name1, string Name2)> GetNazwyWierzycielaAsync(int id)
+        public async Task<(string Name, string Surname)> GetNazwyWierzycielaAsync(int id)
         {
             return await Task.Run(() => GetNazwyWierzyciela(id));
         }

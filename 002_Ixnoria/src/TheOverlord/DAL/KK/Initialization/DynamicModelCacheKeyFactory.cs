@@ -11,6 +11,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.Initialization;
 /// </summary>
 public class DynamicModelCacheKeyFactory: IModelCacheKeyFactory
 {
+    public object Create(DbContext context, bool designTime) => Create(context);
+
     public object Create(DbContext context)
     {
         // A Skany context gets one model per database, with that database's int-or-not flag for

@@ -6,14 +6,11 @@ using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement; 
-using Ixnoria.TheOverlord.DAL.Common.Initialization.StrategyInterfaces;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
-using Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Initializing;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsS;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsHIST;
-using Ixnoria.TheOverlord.DAL.Overlord;
 
 namespace Ixnoria.TheOverlord.DAL.KK.Initialization;
 

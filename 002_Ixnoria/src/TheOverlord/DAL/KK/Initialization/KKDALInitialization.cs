@@ -1,17 +1,9 @@
-using Arogancja.MVVM.UtilsAndExtsensions.Abstractions.Strings;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.QueryConditions;
-using Ixnoria.Common.Shared.Abstractions.Sql;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Initialization;
-using Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Initializing;
-using Ixnoria.TheOverlord.DAL.KK.KKModelsS.Context.Config;
-using Ixnoria.TheOverlord.DAL.Overlord;
-using Ixnoria.TheOverlord.DAL.Overlord.Initialization;
 using Microsoft.EntityFrameworkCore;
-using Windows.ApplicationModel;
 
 namespace Ixnoria.TheOverlord.DAL.KK.Initialization;
 

@@ -112,7 +112,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// walk into the case graph.
         /// </summary>
         [ForeignKey("IdSprawy")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("AdnotacjeNavigation")]
         [IgnoreDuringDFS]
         public virtual Sprawy IdSprawyNavigation { get => _idSprawyNavigation; set => _idSprawyNavigation = value; }

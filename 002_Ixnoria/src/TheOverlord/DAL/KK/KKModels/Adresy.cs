@@ -82,7 +82,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// </summary>
         [InverseProperty("IdAdresStalyNavigation")]
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         public virtual ICollection<Osoby> OsobyAdresStalyNavigation { get => _osoby; set => _osoby = value; }
 
 
@@ -91,17 +91,17 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// permanent address and as another person's temporary address.
         /// </summary>
         [InverseProperty("IdAdresTymczasowyNavigation")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [IgnoreDuringDFS]
         public virtual ICollection<Osoby> OsobyAdresTymczasowyNavigation { get => _osobytemp; set => _osobytemp = value; }
 
         [InverseProperty("IdAdresNavigation")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [IgnoreDuringDFS]
         public virtual ICollection<NumerRachunku> NumerRachunkuNavigation { get => _numerRachunku; set => _numerRachunku = value; }
 
         [InverseProperty("IdAdresDzialalnoscNavigation")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [IgnoreDuringDFS]
         public virtual ICollection<Dluznicy> DluznicyNavigation { get => _dluznicy; set => _dluznicy = value; }
 

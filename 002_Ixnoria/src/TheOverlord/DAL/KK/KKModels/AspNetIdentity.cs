@@ -13,7 +13,6 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
 	using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 	using Ixnoria.TheOverlord.DAL.KK.Conversion;
 	using Ixnoria.TheOverlord.DAL.KK.Interfaces;
-	using Ixnoria.TheOverlord.DAL.KK.KKModelsExtended;
 	using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
 
 	[Serializable]

@@ -1,5 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.TheOverlord.DAL.Common;
+using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Interfaces;
 using System;
@@ -55,13 +56,13 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// walking an envelope does not pull in its activity link.
         /// </summary>
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty(nameof(KopertyZwrotkiCzynnosci.IdKopertyZwrotkiNavigation))]
         public virtual KopertyZwrotkiCzynnosci KopertyZwrotkiCzynnosciNavigation { get; set; }
         /// <summary>
         /// Joined through IdUslugaPocztowa; null when no postal service is set.
         /// </summary>
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [ForeignKey("IdUslugaPocztowa")]
         [InverseProperty("KopertyZwrotkiNavigation")]
         public virtual OperatorzyPocztowiUslugi IdUslugiNavigation { get; set; }

@@ -1,5 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.TheOverlord.DAL.Common;
+using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Interfaces;
 using System;
@@ -27,14 +28,14 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// <summary>
         /// ID doubles as the foreign key, so this row cannot exist without its envelope.
         /// </summary>
-        [Helpers.IgnoreDuringCopying()]
+        [IgnoreDuringCopying()]
         [ForeignKey("ID")]
         [InverseProperty(nameof(KopertyZwrotki.KopertyZwrotkiCzynnosciNavigation))]
         public virtual KopertyZwrotki IdKopertyZwrotkiNavigation { get; set; }
         /// <summary>
         /// IdCzynnosci is non-nullable, so every link row must name an activity.
         /// </summary>
-        [Helpers.IgnoreDuringCopying()]
+        [IgnoreDuringCopying()]
         [ForeignKey("IdCzynnosci")]
         [IgnoreDuringDFS]
         [InverseProperty("KopertyZwrotkiCzynnosciNavigation")]
@@ -52,7 +53,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// </summary>
         public string GetJsonForIxnoriaDbHistory()
         {
-            return Helpers.FlatCopyCreator.SerializeFlatCopy(this);
+            return FlatCopyCreator.SerializeFlatCopy(this);
         }
     }
 }

@@ -1,5 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.TheOverlord.DAL.Common;
+using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Interfaces;
 using System;
@@ -48,7 +49,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// case along.
         /// </summary>
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [ForeignKey("IdSprawy")]
         [InverseProperty("KosztySadoweNavigation")]
         public virtual Sprawy IdSprawaNavigation { get; set; }

@@ -43,7 +43,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// this number are not visited or duplicated when this entity is walked or cloned.
         /// </summary>
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("IdRachunekNavigation")]
         public virtual ICollection<Konta>? KontaNavigation { get; set; }
         /// <summary>
@@ -51,7 +51,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// navigation null.
         /// </summary>
         [ForeignKey("IdAdres")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("NumerRachunkuNavigation")]
         public virtual Adresy? IdAdresNavigation { get; set; }
     }

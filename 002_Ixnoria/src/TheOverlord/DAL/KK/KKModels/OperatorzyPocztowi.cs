@@ -31,7 +31,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// ForeignKey here names the IdOperator column on the dependent service rows. It pairs with
         /// the inverse navigation on OperatorzyPocztowiUslugi, so both names must stay in step.
         /// </summary>
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [IgnoreDuringDFS]
         [InverseProperty("OperatorzyPocztowiNavigation")]
         [ForeignKey("IdOperator")]

@@ -53,14 +53,14 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// cloning a service does not drag its envelopes along.
         /// </summary>
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("IdUslugiNavigation")]
         public virtual ICollection<KopertyZwrotki>? KopertyZwrotkiNavigation { get; set; }
         /// <summary>
         /// Not marked IgnoreDuringDFS, unlike the collection above, so traversal from a service
         /// still reaches its operator.
         /// </summary>
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("OperatorzyPocztowiUslugiNavigation")]
         public virtual OperatorzyPocztowi? OperatorzyPocztowiNavigation { get; set; }
     }

@@ -37,7 +37,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// to, so a row cannot exist without a matching case ID.
         /// </summary>
         [IgnoreDuringDFS]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [ForeignKey("ID")]
         [InverseProperty("OpisRoszczeniaNavigation")]
         public virtual Sprawy? IdSprawyNavigation { get; set; }

@@ -57,12 +57,12 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels
         /// </summary>
         [IgnoreDuringDFS]
         [ForeignKey("IdSprawy")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("OprocentowaniaIndywidualneNavigation")]
         public virtual Sprawy? IdSprawaNavigation { get; set; }
         [IgnoreDuringDFS]
         [ForeignKey("IdRoszczenie")]
-        [Helpers.IgnoreDuringCopying]
+        [IgnoreDuringCopying]
         [InverseProperty("OprocentowaniaIndywidualneNavigation")]
         public virtual Roszczenia? IdRoszczeniaNavigation { get; set; }
     }

@@ -32,7 +32,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModelsP
 
             // The flag is read when the model is built; changing it later affects only contexts
             // whose cache key points to a model not yet built.
-            if (Pisma.IgnoreTrescPisma)
+            if (KKModelsP.Pisma.IgnoreTrescPisma)
             {
                 EntityTypeBuilder<Pisma> pismaEntity = modelBuilder.Entity<Pisma>();
                 // The property is named by string here, so renaming TrescPisma on Pisma would make
@@ -63,12 +63,14 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModelsP
         /// </summary>
         class DynamicModelCacheKeyFactory : IModelCacheKeyFactory
         {
+            public object Create(DbContext context, bool designTime) => Create(context);
+
             public object Create(DbContext context)
             {
                 // Other context types get a key of their type alone, which is the default
                 // behaviour.
                 return context is KKContextP c
-                    ? (c.GetType(),Pisma.IgnoreTrescPisma)
+                    ? (c.GetType(),KKModelsP.Pisma.IgnoreTrescPisma)
                     :
                     (object)context.GetType();
             }

@@ -2,7 +2,6 @@ using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Interfaces;
-using Ixnoria.TheOverlord.DAL.KK.IQueryable_Extensions;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using System;
 using System.ComponentModel;

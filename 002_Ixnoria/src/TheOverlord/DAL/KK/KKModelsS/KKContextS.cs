@@ -1,11 +1,12 @@
+using Ixnoria.TheOverlord.DAL.Common.Data;
+using Ixnoria.TheOverlord.DAL.Common.Data;
+using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 namespace Ixnoria.TheOverlord.DAL.KK.KKModelsS
 {
     using System;
     using System.Collections.Generic;
     using System.Data.Common;
     using Ixnoria.TheOverlord.DAL.KK.Initialization;
-    using Common.Data;
-    using Common.DbContextsManagement;
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Infrastructure;
 

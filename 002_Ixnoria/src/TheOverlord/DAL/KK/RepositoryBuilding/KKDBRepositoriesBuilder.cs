@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixnoria.Common.DotNET;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
-using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement.Interfaces;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data;

@@ -1,14 +1,10 @@
-using Ixnoria.Common.Abstraction;
-using Ixnoria.TheOverlord.DAL.Common.Extensions;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
-using Ixnoria.TheOverlord.DAL.KK.KKModels.Enums;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsHIST;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsS;
-using Ixnoria.TheOverlord.DAL.KK.Utility;
 
 namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding
 {

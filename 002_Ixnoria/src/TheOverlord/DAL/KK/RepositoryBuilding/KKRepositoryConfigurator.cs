@@ -2,7 +2,6 @@
 
 using System;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
-using Ixnoria.TheOverlord.DAL.Common.Managers;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsHIST;

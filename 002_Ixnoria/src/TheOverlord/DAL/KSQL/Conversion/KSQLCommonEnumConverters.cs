@@ -4,7 +4,6 @@ using Ixnoria.TheOverlord.DAL.Common.Converters;
 
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
-using Ixnoria.Common.Shared.Extensions;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.Conversion
 {

@@ -135,5 +135,22 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
             var worker = Task.Run(() => this.GetIdSprawDluznikow(pairs));
             return await worker;
         }
+
+        public (string Imie, string Nazwisko) GetNazwyDluznika(int id)
+        {
+            using KSQLContext context = ContextFactory.CreateContext<KSQLContext>();
+
+            var dluznik = (from d in context.Dluznik
+                           join uczestnik in context.Uczestnik on d.IdUczestnika equals uczestnik.ID
+                           where d.ID == id
+                           select new { uczestnik.Nazwa1, uczestnik.Nazwa2 }).First();
+
+            return (dluznik.Nazwa1, dluznik.Nazwa2);
+        }
+
+        public async Task<(string Imie, string Nazwisko)> GetNazwyDluznikaAsync(int id)
+        {
+            return await Task.Run(() => GetNazwyDluznika(id));
+        }
     }
 }

@@ -9,6 +9,7 @@ using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers;
 

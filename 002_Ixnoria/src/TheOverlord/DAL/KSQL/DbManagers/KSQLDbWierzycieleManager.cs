@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.CommonQueries;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
@@ -159,12 +160,12 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
         /// Throws NotSupportedException on every call, and so does the async form below; callers of
         /// this manager must not use the name lookup.
         /// </summary>
-        public (string pierwszy, string drugi) GetNazwyWierzyciela(int id)
+        public (string Name, string Surname) GetNazwyWierzyciela(int id)
         {
             throw new NotSupportedException();
         }
 
-        public Task<(string pierwszy, string drugi)> GetNazwyWierzycielaAsync(int id)
+        public Task<(string Name, string Surname)> GetNazwyWierzycielaAsync(int id)
         {
             throw new NotSupportedException();
         }

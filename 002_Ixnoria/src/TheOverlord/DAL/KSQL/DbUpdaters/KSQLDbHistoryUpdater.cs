@@ -1,12 +1,8 @@
 using Ixnoria.TheOverlord.DAL.Common.DbUpdaters;
 using Ixnoria.TheOverlord.DAL.Common.Data.Handles;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.Base.Helpers;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
-using KSQL.ViewModels.ViewModels;
 using System;
-using Ixnoria.TheOverlord.DAL.Common.Data.ModelStructure;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Enums;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.DbUpdaters
 {

@@ -2,6 +2,7 @@ using System;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.KSQL.Conversion;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.Filters
 {

@@ -1,6 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.TheOverlord.Settings.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Initialization;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.Initialization

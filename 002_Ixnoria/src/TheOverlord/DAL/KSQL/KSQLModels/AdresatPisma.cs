@@ -6,7 +6,6 @@ using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using System.ComponentModel.DataAnnotations.Schema;
 using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
-using Ixnoria.TheOverlord.DAL.Common.KSQL.Abstract;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels
 {

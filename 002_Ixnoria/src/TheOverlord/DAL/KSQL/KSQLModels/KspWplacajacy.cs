@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Models.TheOverlord.Enums;
-using Ixnoria.TheOverlord.Architecture.Extensions;
 using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using Ixnoria.TheOverlord.DAL.KSQL.Interfaces;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.TheOverlord.Architecture.Extensions;
 using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.KSQL.Interfaces;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;

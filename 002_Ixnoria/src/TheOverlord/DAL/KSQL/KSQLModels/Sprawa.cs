@@ -3,7 +3,6 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
-using Ixnoria.Common.Shared.Attributes;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.Helpers;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
@@ -138,9 +137,9 @@ public class Sprawa : IKSQLMainDbEntity, ISprawa, IMelnotorDbHistoryable
         // returns.
         ISygnaturaSprawy sygnaturaSprawy = SygnaturaSprawy.Create(
             typSprawy: KSQLCommonEnumConverters.GetTypSprawy(TypSprawy),
-            nrSprawy: NrSprawy,
+            numerSprawy: NrSprawy,
             rokSprawy: RokSprawy,
-            litera: Litera);
+            postfix: Litera);
         return sygnaturaSprawy;
     }
 

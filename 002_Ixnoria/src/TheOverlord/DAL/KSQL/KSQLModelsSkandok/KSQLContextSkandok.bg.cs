@@ -153,9 +153,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok
 
             // Both sequences are named in the default-value SQL of the ID columns. Renaming one
             // means changing both places.
-            modelBuilder.HasSequence("OpisSkanDok_ID", null);
+            modelBuilder.HasSequence("OpisSkanDok_ID", (string)null);
 
-            modelBuilder.HasSequence("SkanowaneDokumenty_ID", null);
+            modelBuilder.HasSequence("SkanowaneDokumenty_ID", (string)null);
         }
     }
 }

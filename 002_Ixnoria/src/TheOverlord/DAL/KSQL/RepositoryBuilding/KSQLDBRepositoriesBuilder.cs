@@ -10,9 +10,9 @@ using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsKp;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Extensions;
 using System.Collections.Generic;
 using System;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding;
 

@@ -1,8 +1,6 @@
 using System;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.CommonManagersBase;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.CommonManagersBase.ModelsManagement;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsKp;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;

@@ -1,11 +1,10 @@
+using Ixnoria.TheOverlord.EnforcementCosts.Processing.Common.Data;
+using Ixnoria.TheOverlord.EnforcementCosts.Processing.Interfaces;
 namespace Ixnoria.TheOverlord.EnforcementCosts.Processing.Common;
 
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.Enums.Search;
 using Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent;
-using Data;
-using Interfaces;
 
 using System.Linq;
 

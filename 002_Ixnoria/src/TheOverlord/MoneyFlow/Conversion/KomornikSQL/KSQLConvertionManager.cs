@@ -1,6 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.MoneyFlow.Conversion.Accounting;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Defaults;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Conversion.KomornikSQL

@@ -1,5 +1,4 @@
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Defaults;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;

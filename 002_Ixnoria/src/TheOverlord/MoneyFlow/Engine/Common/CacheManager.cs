@@ -1,7 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Utils.ExtensionMethods;
-using Ixnoria.Utils.MyResult;
-using MoneyFlowLib.Behaviors.Rubriki.Abstractions;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,4 @@
-using Ixnoria.TheOverlord.MoneyFlow.Engine.Abstractions.Common;
 using Ixnoria.Utils.ExtensionMethods;
-using Ixnoria.Utils.MyResult;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 

@@ -1,9 +1,6 @@
-using Ixnoria.Common.Helpers;
-using Ixnoria.Common.MC;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Interfaces;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
-using MoneyFlowLib.PublicDataContainers;
 using System.Collections.Generic;
 using System.Linq;
 

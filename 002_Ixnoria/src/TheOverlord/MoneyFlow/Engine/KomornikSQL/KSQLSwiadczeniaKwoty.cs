@@ -275,7 +275,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
         /// Sums Kwota over the claims of one type and rounds to 2 decimals. With no matching claims
         /// the result is 0. Serves both the owed (N) and outstanding (Pz) totals.
         /// </summary>
-        private decimal FilterKwotyNalezneAndPz(List<KSQLRoszczenia> roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
+        private decimal FilterKwotyNalezneAndPz(List<KSQLRoszczenia> roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
             var wynik = Math.Round(roszczenia.Where(x => x.TypKwoty == (int)rodzajWplaty).Sum(x => x.Kwota), 2);
             return wynik;
         }
@@ -284,7 +284,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
         /// Sums the payments of one type without rounding, unlike the claim sums. With no matching
         /// payments the result is 0.
         /// </summary>
-        private decimal FilterKwotySplacone(KSQLSwiadczeniaContext context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
+        private decimal FilterKwotySplacone(KSQLSwiadczeniaContext context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
             var wynik = context.WplataUnits.Where(wplata => wplata.RodzajWplaty == rodzajWplaty).Sum(wplata => wplata.Kwota);
             return wynik;
         }

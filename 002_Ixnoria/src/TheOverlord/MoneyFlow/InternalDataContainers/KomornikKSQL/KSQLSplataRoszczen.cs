@@ -1,6 +1,5 @@
 using System;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum;
-using Ixnoria.TheOverlord.MoneyFlow.Utilities;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL

@@ -26,6 +26,24 @@ namespace Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika
         RatyZalegle = 17,
         WyplataBezposrednia = 20,
          
-        ZwrotZaliczkiSadu = 29
+        ZwrotZaliczkiSadu = 29,
+
+        /// <summary>
+        /// Kinds of the benefit or income a payment was seized from.
+        /// </summary>
+        Wynagrodzenie = 50,
+        Wynagrodzenie_za_pracę = 51,
+        Renta = 52,
+        Renta_chorobowa = 53,
+        Renta_z_tytułu_wypadku_przy_pracy = 54,
+        Emerytura = 55,
+        Zasiłek_macierzyński = 56,
+        Świadczenie = 57,
+        Świadczenie_alimentacyjne = 58,
+        Świadczenie_stypendialne_kapitałowe = 59,
+        Świadczenie_z_ubezpieczenia_społecznego_w_ramach_kosztów_zastępczej_opieki_nad_dzieckiem = 60,
+        Kwota_nadpłaty_pochodząca_ze_świadczeń_rodzinnych = 61,
+        Stała_wierzytelność_rodzinna = 62,
+        Zajecie_bieżące = 63
     }
 }

@@ -1,4 +1,3 @@
-using Ixnoria.TheOverlord.Common.Convertion.Models.Converters;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;

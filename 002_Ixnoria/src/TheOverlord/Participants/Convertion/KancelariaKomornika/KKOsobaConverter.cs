@@ -1,6 +1,5 @@
 using System;
 
-using Ixnoria.TheOverlord.Common.Convertion.Models.Converters;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;

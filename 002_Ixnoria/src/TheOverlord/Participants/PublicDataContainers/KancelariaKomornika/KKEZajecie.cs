@@ -1,6 +1,5 @@
 using System;
 using Ixnoria.Common.Shared.Abstractions;
-using Ixnoria.Common.Shared.Handling.Parsing;
 
 namespace Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
 

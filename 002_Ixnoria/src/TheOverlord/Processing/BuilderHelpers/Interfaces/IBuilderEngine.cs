@@ -21,7 +21,7 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers.Interfaces
         /// <summary>
         /// Selects cases by a date range and a case type.
         /// </summary>
-        Sprawa[] Build(BuildingConfig configPieces, DateTime zakres_dataOD, DateTime zakres_dataDO, Common.Shared.Abstractions.Enums.ETypSprawy typSprawy);
+        Sprawa[] Build(BuildingConfig configPieces, DateTime zakres_dataOD, DateTime zakres_dataDO, global::Ixnoria.Common.Shared.Abstractions.Enums.ETypSprawy typSprawy);
         /// <summary>
         /// These overloads return binding collections instead of Sprawa arrays, linking each input
         /// identifier to the cases found for it.

@@ -1,4 +1,3 @@
-using Ixnoria.Common.Api.IADomainModels.Common;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Basics.EntryPoint;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
@@ -8,6 +7,7 @@ using Ixnoria.TheOverlord.Participants.EntryPoint;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
+using CB = Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Adres = Ixnoria.Common.Shared.DataContainers.Adres;
 using KKAdres = Ixnoria.TheOverlord.DAL.KK.KKModels.Adresy;
 using Pismo = Ixnoria.Common.Shared.DataContainers.Pismo;

@@ -3,11 +3,11 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
-using Ixnoria.TheOverlord.Processing.Common.Base;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.MainFlow.DownloadProcessing;
 using Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint;
 using System.Linq;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
 {

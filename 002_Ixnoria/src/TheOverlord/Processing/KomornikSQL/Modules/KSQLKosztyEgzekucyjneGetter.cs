@@ -2,10 +2,10 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.EnforcementCosts.EntryPoint;
-using Ixnoria.TheOverlord.Processing.Common.Base;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.Modules.Base;
 using System.Linq;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
 {

@@ -5,6 +5,7 @@ using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.MoneyFlow.EntryPoint;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.MainFlow.DownloadProcessing;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
 {

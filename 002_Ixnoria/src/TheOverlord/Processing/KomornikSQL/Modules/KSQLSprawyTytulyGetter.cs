@@ -3,6 +3,7 @@ using Ixnoria.TheOverlord.Basics.EntryPoint;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.Modules.Base;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
 {

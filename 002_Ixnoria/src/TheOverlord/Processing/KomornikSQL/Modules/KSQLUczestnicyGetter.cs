@@ -1,11 +1,11 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.Configuration.BuilderConfig.Aggregates;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Participants.EntryPoint;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.MainFlow.DownloadProcessing;
+using Sprawa = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Sprawa;
 
 #nullable enable
 

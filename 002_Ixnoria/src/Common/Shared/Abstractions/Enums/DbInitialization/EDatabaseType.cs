@@ -16,5 +16,6 @@ public enum EDatabaseType
     Slow,
     Urz,
     Kp,
-    Szab
+    Szab,
+    Temporary1,
 }

@@ -10,4 +10,6 @@ public enum EMelnotor
     KancelariaKomornika = 0,
     [ThirdPartySymbol("KSQL")]
     KomornikSQL = 1,
+    KSQL = KomornikSQL,
+    Kontomatik = KancelariaKomornika,
 }

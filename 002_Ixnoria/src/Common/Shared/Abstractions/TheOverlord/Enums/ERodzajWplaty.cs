@@ -129,4 +129,19 @@ public enum ERodzajWplaty
 
     [RodzajWplatyType(RodzajWplatyTypeAttribute.ERodzajWplatyType.SplataWierzyciela, RodzajWplatyTypeAttribute.ERodzajWplatyType.Oplata)]
     SplataOePrzezWierzycielaBezposrednio = 36,
+    Denands = 37,
+    Kuleczki_na_Poczet_Przyszlych_Naleznosci = 38,
+    Odsetki_Ustawowe__Komornicze = 39,
+    KsiegowoscKomornikaDostarczyciel = 40,
+    KsiegowoscKomornikaDostarczycielSad = 41,
+    KsiegowoscKomornikaKosztyZaliczkowy = 42,
+    KsiegowoscKomornikaKosztyZaliczkowySad = 43,
+    InneWyplaty = 44,
+    InneWyplatySad = 45,
+    InnyKoszt = 46,
+    InnyKosztSad = 47,
+    SplataNfal = 48,
+    Wydatki = 49,
+    OdsetkiAlimenty = 50,
+    NaleznoscSplacona = 51,
 }

@@ -20,7 +20,7 @@ namespace Ixnoria.TheOverlord.Basics.EntryPoint.Data.KomornikSQL
         public int? Ile_tomow { get; set; }
         public int Kategoria_sprawy { get; set; }
         public int? Kategoria_akt { get; set; }
-        public Common.Shared.Abstractions.Enums.EUstawa Ustawa { get; set; }
+        public global::Ixnoria.Common.Shared.Abstractions.Enums.EUstawa Ustawa { get; set; }
         /// <summary>
         /// Null while the case is still open; DataWszczecia and DataWplywu are always set.
         /// </summary>

@@ -1,4 +1,4 @@
-using Enums.NET;
+using EnumsNET;
 
 namespace Ixnoria.TheOverlord.Basics.EntryPoint.Data.KomornikSQL
 {

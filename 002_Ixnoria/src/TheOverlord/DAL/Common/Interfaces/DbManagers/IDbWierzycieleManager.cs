@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
 using System.Threading.Tasks;

@@ -16,6 +16,10 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction
         where T_ElementParent : IDbEntity
         where T_ElementChild : IDbEntity
     {
+        protected BinderBase() : base(typeof(T_ElementParent), typeof(T_ElementChild))
+        {
+        }
+
         protected abstract Func<T_ElementParent, int?> GetParentKeySelector();
         protected abstract Func<T_ElementChild, int?> GetChildKeySelector();
 

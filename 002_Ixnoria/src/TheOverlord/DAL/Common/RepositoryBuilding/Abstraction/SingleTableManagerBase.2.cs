@@ -30,6 +30,14 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction
 			MAX_ELEMENTS_FOR_RANGE    = 10000;
 		}
 
+		protected SingleTableManagerBase(Func<T_Context> contextFactory, IIncludeChecker<T_Entity, T_Config> includeChecker, Boolean disposeContext)
+			: base(typeof(T_Entity))
+		{
+			_contextFactory = contextFactory;
+			_includeChecker = includeChecker;
+			_disposeContext = disposeContext;
+		}
+
 		public override Boolean IsIncluded
 		{
 			get

@@ -8,8 +8,13 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data;
 
 public class SingleTableData<T> : SingleTableData where T : IDbEntity
 {
-    private readonly UniversalEqualityComparer<T> _comparer = new(x => x);
+    private readonly UniversalEqualityComparer<T> _comparer = new((x, y) => Equals(x, y), x => x?.GetHashCode() ?? 0);
     private readonly T[] _innerColection;
+
+    public SingleTableData(T[] data, bool isIncluded) : base(typeof(T), data?.Cast<object>(), isIncluded)
+    {
+        _innerColection = data;
+    }
 
     public T[] GetData()
     {

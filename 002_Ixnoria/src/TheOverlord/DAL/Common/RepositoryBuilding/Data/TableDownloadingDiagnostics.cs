@@ -46,6 +46,12 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data
 
     public class TableDownloadingDiagnostics<T_DownloadedEntity> : TableDownloadingDiagnostics
     {
+        public TableDownloadingDiagnostics(TimeSpan elapsedTime, IEnumerable<T_DownloadedEntity> downloadedData)
+            : base(typeof(T_DownloadedEntity), elapsedTime, downloadedData?.Cast<object>())
+        {
+            DownloadedData = downloadedData?.ToArray() ?? Array.Empty<T_DownloadedEntity>();
+        }
+
         [JsonIgnore]
         public T_DownloadedEntity[] DownloadedData
         {

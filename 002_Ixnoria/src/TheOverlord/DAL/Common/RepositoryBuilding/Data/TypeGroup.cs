@@ -1,4 +1,3 @@
-using Ixnoria.Common.Shared.Utility.Reflection.Feeding.Mixins;
 
 namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Data;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Log;
 using Ixnoria.TheOverlord.DAL.KK;
-using Ixnoria.TheOverlord.DAL.KK.KKDbContexts.Sprawy;
-using Ixnoria.TheOverlord.DAL.KK.KKDbContexts.SprawyUnrestricted;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.Utils;
 using Ixnoria.Utils.ExtensionMethods;

@@ -4,7 +4,6 @@ using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
-using Ixnoria.TheOverlord.DAL.Common.Extensions;
 using Ixnoria.TheOverlord.DAL.KK.Initialization;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration;
 using Microsoft.EntityFrameworkCore;

@@ -36,7 +36,7 @@ internal abstract class KKSprawaDependentSingleTableManagerBase<T_Contect, T_Ent
 	/// </summary>
 	protected override Type[] GetDependencies()
 	{
-		Type[] deps = [typeof(SprawaDependentSingleTableManager)];
+		Type[] deps = [typeof(Sprawy)];
 		return deps;
 	}
 }

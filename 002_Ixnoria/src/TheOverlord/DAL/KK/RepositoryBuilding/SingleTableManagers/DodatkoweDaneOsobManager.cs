@@ -1,7 +1,6 @@
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
-using Ixnoria.Utilities.SqlMethods.Dapper;
 using System;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
-using Common.Primitives;
 
 namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
 {

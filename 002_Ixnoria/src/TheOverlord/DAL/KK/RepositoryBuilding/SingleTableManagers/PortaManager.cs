@@ -1,7 +1,5 @@
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.WhereConditions;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ;
-using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
 using System;
 

@@ -1,5 +1,4 @@
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.WhereConditions;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;

@@ -1,12 +1,9 @@
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Building;
-using Ixnoria.TheOverlord.DAL.KK.AATests.GlobalSut;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsS;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction.KKLogic;
 using System;
 using System.Collections;
 using System.Collections.Generic;

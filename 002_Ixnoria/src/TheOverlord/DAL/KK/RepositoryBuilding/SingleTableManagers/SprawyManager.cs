@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Building;
-using Ixnoria.TheOverlord.DAL.KK.AATests.GlobalSut;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction.KKLogic;
 
 namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Building;
-using Ixnoria.TheOverlord.DAL.KK.AATests.GlobalSut;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;

@@ -1,6 +1,4 @@
 using System;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Building;
-using Ixnoria.TheOverlord.DAL.KK.AATests.GlobalSut;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.Abstraction;

@@ -2,7 +2,6 @@ using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using System;
 using System.Linq;
-using ISkanDokument = Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok.LogicEntities.ISkanDokument;
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.BindingsManagers
 {
     /// <summary>

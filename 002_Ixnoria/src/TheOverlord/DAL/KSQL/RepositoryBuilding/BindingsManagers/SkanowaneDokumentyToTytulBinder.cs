@@ -1,4 +1,3 @@
-using Ixnoria.TheOverlord.DAL.Common.DataManipulation;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;

@@ -3,7 +3,6 @@ using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using System;
 using System.Linq;
 using Microsoft.Extensions.DependencyInjection;
-using Ixnoria.TheOverlord.DAL.KSQL.DbAccess;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.BindingsManagers
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using Ixnoria.Common.KSQL.Models;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.DAO;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 
 #pragma warning disable 1591

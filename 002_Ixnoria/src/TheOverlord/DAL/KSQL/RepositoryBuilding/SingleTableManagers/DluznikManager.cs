@@ -1,7 +1,6 @@
 using System;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.DAO;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers

@@ -3,7 +3,6 @@ using System.Linq;
 using Ixnoria.Common.Log;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.DAO;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers

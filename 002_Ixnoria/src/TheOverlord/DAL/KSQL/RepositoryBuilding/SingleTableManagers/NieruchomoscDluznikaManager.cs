@@ -1,4 +1,3 @@
-using Ixnoria.TheOverlord.DAL.KSQL.Extensions;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;

@@ -4,7 +4,6 @@ using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Managers;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using Ixnoria.TheOverlord.DAL.Common.Exceptions;
-using Ixnoria.TheOverlord.DAL.Common.Helpers.Extensions;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
-using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsLiga;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
-using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.WhereClop;
 using Optional;
 using Optional.Unsafe;
 

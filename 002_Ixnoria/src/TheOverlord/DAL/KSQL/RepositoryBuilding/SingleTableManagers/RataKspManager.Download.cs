@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Ixnoria.TheOverlord.DAL.Common.Extensions;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Ixnoria.TheOverlord.DAL.Common.Enums;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Helpers;

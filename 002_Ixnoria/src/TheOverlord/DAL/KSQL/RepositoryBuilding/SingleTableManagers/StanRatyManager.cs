@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Attributes;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;

@@ -1,5 +1,4 @@
 using System;
-using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Attributes;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;

@@ -2,8 +2,6 @@ using System;
 using Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.Abstraction;
-using TheOverlord.CommonUtils;
-using TheOverlord.CommonUtils.TypeExtensions.CollectionExtensions;
 
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers

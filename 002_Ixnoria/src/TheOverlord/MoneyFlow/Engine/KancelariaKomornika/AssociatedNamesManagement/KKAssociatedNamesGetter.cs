@@ -1,5 +1,4 @@
 using Ixnoria.Common.Log;
-using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KancelariaKomornika.Splaty;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using Ixnoria.Utils.ExtensionMethods;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;

@@ -1,6 +1,4 @@
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Interfaces;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Logic;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
 

@@ -1,8 +1,6 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
-using MoneyFlowLib.Tools.TransakcjeBankowe;
 
-using SWIP = Ixnoria.TheOverlord.MoneyFlow.Processor.KancelariaKomornika.SplatyWplatyInProcessor;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Interfaces
 {

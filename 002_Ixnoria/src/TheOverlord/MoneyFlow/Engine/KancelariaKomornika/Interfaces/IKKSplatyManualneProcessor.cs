@@ -1,8 +1,6 @@
-using Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
 
-using SWIP = Ixnoria.TheOverlord.MoneyFlow.Processor.KancelariaKomornika.SplatyWplatyInProcessor;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Interfaces
 {

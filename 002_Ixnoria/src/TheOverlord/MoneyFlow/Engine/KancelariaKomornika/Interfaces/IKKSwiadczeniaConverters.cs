@@ -1,7 +1,5 @@
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
-using MoneyFlowLib.Tools.TransakcjeBankowe;
 using System.Collections.Generic;
-using Katalogi = Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 using PDC = Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers;
 using PPDC = Ixnoria.TheOverlord.Participants.PublicDataContainers;
 

@@ -1,6 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Utility;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.Abstraction;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.MoneyFlow.Logging;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;

@@ -3,7 +3,6 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznikaErrorsDetection
 {

@@ -10,7 +10,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
     {
         public List<PublicDataContainers.KancelariaKomornika.KKPobranyKosztEgzekucjiDataModification> Koszty;
         public List<MoneyFlowLib.InternalDataContainers.KancelariaKomornika.SplataDluznikaModification> Splaty;
-        public List<Ixnoria.Common.Shared.DataContainers.UjemneSaldo> UjemneSaldo;
+        public List<Ixnoria.Common.Shared.UjemneSaldo> UjemneSaldo;
     }
 
     /// <summary>
@@ -28,6 +28,6 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
     internal class DataToFix
     {
         public PublicDataContainers.KancelariaKomornika.KKPobranyKosztEgzekucjiDataModification[] PkeToModify;
-        public Ixnoria.Common.Shared.DataContainers.UjemneSaldo[] UjemneSaldo;
+        public Ixnoria.Common.Shared.UjemneSaldo[] UjemneSaldo;
     }
 }

@@ -1,4 +1,3 @@
-using Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
 using PDC = Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers;

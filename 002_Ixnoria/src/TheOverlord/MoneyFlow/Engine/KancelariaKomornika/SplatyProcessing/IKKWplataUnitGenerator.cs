@@ -1,6 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KancelariaKomornika.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika;
 using MoneyFlowLib.InternalDataContainers.KancelariaKomornika;
 using PDC = Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers;

@@ -12,6 +12,11 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 /// </summary>
 internal abstract class KKSplataHandlerBase : IKKSplataHandler
 {
+    /// <summary>
+    /// Name of the concrete handler, written to the money-flow log.
+    /// </summary>
+    protected string ClassName => GetType().Name;
+
     protected readonly ILogManager _logManager;
     protected readonly SwiadczeniaHelper _helper;
 

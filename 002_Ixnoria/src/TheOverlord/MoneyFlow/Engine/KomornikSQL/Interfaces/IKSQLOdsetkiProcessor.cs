@@ -1,11 +1,6 @@
-using Ixnoria.Common.Tools.DateTimeProvider;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Calculator;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.Logic;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

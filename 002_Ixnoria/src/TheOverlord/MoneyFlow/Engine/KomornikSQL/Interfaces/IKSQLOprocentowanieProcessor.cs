@@ -1,8 +1,6 @@
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System.Collections.Generic;
  
-using MoneyFlowLib.Utils;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

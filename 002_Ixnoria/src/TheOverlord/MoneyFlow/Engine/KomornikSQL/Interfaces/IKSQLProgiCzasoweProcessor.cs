@@ -1,11 +1,7 @@
-using Ixnoria.Common.Tools.DateTimeProvider;
-using Ixnoria.Common.Tools.ToolMethods;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Tools.Odsetki;
 using System;
 using System.Collections.Generic;
-using Katalogi = Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces

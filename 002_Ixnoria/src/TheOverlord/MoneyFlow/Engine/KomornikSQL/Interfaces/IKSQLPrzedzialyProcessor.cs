@@ -1,9 +1,5 @@
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.Logic;
-using Ixnoria.Common.Tools.ToolMethods;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

@@ -1,12 +1,8 @@
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;
  
-using MoneyFlowLib.Utils;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.Logic;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

@@ -1,7 +1,6 @@
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
  
-using Katalogi = Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

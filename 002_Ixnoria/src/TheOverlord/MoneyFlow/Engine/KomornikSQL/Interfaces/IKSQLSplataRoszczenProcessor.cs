@@ -1,9 +1,7 @@
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;
-using Katalogi = Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

@@ -3,8 +3,6 @@ using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
 using PDC = Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using Ixnoria.Common.Shared.DataContainers;
 using System.Collections.Generic;
-using Ixnoria.Common.Shared.DataContainers.Components;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

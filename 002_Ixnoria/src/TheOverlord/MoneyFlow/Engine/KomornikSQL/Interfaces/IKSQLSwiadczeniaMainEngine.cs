@@ -1,12 +1,7 @@
-using Ixnoria.Common.Shared.Components;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Tools.DateTimeProvider;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
  
-using Katalogi = Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
-using MoneyFlowLib.Utils;
-using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Processors.DefinitionCompleters;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

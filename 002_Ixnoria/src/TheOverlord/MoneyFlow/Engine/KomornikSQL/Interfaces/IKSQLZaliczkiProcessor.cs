@@ -1,11 +1,9 @@
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL;
-using Ixnoria.TheOverlord.MoneyFlow.Order.KomornikKSQL.Katalogi;
 using Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;
  
-using POP = Ixnoria.Tools.PublicObjects.Przelewy;
 
 namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces
 {

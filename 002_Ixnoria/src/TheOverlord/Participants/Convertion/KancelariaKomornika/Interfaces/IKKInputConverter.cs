@@ -1,10 +1,10 @@
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
 using System.Collections.Generic;
-using DAL = Ixnoria.TheOverlord.DAL.KK.KKModels;
 using PPDC = Ixnoria.TheOverlord.Participants.InternalDataContainers;
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KK.KKModels;
     /// <summary>
     /// Converts raw KK data into participant models.
     /// </summary>

@@ -1,12 +1,12 @@
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 using System.Collections.Generic;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using DTO = Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     internal interface IKSQLAdresConverter
     {
         /// <summary>

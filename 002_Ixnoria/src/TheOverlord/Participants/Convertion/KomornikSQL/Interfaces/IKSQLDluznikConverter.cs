@@ -1,11 +1,11 @@
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using DTO = Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     /// <summary>
     /// Converts debtor records.
     /// </summary>

@@ -1,9 +1,9 @@
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using System.Collections.Generic;
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     /// <summary>
     /// Converts raw KSQL data into participant models.
     /// </summary>

@@ -1,11 +1,11 @@
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 
 
 
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     internal interface IKSQLKancelariaConverter
     {
         /// <summary>

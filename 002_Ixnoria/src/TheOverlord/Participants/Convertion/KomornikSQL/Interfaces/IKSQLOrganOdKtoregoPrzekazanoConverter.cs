@@ -1,10 +1,10 @@
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 using System;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     internal interface IKSQLOrganOdKtoregoPrzekazanoConverter
     {
         /// <summary>

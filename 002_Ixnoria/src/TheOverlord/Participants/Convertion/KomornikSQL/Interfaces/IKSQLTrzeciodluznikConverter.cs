@@ -1,9 +1,9 @@
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     internal interface IKSQLTrzeciodluznikConverter
     {
         /// <summary>

@@ -1,10 +1,10 @@
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 using System;
 using System.Collections.Generic;
-using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 
 namespace Ixnoria.TheOverlord.Participants.Convertion.KomornikSQL.Interfaces
 {
+	using DAL = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
     internal interface IKSQLWierzycielConverter
     {
         /// <summary>

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Interfaces;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomornika;
 using Ixnoria.Utils.ExtensionMethods;

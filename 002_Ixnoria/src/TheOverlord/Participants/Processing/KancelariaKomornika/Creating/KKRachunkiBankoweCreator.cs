@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Interfaces;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.TheOverlord.Participants.Processing;
 using Ixnoria.TheOverlord.Participants.Processing.Common;

@@ -1,6 +1,5 @@
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.TheOverlord.DAL.KK.DataContainers.Errors;
 using Ixnoria.TheOverlord.Participants.InternalDataContainers;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Consts;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;

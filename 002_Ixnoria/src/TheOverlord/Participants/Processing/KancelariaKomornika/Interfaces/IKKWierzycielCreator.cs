@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 using System;
 using System.Collections.Generic;
 using Ixnoria.Common.Shared.DataContainers;

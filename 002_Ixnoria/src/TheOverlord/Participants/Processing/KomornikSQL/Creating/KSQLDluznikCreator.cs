@@ -5,7 +5,6 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Participants.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Interfaces;
-using Ixnoria.TheOverlord.Participants.PublicDataContainers.AktaSQL;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
 using Nieruchomosc = Ixnoria.Common.Shared.DataContainers.Nieruchomosc;
 using Ruchomosc = Ixnoria.Common.Shared.DataContainers.Ruchomosc;

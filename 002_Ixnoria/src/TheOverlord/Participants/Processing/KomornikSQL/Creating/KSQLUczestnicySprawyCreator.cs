@@ -1,7 +1,6 @@
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Participants.InternalDataContainers;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;
-using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL.Interfaces;
 using Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Interfaces;
 using System.Linq;
 

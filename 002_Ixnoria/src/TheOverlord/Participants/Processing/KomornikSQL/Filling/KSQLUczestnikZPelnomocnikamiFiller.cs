@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 namespace Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Filling
 {
     using System;

@@ -1,5 +1,4 @@
 using Ixnoria.Common.Shared.Abstractions;
-using Ixnoria.Common.Shared.Misc.Extensions;
 
 using System;
 

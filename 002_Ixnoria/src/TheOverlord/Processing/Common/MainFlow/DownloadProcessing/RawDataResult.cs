@@ -1,10 +1,7 @@
-using Ixnoria.Common.Shared.Abstractions.DownloadModule;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Extensions;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
-using Ixnoria.TheOverlord.DALData.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,11 @@
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Abstractions.DownloadModule;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Common.Shared.Abstractions.Overlord.Common;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using Ixnoria.Common.Shared.DataContainers;
-using Ixnoria.Common.Shared.Extensions;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
-using Ixnoria.TheOverlord.DALData.Implementation;
 using Ixnoria.TheOverlord.DALData.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.Interfaces;
 using Ixnoria.TheOverlord.Processing.Common.MainFlow.ModulesProcessing;

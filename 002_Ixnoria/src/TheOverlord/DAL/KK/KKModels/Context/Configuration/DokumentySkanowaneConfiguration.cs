@@ -1,5 +1,4 @@
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
-using Ixnoria.TheOverlord.DAL.KK.DomainModels;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

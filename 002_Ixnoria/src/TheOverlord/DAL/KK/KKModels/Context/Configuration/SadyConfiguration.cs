@@ -1,10 +1,5 @@
 using Ixnoria.TheOverlord.DAL.Common;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
-using Ixnoria.TheOverlord.DAL.MSSQL;
-using Ixnoria.TheOverlord.DAL.MSSQL.Configuration;
-using Ixnoria.TheOverlord.DAL.MSSQL.Configuration.DBFunctions;
-using Ixnoria.TheOverlord.DALEntry.Common;
-using Ixnoria.TheOverlord.DALEntry.MSSQL;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

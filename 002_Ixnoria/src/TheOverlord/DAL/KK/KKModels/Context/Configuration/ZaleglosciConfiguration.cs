@@ -1,4 +1,3 @@
-using Arogancja.MVVM.UtilsAndExtsensions.Excs;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
