@@ -6,6 +6,7 @@ using System.Linq;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord;
 using EnumsNET;
 using Newtonsoft.Json;
+using IAdres = Ixnoria.Common.Shared.Abstractions.TheOverlord.IAdres;
 using Ixnoria.Common.Shared.Abstractions;
 
 namespace Ixnoria.Common.Shared.DataContainers
