@@ -14,7 +14,7 @@ namespace Ixnoria.Common.Shared.DataContainers
     /// cost or claim kind. Members are virtual and plain storage, with no validation, so negative
     /// or zero amounts are stored as given.
     /// </summary>
-    public class SwiadczenieDoWyegzekwowaniaSingleDate : SprawaChildBase, ISwiadczenieDoWyegzekwowaniaSingleDate
+    public class SwiadczenieDoWyegzekwowaniaSingleDate : SprawaChildBase, ISwiadczenieDoWyegzekwowaniaSingleDate, ILoggable
     {
         #region Fields
         private decimal wartosc_swiadczenia_N_aka_Stan_sprawy;
@@ -389,7 +389,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             {
                 // The error is logged and swallowed on purpose. The caller then gets string.Empty
                 // and no partial output.
-                this.LogError("To String", ex, ToDo: "Sprawa do wiegzekwowania");
+                this.LogError("To String: Sprawa do wiegzekwowania", ex);
 
                 return string.Empty;
             }
