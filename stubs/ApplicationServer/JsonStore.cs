@@ -15,14 +15,14 @@ public class JsonStore
     private readonly Dictionary<string, List<JObject>> _collections = new();
 
     /// <summary>
-    /// Keeps a copy of the record; one without an Id (or with 0) gets the next number of its collection.
+    /// Keeps a copy of the record; one without an Id (or with a numeric 0) gets the next number of its collection.
     /// </summary>
     public JObject Add(string collection, JObject record)
     {
         lock (_collections)
         {
             var list = List(collection);
-            if (record.Value<int?>("Id") is null or 0)
+            if (record["Id"] is null || record["Id"].Type == JTokenType.Integer && record.Value<int>("Id") == 0)
                 record["Id"] = list.Count + 1;
             list.Add((JObject)record.DeepClone());
             return record;

@@ -1,4 +1,6 @@
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
+using Ixnoria.Common.Shared.Behaviours.Caching.SingleValues;
 using Ixnoria.Domain.WebServers;
 using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.Abstractions;
@@ -142,6 +144,14 @@ public static class WebAPIHostBuilderExtensions
         services.AddSingleton<IWebApiConfiguration>(apiConfiguration);
 
         services.AddIxnoriaCommonSharedBehaviours();
+
+        // The access token and organisation states that the API managers, the token store and the
+        // SignalR APIs share: one StateManager<T> per T, seen through its proxies.
+        services.TryAddSingleton(typeof(IStateManager<>), typeof(StateManager<>));
+        services.TryAddSingleton(typeof(IState<>), typeof(StateProxy<>));
+        services.TryAddSingleton(typeof(IStateController<>), typeof(StateControllerProxy<>));
+        services.TryAddSingleton(typeof(IStateBroadcaster<>), typeof(StateBroadcasterProxy<>));
+        services.TryAddSingleton(typeof(IAsyncStateBroadcaster<>), typeof(AsyncStateBroadcasterProxy<>));
 
         // TryAdd keeps any implementation the caller registered before this method runs.
         services.TryAddSingleton<IAccessTokenMemoryRetriever, AccessTokenMemoryRetriever>();

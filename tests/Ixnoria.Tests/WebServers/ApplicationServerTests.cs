@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
+using Ixnoria.WebServers.Client.SignalR;
+using Ixnoria.WebServers.Client.SignalR.Hubs.ApplicationServer.Migrations.Listeners;
+using Microsoft.Extensions.DependencyInjection;
+using Ixnoria.WebServers.Models.ApplicationServer;
+using Newtonsoft.Json.Linq;
+using Optional.Unsafe;
+using Xunit;
+
+namespace Ixnoria.Tests.WebServers
+{
+	[Collection("WebServers")]
+	public class ApplicationServerTests
+	{
+		private readonly StandInServers _servers;
+
+		public ApplicationServerTests(StandInServers servers) => _servers = servers;
+
+		[Fact]
+		public async Task A_version_added_for_a_catalogued_application_is_listed_with_it()
+		{
+			_servers.Application.Store.Add("applications", new JObject { ["Id"] = 41, ["Name"] = "Kompas" });
+
+			var added = (await _servers.Request<AddVersionRequest>().AddVersionAsync(new CreateVersionViewModel(41, "2.1.0", true, true, false,
+				Array.Empty<CreateFileViewModel>(), Array.Empty<CreateDependencyGroupsViewModel>(), "Nowa wersja", null))).ValueOrFailureData();
+			var catalogue = (await _servers.Request<GetApplicationsRequest>().GetApplicationsAsync()).ValueOrFailureData();
+			var versions = (await _servers.Request<GetAllVersionsRequest>().GetAllVersionsAsync()).ValueOrFailureData();
+
+			Assert.Contains(versions, x => x.Id == added.Id && x.Version == new Version(2, 1, 0));
+			Assert.Equal("2.1.0", catalogue.Single(x => x.Application.Name == "Kompas").Version.Numeration);
+		}
+
+		[Fact]
+		public async Task Configurations_migrations_and_relevant_tables_come_back_as_sent()
+		{
+			await _servers.Request<AddConfigurationRequest>().AddConfigurationAsync(new ConfigurationViewModel { ApplicationName = "Siesta", LauncherGUID = "L1", Settings = "{\"A\":1}" });
+			await _servers.Request<UpdateMigrationRequest>().UpdateMigrationScriptAsync(new MigrationViewModel(EDBProvider.PostgreSQL, "CREATE TABLE x();") { Timestamp = new DateTime(2026, 5, 4) });
+			await _servers.Request<UpdateRelevantTablesRequest>().UpdateRelevantTablesAsync(new[] { "SPRAWY" }, new[] { "Sprawa" });
+
+			var configuration = (await _servers.Request<GetConfigurationRequest>().GetConfigurationAsync("Siesta", null, "L1")).ValueOrFailureData();
+			var migration = (await _servers.Request<GetMigrationByDbProviderRequest>().GetMigrationScriptAsync(EDBProvider.PostgreSQL)).ValueOrFailureData();
+			var updated = (await _servers.Request<GetLastUpdatedMigrationRequest>().GetLastUpdatedMigrationAsync(EDBProvider.PostgreSQL)).ValueOrFailureData();
+			var tables = (await _servers.Request<GetRelevantThirdPartyTablesRequest>().GetRelevantThirdPartyTablesWithoutBorrowedAccessTokenAsync()).ValueOrFailureData();
+			var sqlServer = await _servers.Request<GetMigrationByDbProviderRequest>().GetMigrationScriptAsync(EDBProvider.SQLServer);
+
+			Assert.Equal("{\"A\":1}", configuration.Settings);
+			Assert.Equal("CREATE TABLE x();", migration.Script);
+			Assert.Equal(new DateTime(2026, 5, 4), updated);
+			Assert.Equal(new[] { "Sprawa" }, tables.KSQLTables);
+			Assert.True(sqlServer.IsFailure);
+		}
+
+		[Fact]
+		public async Task A_schema_is_supported_only_once_it_was_added_for_that_program_and_provider()
+		{
+			var check = _servers.Request<CheckSupportDbSchemaRequest>();
+			Assert.False((await check.CheckSupportWithoutBorrowedAccessTokenAsync(777, EMelnotor.KomornikSQL, EDBProvider.PostgreSQL)).ValueOrFailureData().IsSupported);
+
+			await _servers.Request<AddOrUpdateSupportedSchemaRequest>().AddOrUpdateSupportedSchemaAsync(777, EMelnotor.KomornikSQL, EDBProvider.PostgreSQL, true, "H4sI", "3.2.1");
+
+			var supported = (await check.CheckSupportWithoutBorrowedAccessTokenAsync(777, EMelnotor.KomornikSQL, EDBProvider.PostgreSQL)).ValueOrFailureData();
+			Assert.True(supported.IsSupported);
+			Assert.Equal("3.2.1", supported.OverlordMinVersion);
+			Assert.False((await check.CheckSupportWithoutBorrowedAccessTokenAsync(777, EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL)).ValueOrFailureData().IsSupported);
+		}
+		[Fact]
+		public async Task A_listener_without_a_session_hears_nothing_from_the_hub()
+		{
+			var heard = new TaskCompletionSource<VersionAddedDto>();
+			await _servers.Services.GetRequiredService<ISignalRListenerProvider>().ProvideListener<VersionAddedSignalRListener>().Subscribe(x => heard.TrySetResult(x));
+			_servers.Application.Store.Add("applications", new JObject { ["Id"] = 42, ["Name"] = "Nitro" });
+
+			await _servers.Request<AddVersionRequest>().AddVersionAsync(new CreateVersionViewModel(42, "1.0.0", true, true, false,
+				Array.Empty<CreateFileViewModel>(), Array.Empty<CreateDependencyGroupsViewModel>(), null, null));
+
+			Assert.NotSame(heard.Task, await Task.WhenAny(heard.Task, Task.Delay(1000)));
+		}
+	}
+
+	internal static class ServerResponseAssertions
+	{
+		public static T ValueOrFailureData<T>(this Ixnoria.WebServers.Models.Common.ServerResponse<T> response)
+		{
+			Assert.True(response.IsSuccessful, response.Error?.ToString());
+			return response.Data.ValueOrFailure();
+		}
+	}
+}
