@@ -1,0 +1,52 @@
+using System;
+using System.Threading;
+using Ixnoria.Common.Mail;
+using Ixnoria.Common.Mail.Configuration;
+using MailKit;
+using MailKit.Net.Imap;
+using MailKit.Search;
+using MailKit.Security;
+using Xunit;
+using static Ixnoria.Common.Mail.Configuration.MailConfiguration;
+
+namespace Ixnoria.Tests.Common
+{
+	/// <summary>
+	/// Against postfix and dovecot on 127.0.0.1, which .ci/common sets up with the one mailbox used here.
+	/// </summary>
+	public class MailClientTests
+	{
+		private const string User = "kancelaria@ixnoria.test";
+
+		private static MailClient Client(string password)
+			=> new MailClient(User, password, new SMTPConfiguration("127.0.0.1", 25, User, "Kancelaria"), new POP3Configuration("127.0.0.1", POP3PortEnum.POP3), new IMAPConfiguration("127.0.0.1", 143, "Sent"));
+
+		[Fact]
+		public void MessageIsSentSavedToSentAndReceived()
+		{
+			var subject = "Wezwanie " + Guid.NewGuid().ToString("N");
+			using (var client = Client("kancelaria"))
+			{
+				Assert.Equal(MailResultEnum.OK, client.SendMessage(new MailMessage(("Kancelaria", User), ("Kancelaria", User), subject, "Treść wezwania")));
+				Assert.Equal(MailResultEnum.OK, client.TestConnection(ProtocolEnum.POP3));
+			}
+
+			using var imap = new ImapClient();
+			imap.Connect("127.0.0.1", 143, SecureSocketOptions.None);
+			imap.Authenticate(User, "kancelaria");
+			var sent = imap.GetFolder("Sent");
+			sent.Open(FolderAccess.ReadOnly);
+			Assert.Single(sent.Search(SearchQuery.SubjectContains(subject)));
+			imap.Inbox.Open(FolderAccess.ReadOnly);
+			for (var i = 0; i < 50 && imap.Inbox.Search(SearchQuery.SubjectContains(subject)).Count == 0; i++)
+			{
+				Thread.Sleep(200);
+				imap.Inbox.Check();
+			}
+			Assert.Single(imap.Inbox.Search(SearchQuery.SubjectContains(subject)));
+
+			using var wrong = Client("zle-haslo");
+			Assert.Equal(MailResultEnum.FailedToAuth, wrong.TestConnection(ProtocolEnum.IMAP));
+		}
+	}
+}
