@@ -30,9 +30,9 @@ namespace Ixnoria.Common.Log
             ActiveLogger.Instance.LogError(msg, ex, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }
 
-        public static void LogWarning(this ILoggable loggable, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
+        public static void LogWarning(this ILoggable loggable, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string methodName = null, [CallerLineNumber] int line = 0)
         {
-            ActiveLogger.Instance.LogWarning(msg, CsFileWithRuntimeType(loggable, filePath), memberName, line);
+            ActiveLogger.Instance.LogWarning(msg, CsFileWithRuntimeType(loggable, filePath), methodName, line);
         }
 
         public static void LogWarning(this ILoggable loggable, Exception ex, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)

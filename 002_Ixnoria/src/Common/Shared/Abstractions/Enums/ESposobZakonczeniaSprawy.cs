@@ -30,6 +30,11 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
 		Umorzona_zwrot_wniosku = 5,
 
 		[Description("Umorzona przekazana do innego organu")]
-		Umorzona_przekazana_do_innego_organu = 6
+		Umorzona_przekazana_do_innego_organu = 6,
+
+		[Description("Pobranie wszystkich rachunków")]
+		PobranieWszystkichRachunkow = 7,
+
+		SPRAWA_NIE_ZAKONCZONA = Czynna
 	}
 }
