@@ -8,7 +8,9 @@ using Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer;
 using Ixnoria.WebServers.Client.Diagnostic;
 using Ixnoria.WebServers.Models.DiagnosticServer;
 using Ixnoria.WebServers.Models.LicensesStatisticsServer;
+using Ixnoria.Common.Ixnoria.DAL.Models;
 using Ixnoria.Common.Shared.Diagnostic;
+using Ixnoria.Tests.IxnoriaDb;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -16,11 +18,16 @@ using Xunit;
 namespace Ixnoria.Tests.WebServers
 {
 	[Collection("WebServers")]
-	public class StatisticsDiagnosticsInstitutionsTests
+	public class StatisticsDiagnosticsInstitutionsTests : IClassFixture<IxnoriaPostgresDatabase>
 	{
 		private readonly StandInServers _servers;
+		private readonly IxnoriaPostgresDatabase _database;
 
-		public StatisticsDiagnosticsInstitutionsTests(StandInServers servers) => _servers = servers;
+		public StatisticsDiagnosticsInstitutionsTests(StandInServers servers, IxnoriaPostgresDatabase database)
+		{
+			_servers = servers;
+			_database = database;
+		}
 
 		[Fact]
 		public async Task A_reported_statistic_reaches_the_statistics_server()
@@ -32,18 +39,22 @@ namespace Ixnoria.Tests.WebServers
 		}
 
 		[Fact]
-		public async Task Diagnostics_are_sent_only_for_an_application_with_diagnostic_settings()
+		public async Task Diagnostics_are_sent_and_kept_locally_only_for_an_application_with_diagnostic_settings()
 		{
-			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(null, "Kompas", "1.0.0", Guid.NewGuid(), null, 7, false),
+			using (var created = new IxnoriaContext(_database.Data))
+				created.Database.EnsureCreated();
+			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(_database.Data, "Kompas", "1.0.0", Guid.NewGuid(), null, 7, false),
 				_servers.Services.GetRequiredService<Ixnoria.WebServers.Client.APIManagers.Requests.IServerRequestProvider>());
 
-			var disabled = await DiagnosticSender.Instance.SendDiagnosticDataAsync(null, "opis", "temat", new { Sprawa = "KM 1/26" }, false);
+			var disabled = await DiagnosticSender.Instance.SendDiagnosticDataAsync(null, "opis", "temat", new { Sprawa = "KM 1/26" }, true);
 			await _servers.Request<UpdateDiagnosticApplicationSettingsRequest>().AddDiagnosticDataAsync(new DiagnosticApplicationSettingsModel { ApplicationName = "Kompas", IsDiagnosticEnabled = true });
-			var sent = await DiagnosticSender.Instance.SendDiagnosticDataAsync(null, "opis", "temat", new { Sprawa = "KM 1/26" }, false);
+			var sent = await DiagnosticSender.Instance.SendDiagnosticDataAsync(null, "opis", "temat", new { Sprawa = "KM 1/26" }, true);
 
 			Assert.True(disabled.DiagnosticsDisabled);
 			Assert.True(sent.IsSuccessful, sent.Error?.ToString());
 			Assert.Contains(_servers.Diagnostic.Store.All("diagnosticData"), x => x.Value<string>("Subject") == "temat" && x.Value<int>("OrganizationId_new") == 7);
+			using var local = new IxnoriaContext(_database.Data);
+			Assert.True(local.DaneDiagnostyczne.Single().IsSentToServer);
 		}
 
 		[Fact]
