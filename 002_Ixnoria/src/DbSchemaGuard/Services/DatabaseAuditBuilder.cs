@@ -32,7 +32,7 @@ namespace Ixnoria.DbSchemaGuard.Services
 
         private Version _overlordVersion;
 
-        public DatabaseAuditBuilder(Func<(IConnectionStringData, string, Assembly, Version, string, bool, bool),
+        public DatabaseAuditBuilder(Func<(IConnectionStringData connectionStringData, string connectionString, Assembly overlordAssembly, Version overlordVersion, string overlordVersionStr, bool sendNotificationAboutUnsupportedSchema, bool sendNotificationAboutDetectedSchema),
             Task<IDbSchemaGuardValidationResult>> runAuditFunc)
         {
             _runAuditFunc = runAuditFunc;

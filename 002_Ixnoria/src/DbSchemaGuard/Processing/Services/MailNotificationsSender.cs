@@ -86,7 +86,7 @@ namespace Ixnoria.DbSchemaGuard.Processing.Services
 
             // Any result other than Success is turned into an exception, so a failed send reaches
             // the caller as an error rather than a return value.
-            if (result != MailResultEnum.Success)
+            if (result != MailResultEnum.OK)
             {
                 throw new Exception(string.Format("Unexpected result: {0}", new RichEnum(result)));
             }

@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 
 namespace Ixnoria.DbSchemaGuard.Processing.Services;
-internal class NotificationsDisptacher : INotificationsDisptacher
+internal class NotificationsDisptacher : INotificationsDisptacher, ILoggable
 {
     private readonly INotificationsSender[] _senders;
     private readonly IIxnoriaDbAccessor _ixnoriaDbAccessor;

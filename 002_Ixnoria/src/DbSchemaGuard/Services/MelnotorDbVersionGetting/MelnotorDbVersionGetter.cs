@@ -24,9 +24,7 @@ namespace Ixnoria.DbSchemaGuard.Services.MelnotorDbVersionGetting
 
         public Task<string> GetMelnotorDbVersionAsync(IConnectionStringData connData)
         {
-            var result = _melnotorConnectionTester.TestConnection(
-                connData,
-                forceVersion3OfDatabaseArchiving: true);
+            var result = _melnotorConnectionTester.TestConnection(connData);
 
             // A null result counts as failure, the same as an unsuccessful one, so callers never
             // get a version from a failed test.

@@ -2,7 +2,7 @@ using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.DbSchemaGuard.Core.DAL.LocalDb.Connection;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 namespace Ixnoria.DbSchemaGuard.DAL.LocalDb.Connection
 {

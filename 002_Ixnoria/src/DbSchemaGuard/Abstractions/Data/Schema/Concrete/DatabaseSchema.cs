@@ -38,6 +38,12 @@ namespace Ixnoria.DbSchemaGuard.Abstractions.Data.Schema.Concrete
                 .ToList();
         }
 
+        public DatabaseSchema(IDatabaseSchema schema)
+            : this(schema.Tables)
+        {
+            MelnotorDbVersion = schema.MelnotorDbVersion;
+        }
+
         public virtual List<TableSchema> Tables
         {
             get { return _tables; }

@@ -14,7 +14,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 /// <summary>
 /// Sprawdza czy dany schemat jest obsługiwany lub zwraca informacje o powodzie jego nieobsługiwania
 /// </summary>
-public class CheckSupportDbSchemaRequest : RequestWithBorrowedAccessTokenBase
+public class CheckSupportDbSchemaRequest : RequestWithBorrowedAccessTokenBase, IServerRequest
 {
     private readonly IApplicationAPIManager _manager;
 
