@@ -3,10 +3,14 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.CertificateSettings;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Ognivo;
+using Ixnoria.Ognivo.Abstractions.Builders.DaneBankuBuilder;
+using Ixnoria.Ognivo.Abstractions.Builders.DaneKomornikaBuilder;
+using Ixnoria.Ognivo.Abstractions.Builders.DluznikOsobaBuilder;
 using Ixnoria.Ognivo.Abstractions.Configuration;
 using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.Abstractions.Errors;
@@ -67,24 +71,31 @@ namespace Ixnoria.Tests.Services
 			await _server.DisposeAsync();
 		}
 
+		private static readonly DateTime Date = new(2026, 12, 1);
+
+		private static T Komornik<T>(IDaneKomornikaBuilder<T> builder) => builder
+			.AddRequiredSimpleData("Kancelaria Komornicza nr 1", "Kraków").AddRequiredAdresPolski().AddRequiredData("Kraków", "1", "30-001").Submit().Submit();
+
+		private static T Banku<T>(IDaneBankuBuilder<T> builder) => builder
+			.AddRequiredNazwaBanku("Bank Testowy").AddRequiredAdresBanku().AddRequiredData("Warszawa", "2", "00-001").Submit().Submit();
+
+		private static T Dluznik<T>(IDluznikOsobaBuilder<T> builder) => builder
+			.AddRequiredSimpleData(new[] { "Jan" }, "Kowalski").AddIdentyfikatoryKomornicze().AddOptionalData(pesel: "44051401359").Submit().Submit();
+
 		private async Task<OgnivoResult<BuildAndSendPismoResult>> Send5101Async()
 		{
 			var pismo = await _manager.CreatePismo5101Async();
-			return await pismo
+			var tresc = pismo
 				.AddNazwaPisma(ENazwaPisma5101.Zawiadomienie_o_zajeciu_wierzytelnosci_z_rachunku_bankowego_KM)
 				.AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane)
-				.AddAdresatPismaUczestnik((EightDigitIdentifier)Bank)
+				.AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
 				.AddAdditionalData()
 				.AddTrescPisma()
-				.AddNaglowek("Kraków", new DateTime(2026, 12, 1))
-				.AddOznaczeniePismaSygnaturaAkt("KM 12/26")
-				.AddDaneNadawcyKomornika().AddRequiredSimpleData("Kancelaria Komornicza nr 1", "Kraków")
-					.AddRequiredAdresPolski().AddRequiredData("Kraków", "1", "30-001").Submit().Submit()
-				.AddDaneAdresataBanku().AddRequiredNazwaBanku("Bank Testowy")
-					.AddRequiredAdresBanku().AddRequiredData("Warszawa", "2", "00-001").Submit().Submit()
-				.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
-				.AddDluznikOsoba().AddRequiredSimpleData(new[] { "Jan" }, "Kowalski")
-					.AddIdentyfikatoryKomornicze().AddOptionalData(pesel: "44051401359").Submit().Submit()
+				.AddNaglowek("Kraków", Date)
+				.AddOznaczeniePismaSygnaturaAkt("KM 12/26");
+			return await Dluznik(Banku(Komornik(tresc.AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+					.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
+					.AddDluznikOsoba())
 				.AddTytulWykonawczy("Nakaz zapłaty", new DateTime(2026, 1, 10), "I C 1/26")
 				.AddNaleznosciKM().AddNaleznoscGlowna().AddRequiredKwotaPLN(1500m).Submit().Submit()
 				.AddZakresZajmowanychRachunkow().Submit()
@@ -107,6 +118,87 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal(sent.Id, result.Data.Value.MessageID);
 			Assert.Equal(result.Data.Value.IdPisma.ToString(), sent.IdPisma);
 			Assert.Contains("Kowalski", sent.Document);
+		}
+
+		/// <summary>
+		/// The other letters, each with its own body (KM, KMS and KMP dues, account ranges, the
+		/// lifting parameters of 5109) and the creditor and debtor kinds the first one doesn't use.
+		/// </summary>
+		[Fact]
+		public async Task OtherLetterKindsAreBuiltSignedAndSent()
+		{
+			var results = new[]
+			{
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5102Async())
+						.AddNazwaPisma(ENazwaPisma5102.Zawiadomienie_o_aktualnym_stanie_zadluzenia_KM)
+						.AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KM 12/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielInstytucja().AddRequiredSimpleData("Gmina Kraków").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Wyrok").AddNaleznosciKM().AddKosztyProcesu(100m).AddOplataEgzekucyjna(50m, 11.5m).Submit()
+					.AddStopka("Komornik Sądowy", "Jan Komornik").AddOtherInfo(false, true).Submit().Submit().BuildAndSendAsync(),
+				await Banku(Komornik((await _manager.CreatePismo5103Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMS 3/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+					.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
+					.AddDluznikInstytucja().AddNazwa("Firma Sp. z o.o.").AddNumeryWRejestrach().AddOptionalSimpleData(nip: 123456789).Submit().Submit()
+					.AddTytulWykonawczy("Postanowienie").AddNaleznosciKMS().AddGrzywny().AddRequiredKwotaPLN(300m).Submit().Submit()
+					.AddZakresZajmowanychRachunkow().AddSpecificRachunekPLN("61109010140000071219812874").Submit()
+					.AddRachunkiDoWplat().AddRequiredDaneRachunkuPLN("61109010140000071219812874").Submit()
+					.AddOznaczenieWczesniejszegoZabezpieczenia("KMS 1/25").AddStopka("Komornik Sądowy", "Jan Komornik")
+					.AddOtherInfo(false).Submit().Submit().BuildAndSendAsync(),
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5104Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMS 3/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Postanowienie").AddNaleznosciKMS().AddKaryPieniezne().AddRequiredKwotaPLN(200m).Submit().Submit()
+					.AddStopka("Komornik Sądowy", "Jan Komornik").Submit().Submit().BuildAndSendAsync(),
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5105Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMP 4/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Wyrok").AddNaleznosciKMP().SetAlimentyBiezace().SetMiesiacRokWymagalnosciRaty(12, 2026).SetRataBiezaca(800m).Submit()
+						.SetAlimentyZalegle().AddRequiredKwotaPLN(2400m).Submit().Submit()
+					.AddZakresZajmowanychRachunkow().Submit()
+					.AddRachunkiDoWplat().AddRequiredDaneRachunkuPLN("61109010140000071219812874").Submit()
+					.AddOznaczenieWczesniejszegoZabezpieczenia("KMP 1/25").AddStopka("Komornik Sądowy", "Jan Komornik")
+					.AddOtherInfo(true).Submit().Submit().BuildAndSendAsync(),
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5106Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMP 4/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Wyrok").AddNaleznosciKMP().SetZaleglaZaliczkaAlimentacyjna(500m).Submit()
+					.AddStopka("Komornik Sądowy", "Jan Komornik").AddOtherInfo(false).Submit().Submit().BuildAndSendAsync(),
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5109Async())
+						.AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KM 12/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
+						.AddTytulWykonawczy("Nakaz zapłaty").AddParametryUchylenia().AddDluznikOsoba())
+					.Submit().AddStopka("Komornik Sądowy", "Jan Komornik").Submit().Submit().BuildAndSendAsync(),
+			};
+
+			Assert.All(results, x => Assert.True(x.IsOK, x.Exception.HasValue ? x.Exception.Value.ToString() : null));
+			var documents = results.Select(x => XElement.Parse(_server.Sent.Single(s => s.Id == x.Data.Value.MessageID).Document)).ToArray();
+			Assert.Equal(new[] { "5102", "5103", "5104", "5105", "5106", "5109" },
+				documents.Select(x => x.Descendants().First(e => e.Name.LocalName == "TypPisma").Value));
+			// No amount has a currency split, so none is a seizure in foreign currency.
+			Assert.All(documents.SelectMany(x => x.Descendants().Where(e => e.Name.LocalName == "CzyZajecieWalutowe")), x => Assert.Equal("false", x.Value));
+		}
+
+		/// <summary>
+		/// A sent letter's notification is found among the user's; an unknown letter's is not found.
+		/// </summary>
+		[Fact]
+		public async Task NotificationOfSentLetterIsFoundAndOfUnknownIsNot()
+		{
+			var sent = await Send5101Async();
+
+			var notification = await _manager.GetNotificationQueryAsync(sent.Data.Value.IdPisma);
+			var unknown = await _manager.GetNotificationQueryAsync(Guid.NewGuid(), timeoutSeconds: 0);
+
+			Assert.True(notification.IsOK);
+			Assert.Equal(OgnivoStandIn.Accepted, notification.Data.Value.RawNotificationType);
+			Assert.Contains(sent.Data.Value.IdPisma.ToString(), notification.Data.Value.Details);
+			Assert.Equal(EOgnivoError.ConnectedService_GetNotificationService_NotificationNotFound, unknown.Exception.Value.Error);
 		}
 	}
 }

@@ -56,9 +56,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
         /// checked through its daily amount. Each Value may be null, and null counts as no
         /// breakdown. NaleznosciKM itself is not null-checked.
         /// </summary>
-        public bool CzyZajecieWalutowe => NaleznosciKM.NaleznoscGlowna.Value?.RozbicieWalutowe != null
-                                              || NaleznosciKM.OdsetkiDo.Value?.RozbicieWalutowe != null
-                                              || NaleznosciKM.DalszeOdsetki.Value?.KwotaDziennaOdsetek?.RozbicieWalutowe != null
-                                              || NaleznosciKM.KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe != null;
+        public bool CzyZajecieWalutowe => NaleznosciKM.NaleznoscGlowna.Value?.RozbicieWalutowe.HasValue == true
+                                              || NaleznosciKM.OdsetkiDo.Value?.RozbicieWalutowe.HasValue == true
+                                              || NaleznosciKM.DalszeOdsetki.Value?.KwotaDziennaOdsetek?.RozbicieWalutowe.HasValue == true
+                                              || NaleznosciKM.KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe.HasValue == true;
     }
 }

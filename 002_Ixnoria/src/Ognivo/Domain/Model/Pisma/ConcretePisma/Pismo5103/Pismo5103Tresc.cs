@@ -98,9 +98,9 @@ public sealed class Pismo5103Tresc : TrescPismaBase
     /// rather than returning false.
     /// </summary>
     public bool CzyZajecieWalutowe =>
-        NaleznosciKMS.Grzywny.Value?.RozbicieWalutowe is not null ||
-        NaleznosciKMS.KaryPieniezne.Value?.RozbicieWalutowe is not null ||
-        NaleznosciKMS.OplatyIKosztyPostepowania.Value?.RozbicieWalutowe is not null ||
-        NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value?.RozbicieWalutowe is not null ||
-        NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe is not null;
+        NaleznosciKMS.Grzywny.Value?.RozbicieWalutowe.HasValue == true ||
+        NaleznosciKMS.KaryPieniezne.Value?.RozbicieWalutowe.HasValue == true ||
+        NaleznosciKMS.OplatyIKosztyPostepowania.Value?.RozbicieWalutowe.HasValue == true ||
+        NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value?.RozbicieWalutowe.HasValue == true ||
+        NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe.HasValue == true;
 }

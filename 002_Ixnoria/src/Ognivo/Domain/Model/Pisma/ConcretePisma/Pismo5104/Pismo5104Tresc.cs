@@ -66,13 +66,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         public Stopka Stopka { get; }
 
         /// <summary>
-        /// True only when all five amount groups carry a currency split; a single group without one
-        /// yields false. Each group's Value is read, so none of them may be missing.
+        /// True when at least one of the five amount groups carries a currency split; a missing
+        /// group counts as no split.
         /// </summary>
-        public bool CzyZajecieWalutowe => NaleznosciKMS.Grzywny.Value.RozbicieWalutowe.HasValue
-                                          && NaleznosciKMS.KaryPieniezne.Value.RozbicieWalutowe.HasValue
-                                          && NaleznosciKMS.OplatyIKosztyPostepowania.Value.RozbicieWalutowe.HasValue
-                                          && NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value.RozbicieWalutowe.HasValue
-                                          && NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value.RozbicieWalutowe.HasValue;
+        public bool CzyZajecieWalutowe => NaleznosciKMS.Grzywny.Value?.RozbicieWalutowe.HasValue == true
+                                          || NaleznosciKMS.KaryPieniezne.Value?.RozbicieWalutowe.HasValue == true
+                                          || NaleznosciKMS.OplatyIKosztyPostepowania.Value?.RozbicieWalutowe.HasValue == true
+                                          || NaleznosciKMS.KosztyPoprzedniejEgzekucji.Value?.RozbicieWalutowe.HasValue == true
+                                          || NaleznosciKMS.KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe.HasValue == true;
     }
 }

@@ -119,7 +119,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         //A -------------------------------------------------------------------------
         public IPismo5106TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder> AddNaglowek(string miejscowosc, DateTime dataSporzadzeniaPisma)
         {
-            AddParameter(typeof(NaglowekPisma).Name, new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
+            AddParameter(nameof(Pismo5106Tresc.Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
 
             return this;
         }
@@ -128,7 +128,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         //B -------------------------------------------------------------------------
         public IPismo5106TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(string sygnaturaAkt)
         {
-            AddParameter(typeof(OznaczeniePismaSygnaturaAkt).Name, new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+            AddParameter(nameof(Pismo5106Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
 
             return this;
         }

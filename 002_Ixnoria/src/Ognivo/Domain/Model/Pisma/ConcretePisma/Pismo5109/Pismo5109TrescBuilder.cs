@@ -91,13 +91,13 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
     public IPismo5109TrescBuilderAfterNaglowekBeforeOznaczeniePisma<TParentBuilder>
         AddNaglowek(string miejscowosc, DateTime dataSporzadzeniaPisma)
     {
-        AddParameter(nameof(NaglowekPisma), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
+        AddParameter(nameof(Pismo5109Tresc.Naglowek), new NaglowekPisma(miejscowosc, dataSporzadzeniaPisma));
         return this;
     }
 
     public IPismo5109TrescBuilderAfterOznaczenieBeforeDaneNadawcy<TParentBuilder> AddOznaczeniePismaSygnaturaAkt(string sygnaturaAkt)
     {
-        AddParameter(nameof(OznaczeniePisma), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
+        AddParameter(nameof(Pismo5109Tresc.Oznaczenie), new OznaczeniePismaSygnaturaAkt(sygnaturaAkt));
         return this;
     }
 
