@@ -200,5 +200,35 @@ namespace Ixnoria.Tests.Services
 			Assert.Contains(sent.Data.Value.IdPisma.ToString(), notification.Data.Value.Details);
 			Assert.Equal(EOgnivoError.ConnectedService_GetNotificationService_NotificationNotFound, unknown.Exception.Value.Error);
 		}
+
+		/// <summary>
+		/// The bank's answer is listed unread and read once; read again, it comes from the
+		/// institution's archive (ListService), and the list shows it as read.
+		/// </summary>
+		[Fact]
+		public async Task BankAnswerIsListedReadAndReadAgain()
+		{
+			var sent = (await Send5101Async()).Data.Value;
+
+			var unread = Assert.Single(await _manager.GetResponseHeadersQueryAsync());
+			var answer = await _manager.GetResponseQueryAsync(unread.IdKomunikatu);
+			var again = await _manager.GetResponseQueryAsync(unread.IdKomunikatu);
+			var read = Assert.Single(await _manager.GetResponseHeadersQueryAsync());
+
+			Assert.False(unread.MarkedAsRead);
+			Assert.Equal(sent.IdPisma.ToString(), answer.IdPismaPowiazanego);
+			Assert.Equal(5201, answer.ResponseType);
+			Assert.Equal(answer.RawResponse, again.RawResponse);
+			Assert.True(read.MarkedAsRead);
+		}
+
+		[Fact]
+		public async Task InstitutionsAreListedByType()
+		{
+			var banks = await _manager.GetInstitutionsAsync(EInstitutionType.Bank);
+
+			Assert.Equal(Bank, Assert.Single(banks).KodUczestnika_aka_NumerRozliczeniowy.ToString());
+			Assert.Equal(2, (await _manager.GetInstitutionsAsync()).Count());
+		}
 	}
 }
