@@ -1,6 +1,5 @@
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Common.Log;
-using Ixnoria.Launcher.GUI.Helpers;
 using Ixnoria.Launcher.Core.ApplicationLaunch;
 using Ixnoria.Utils;
 using Ixnoria.WebServers.Client.Abstractions;
@@ -8,6 +7,7 @@ using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.Common;
 using System;
 using System.IO;
+using System.Net;
 using System.Threading.Tasks;
 
 namespace Ixnoria.Launcher.GUI;
@@ -47,5 +47,18 @@ internal partial class GetMigrationByDbProviderRequestMock : IGetMigrationByDbPr
             return File.ReadAllText(Path.Combine(MyPath.Instance.AppParentPathString, "debug\\scriptMsSql.sql"));
 
         return null;
+    }
+
+    /// <summary>
+    /// Nested and private, so this error type can be created only inside the mock.
+    /// </summary>
+    private class InvalidProviderError : WebServerError
+    {
+        /// <summary>
+        /// Both constructors pass their arguments to WebServerError unchanged; the second also
+        /// carries an additional message.
+        /// </summary>
+        public InvalidProviderError(EWebServerError type, string userFriendlyMessage, HttpStatusCode httpStatusCode) : base(type, userFriendlyMessage, httpStatusCode) { }
+        public InvalidProviderError(EWebServerError type, string userFriendlyMessage, string additionalMessage, HttpStatusCode httpStatusCode) : base(type, userFriendlyMessage, additionalMessage, httpStatusCode) { }
     }
 }

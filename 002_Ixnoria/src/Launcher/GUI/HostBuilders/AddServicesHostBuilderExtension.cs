@@ -1,4 +1,3 @@
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Launcher.Client;

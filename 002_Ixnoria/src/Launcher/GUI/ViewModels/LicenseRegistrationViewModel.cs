@@ -1,7 +1,6 @@
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.Log;
-using Ixnoria.Common.Shared.Abstractions.Enums.Roles;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Launcher.Core.Mediators;

@@ -5,7 +5,6 @@ using System.Management;
 using System.Reflection;
 using System.Security.Principal;
 using System.Windows;
-using Ixnoria.Common.Extensions;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;

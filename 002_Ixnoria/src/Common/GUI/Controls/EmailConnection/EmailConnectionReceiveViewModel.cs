@@ -1,4 +1,5 @@
 using Ixnoria.Common.Configuration;
+using MailSettings = Ixnoria.Common.Configuration.MailSettings;
 
 namespace Ixnoria.Common.GUI.Controls.EmailConnection;
 

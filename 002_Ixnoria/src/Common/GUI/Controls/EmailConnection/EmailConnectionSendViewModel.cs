@@ -1,4 +1,5 @@
 using Ixnoria.Common.Configuration;
+using MailSettings = Ixnoria.Common.Configuration.MailSettings;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 
 namespace Ixnoria.Common.GUI.Controls.EmailConnection;

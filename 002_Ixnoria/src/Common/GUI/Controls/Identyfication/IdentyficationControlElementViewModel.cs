@@ -1,4 +1,5 @@
 using Ixnoria.Common.GUI.Commands;
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.DataContainers;
 using System;

@@ -1,6 +1,7 @@
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.DataContainers;
 using Optional;
@@ -11,7 +12,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using static Ixnoria.Common.GUI.Controls.Basic.ViewModels.NipRegonPeselTextBoxViewModel;
-using static Ixnoria.Common.NavigationHelper;
 
 namespace Ixnoria.Common.GUI.Controls.Identyfication
 {

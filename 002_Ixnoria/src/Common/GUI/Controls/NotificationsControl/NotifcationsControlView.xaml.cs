@@ -129,6 +129,11 @@ namespace Ixnoria.Common.GUI.Controls.NotificationsControl
             _displayText = GetDisplayText();
         }
 
+        public UserNotificationVM(UserNotification notification)
+            : this(notification.Message, notification.TimeStamp, notification.IsSilent)
+        {
+        }
+
 
 
 

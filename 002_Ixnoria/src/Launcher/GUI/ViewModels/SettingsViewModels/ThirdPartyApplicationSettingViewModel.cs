@@ -9,7 +9,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
     /// <summary>
     /// View model for the path of an external application.
     /// </summary>
-    public class ThirdPartyApplicationSettingViewModel : SettingViewModelBase, Common.Log.ILoggable
+    public class ThirdPartyApplicationSettingViewModel : SettingViewModelBase, global::Ixnoria.Common.Log.ILoggable
     {
         private string _applicationPath;
 

@@ -1,7 +1,6 @@
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Enums.Roles;
 using Ixnoria.Launcher.Core.SharedSetting;
 using System.ComponentModel;
 
@@ -78,9 +77,9 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
             PasswordViewModel.InitialPassword = configuration.Password;
         }
 
-        internal override Common.Configuration.Interfaces.IConfiguration GetConfiguration()
+        internal override global::Ixnoria.Common.Configuration.Interfaces.IConfiguration GetConfiguration()
         {
-            return new Common.Configuration.CredentialsConfiguration(UsernameViewModel.Text, PasswordViewModel.Text);
+            return new global::Ixnoria.Common.Configuration.CredentialsConfiguration(UsernameViewModel.Text, PasswordViewModel.Text);
         }
 
         #region EventHandlers
