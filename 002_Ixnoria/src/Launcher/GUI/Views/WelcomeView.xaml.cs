@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using Ixnoria.Launcher.Core.View;
 
 namespace Ixnoria.Launcher.GUI.Views;
 

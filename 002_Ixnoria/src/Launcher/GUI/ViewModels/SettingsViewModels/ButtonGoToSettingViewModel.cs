@@ -37,7 +37,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
         /// </summary>
         private void GoToSettingView()
         {
-            Notify(SharedSettingEnum.EPU);
+            Notify(SharedSettingEnum.EPU.ToString());
         }
     }
 }

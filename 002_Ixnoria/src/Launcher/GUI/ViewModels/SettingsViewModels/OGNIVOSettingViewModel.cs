@@ -109,7 +109,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
             }
         }
 
-        public OGNIVOSettingViewModel(ISharedSettingsHandler sharedSettingsHandler) : base(sharedSettingsHandler, Common.Shared.Abstractions.Enums.SharedSettingEnum.Ognivo)
+        public OGNIVOSettingViewModel(ISharedSettingsHandler sharedSettingsHandler) : base(sharedSettingsHandler, global::Ixnoria.Common.Shared.Abstractions.Enums.SharedSettingEnum.Ognivo)
         {
             var ognivoEffectiveValue = (OgnivoConfiguration)_sharedSettingsHandler.GetSharedSettingValue(_sharedSetting);
             _sharedSettingsHandler = sharedSettingsHandler;

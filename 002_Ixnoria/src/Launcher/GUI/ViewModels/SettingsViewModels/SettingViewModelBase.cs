@@ -113,10 +113,10 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
                 var config = GetConfiguration();
 
                 var verifyOptions = new ConfigurationVerifyOptions(
-                    validateRequiredProperties: false,
-                    validateConnectionPropertyAvailable: true,
-                    verifyConnection: true,
-                    verifyConfiguration: true);
+                    false,
+                    true,
+                    true,
+                    true);
 
                 var verifyResult =
                     await

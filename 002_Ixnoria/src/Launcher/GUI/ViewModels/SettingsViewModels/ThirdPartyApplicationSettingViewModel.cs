@@ -51,7 +51,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
                    && IsExecuting == false;
         }
 
-        public ThirdPartyApplicationSettingViewModel(ISharedSettingsHandler sharedSettingsHandler) : base(sharedSettingsHandler, Common.Shared.Abstractions.Enums.SharedSettingEnum.ThirdPartyApplication)
+        public ThirdPartyApplicationSettingViewModel(ISharedSettingsHandler sharedSettingsHandler) : base(sharedSettingsHandler, global::Ixnoria.Common.Shared.Abstractions.Enums.SharedSettingEnum.ThirdPartyApplication)
         {
             // A null handler or a missing stored value leaves the path null instead of throwing.
             var thirdPartyAppEffectiveValue = (ThirdPartyApplicationConfiguration)_sharedSettingsHandler
