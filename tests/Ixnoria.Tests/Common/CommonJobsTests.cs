@@ -13,6 +13,7 @@ using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.Common.Shared.Behaviours.Initialization;
 using Ixnoria.Common.Shared.Behaviours.Observer.Broadasting.GlobalImplementation.Abstraction;
 using Ixnoria.Common.Validators;
+using Ixnoria.Utils.CrossprocessCommunication;
 using Ixnoria.Utils.Encryption;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -57,6 +58,15 @@ namespace Ixnoria.Tests.Common
 
 			var serialized = AesJsonSerializer.Default.SerializeAndEncrypt(new[] { 1, 2, 3 });
 			Assert.Equal(new[] { 1, 2, 3 }, AesJsonSerializer.Default.DecryptAndDeserialize<int[]>(serialized));
+		}
+
+		[Fact]
+		public void TempDirCommunicationHandsDataOverUntilTheHandleIsDisposed()
+		{
+			var id = Guid.NewGuid();
+			using (TempDirCommunication.CreateFile(new[] { "token" }, id))
+				Assert.Equal(new[] { "token" }, TempDirCommunication.ReadFile<string[]>(id));
+			Assert.Null(TempDirCommunication.ReadFile(id));
 		}
 
 		[Theory]

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.DBConnection.ErrorAnalyzers;
+using Ixnoria.Common.DBConnection.ThirdParty.Melnotor;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Npgsql;
 using Xunit;
@@ -65,6 +66,20 @@ namespace Ixnoria.Tests.Common
 			Assert.Equal(EDbError.InvalidCredentials, error.ResultType);
 			Assert.Contains("28P01", error.ErrorCodes);
 			Assert.Contains("28P01", new DbErrorReportGenerator(false).GenerateReport(result));
+		}
+
+		[Fact]
+		public void MelnotorTesterTellsKancelariaKomornikaFromKomornikSql()
+		{
+			var data = ConnectionStringReader.Default.GetConnectionStringData(ProgramForm(_database));
+			var database = Server + ";Database=" + _database;
+			Assert.False(MelnotorConnectionTester.Default.TestConnection(data, false).IsSuccessful);
+
+			Execute(database, "CREATE TABLE zlecenia (id int)");
+			Assert.Equal(EMelnotor.KomornikSQL, MelnotorConnectionTester.Default.TestConnection(data, false).ThirdPartyApp);
+
+			Execute(database, "CREATE TABLE kancelaria_rzecz (id int)");
+			Assert.Equal(EMelnotor.KancelariaKomornika, MelnotorConnectionTester.Default.TestConnection(data, false).ThirdPartyApp);
 		}
 
 		[Fact]
