@@ -13,7 +13,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230726181837_UpdateIxnoriaSmartSMSStructure_1")]
-    public class UpdateIxnoriaSmartSMSStructure_1 : Migration
+    public partial class UpdateIxnoriaSmartSMSStructure_1 : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
