@@ -78,12 +78,12 @@ internal class DALManager : IDALManager
     {
         switch (thirdPartyType)
         {
-            case Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KancelariaKomornika:
+            case global::Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KancelariaKomornika:
                 return _kkDownloader;
-            case Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KomornikSQL:
+            case global::Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor.KomornikSQL:
                 return _ksqlDownloader;
         }
 
-        throw new Common.Shared.Abstractions.Enums.DbInitialization.WrongThirdPartyAppException(thirdPartyType);
+        throw new global::Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.WrongThirdPartyAppException(thirdPartyType);
     }
 }

@@ -22,7 +22,7 @@ public class Pelnomocnik : Uczestnik, IPelnomocnik
     public virtual bool IsPelnomocnikDluznika => OsobaReprezentowana is DataContainers.Dluznik;
 
     [JsonIgnore]
-    public virtual bool IsPelnomocnikWierzyciela => OsobaReprezentowana is DataContainers.Wierzyciel;
+    public virtual bool IsPelnomocnikWierzyciela => OsobaReprezentowana is Wierzyciel;
 
     /// <summary>
     /// Only advocates and legal advisers count as professional representatives.

@@ -389,7 +389,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             {
                 // The error is logged and swallowed on purpose. The caller then gets string.Empty
                 // and no partial output.
-                this.LogError("To String", ex, ToDo: "Sprawa do wiegzekwowania");
+                this.LogError("To String", ex);
 
                 return string.Empty;
             }

@@ -131,7 +131,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         public override bool Equals(object? obj)
         {
             var flag = obj is IWplataUnit wplata;
-            var flag2 = flag && this.Equals(wplata);
+            var flag2 = flag && this.Equals(obj as IWplataUnit);
             return flag2;
         }
 

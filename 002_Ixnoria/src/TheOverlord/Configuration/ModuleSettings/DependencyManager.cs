@@ -81,11 +81,11 @@ public class DependencyManager : DependencyManagerBase
         AddSingleton<IOverlordEngine, OverlordEngine>();
         AddSingleton<IModulesParallelProcessingSingleSprawa, ModulesProcessingSingleSprawa>();
         AddSingleton<IPostProcessingManager, PostProcessingManager>();
-        AddSingleton<IModuleManager<Common.Shared.DataContainers.CzynnosciData>, CzynnosciManager>();
-        AddSingleton<IModuleManager<Common.Shared.DataContainers.KosztyEgzekucyjneAllData>, KosztyEgzekucyjneManager>();
-        AddSingleton<IModuleManager<Common.Shared.DataContainers.SwiadczenieDoWyegzekwowania>, MoneyFlowManager>();
-        AddSingleton<IModuleManager<Common.Shared.DataContainers.Sprawa>, SprawyTytulyManager>();
-        AddSingleton<IModuleManager<Common.Shared.DataContainers.UczestnicySprawy>, UczestnicyManager>();
+        AddSingleton<IModuleManager<global::Ixnoria.Common.Shared.DataContainers.CzynnosciData>, CzynnosciManager>();
+        AddSingleton<IModuleManager<global::Ixnoria.Common.Shared.DataContainers.KosztyEgzekucyjneAllData>, KosztyEgzekucyjneManager>();
+        AddSingleton<IModuleManager<global::Ixnoria.Common.Shared.DataContainers.SwiadczenieDoWyegzekwowania>, MoneyFlowManager>();
+        AddSingleton<IModuleManager<global::Ixnoria.Common.Shared.DataContainers.Sprawa>, SprawyTytulyManager>();
+        AddSingleton<IModuleManager<global::Ixnoria.Common.Shared.DataContainers.UczestnicySprawy>, UczestnicyManager>();
 
         AddInstancePerDependency<ICacheManager, CacheManager>();
         AddInstancePerDependency<IBuilderEngine, BuilderEngine>();

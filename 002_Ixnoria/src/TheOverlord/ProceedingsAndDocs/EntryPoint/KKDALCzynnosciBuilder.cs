@@ -69,7 +69,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint
         /// </summary>
         public global::Ixnoria.Common.Shared.DataContainers.CzynnosciData Build()
         {
-            Common.Shared.DataContainers.CzynnosciData content = _innerBuilder.Build();
+            global::Ixnoria.Common.Shared.DataContainers.CzynnosciData content = _innerBuilder.Build();
             return content;
         }
         #endregion

@@ -10,5 +10,7 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
         UKK = 2,
         UkK = UKK,
         KrK = UOKSIE,
+        Nowa = UKK,
+        Stara = UOKSIE,
     }
 }

@@ -4,6 +4,7 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Common.Validators.Data;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
+using Komornik = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.Komornik;
 using Ixnoria.Overlord.Processor.Common;
 
 namespace Ixnoria.Overlord.Processor.KK.Services;

@@ -2,6 +2,7 @@ using AutoMapper;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
+using Komornik = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.Komornik;
 
 
 namespace Ixnoria.Overlord.Processor.KK.Services

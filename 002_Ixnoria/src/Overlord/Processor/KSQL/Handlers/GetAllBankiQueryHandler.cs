@@ -2,6 +2,7 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Core.Attributes;
 using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Processor.KSQL.Converters;

@@ -3,6 +3,7 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 using Ixnoria.Overlord.Processor.Common;
 using Ixnoria.Overlord.Processor.Common.Converters;
 using Ixnoria.Overlord.Processor.KSQL.Services.Interfaces;

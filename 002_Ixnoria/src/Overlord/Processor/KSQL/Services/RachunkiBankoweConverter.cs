@@ -5,6 +5,7 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Common.Validators.Interfaces;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 using Ixnoria.Overlord.Processor.KSQL.Services.Interfaces;
 using Ixnoria.Utils.ExtensionMethods;
 

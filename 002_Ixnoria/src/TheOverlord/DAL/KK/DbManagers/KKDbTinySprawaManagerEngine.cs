@@ -71,7 +71,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
                                 // Where the type code does not convert, GetValueOrDefault supplies
                                 // the enum's default value, so the record is kept rather than
                                 // rejected.
-                                var sygnatura = Common.Shared.DataContainers.SygnaturaSprawy.Create(KKCommonEnumConverters.GetTypSprawy(x.TypSprawy).GetValueOrDefault(), numerSprawy: (int)x.NumerSprawy!, (int)x.RokSprawy!, x.Postfix);
+                                var sygnatura = global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy.Create(KKCommonEnumConverters.GetTypSprawy(x.TypSprawy).GetValueOrDefault(), numerSprawy: (int)x.NumerSprawy!, (int)x.RokSprawy!, x.Postfix);
 
                                 return new TinySprawa()
                                 {

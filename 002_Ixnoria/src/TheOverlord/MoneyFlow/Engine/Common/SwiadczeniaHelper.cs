@@ -38,7 +38,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.Common
         /// Rounds up to the given digits: 1.231 at 2 gives 1.24; for negatives toward zero, -1.239
         /// gives -1.23.
         /// </summary>
-        public decimal CeilingAfterPoint(decimal number, int digitsAfterPoint)
+        public decimal CeilingAfterPoint(decimal number, int digitsAfterPoint = 2)
         {
             decimal ret = 
                 Math.Ceiling(number * (decimal)Math.Pow(10, digitsAfterPoint)) / (decimal)Math.Pow(10, digitsAfterPoint);

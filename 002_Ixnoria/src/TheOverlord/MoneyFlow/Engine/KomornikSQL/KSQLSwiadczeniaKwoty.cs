@@ -24,36 +24,36 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
         /// </summary>
         public void ProcessKwotyNalezne(List<KSQLRoszczenia> roszczenia, List<KSQLRoszczeniaKmp> roszczeniaKmp, SwiadczenieDoWyegzekwowania swiadczenia, ETypSprawy typSprawy) {
 
-            swiadczenia.Naleznosc_Glowna_Grzywna_N = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
+            swiadczenia.Naleznosc_Glowna_Grzywna_N = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
             this.Log(string.Format("swiadczenia.Naleznosc_Glowna_Grzywna_N: {0}", swiadczenia.Naleznosc_Glowna_Grzywna_N));
 
-            swiadczenia.Kara_Pieniezna_N                            = FilterKwotyNalezneAndPz( roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna );
+            swiadczenia.Kara_Pieniezna_N                            = FilterKwotyNalezneAndPz( roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna );
             this.Log(string.Format("swiadczenia.Kara_Pieniezna_N: {0}", swiadczenia.Kara_Pieniezna_N));
-            swiadczenia.Koszty_Poprzedniej_Egzekucji_N              = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
+            swiadczenia.Koszty_Poprzedniej_Egzekucji_N              = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
             this.Log(string.Format("swiadczenia.Koszty_Poprzedniej_Egzekucji_N: {0}", swiadczenia.Koszty_Poprzedniej_Egzekucji_N));
             
-            swiadczenia.NaleznoscGlowna                             = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
-            swiadczenia.Naleznosc_Glowna_N                          = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
+            swiadczenia.NaleznoscGlowna                             = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
+            swiadczenia.Naleznosc_Glowna_N                          = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
             this.Log(string.Format("swiadczenia.Naleznosc_Glowna_N: {0}", swiadczenia.Naleznosc_Glowna_N));
 
-            swiadczenia.Koszty_Procesu_N                            = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
+            swiadczenia.Koszty_Procesu_N                            = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
             this.Log(string.Format("swiadczenia.Koszty_Procesu_N: {0}", swiadczenia.Koszty_Procesu_N));
-            swiadczenia.Koszty_Klauzuli_N                           = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli);
+            swiadczenia.Koszty_Klauzuli_N                           = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli);
             this.Log(string.Format("swiadczenia.Koszty_Klauzuli_N: {0}", swiadczenia.Koszty_Klauzuli_N));
-            swiadczenia.Zasadzone_Koszty_Adwokackie_N               = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
+            swiadczenia.Zasadzone_Koszty_Adwokackie_N               = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
             this.Log(string.Format("swiadczenia.Zasadzone_Koszty_Adwokackie_N: {0}", swiadczenia.Zasadzone_Koszty_Adwokackie_N));
-            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_N = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
+            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_N = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
             this.Log(string.Format("swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_N: {0}", swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_N));
-            swiadczenia.Inne_Koszty_Sadowe_N                        = FilterKwotyNalezneAndPz( roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty );
+            swiadczenia.Inne_Koszty_Sadowe_N                        = FilterKwotyNalezneAndPz( roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty );
             this.Log(string.Format("swiadczenia.Inne_Koszty_Sadowe_N: {0}", swiadczenia.Inne_Koszty_Sadowe_N));
-            swiadczenia.Kwota_Zabezpieczona_N                       = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
+            swiadczenia.Kwota_Zabezpieczona_N                       = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
             this.Log(string.Format("swiadczenia.Kwota_Zabezpieczona_N: {0}", swiadczenia.Kwota_Zabezpieczona_N));
-            swiadczenia.Oplaty_Koszty_Postepowania_N                = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
+            swiadczenia.Oplaty_Koszty_Postepowania_N                = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
             this.Log(string.Format("swiadczenia.Oplaty_Koszty_Postepowania_N: {0}", swiadczenia.Oplaty_Koszty_Postepowania_N));
 
             // Overdue-interest claims count both their interest and their amount, unlike the other
             // claim types, which sum Kwota only.
-            swiadczenia.OdsetkiZalegle_N                            = Math.Round(roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => x.Odsetki + x.Kwota), 2);
+            swiadczenia.OdsetkiZalegle_N                            = Math.Round(roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => x.Odsetki + x.Kwota), 2);
             this.Log(string.Format("swiadczenia.OdsetkiZalegle_N: {0}", swiadczenia.OdsetkiZalegle_N));
 
             // The court-costs total covers process, clause, awarded legal and other court costs.
@@ -64,15 +64,15 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
 
             bool isKmp = (typSprawy == ETypSprawy.Kmp);
             if (isKmp) {
-                swiadczenia.Naleznosci_ZUS_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataZUS).Sum(x => x.Kwota), 2);
-                swiadczenia.Naleznosc_UWW_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataUWW).Sum(x => x.Kwota), 2);
+                swiadczenia.Naleznosci_ZUS_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataZUS).Sum(x => x.Kwota), 2);
+                swiadczenia.Naleznosc_UWW_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataUWW).Sum(x => x.Kwota), 2);
                 // Principal owed is folded into the maintenance total. This must run before
                 // Naleznosc_Glowna_N is zeroed below, otherwise the principal drops out of the
                 // total.
                 swiadczenia.Naleznosc_Alimenty_N = Math.Round(swiadczenia.Naleznosc_Glowna_N + roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.AlimentyZwykle).Sum(x => x.Kwota), 2);
-                swiadczenia.Naleznosc_Nfal_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Kwota), 2);
-                swiadczenia.Regres_N = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres);
-                swiadczenia.Wyprawka_N = FilterKwotyNalezneAndPz(roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka);
+                swiadczenia.Naleznosc_Nfal_N = Math.Round(roszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL).Sum(x => x.Kwota) + roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Kwota), 2);
+                swiadczenia.Regres_N = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres);
+                swiadczenia.Wyprawka_N = FilterKwotyNalezneAndPz(roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka);
 
                 // In Kmp cases principal is reported inside Naleznosc_Alimenty_N. Zeroing it here
                 // keeps GetCalculatedWartoscSwiadczenia_N from counting it twice.
@@ -91,69 +91,69 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
 
             // suma wplat
 
-            swiadczenia.Inne_Koszty_Sadowe_S                            = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty);  
+            swiadczenia.Inne_Koszty_Sadowe_S                            = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty);  
             this.Log(string.Format("swiadczenia.Inne_Koszty_Sadowe_N: {0}", swiadczenia.Inne_Koszty_Sadowe_S));          
-            swiadczenia.Inne_Koszty_Sadowe_S                            = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty); 
+            swiadczenia.Inne_Koszty_Sadowe_S                            = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty); 
             this.Log(string.Format("swiadczenia.Inne_Koszty_Sadowe_S: {0}", swiadczenia.Inne_Koszty_Sadowe_S));          
-            swiadczenia.Koszty_Klauzuli_S                               = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli); 
+            swiadczenia.Koszty_Klauzuli_S                               = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli); 
             this.Log(string.Format("swiadczenia.Koszty_Klauzuli_S: {0}", swiadczenia.Koszty_Klauzuli_S));
-            swiadczenia.Koszty_Poprzedniej_Egzekucji_S                  = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
+            swiadczenia.Koszty_Poprzedniej_Egzekucji_S                  = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
             this.Log(string.Format("swiadczenia.Koszty_Poprzedniej_Egzekucji_S: {0}", swiadczenia.Koszty_Poprzedniej_Egzekucji_S));
-            swiadczenia.Koszty_Procesu_S                                = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
+            swiadczenia.Koszty_Procesu_S                                = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
             this.Log(string.Format("swiadczenia.Koszty_Procesu_S: {0}", swiadczenia.Koszty_Procesu_S));
-            swiadczenia.Naleznosc_Glowna_S                              = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
+            swiadczenia.Naleznosc_Glowna_S                              = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
             this.Log(string.Format("swiadczenia.Naleznosc_Glowna_S: {0}", swiadczenia.Naleznosc_Glowna_S));
-            swiadczenia.Zasadzone_Koszty_Adwokackie_S                   = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
+            swiadczenia.Zasadzone_Koszty_Adwokackie_S                   = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
             this.Log(string.Format("swiadczenia.Zasadzone_Koszty_Adwokackie_S: {0}", swiadczenia.Zasadzone_Koszty_Adwokackie_S));
-            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_S = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
+            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_S = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
             this.Log(string.Format("swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_S: {0}", swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_S));
-            swiadczenia.OdsetkiZalegle_S                                = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle);
+            swiadczenia.OdsetkiZalegle_S                                = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle);
             this.Log(string.Format("swiadczenia.OdsetkiZalegle_S: {0}", swiadczenia.OdsetkiZalegle_S));
-            swiadczenia.Grzywna_S                                       = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
+            swiadczenia.Grzywna_S                                       = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
             this.Log(string.Format("swiadczenia.Grzywna_S: {0}", swiadczenia.Grzywna_S));
             
-            swiadczenia.Kara_Pieniezna_S                                = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna);
+            swiadczenia.Kara_Pieniezna_S                                = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna);
             this.Log(string.Format("swiadczenia.Kara_Pieniezna_S: {0}", swiadczenia.Kara_Pieniezna_S));
-            swiadczenia.Kwota_Zabezpieczona_S                           = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
+            swiadczenia.Kwota_Zabezpieczona_S                           = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
             this.Log(string.Format("swiadczenia.Kwota_Zabezpieczona_S: {0}", swiadczenia.Kwota_Zabezpieczona_S));
-            swiadczenia.Oplaty_Koszty_Postepowania_S                    = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
+            swiadczenia.Oplaty_Koszty_Postepowania_S                    = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
             this.Log(string.Format("swiadczenia.Oplaty_Koszty_Postepowania_S: {0}", swiadczenia.Oplaty_Koszty_Postepowania_S));
             swiadczenia.Koszty_Sadowe_S                                 = swiadczenia.Koszty_Procesu_S + swiadczenia.Koszty_Klauzuli_S + swiadczenia.Zasadzone_Koszty_Adwokackie_S + swiadczenia.Inne_Koszty_Sadowe_S;
             this.Log(string.Format("swiadczenia.Koszty_Sadowe_S: {0}", swiadczenia.Koszty_Sadowe_S));
             // Total paid interest is the ordinary interest payments plus the overdue-interest
             // payments computed just above, so that line must stay first.
-            swiadczenia.Kwota_Odsetek_S                                 = FilterKwotySplacone(context, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Odsetki) + swiadczenia.OdsetkiZalegle_S;
+            swiadczenia.Kwota_Odsetek_S                                 = FilterKwotySplacone(context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Odsetki) + swiadczenia.OdsetkiZalegle_S;
             this.Log(string.Format("swiadczenia.Kwota_Odsetek_S: {0}", swiadczenia.Kwota_Odsetek_S));
             
-            swiadczenia.Inne_Koszty_Sadowe_Pz                           = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty);
+            swiadczenia.Inne_Koszty_Sadowe_Pz                           = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Innekoszty);
             this.Log(string.Format("swiadczenia.Inne_Koszty_Sadowe_Pz: {0}", swiadczenia.Inne_Koszty_Sadowe_Pz));
-            swiadczenia.Koszty_Klauzuli_Pz                              = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli);
+            swiadczenia.Koszty_Klauzuli_Pz                              = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyKlauzuli);
             this.Log(string.Format("swiadczenia.Koszty_Klauzuli_Pz: {0}", swiadczenia.Koszty_Klauzuli_Pz));
-            swiadczenia.Koszty_Poprzedniej_Egzekucji_Pz                 = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
+            swiadczenia.Koszty_Poprzedniej_Egzekucji_Pz                 = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyPoprzedniejEgzekucji);
             this.Log(string.Format("swiadczenia.Koszty_Poprzedniej_Egzekucji_Pz: {0}", swiadczenia.Koszty_Poprzedniej_Egzekucji_Pz));
-            swiadczenia.Koszty_Procesu_Pz                               = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
+            swiadczenia.Koszty_Procesu_Pz                               = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyProcesu);
             this.Log(string.Format("swiadczenia.Koszty_Procesu_Pz: {0}", swiadczenia.Koszty_Procesu_Pz));
-            swiadczenia.Naleznosc_Glowna_Pz                             = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
+            swiadczenia.Naleznosc_Glowna_Pz                             = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.NaleznoscGlowna);
             this.Log(string.Format("swiadczenia.Naleznosc_Glowna_Pz: {0}", swiadczenia.Naleznosc_Glowna_Pz));
-            swiadczenia.Zasadzone_Koszty_Adwokackie_Pz                  = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
+            swiadczenia.Zasadzone_Koszty_Adwokackie_Pz                  = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.ZasadzoneKosztyAdwokackie);
             this.Log(string.Format("swiadczenia.Zasadzone_Koszty_Adwokackie_Pz: {0}", swiadczenia.Zasadzone_Koszty_Adwokackie_Pz));
-            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_Pz = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
+            swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_Pz = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KosztyAdwokackieWPostepowaniuEgzekucyjnym);
             this.Log(string.Format("swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_Pz: {0}", swiadczenia.Koszty_Adwokackie_W_Postepowaniu_Egzekucyjnym_Pz));
-            swiadczenia.Grzywna_Pz                                      = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
+            swiadczenia.Grzywna_Pz                                      = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Grzywna);
             this.Log(string.Format("swiadczenia.Grzywna_Pz: {0}", swiadczenia.Grzywna_Pz));
             
-            swiadczenia.Kwota_Zabezpieczona_PZ                          = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
+            swiadczenia.Kwota_Zabezpieczona_PZ                          = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KwotaZabezpieczenia);
             this.Log(string.Format("swiadczenia.Kwota_Zabezpieczona_PZ: {0}", swiadczenia.Kwota_Zabezpieczona_PZ));
-            swiadczenia.Kara_Pieniezna_Pz                               = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna);
+            swiadczenia.Kara_Pieniezna_Pz                               = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.KaraPieniezna);
             this.Log(string.Format("swiadczenia.Kara_Pieniezna_Pz: {0}", swiadczenia.Kara_Pieniezna_Pz));
-            swiadczenia.Oplaty_Koszty_Postepowania_Pz                   = FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
+            swiadczenia.Oplaty_Koszty_Postepowania_Pz                   = FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania);
             this.Log(string.Format("swiadczenia.Oplaty_Koszty_Postepowania_Pz: {0}", swiadczenia.Oplaty_Koszty_Postepowania_Pz));
             // Same rule as the owed side: overdue-interest claims add Odsetki and Kwota together.
-            swiadczenia.OdsetkiZalegle_Pz                               = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => x.Odsetki + x.Kwota), 2);
+            swiadczenia.OdsetkiZalegle_Pz                               = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => x.Odsetki + x.Kwota), 2);
             this.Log(string.Format("swiadczenia.OdsetkiZalegle_Pz: {0}", swiadczenia.OdsetkiZalegle_Pz));
             // Interest on every other claim type is rounded per claim before summing and then
             // rounded again. Example: 0.004 + 0.004 gives 0.00, not 0.01.
-            swiadczenia.Kwota_Odsetek_Pz                                = Math.Round(context.Roszczenia.Where(x => x.TypKwoty != (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => Math.Round(x.Odsetki, 2)) + swiadczenia.OdsetkiZalegle_Pz, 2);
+            swiadczenia.Kwota_Odsetek_Pz                                = Math.Round(context.Roszczenia.Where(x => x.TypKwoty != (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiZalegle).Sum(x => Math.Round(x.Odsetki, 2)) + swiadczenia.OdsetkiZalegle_Pz, 2);
             this.Log(string.Format("swiadczenia.Kwota_Odsetek_Pz: {0}", swiadczenia.Kwota_Odsetek_Pz));
             swiadczenia.Koszty_Sadowe_Pz                                = swiadczenia.Koszty_Procesu_Pz + swiadczenia.Koszty_Klauzuli_Pz + swiadczenia.Zasadzone_Koszty_Adwokackie_Pz + swiadczenia.Inne_Koszty_Sadowe_Pz;
             this.Log(string.Format("swiadczenia.Koszty_Sadowe_Pz: {0}", swiadczenia.Koszty_Sadowe_Pz));
@@ -161,9 +161,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
             // When Zaliczki is null the two advance-repayment fields are left untouched.
             if((context.Zaliczki != null)) {
 
-                swiadczenia.Splata_Zaliczki_Na_Oplaty_Stale             = Math.Round(context.Zaliczki.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania).Sum(x => x.Kwota), 2);
+                swiadczenia.Splata_Zaliczki_Na_Oplaty_Stale             = Math.Round(context.Zaliczki.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OplatyIKosztyPostepowania).Sum(x => x.Kwota), 2);
                 this.Log(string.Format("swiadczenia.Splata_Zaliczki_Na_Oplaty_Stale: {0}", swiadczenia.Splata_Zaliczki_Na_Oplaty_Stale));
-                swiadczenia.Splata_Zaliczki_Na_Wydatki                  = Math.Round(context.Zaliczki.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wydatki).Sum(x => x.Kwota), 2);
+                swiadczenia.Splata_Zaliczki_Na_Wydatki                  = Math.Round(context.Zaliczki.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wydatki).Sum(x => x.Kwota), 2);
                 this.Log(string.Format("swiadczenia.Splata_Zaliczki_Na_Wydatki: {0}", swiadczenia.Splata_Zaliczki_Na_Wydatki));
             }
 
@@ -177,35 +177,35 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
             swiadczenia.Kwota_Odsetek_N = swiadczenia.Kwota_Odsetek_Pz + swiadczenia.Kwota_Odsetek_S;
             this.Log(string.Format("swiadczenia.Kwota_Odsetek_N: {0}", swiadczenia.Kwota_Odsetek_N));
 
-            if (context.InputData.TypSprawy == Common.Shared.Abstractions.Enums.ETypSprawy.Kmp) {
+            if (context.InputData.TypSprawy == global::Ixnoria.Common.Shared.Abstractions.Enums.ETypSprawy.Kmp) {
                 // In Kmp cases the outstanding interest is rebuilt from maintenance, overdue,
                 // layette and recourse interest only. The general interest sum from above is
                 // discarded here.
                 swiadczenia.Kwota_Odsetek_Pz = 0;
 
-                swiadczenia.Naleznosci_ZUS_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS).Sum(x => x.Kwota) + FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataZUS), 2);
-                swiadczenia.Naleznosc_UWW_Pz  = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW).Sum(x => x.Kwota) + FilterKwotyNalezneAndPz(context.Roszczenia, Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataUWW), 2);
+                swiadczenia.Naleznosci_ZUS_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS).Sum(x => x.Kwota) + FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataZUS), 2);
+                swiadczenia.Naleznosc_UWW_Pz  = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW).Sum(x => x.Kwota) + FilterKwotyNalezneAndPz(context.Roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataUWW), 2);
                 // Only FAL instalments due in or before the working month count as outstanding.
                 // Both dates are trimmed to months, so an instalment due later in the same month
                 // is included. The FAL overpayment is subtracted before the NFAL repayment claims
                 // are added.
-                swiadczenia.Naleznosc_Nfal_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL && x.TerminPlatnosciRaty.Trim(EDateTimeTrim.Months) <= context.DataPracy.Trim(EDateTimeTrim.Months)).Sum(x => x.Kwota) - context.KwotaNadplatyFal + context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Kwota), 2);
+                swiadczenia.Naleznosc_Nfal_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL && x.TerminPlatnosciRaty.Trim(EDateTimeTrim.Months) <= context.DataPracy.Trim(EDateTimeTrim.Months)).Sum(x => x.Kwota) - context.KwotaNadplatyFal + context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Kwota), 2);
 
                 // Principal outstanding is folded into the maintenance total, less any
                 // overpayment. Naleznosc_Glowna_Pz is zeroed only further down, so this line must
                 // stay above that reset or the principal is lost.
                 swiadczenia.Naleznosc_Alimenty_Pz = Math.Round(swiadczenia.Naleznosc_Glowna_Pz + context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.AlimentyZwykle).Sum(x => x.Kwota) - context.KwotaNadplatyAlimentyZwykle, 2);
                 swiadczenia.Odsetki_Alimenty_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.AlimentyZwykle).Sum(x => x.Odsetki), 2);
-                swiadczenia.Odsetki_Alimenty_Pz += Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiAlimenty).Sum(x => x.Odsetki), 2);
+                swiadczenia.Odsetki_Alimenty_Pz += Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiAlimenty).Sum(x => x.Odsetki), 2);
 
                 swiadczenia.Odsetki_Nfal_Pz = Math.Round(context.RoszczeniaKmp.Where(x => x.RodzajRoszczeniaKmp == Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL).Sum(x => x.Odsetki), 2);
-                swiadczenia.Odsetki_Nfal_Pz += Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Odsetki), 2);
+                swiadczenia.Odsetki_Nfal_Pz += Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.SplataNfal).Sum(x => x.Odsetki), 2);
 
-                swiadczenia.Regres_Pz = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres).Sum(x => x.Kwota), 2);
-                swiadczenia.Wyprawka_Pz = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka).Sum(x => x.Kwota), 2);
+                swiadczenia.Regres_Pz = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres).Sum(x => x.Kwota), 2);
+                swiadczenia.Wyprawka_Pz = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka).Sum(x => x.Kwota), 2);
 
-                var swOdsetkiWyprawka = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka).Sum(x => x.Odsetki), 2);
-                var swOdsetkiRegres = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres).Sum(x => x.Odsetki), 2);
+                var swOdsetkiWyprawka = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Wyprawka).Sum(x => x.Odsetki), 2);
+                var swOdsetkiRegres = Math.Round(context.Roszczenia.Where(x => x.TypKwoty == (int)global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.Regres).Sum(x => x.Odsetki), 2);
 
                 // OdsetkiZalegle_Pz is counted again here. It was already included in the
                 // Kwota_Odsetek_Pz that was reset above, so after the reset it is added only once.

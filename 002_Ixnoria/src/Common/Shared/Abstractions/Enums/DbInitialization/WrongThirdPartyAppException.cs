@@ -8,5 +8,9 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization
     public class WrongThirdPartyAppException : ArgumentOutOfRangeException
     {
         private static readonly string MSG = $"Aplikacja nie obsługuje wybranego programu zewnętrznego.";
+
+        public WrongThirdPartyAppException(object thirdPartyApp) : base(null, thirdPartyApp, MSG)
+        {
+        }
     }
 }

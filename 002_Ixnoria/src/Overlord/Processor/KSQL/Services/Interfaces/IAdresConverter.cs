@@ -1,4 +1,5 @@
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand;
 

@@ -1,5 +1,6 @@
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 
 using System.Collections.Generic;
 

@@ -9,6 +9,10 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction
         private readonly Type _bindType2;
         public abstract void Bind();
 
+        protected BinderBase()
+        {
+        }
+
         protected BinderBase(Type bindType1, Type bindType2)
         {
             _bindType1 = bindType1;

@@ -225,16 +225,16 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
             // The claim list is built in a fixed order: general claims, then ZUS, UWW and NFAL. A
             // missing amount becomes 0 and a missing interest multiplier becomes 1.
             context.OutputData.ListaRoszczenDoKartyRozliczeniowej = context.Roszczenia.Select(x =>
-            new Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
+            new global::Ixnoria.Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
               x.Rodzaj_oprocentowania, x.Typ_roszczenia, x.RodzajRoszczenia)).ToList();
             context.OutputData.ListaRoszczenDoKartyRozliczeniowej.AddRange(context.RoszczeniaZUS.Select(x =>
-            new Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
+            new global::Ixnoria.Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
               x.Rodzaj_oprocentowania, x.Typ_roszczenia, x.RodzajRoszczenia)).ToList());
             context.OutputData.ListaRoszczenDoKartyRozliczeniowej.AddRange(context.RoszczeniaUWW.Select(x =>
-            new Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
+            new global::Ixnoria.Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
               x.Rodzaj_oprocentowania, x.Typ_roszczenia, x.RodzajRoszczenia)).ToList());
             context.OutputData.ListaRoszczenDoKartyRozliczeniowej.AddRange(context.RoszczeniaNFAL.Select(x =>
-            new Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
+            new global::Ixnoria.Common.Shared.DataContainers.RoszczenieWithOdsetki(x.ID_roszczenia, x.Id_tytul_wyk, x.Data_roszczenia, x.Kwota ?? 0, x.Oproc_razy ?? 1, x.OdsetkiRoszczenia, x.OdsetkiRoszczeniaZaDzien, x.IdRodzajOprocentowania,
               x.Rodzaj_oprocentowania, x.Typ_roszczenia, x.RodzajRoszczenia)).ToList());
 
             // Payments are logged one by one only when there are any. The final log line is

@@ -60,7 +60,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Filling
             // Stays null for document types other than ID card and passport. For those types the
             // number is stored as received and is not validated.
             bool? isDokumentValid = null;
-            if (typDokumentu == Common.Shared.Abstractions.Enums.ERodzajDokumentu.DowodOsobisty || typDokumentu == Common.Shared.Abstractions.Enums.ERodzajDokumentu.Paszport)
+            if (typDokumentu == global::Ixnoria.Common.Shared.Abstractions.Enums.ERodzajDokumentu.DowodOsobisty || typDokumentu == global::Ixnoria.Common.Shared.Abstractions.Enums.ERodzajDokumentu.Paszport)
             {
                 // Letters are kept because these document numbers contain them.
                 dokument = dokument?.CleanNumberAllowLetters() ?? string.Empty;

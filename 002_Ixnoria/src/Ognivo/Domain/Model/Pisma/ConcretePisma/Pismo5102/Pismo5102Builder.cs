@@ -4,6 +4,8 @@ using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc;
 using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Koperta;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
+using Komornik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Komornik;
+using Uczestnik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Uczestnik;
 using Ixnoria.Ognivo.Abstractions.Data;
 
 namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102

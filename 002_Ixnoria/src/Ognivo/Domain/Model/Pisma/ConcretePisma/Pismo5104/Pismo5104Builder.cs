@@ -4,6 +4,8 @@ using Ixnoria.Ognivo.Abstractions.Builders.Base;
 using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
+using Komornik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Komornik;
+using Uczestnik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Uczestnik;
 using System;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoBase;
 using Ixnoria.Common.Shared.DataContainers;

@@ -5,6 +5,8 @@ using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5105.Builders;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
+using Komornik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Komornik;
+using Uczestnik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Uczestnik;
 using System;
 
 namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5105;

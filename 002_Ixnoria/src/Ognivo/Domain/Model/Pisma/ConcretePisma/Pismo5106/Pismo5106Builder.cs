@@ -4,6 +4,8 @@ using Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5106.Tresc;
 using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.Domain.Model.Pisma.Base;
 using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
+using Komornik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Komornik;
+using Uczestnik = Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat.Uczestnik;
 using Ixnoria.Common.Shared.DataContainers;
 
 

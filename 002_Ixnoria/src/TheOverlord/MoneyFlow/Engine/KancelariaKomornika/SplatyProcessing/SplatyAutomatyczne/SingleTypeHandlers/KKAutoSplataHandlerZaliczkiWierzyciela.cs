@@ -53,7 +53,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                             // Here the ledger id is taken from the Ksp record, and stays null when
                             // Ksp is null, while the court-advance handler uses the payment's own
                             // id.
-                            WplataUnit zwrotZaliczkiWplataUnit = new Common.Shared.DataContainers.WplataUnit(
+                            WplataUnit zwrotZaliczkiWplataUnit = new global::Ixnoria.Common.Shared.DataContainers.WplataUnit(
                                                                                       wplywnosc: koszt.KwotaTemp,
                                                                                       dataZapisu: splataDluznika.Data,
                                                                                       odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
@@ -110,7 +110,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                                                                                                                                              opisRecordPartTypes: new int[] { 22, 23, 24 });
 						if (isKspZwrotZaliczkiPrzezKomornika)
 						{
-                            WplataUnit zwrotZaliczkiWplataUnit = new Common.Shared.DataContainers.WplataUnit(
+                            WplataUnit zwrotZaliczkiWplataUnit = new global::Ixnoria.Common.Shared.DataContainers.WplataUnit(
                                                                                       wplywnosc: splataDluznika.Kwota,
                                                                                       dataZapisu: splataDluznika.Data,
                                                                                       odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
