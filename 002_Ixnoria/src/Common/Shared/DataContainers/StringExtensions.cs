@@ -1,13 +1,16 @@
-namespace Ixnoria.Common.Shared.DataContainers
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Ixnoria.Common.Shared.DataContainers;
+
+/// <summary>
+/// Name helpers of the data containers (KomornikBasicData, Uczestnik, Zusilla's KomornikInfo).
+/// </summary>
+public static class StringExtensions
 {
-	public static class StringExtensions
-	{
-		/// <summary>
-		/// Joins the non-empty parts, trimmed, with single spaces.
-		/// </summary>
-		public static string MergeIntoNormalizedNazwaRazem(params string[] parts)
-		{
-			return string.Join(" ", parts.Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => string.Join(" ", x.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))));
-		}
-	}
+	/// <summary>
+	/// Joins the name parts into one, with empty parts left out and each run of white space made a single space.
+	/// </summary>
+	public static string MergeIntoNormalizedNazwaRazem(params string[] parts)
+		=> Regex.Replace(string.Join(" ", parts.Where(x => !string.IsNullOrWhiteSpace(x))), @"\s+", " ").Trim();
 }
