@@ -230,5 +230,19 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal(Bank, Assert.Single(banks).KodUczestnika_aka_NumerRozliczeniowy.ToString());
 			Assert.Equal(2, (await _manager.GetInstitutionsAsync()).Count());
 		}
+
+		/// <summary>
+		/// The verifier's connection check: the office and its user must both be known.
+		/// </summary>
+		[Fact]
+		public async Task ConnectionCheckKnowsTheOfficeAndItsUser()
+		{
+			Task<OgnivoConnectionCheckingResult> Check(string user, string institution) => ConnectionChecker.CheckConnectionAsync(
+				_certificate, "1234", user, institution, (certificate, pin) => new CertificateManagerNamespace.CertificateManager(certificate, pin));
+
+			Assert.True((await Check(User, Kancelaria)).CanConnect);
+			Assert.Equal(EOgnivoConnectionError.InvalidUser, (await Check("USR-2", Kancelaria)).Error.Value);
+			Assert.Equal(EOgnivoConnectionError.InvalidInstitution, (await Check(User, "99999999")).Error.Value);
+		}
 	}
 }
