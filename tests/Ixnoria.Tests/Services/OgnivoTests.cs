@@ -54,10 +54,7 @@ namespace Ixnoria.Tests.Services
 				store.Add(_certificate);
 			}
 
-			var services = new ServiceCollection();
-			services.AddSingleton(new OgnivoConfiguration(Kancelaria, User, new CertificateSetting(_certificate.Subject, "1234", _certificate.Thumbprint)));
-			services.AddOgnivoDal();
-			_manager = services.BuildServiceProvider().GetRequiredService<IOgnivoManager>();
+			_manager = Manager(Kancelaria);
 		}
 
 		public async Task DisposeAsync()
@@ -82,9 +79,17 @@ namespace Ixnoria.Tests.Services
 		private static T Dluznik<T>(IDluznikOsobaBuilder<T> builder) => builder
 			.AddRequiredSimpleData(new[] { "Jan" }, "Kowalski").AddIdentyfikatoryKomornicze().AddOptionalData(pesel: "44051401359").Submit().Submit();
 
-		private async Task<OgnivoResult<BuildAndSendPismoResult>> Send5101Async()
+		private IOgnivoManager Manager(string kancelaria)
 		{
-			var pismo = await _manager.CreatePismo5101Async();
+			var services = new ServiceCollection();
+			services.AddSingleton(new OgnivoConfiguration(kancelaria, User, new CertificateSetting(_certificate.Subject, "1234", _certificate.Thumbprint)));
+			services.AddOgnivoDal();
+			return services.BuildServiceProvider().GetRequiredService<IOgnivoManager>();
+		}
+
+		private async Task<OgnivoResult<BuildAndSendPismoResult>> Send5101Async(IOgnivoManager manager = null)
+		{
+			var pismo = await (manager ?? _manager).CreatePismo5101Async();
 			var tresc = pismo
 				.AddNazwaPisma(ENazwaPisma5101.Zawiadomienie_o_zajeciu_wierzytelnosci_z_rachunku_bankowego_KM)
 				.AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane)
@@ -118,6 +123,15 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal(sent.Id, result.Data.Value.MessageID);
 			Assert.Equal(result.Data.Value.IdPisma.ToString(), sent.IdPisma);
 			Assert.Contains("Kowalski", sent.Document);
+		}
+
+		[Fact]
+		public async Task LetterOfAnOfficeUnknownToOgnivoIsRefused()
+		{
+			var result = await Send5101Async(Manager("99999999"));
+
+			Assert.Equal(EOgnivoError.ConnectedService_PutMessage_NieznanyNumerReferencyjnyInstytucji, result.Exception.Value.Error);
+			Assert.Empty(_server.Sent);
 		}
 
 		/// <summary>
