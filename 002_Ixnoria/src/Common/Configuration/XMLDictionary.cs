@@ -40,7 +40,7 @@ public class XMLDictionary : ILoggable
         }
         else
         {
-            this.LogWarning($"Key: [{key}] doeasn't exist in the dictionary... falling back to default", methodName: nameof(GetDirectoryIfExists));
+            this.LogWarning($"Key: [{key}] doeasn't exist in the dictionary... falling back to default", memberName: nameof(GetDirectoryIfExists));
             return (false, null);
         }
     }

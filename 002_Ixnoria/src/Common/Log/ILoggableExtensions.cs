@@ -15,14 +15,20 @@ namespace Ixnoria.Common.Log
             ActiveLogger.Instance.Log(msg, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }
 
-        public static void LogError(this ILoggable loggable, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
+        /// <summary>
+        /// switch_value names the error (e.g. "Execute_Script_Error") and leads the message.
+        /// </summary>
+        public static void LogError(this ILoggable loggable, string msg = null, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0, string switch_value = null)
         {
-            ActiveLogger.Instance.LogError(msg, CsFileWithRuntimeType(loggable, filePath), memberName, line);
+            ActiveLogger.Instance.LogError(switch_value == null ? msg : $"{switch_value}: {msg}", CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }
 
-        public static void LogError(this ILoggable loggable, Exception ex, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
+        public static void LogError(this ILoggable loggable, Exception ex, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0, string postfix = null, string switch_value = null)
         {
-            ActiveLogger.Instance.LogError(ex, CsFileWithRuntimeType(loggable, filePath), memberName, line);
+            if (switch_value == null)
+                ActiveLogger.Instance.LogError(ex, CsFileWithRuntimeType(loggable, filePath), memberName, line);
+            else
+                ActiveLogger.Instance.LogError(postfix == null ? switch_value : $"{switch_value} ({postfix})", ex, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }
 
         public static void LogError(this ILoggable loggable, string msg, Exception ex, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
@@ -30,7 +36,7 @@ namespace Ixnoria.Common.Log
             ActiveLogger.Instance.LogError(msg, ex, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }
 
-        public static void LogWarning(this ILoggable loggable, string msg, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
+        public static void LogWarning(this ILoggable loggable, string msg = null, [CallerFilePath] string filePath = null, [CallerMemberName] string memberName = null, [CallerLineNumber] int line = 0)
         {
             ActiveLogger.Instance.LogWarning(msg, CsFileWithRuntimeType(loggable, filePath), memberName, line);
         }

@@ -14,5 +14,9 @@ namespace Ixnoria.Launcher.Client
         /// ParseArguments accepts a start only when the parsed identification equals this value.
         /// </summary>
         public static readonly string APPLICATION_LAUNCH_ARG = "RUN";
+        /// <summary>
+        /// The reloader application, which CoreUpdater updates beside the launcher.
+        /// </summary>
+        public static readonly string APP_NAME = "Reloader";
     }
 }

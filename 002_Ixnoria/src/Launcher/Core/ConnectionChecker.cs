@@ -93,8 +93,7 @@ namespace Ixnoria.Launcher.Core
                 // The no-log tester is used because this test repeats and an unreachable database
                 // is an expected state, not an error to record.
                 ConnectionTesterResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
-                    connectionStringData: _dbConfiguration.DatabaseConfiguration,
-                    timeout: true
+                    _dbConfiguration.DatabaseConfiguration, false
                     );
 
                 bool isSuccessful = result.IsSuccessful;
@@ -122,8 +121,7 @@ namespace Ixnoria.Launcher.Core
                 if (tpDbConfig != null)
                 {
                     ConnectionTesterResult result = ConnectionTester.DefaultNoLog.SimpleTestConnection(
-                        connectionStringData: tpDbConfig,
-                        timeout: true
+                        tpDbConfig, false
                         );
 
                     bool isSuccessful = result.IsSuccessful;

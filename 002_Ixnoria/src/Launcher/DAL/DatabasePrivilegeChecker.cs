@@ -24,6 +24,13 @@ namespace Ixnoria.Launcher.DAL
             _serverLogin = serverLogin;
         }
 
+        /// <summary>
+        /// Checks the privileges of the connection's own login.
+        /// </summary>
+        public DatabasePrivilegeChecker(IConnectionStringData connectionStringData) : this(connectionStringData, connectionStringData.Login, connectionStringData.Login)
+        {
+        }
+
         public bool IsDatabaseOwner()
         {
             if (_connectionStringData.IsPostgres)

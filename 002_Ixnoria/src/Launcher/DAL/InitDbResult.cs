@@ -13,7 +13,7 @@ namespace Ixnoria.Launcher.DAL
         public CreateLoginResult CreateLoginResult { get => createLoginResult; set => createLoginResult = value; }
         public List<string> FailDbNames { get => failDbNames; set => failDbNames = value; }
 
-        public InitDbResult(InitializeDatabaseResult initializeDatabaseResult, CreateLoginResult createLoginResult, List<string> failDbNames)
+        public InitDbResult(InitializeDatabaseResult initializeDatabaseResult, CreateLoginResult createLoginResult, List<string> failDbNames = null)
         {
             this.InitializeDatabaseResult = initializeDatabaseResult;
             this.CreateLoginResult = createLoginResult;

@@ -9,7 +9,7 @@ namespace Ixnoria.Utils.ExtensionMethods
         /// Recursive copy that overwrites existing target files. Target folders that already exist
         /// are reused, and target files that have no source counterpart are kept.
         /// </summary>
-        public static void Copy(string sourceDirName, string targetDirName)
+        public static void Copy(this string sourceDirName, string targetDirName)
         {
             DirectoryInfo target = new DirectoryInfo(targetDirName);
             DirectoryInfo source = new DirectoryInfo(sourceDirName);

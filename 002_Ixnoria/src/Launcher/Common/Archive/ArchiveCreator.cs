@@ -9,7 +9,7 @@ namespace Ixnoria.Launcher.Common.Archive
         public void CreateArchive(string sourceDirectory, string archiveFileName)
         {
             // Only files directly in the folder are packed; subfolders are skipped.
-            string[] filesToAdd = Directory.GetFiles(sourceDirectory, "*.*", SearchOption.TopDirectoryOnly);
+            string[] filesToAdd = System.IO.Directory.GetFiles(sourceDirectory, "*.*", SearchOption.TopDirectoryOnly);
             string[] entryNames = GetEntryNames(filesToAdd, sourceDirectory, false);
             // FileMode.Create overwrites an existing archive of the same name.
             using (var fsOut = new FileStream(archiveFileName, FileMode.Create))

@@ -65,7 +65,7 @@ namespace Ixnoria.Launcher.Common.Interprocess
         {
             // The two zeros are the in and out buffer sizes. The security object makes the current
             // user owner, which the client checks in VerifyServerOwner.
-            _pipeServer = new NamedPipeServerStream(_pipeName,
+            _pipeServer = NamedPipeServerStreamAcl.Create(_pipeName,
                 PipeDirection.InOut, _numberOfServerInstances, PipeTransmissionMode.Byte, PipeOptions.Asynchronous,
                 0, 0, CreatePipeSecurity());            
         }

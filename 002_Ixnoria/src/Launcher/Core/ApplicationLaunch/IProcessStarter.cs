@@ -15,6 +15,8 @@ namespace Ixnoria.Launcher.Core.ApplicationLaunch;
 /// </summary>
 public interface IProcessStarter
 {
+    event Action<System.Diagnostics.Process, ApplicationData> ProcessStarting;
+
     bool StartProcess(ApplicationData program);
     /// <summary>
     /// The program is optional when only a path and arguments are known.

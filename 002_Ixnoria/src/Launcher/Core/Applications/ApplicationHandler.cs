@@ -1,3 +1,4 @@
+using Ixnoria.WebServers.Models.Common;
 using Ixnoria.Common.Log;
 using Ixnoria.Launcher.Client;
 using Ixnoria.Launcher.Common.Extensions;

@@ -58,11 +58,11 @@ namespace Ixnoria.Launcher.Core.Applications
             //usuń licencje z nie przeliczoną datą ważności, jeżeli istnieje w _licenseSoftwareNameList
             foreach (var licenseMutexName in _licenseSoftwareNameList.ToList())
             {
-                // A name stays in the list when deletion does not return ShouldBeTrue, so it is
-                // tried again on the next refresh.
+                // A name stays in the list while its mutex can't be deleted, so it is tried again
+                // on the next refresh.
                 string toDeleteMutexName = MutexNameCreator.CreateLicenseMutexName(licenseMutexName);
                 if (!validatedLicenses.Any(x => x.SoftwareName == licenseMutexName)
-                    && _mutexManager.DeleteMutex(toDeleteMutexName) == MutexManager.ExecutionStatus.ShouldBeTrue)
+                    && _mutexManager.DeleteMutex(toDeleteMutexName) is EMutexDeletedStatus.Deleted or EMutexDeletedStatus.NotFound)
                 {
                     _licenseSoftwareNameList.Remove(licenseMutexName);
                     this.Log($"Usunięto mutex {licenseMutexName}-> {toDeleteMutexName}");

@@ -1,3 +1,4 @@
+using Ixnoria.WebServers.Models.Common;
 using Ixnoria.Common.CommonData.Abstractions;
 using Ixnoria.Common.CommonData.Models;
 using Ixnoria.WebServers.Client.APIManagers.Requests;

@@ -26,7 +26,7 @@ namespace Ixnoria.Launcher.Core.InitHandlers
         private readonly IStateControllerProvider _stateControllerProvider;
         private readonly GetMyOrganizationDetailsRequest _getMyOrganizationDetailsRequest;
         private readonly ReportBailiffDataRequest _reportBailiffDataRequest;
-        public LicenseVerifier(IAccessTokenAuthorizer accessTokenAuthorizer, IServerRequestProvider serverRequestProvider, IStateControllerProvider stateControllerProvider) : base(Ixnoria.Common.Shared.Abstractions.Enums.ActionTypeEnum.InitializationStarted, InitializationStatusEnum.VerifingLicense)
+        public LicenseVerifier(IAccessTokenAuthorizer accessTokenAuthorizer, IServerRequestProvider serverRequestProvider, IStateControllerProvider stateControllerProvider) : base(ActionTypeEnum.InitializationStarted, InitializationStatusEnum.VerifingLicense)
         {
             _accessTokenAuthorizer = accessTokenAuthorizer;
             _stateControllerProvider = stateControllerProvider;

@@ -19,7 +19,8 @@ namespace Ixnoria.Launcher.Core.InitHandlers
                   o =>
                   {
                       return sharedSettingsHandler.InitalizeSharedConfiguration();
-                  }
+                  },
+                  ActionTypeEnum.InitializationStarted, InitializationStatusEnum.InitializingConfiguration
              )
         {
         }

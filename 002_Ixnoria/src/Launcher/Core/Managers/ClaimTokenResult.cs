@@ -16,7 +16,7 @@ namespace Ixnoria.Launcher.Core.Managers
         /// <summary>
         /// Takes all three values unchecked, so callers decide which ones matter.
         /// </summary>
-        public ClaimTokenResult(bool isSuccessfull, Token token, WebServerError errorType)
+        public ClaimTokenResult(bool isSuccessfull, Token token, WebServerError errorType = null)
         {
             IsSuccessfull = isSuccessfull;
             Token = token;

@@ -111,7 +111,7 @@ namespace Ixnoria.Launcher.Core.Managers
             {
                 // The launcher's InstanceGUID identifies this requester, so only tokens issued to
                 // this launcher instance are restored.
-                var tokensResult = await _getAllTokensByRequesterRequest.GetAllTokensByRequesterAsync(_launcherConfiguration.Settings.InstanceGUID, 20);
+                var tokensResult = await _getAllTokensByRequesterRequest.GetAllTokensByRequesterAsync(_launcherConfiguration.Settings.InstanceGUID, "20:00");
 
                 if (tokensResult.IsFailure)
                 {

@@ -103,9 +103,8 @@ namespace Ixnoria.Launcher.Core.Mediators
             }
             catch (Exception ex)
             {
-                // The logging result is discarded so a send failure costs no more than a log
-                // entry.
-                _ = this.LogError(ex, "CoreUpdaterApplicationStatisticsMediator", "Failed to send statistics");
+                // A send failure costs no more than a log entry.
+                this.LogError("Failed to send statistics", ex);
             }
         }
     }

@@ -133,7 +133,7 @@ public class RegisterAndMailMediator : ILoggable
 				return error;
 			}
 
-			var mailData = mailResult.Data.ValueOr(null);
+			var mailData = mailResult.Data.ValueOr(alternative: null);
 			if (mailData is null)
 			{
 				var error = "Mail response did not contain account details";
@@ -194,7 +194,7 @@ public class RegisterAndMailMediator : ILoggable
 			return error;
 		}
 
-		var responseData = result.Data.ValueOr(null);
+		var responseData = result.Data.ValueOr(alternative: null);
 		if (responseData is null)
 		{
 			var error = "Registration response did not contain account details";

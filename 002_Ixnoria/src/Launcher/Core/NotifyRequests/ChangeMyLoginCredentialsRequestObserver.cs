@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Ixnoria.Common.Log;
 using Optional.Unsafe;
 
 namespace Ixnoria.Launcher.Core.NotifyRequests

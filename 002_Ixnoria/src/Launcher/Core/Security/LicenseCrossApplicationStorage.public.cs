@@ -1,4 +1,5 @@
 using Ixnoria.Common.Log;
+using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization;
 using Ixnoria.Utils.CrossprocessCommunication;
 using Ixnoria.WebServers.Client;

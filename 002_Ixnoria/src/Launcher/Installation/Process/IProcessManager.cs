@@ -18,5 +18,7 @@ namespace Ixnoria.Launcher.Installation.Process
         void RemoveProcess(ApplicationData application);
 
         void RefreshProcesses();
+
+        void HandleProcessForApplication(System.Diagnostics.Process process, ApplicationData application);
     }
 }

@@ -162,5 +162,22 @@ namespace Ixnoria.Launcher.Installation.Program
             const string current_user = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\App Paths\";
             return CheckRegistry(current_user, name);
         }
+
+        /// <summary>
+        /// The Path value of the App Paths key of name.exe under keyPath, or null when the key or
+        /// the registry is missing.
+        /// </summary>
+        private string CheckRegistry(string keyPath, string name)
+        {
+            try
+            {
+                return Registry.GetValue(keyPath + name + ".exe", "Path", null) as string;
+            }
+            catch (Exception e)
+            {
+                this.LogError(e);
+                return null;
+            }
+        }
     }
 }

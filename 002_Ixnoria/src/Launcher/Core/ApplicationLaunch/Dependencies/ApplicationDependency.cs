@@ -1,3 +1,4 @@
+using Ixnoria.WebServers.Models.Common;
 using System.Threading.Tasks;
 using Ixnoria.Common.Log;
 using Ixnoria.WebServers.Client.APIManagers.Requests;

@@ -21,7 +21,7 @@ namespace Ixnoria.Launcher.Core.ApplicationLaunch.Dependencies
     /// CheckAsync must run before TryResolveAsync, since TryResolveAsync acts on the CheckStatus
     /// left by the last check.
     /// </summary>
-    internal class ServiceDependency : DependencyBase
+    internal class ServiceDependency : DependencyBase, IDependency, ILoggable
     {
         private readonly IServiceInstaller _serviceInstaller;
         private readonly IApplicationUpdater _applicationUpdater;

@@ -1,3 +1,4 @@
+using Ixnoria.Common.Log;
 using Optional.Unsafe;
 
 namespace Ixnoria.Launcher.Core.NotifyRequests
