@@ -16,7 +16,7 @@ namespace Ixnoria.Launcher.Core
     /// Class that is handling all the start scenarios and switching from view to view
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class EntryPoint : ILoggable
+    internal class EntryPoint : ILoggable
     {
         #region Events
 

@@ -48,7 +48,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
         {
             // The stored value is cast to the credentials type. If no setting exists, this gives
             // null and the fields start out blank.
-            var configuration = (Common.Configuration.CredentialsConfiguration)_sharedSettingsHandler.GetSharedSettingValue(_sharedSetting);
+            var configuration = (global::Ixnoria.Common.Configuration.CredentialsConfiguration)_sharedSettingsHandler.GetSharedSettingValue(_sharedSetting);
 
             _sharedSettingsHandler = sharedSettingsHandler;
 
@@ -69,7 +69,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
             ConfigurationChanged = false;
         }
 
-        private void Init(Common.Configuration.CredentialsConfiguration configuration)
+        private void Init(global::Ixnoria.Common.Configuration.CredentialsConfiguration configuration)
         {
             UsernameViewModel.Text = configuration.Username;
             // The stored password is supplied as the initial password, and GetConfiguration later
