@@ -18,7 +18,7 @@ namespace Ixnoria.Launcher.Core;
 /// Wires process-stop and startup-status handling into the launcher; it owns the single
 /// MutexManager shared by the license mutex and the application handler.
 /// </summary>
-public class Initializer : ILoggable
+internal class Initializer : ILoggable
 {
     #region Constructors
 

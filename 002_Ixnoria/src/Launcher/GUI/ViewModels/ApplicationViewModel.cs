@@ -42,7 +42,7 @@ using System.Windows.Data;
 
 namespace Ixnoria.Launcher.GUI.ViewModels
 {
-    public class ApplicationViewModel : ViewModelBase
+    internal class ApplicationViewModel : ViewModelBase
     {
         #region Fields
 
