@@ -6,21 +6,19 @@ using Ixnoria.Common.CommonData.Models;
 using Ixnoria.Tests.IxnoriaDb;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
-using IxnoriaContext = Ixnoria.Common.Ixnoria.DAL.Models.IxnoriaContext;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
 
 namespace Ixnoria.Tests.Common
 {
-	/// <summary>
-	/// The PostgreSQL migration that creates the cmd tables is one of the hidden-string files, so the schema comes from the model here.
-	/// </summary>
 	public class CommonDataTests : IClassFixture<IxnoriaPostgresDatabase>
 	{
 		private readonly ICommonDataManager _manager;
 
 		public CommonDataTests(IxnoriaPostgresDatabase database)
 		{
-			using (var context = new IxnoriaContext(database.Data))
-				context.Database.EnsureCreated();
+			using (var context = new NpgsqlIxnoriaContext(database.Data))
+				context.Database.Migrate();
 			_manager = new ServiceCollection().AddCommonData(_ => database.Data).BuildServiceProvider().GetRequiredService<ICommonDataManager>();
 		}
 

@@ -1,6 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
+using Ixnoria.Common.Log;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.SystemDetector.Interfaces;
@@ -10,15 +13,25 @@ namespace Ixnoria.Common.SystemDetector
     /// <summary>
     /// Reads the connection string that the installation keeps in its folder; the container, when given, is filled and returned.
     /// </summary>
-    internal abstract class DbInfoSeekerBase : IDbInfoSeeker
+    internal abstract class DbInfoSeekerBase : IDbInfoSeeker, ILoggable
     {
         protected abstract string FindConnectionString(string pathToAlienAppDir);
 
+        /// <summary>
+        /// Null when the folder holds no readable settings.
+        /// </summary>
         public IConnectionStringData GetDBData(IConnectionStringData connectionStringDataContainer, string pathToAlienAppDir)
         {
-            var found = Directory.Exists(pathToAlienAppDir)
-                ? ConnectionStringReader.Default.GetConnectionStringData(FindConnectionString(pathToAlienAppDir))
-                : null;
+            IConnectionStringData found = null;
+            try
+            {
+                if (Directory.Exists(pathToAlienAppDir))
+                    found = ConnectionStringReader.Default.GetConnectionStringData(FindConnectionString(pathToAlienAppDir));
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is XmlException)
+            {
+                this.LogError(ex);
+            }
             if (found == null || connectionStringDataContainer == null)
                 return found;
 
