@@ -78,5 +78,20 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal(2, _portal.Archived.Count);
 			Assert.All(results, x => Assert.Equal(EResponseResult.Success, x.ArchivingResult));
 		}
+
+		[Fact]
+		public async Task FailedLoginIsNotifiedAndNothingIsDownloaded()
+		{
+			_portal.AddDocument("odpowiedz1.zip", Encoding.UTF8.GetBytes("PK-1"));
+			((Settings)_provider.GetRequiredService<IConfigurationManager>().Settings).ZusCredentials.Password = "zle";
+			ErrorData error = null;
+			_provider.GetRequiredService<IZusHttpErrorNotifier>().OnError += x => Task.FromResult(error = x);
+
+			await foreach (var result in _provider.GetRequiredService<IZusHttpManager>().ProcessAndDownloadDocumentsAsync())
+				Assert.Fail("Nothing may be downloaded without a login.");
+
+			Assert.Equal(ELoginResult.InvalidCredentials, error.ErrorResult);
+			Assert.Empty(_portal.Downloaded);
+		}
 	}
 }
