@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using Ixnoria.Common.Configuration.Interfaces;
+using Ixnoria.Launcher.Common.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Xunit;
+
+namespace Ixnoria.Tests.Launcher
+{
+	/// <summary>The launcher's encrypted Config.txt, read and written in the working directory.</summary>
+	[Collection("WorkingDirectory")]
+	public class LauncherConfigurationTests : IDisposable
+	{
+		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-launcher-").FullName;
+
+		public LauncherConfigurationTests()
+		{
+			Directory.SetCurrentDirectory(_directory);
+		}
+
+		public void Dispose()
+		{
+			Directory.SetCurrentDirectory(_previousDirectory);
+			Directory.Delete(_directory, true);
+		}
+
+		[Fact]
+		public void AddCommonSharesOneConfigurationThatIsSavedEncryptedAndReadBack()
+		{
+			using var host = Host.CreateDefaultBuilder().AddCommon().Build();
+			var configuration = host.Services.GetRequiredService<ILauncherConfiguration>();
+			var dbConfiguration = host.Services.GetRequiredService<IDbConfiguration>();
+			Assert.Same(configuration, dbConfiguration);
+
+			configuration.Settings.BetaTester = true;
+			dbConfiguration.DatabaseConfiguration.Server = "127.0.0.1";
+			configuration.SaveConfigurationToFile();
+
+			string saved = File.ReadAllText("Config.txt");
+			Assert.DoesNotContain("127.0.0.1", saved);
+			var reread = new LauncherConfiguration();
+			Assert.True(reread.Settings.BetaTester);
+			Assert.Equal("127.0.0.1", reread.DatabaseConfiguration.Server);
+		}
+
+		[Theory]
+		[InlineData("")]
+		[InlineData("not an encrypted configuration")]
+		public void EmptyOrUnreadableFileFallsBackToTheInitialConfiguration(string content)
+		{
+			File.WriteAllText("Config.txt", content);
+
+			var configuration = new LauncherConfiguration();
+
+			Assert.False(configuration.Settings.BetaTester);
+			Assert.Equal("", configuration.Settings.InstanceIdentifier);
+			Assert.NotNull(configuration.Settings.Directories);
+			Assert.NotNull(configuration.DatabaseConfiguration);
+		}
+	}
+}
