@@ -8,6 +8,10 @@ namespace Ixnoria.TheOverlord.Exceptions
     /// </summary>
     public class BrokenSprawaException : Exception
     {
+        public BrokenSprawaException(ISprawa sprawa, Exception innerException) : base(GetMsg(sprawa), innerException)
+        {
+        }
+
         private static string GetMsg(ISprawa sprawa)
         {
             return $"Sprawa {sprawa.GetSygnatura()} o ID {sprawa.ID} posiada uszkodzone dane i nie może być przetworzona";

@@ -9,6 +9,11 @@ namespace Ixnoria.TheOverlord.Exceptions
 
         public ISprawa Sprawa => _sprawa;
 
+        public UnsupportedSprawaTypeException(ISprawa sprawa) : base(GetMsg(sprawa))
+        {
+            _sprawa = sprawa;
+        }
+
         private static string GetMsg(ISprawa sprawa)
         {
             // A null case gives "Null" instead of throwing, so the exception can still be built.

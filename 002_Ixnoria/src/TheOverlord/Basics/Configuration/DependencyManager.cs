@@ -7,6 +7,7 @@ using Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika.Interfaces;
 using Ixnoria.TheOverlord.Basics.Processing.KomornikSQL;
 using Ixnoria.TheOverlord.Basics.Processing.KomornikSQL.Interfaces;
 using Ixnoria.TheOverlord.Common.Convertion;
+using Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika.Processors;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 

@@ -37,7 +37,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig
     public static EConfigPiece[] GetAllPiecesForModule(this EModule module)
     {
       var ret = typeof(EConfigPiece).GetEnumValues()
-        .ToList<EConfigPiece>()
+        .Cast<EConfigPiece>()
         .Where(x => x.GetModule() == module)
         .ToArray();
       return ret;

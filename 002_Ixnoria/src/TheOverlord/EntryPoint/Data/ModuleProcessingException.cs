@@ -21,6 +21,12 @@ public class ModuleProcessingException : Exception
     public TinySprawa TinySprawa { get => _TinySprawa; set => _TinySprawa = value; }
     public Type RawSprawaType => _OriginType;
 
+    public ModuleProcessingException(Exception innerException, ISprawa sprawaFromDAL) : base(GetMsg(sprawaFromDAL), innerException)
+    {
+        _Sprawa = sprawaFromDAL;
+        _OriginType = sprawaFromDAL?.GetType();
+    }
+
 
     
     

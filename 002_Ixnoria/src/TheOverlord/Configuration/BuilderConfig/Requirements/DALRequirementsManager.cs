@@ -1,5 +1,6 @@
 using Ixnoria.Common.Log;
 using System;
+using Ixnoria.Utils.Exceptions;
 using System.Linq;
 using Ixnoria.TheOverlord.Configuration.BuilderConfig;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;

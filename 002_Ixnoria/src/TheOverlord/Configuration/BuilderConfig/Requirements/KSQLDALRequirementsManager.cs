@@ -1,4 +1,5 @@
 using System;
+using Ixnoria.Utils.Exceptions;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Log;

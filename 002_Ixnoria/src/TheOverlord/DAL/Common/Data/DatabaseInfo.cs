@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Ixnoria.TheOverlord.DAL.Common.Data
 {
-    public class DatabaseInfo : IDbInfo, ICloneable<DatabaseInfo>
+    public class DatabaseInfo : IDbInfo, IDatabaseInfo, ICloneable<DatabaseInfo>
     {
         private string _name;
         private int? _dbNumber;

@@ -23,7 +23,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 /// string or from an existing connection; the constructor chosen decides which one OnConfiguring
 /// uses.
 /// </summary>
-public abstract class BazaKomornikaContextBase : DbContext, IDbContextEF
+public abstract class BazaKomornikaContextBase : DbContext, IDbContextEF, ILoggable
 {
     private readonly bool _useConnection;
     private readonly string? _connectionString;

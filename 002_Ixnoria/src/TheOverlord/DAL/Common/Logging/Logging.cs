@@ -49,7 +49,7 @@ internal class EFLogger : ILogger, ILoggable
             // stops commands being logged.
             var isCommand = log.StartsWith("Executed DbCommand");
             var action = isError
-                ? () => this.LogError(log)
+                ? (Action)(() => this.LogError(log))
                 : () => this.Log(log);
 
             if (isError || isCommand)

@@ -17,6 +17,10 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
         /// <summary>
         /// When initialize is true, dbProvider must have a value, because .Value throws on null.
         /// </summary>
+        public KKDbManager() : this(null, null, false)
+        {
+        }
+
         private KKDbManager(string connectionString, EDBProvider? dbProvider, bool initialize)
         {
             if (initialize) KKDALInitialization.Initialize(connectionString, dbProvider.Value);

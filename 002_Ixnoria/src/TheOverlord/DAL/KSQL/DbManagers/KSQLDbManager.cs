@@ -18,6 +18,11 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers;
 public class KSQLDbManager : Common.DbManagers.DbManager, IKSQLDbManager, IKSQLSpecificDbManager
 {
     private readonly SprawaFilters _filters;
+
+    public KSQLDbManager() : this(null, null, false)
+    {
+    }
+
     /// <summary>
     /// Private constructor. When initialize is true, dbProvider must have a value, or reading
     /// .Value throws InvalidOperationException. When it is false, the connection settings must

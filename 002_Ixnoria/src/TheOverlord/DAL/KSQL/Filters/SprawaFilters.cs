@@ -54,6 +54,11 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.Filters
             return sprawa => sprawa.ID == id;
         }
 
+        public System.Linq.Expressions.Expression<Func<Sprawa, bool>> GetIdSprawyFilter(int[] ids)
+        {
+            return sprawa => ids.Contains(sprawa.ID);
+        }
+
         public System.Linq.Expressions.Expression<Func<Sprawa, bool>> GetFilterByRokSprawy(int rokSprawy)
         {
             return sprawa => sprawa.RokSprawy == rokSprawy;

@@ -24,7 +24,7 @@ namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
             // when the run is enabled globally.
             if (!individualBuildingConfig[EModule.Module4MoneyFlow])
             {
-                this.Log($"Nie generuję MoneyFlow dla sprawy o ID = {sprawa.IdSprawy}. Powód: Zwrot dokonany w ramach złożonego zlecenia zastępczego");
+                this.Log($"Nie generuję MoneyFlow dla sprawy o ID = {sprawa.ID}. Powód: Zwrot dokonany w ramach złożonego zlecenia zastępczego");
                 return null;
             }
 
@@ -55,7 +55,7 @@ namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
             if (config.MakeDetailedLogInMoneyFlow)
                 builder.ActivateDetailedLogger();
 
-            this.Log($"Generuję MoneyFlow dla sprawy o ID = {sprawa.IdSprawy}");
+            this.Log($"Generuję MoneyFlow dla sprawy o ID = {sprawa.ID}");
             SwiadczenieDoWyegzekwowania? result = builder.Build();
             return result;
         }

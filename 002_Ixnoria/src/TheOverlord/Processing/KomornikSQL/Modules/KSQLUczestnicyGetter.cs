@@ -30,7 +30,7 @@ namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
             // returned.
             if (!individualBuildingConfig[EModule.Module2Uczestnicy])
             {
-                this.Log($"Nie generuję Uczestników dla sprawy o ID = {sprawa.IdSprawy}. Powód: Zwrot dokonany w ramach złożonego zlecenia zastępczego");
+                this.Log($"Nie generuję Uczestników dla sprawy o ID = {sprawa.ID}. Powód: Zwrot dokonany w ramach złożonego zlecenia zastępczego");
                 return null;
             }
 

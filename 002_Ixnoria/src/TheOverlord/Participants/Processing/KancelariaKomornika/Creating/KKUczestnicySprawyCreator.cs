@@ -1,4 +1,5 @@
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Participants.InternalDataContainers;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;

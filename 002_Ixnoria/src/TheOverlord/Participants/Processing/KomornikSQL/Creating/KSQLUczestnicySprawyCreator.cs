@@ -1,3 +1,4 @@
+using Ixnoria.Common.Shared;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.Participants.InternalDataContainers;
 using Ixnoria.TheOverlord.Participants.PublicDataContainers.KomornikSQL;

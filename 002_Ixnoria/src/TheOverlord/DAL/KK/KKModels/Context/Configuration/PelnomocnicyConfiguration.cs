@@ -1,4 +1,5 @@
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration;

@@ -14,7 +14,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
     {
         public void Configure(EntityTypeBuilder<SplatySad> entityBuilder)
         {
-            entityBuilder.HasKey(e => e.ID).HasName("PK__SplatySa__3214EC073208F1C4").ForSqlServerIsClustered(false);
+            entityBuilder.HasKey(e => e.ID).HasName("PK__SplatySa__3214EC073208F1C4").IsClustered(false);
 
             entityBuilder.ToTable("SplatySad");
 

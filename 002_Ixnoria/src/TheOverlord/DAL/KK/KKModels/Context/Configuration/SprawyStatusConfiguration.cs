@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;

@@ -1,4 +1,5 @@
 using Ixnoria.Common.Log;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;

@@ -1,5 +1,6 @@
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
 
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
