@@ -105,7 +105,7 @@ public class ApplicationServerStandIn
             return Json(new JObject
             {
                 ["IsSupported"] = schema is not null,
-                ["OverlordMinVersion"] = schema?["OverlordVersion"],
+                ["OverlordMinVersion"] = (schema ?? main)?["OverlordVersion"],
                 ["MainSchemaCompressedJson"] = main?["CompressedJson"],
             });
         });

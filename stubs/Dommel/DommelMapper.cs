@@ -1,6 +1,7 @@
 // Stand-in for the unserved package Dommel: CRUD extension methods on IDbConnection that build
 // their SQL from the table, key and column names the resolvers give, and run it with Dapper.
-// Only the members the project calls. Identifiers are quoted for PostgreSQL ("...") or, for any
+// Only the members the project calls. Identifiers are quoted for PostgreSQL ("...", also through the
+// Overlord's AutomatedNpgsqlConnection proxy) or, for any
 // other connection, SQL Server ([...]).
 using System;
 using System.Collections.Generic;
@@ -137,7 +138,7 @@ namespace Dommel
 		{
 			public SqlFor(IDbConnection connection, Type type)
 			{
-				IsPostgres = connection.GetType().Name.StartsWith("Npgsql", StringComparison.Ordinal);
+				IsPostgres = connection.GetType().Name.Contains("Npgsql", StringComparison.Ordinal);
 				Table = Quote(_tableResolver.ResolveTableName(type));
 				Key = _keyResolver.ResolveKeyProperties(type).FirstOrDefault();
 				Columns = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)

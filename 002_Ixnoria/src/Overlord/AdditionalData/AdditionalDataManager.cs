@@ -89,7 +89,7 @@ namespace Ixnoria.Overlord.AdditionalData
       // KosztyEgzekucyjne, OeData and Koszty themselves are still dereferenced directly.
       var koszty = sprawa.KosztyEgzekucyjne.OeData.Koszty.FirstOrDefault(x => x.DBValueType == EDBValue.Oe_UOKSIE_53a_1_wierzyciel)?.Splaty;
 
-      this.Log($"400LM  {koszty?.Count}", lineNr: 65);
+      this.Log($"400LM  {koszty?.Count}", line: 65);
 
       // The salary for the 53a_1 creditor fee is taken at the booking date of the last payment in
       // that cost entry's Splaty, by list order, not by the latest date. If there is no such cost
@@ -97,7 +97,7 @@ namespace Ixnoria.Overlord.AdditionalData
       // same date.
       DateTime calcDateFor53a1 = koszty?.LastOrDefault()?.DataKsiegowania ?? calculationDate;
 
-      this.Log($"0000  {calcDateFor53a1}", lineNr: 68);
+      this.Log($"0000  {calcDateFor53a1}", line: 68);
 
       // Both salary fields must be set before CalculateUoksie runs, because the calculator reads
       // them from its own properties and not from parameters.

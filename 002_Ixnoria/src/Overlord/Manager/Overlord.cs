@@ -437,7 +437,7 @@ namespace Ixnoria.Overlord.Manager
             foreach (var sprawa in sprawy.Data)
             {
                 if (includeOplatyStale && (await GetOplatyEgzekucyjneStaleAsync(sprawa, dataPracy, false)).HasFailed)
-                    throw new Exception($"Problem w trakcie pobierania opłat stałych dla sprawy o sygnaturze `{sprawa.SygnaturaSprawy}`");
+                    throw new Exception($"Problem w trakcie pobierania opłat stałych dla sprawy o sygnaturze `{sprawa.Sygnatura}`");
 
                 if (includeOplatyStosunkowe)
                     await GetOplatyStosunkoweAsync(sprawa, dataPracy, false);

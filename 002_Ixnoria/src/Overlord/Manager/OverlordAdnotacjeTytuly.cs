@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
 
 namespace Ixnoria.Overlord.Manager;
 partial class Overlord

@@ -79,7 +79,7 @@ public static class OverlordHostBuilderInstallation
                                   select x).ToArray();
 
         // Each sub-interface maps to the one IOverlord instance, so all facades share state.
-        assignableTypes.ForAll(type =>
+        Array.ForEach(assignableTypes, type =>
             services.AddSingleton(type, sp => sp.GetRequiredService<IOverlord>()));
         return services;
     }

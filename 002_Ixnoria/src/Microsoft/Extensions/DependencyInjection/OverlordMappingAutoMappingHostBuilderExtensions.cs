@@ -35,7 +35,7 @@ namespace Microsoft.Extensions.DependencyInjection
                     // dependencies must be resolvable from the container.
                     var profiles = ReflectionHelpers.GetInstancesOfAllConcreteTypesAssignableToBaseTypeFromItsAssembly<OverlordMappingProfile>(sp.GetService);
                     cfg.AddProfiles(profiles);
-                });
+                }, System.Type.EmptyTypes);
 
 
                 // Scan registers each concrete profile type as itself, letting the profile

@@ -23,8 +23,8 @@ namespace Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand
         /// </summary>
         public bool AllAdded()
         {
-            return !TrzeciodluznikResultCollection.Any(x => x.Result != ETrzeciodluznikResult.Success)
-                && !RachunekBankowyResultCollection.Any(x => x.Result != ERachunekBankowyResult.Success);
+            return !TrzeciodluznikResultCollection.Any(x => x.Result != ETrzeciodluznikResult.Added)
+                && !RachunekBankowyResultCollection.Any(x => x.Result != ERachunekBankowyResult.Added);
         }
 
         /// <summary>

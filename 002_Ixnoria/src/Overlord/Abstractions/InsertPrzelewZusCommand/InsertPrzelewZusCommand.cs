@@ -22,30 +22,3 @@ public record ParamsInsertPrzelewZusCommand(
 	INadawcaPrzelewuInfo NadawcaPrzelewuInfo,
 	IOdbiorcaPrzelewuInfo OdbiorcaPrzelewuInfo
 );
-
-/// <summary>
-/// This is the sender block of the transfer. Every field is nullable.
-/// </summary>
-public interface INadawcaPrzelewuInfo
-{
-	string? ImieNazwisko { get; }
-	string? Adres { get; }
-	string? KodPocztowy { get; }
-	string? Miejscowosc { get; }
-	string? NumerRachunkuBankowego { get; }
-	string? TytulPrzelewu { get; }
-}
-
-/// <summary>
-/// This is the recipient block. Name and account number are declared non-nullable, and the other
-/// fields are optional.
-/// </summary>
-public interface IOdbiorcaPrzelewuInfo
-{
-	string Nazwa { get; }
-	string? Adres { get; }
-	string? KodPocztowy { get; }
-	string? Miejscowosc { get; }
-	string NumerRachunkuBankowego { get; }
-	string? TytulPrzelewu { get; }
-}

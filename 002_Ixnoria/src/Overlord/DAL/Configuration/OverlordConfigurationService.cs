@@ -134,7 +134,7 @@ namespace Ixnoria.Overlord.DAL.Configuration
                         (testMelnotorResult.Errors ?? Array.Empty<Common.DBConnection.Exceptions.ConnectingFailedException>())
                         .Concat(testResultSkany.Errors ?? Array.Empty<Common.DBConnection.Exceptions.ConnectingFailedException>())
                         .Concat(testResultSzablony.Errors ?? Array.Empty<Common.DBConnection.Exceptions.ConnectingFailedException>())
-                        .Concat(testConfigResult.Errors ?? Array.Empty<Common.DBConnection.Exceptions.ConnectingFailedException>())));
+                        .Concat(testConfigResult.Errors ?? Array.Empty<Common.DBConnection.Exceptions.ConnectingFailedException>())), "Nie udało się połączyć z bazami danych.");
             }
 
             // The IsPostgres flags are set only after every test has passed and are written onto

@@ -8,6 +8,7 @@ using Ixnoria.Common.Log;
 using Ixnoria.Overlord.Core.Configuration.Data;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Overlord.Core.SqlHelpers;
+using Ixnoria.Utils.Reflection.Helpers;
 
 namespace Ixnoria.Overlord.DAL.SqlHelpers
 {

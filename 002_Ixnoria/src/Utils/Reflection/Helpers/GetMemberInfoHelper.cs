@@ -11,7 +11,7 @@ internal static class GetMemberInfoHelper
     /// Returns the member a selector such as x =&gt; x.A.B points to, or null when the body is not
     /// a member access, for example a method call.
     /// </summary>
-    public static MemberInfo? GetMemberInfo(LambdaExpression lambda)
+    public static MemberInfo? GetMemberInfo(this LambdaExpression lambda)
     {
         Expression? tmp = lambda;
         while (true)

@@ -42,7 +42,7 @@ namespace Ixnoria.DbSchemaGuard.DAL.LocalDb.Services
             using var context = new IxnoriaContext(localConfig.IxnoriaDbConnectionStringData);
             var dataOject = new CustomData()
             {
-                CreationTime = DateTime.Now,
+                CreationTime = DateTime.UtcNow,
                 Data = hash,
                 Id = Guid.NewGuid(),
                 Subject = subject

@@ -30,7 +30,7 @@ public class KKConnectionStringProviderFactory(IKKDatabasesSeeker skanyDatabaseS
         {
             // Awaited inside the using block, so the connection stays open until the search
             // finishes.
-            DatabasesInfo detectedDatabases = await _kkDatabasesSeeker.SeekDatabasesNamesAsync(new Connection(connection, mainDbConnectionInfo.DbProvider));
+            DatabasesInfo detectedDatabases = await _kkDatabasesSeeker.SeekDatabasesNamesAsync(new Core.Connection.Data.Connection(connection, mainDbConnectionInfo.DbProvider));
             return new KKConnectionStringProvider(detectedDatabases, mainDbConnectionInfo, ixnoriaDbConnectionInfo);
         }
     }

@@ -13,6 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.Common.Shared.DataContainers;
+using static Ixnoria.Common.Shared.DataContainers.NumerRozliczeniowy;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

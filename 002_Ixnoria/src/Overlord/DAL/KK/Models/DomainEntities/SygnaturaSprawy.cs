@@ -108,7 +108,7 @@ public class SygnaturaSprawy : IDatabaseEntity
 	{
 		// A missing type code, or one the extension cannot map, falls back to the enum default
 		// rather than failing.
-		ETypSprawy typSprawy = TypSprawy.HasValue ? TypSprawy.Value.GetETypSprawyFromRawTypeKancelariaKomornika().GetValueOrDefault() : default(ETypSprawy);
+		ETypSprawy typSprawy = TypSprawy.HasValue ? ((int)TypSprawy.Value).GetETypSprawyFromRawTypeKancelariaKomornika().GetValueOrDefault() : default(ETypSprawy);
 		// Missing number or year become 0, and an empty postfix is passed as null.
 		global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy result = global::Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy.Create(typSprawy, NumerSprawy.GetValueOrDefault(), RokSprawy.GetValueOrDefault(), Postfix.NullIfEmpty());
 		return result;

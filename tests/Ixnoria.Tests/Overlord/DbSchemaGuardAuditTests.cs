@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.Common.Shared.Diagnostic;
+using Ixnoria.DbSchemaGuard.Abstractions.Data.Schema.Concrete;
+using Ixnoria.DbSchemaGuard.Abstractions.Services;
+using Ixnoria.Tests.IxnoriaDb;
+using Ixnoria.Tests.WebServers;
+using Ixnoria.WebServers.Client.APIManagers.Requests;
+using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
+using Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer;
+using Ixnoria.WebServers.Client.Diagnostic;
+using Ixnoria.WebServers.Models.DiagnosticServer;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Npgsql;
+using Xunit;
+
+namespace Ixnoria.Tests.Overlord
+{
+	/// <summary>
+	/// DbSchemaGuard's audit as InstallDbSchemaGuard joins it: a KK database in its PostgreSQL form, the
+	/// application and diagnostic stand-ins, and the Ixnoria database that remembers each notice.
+	/// </summary>
+	[Collection("WebServers")]
+	public sealed class DbSchemaGuardAuditTests : IDisposable
+	{
+		private readonly StandInServers _servers;
+		private readonly IxnoriaPostgresDatabase _ixnoria = new();
+		private readonly IxnoriaPostgresDatabase _kk = new();
+
+		public DbSchemaGuardAuditTests(StandInServers servers)
+		{
+			_servers = servers;
+			using (var context = new NpgsqlIxnoriaContext(_ixnoria.Data))
+				context.Database.Migrate();
+			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = _kk.Data.Database }.ConnectionString);
+			connection.Open();
+			new NpgsqlCommand("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'; CREATE TABLE kancelaria_rzecz (id int); CREATE TABLE dzial_serwis (id int, nazwa varchar(50));" +
+				"CREATE TABLE kancelaria_param (parametr varchar(50), wartosc varchar(50));" +
+				"INSERT INTO kancelaria_param VALUES ('WAZNA_WARTC', '1086'), ('WAZNA_HAS_DEMO', 'N');", connection).ExecuteNonQuery();
+		}
+
+		[Fact]
+		public async Task An_unsupported_schema_is_diffed_against_the_main_one_and_each_notice_is_sent_once()
+		{
+			using var services = new ServiceCollection()
+				.AddWebAPI(EServersAddressesConfiguration.LocalTest)
+				.InstallDbSchemaGuard(_ => Task.FromResult(new EnvironmentInfo("DbSchemaGuardTests", "1.0.0", "PC", "komornik", Guid.NewGuid(), _ixnoria.Data)),
+					cfg => { cfg.AddWebApiWithProductionConfigAutomatically = false; cfg.UseBorrowedAccessTokenInWebServers = false; cfg.UseDefaultMailNotificationReceivers = false; })
+				.BuildServiceProvider();
+			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(null, "DbSchemaGuardTests", "1.0.0", Guid.NewGuid(), null, 9, false),
+				services.GetRequiredService<IServerRequestProvider>());
+			await _servers.Request<UpdateDiagnosticApplicationSettingsRequest>().AddDiagnosticDataAsync(new DiagnosticApplicationSettingsModel { ApplicationName = "DbSchemaGuardTests", IsDiagnosticEnabled = true });
+			await _servers.Request<UpdateRelevantTablesRequest>().UpdateRelevantTablesAsync(new[] { "dzial_serwis" }, new[] { "Sprawa" });
+			var main = new DatabaseSchema(new[] { new TableSchema { TableName = "dzial_serwis", Columns = new List<ColumnSchema> { new() { TableName = "dzial_serwis", ColumnName = "id", DataType = "integer" } } } });
+			var utils = services.GetRequiredService<IDbSchemaGuardUtils>();
+			await _servers.Request<AddOrUpdateSupportedSchemaRequest>().AddOrUpdateSupportedSchemaAsync("main", EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL, true, utils.SaveAndCompressSchemaSnapshot(main), "1.5.0");
+
+			var audit = services.GetRequiredService<IDbSchemaGuard>().PrepareDatabaseAudit().WithConnectionStringData(_kk.Data).WithVersion("2.0.0");
+			var result = await audit.RunAuditAsync();
+			await audit.RunAuditAsync();
+
+			Assert.True(result.SchemasComparedSuccesfully);
+			Assert.False(result.IsSchemaSupported);
+			Assert.True(result.IsOverlordUpToDate);
+			var dzialSerwis = result.Changes.TableChanges["dzial_serwis"];
+			Assert.Equal(new[] { "nazwa" }, dzialSerwis.AddedColumns);
+			Assert.True(dzialSerwis.IsIxnoriaRelevant);
+			var sent = _servers.Diagnostic.Store.All("diagnosticData").Where(x => x.Value<int>("OrganizationId_new") == 9).Select(x => x.Value<string>("Subject")).ToArray();
+			Assert.Equal(new[] { "Detected database schema", "Unsupported database schema changes detected" }, sent.OrderBy(x => x));
+			using var ixnoria = new NpgsqlIxnoriaContext(_ixnoria.Data);
+			Assert.Equal(2, ixnoria.CustomData.Count());
+		}
+
+		public void Dispose()
+		{
+			_kk.Dispose();
+			_ixnoria.Dispose();
+		}
+	}
+}
