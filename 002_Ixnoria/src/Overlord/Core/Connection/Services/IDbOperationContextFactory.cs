@@ -52,7 +52,7 @@ namespace Ixnoria.Overlord.Core.Connection.Services
         Task<TMember> AddScopedMemberAsync<TMember>(
             Func<Task<TMember>> memberFactory,
             Func<TMember, Task> onCommit,
-            bool prioritized)
+            bool prioritized = false)
             where TMember : IDisposable;
 
         Task CommitAllTransactionsAsync();

@@ -11,6 +11,7 @@ using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.Overlord.Core.Attributes;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;
 

@@ -11,6 +11,7 @@ using Ixnoria.Utils;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KK.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers
 {

@@ -48,7 +48,7 @@ internal class GetRachunkiNotToBeTakenQueryHandler(
         var idSprawParts = query.IdSpraw
             .Distinct()
             .OrderBy(x => x)
-            .SplitCollection(chunkSize: 100);
+            .SplitCollection(batchSize: 100);
 
         var accountsToUpdate = new List<int>();
 

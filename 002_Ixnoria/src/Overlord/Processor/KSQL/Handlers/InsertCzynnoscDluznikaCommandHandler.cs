@@ -14,6 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Czynnosc = Ixnoria.Common.Shared.DataContainers.Czynnosc;
 using CzynnoscEntity = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Czynnosc;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {

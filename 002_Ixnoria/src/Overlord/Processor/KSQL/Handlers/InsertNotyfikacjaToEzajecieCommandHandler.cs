@@ -12,6 +12,7 @@ using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Utils;
+using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 
 
 
