@@ -2,7 +2,6 @@ using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Interfaces;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.DBConnection.ThirdParty.HeidiSQL;
-using Ixnoria.Common.DBConnection.ThirdParty.PgAdmin;
 using Ixnoria.Common.GUI.Commands;
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.GUI.Controls.Popup;
@@ -11,7 +10,6 @@ using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.Extensions;
 using Ixnoria.Common.Shared.Abstractions.Mediators;
 using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Common.Shared.DataContainers;
@@ -44,7 +42,7 @@ using System.Windows.Data;
 
 namespace Ixnoria.Launcher.GUI.ViewModels
 {
-    public class ApplicationViewModel : ViewModelBase
+    internal class ApplicationViewModel : ViewModelBase
     {
         #region Fields
 

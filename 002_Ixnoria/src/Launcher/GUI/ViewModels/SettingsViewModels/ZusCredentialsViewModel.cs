@@ -1,7 +1,6 @@
 using Ixnoria.Common.GUI.Controls.Basic.ViewModels;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
-using Ixnoria.Common.Shared.Abstractions.Enums.Roles;
 using Ixnoria.Launcher.Core.SharedSetting;
 using System.ComponentModel;
 
@@ -49,7 +48,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
         {
             // The stored value is cast to the credentials type. If no setting exists, this gives
             // null and the fields start out blank.
-            var configuration = (Common.Configuration.CredentialsConfiguration)_sharedSettingsHandler.GetSharedSettingValue(_sharedSetting);
+            var configuration = (global::Ixnoria.Common.Configuration.CredentialsConfiguration)_sharedSettingsHandler.GetSharedSettingValue(_sharedSetting);
 
             _sharedSettingsHandler = sharedSettingsHandler;
 
@@ -70,7 +69,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
             ConfigurationChanged = false;
         }
 
-        private void Init(Common.Configuration.CredentialsConfiguration configuration)
+        private void Init(global::Ixnoria.Common.Configuration.CredentialsConfiguration configuration)
         {
             UsernameViewModel.Text = configuration.Username;
             // The stored password is supplied as the initial password, and GetConfiguration later
@@ -78,9 +77,9 @@ namespace Ixnoria.Launcher.GUI.ViewModels.SettingsViewModels
             PasswordViewModel.InitialPassword = configuration.Password;
         }
 
-        internal override Common.Configuration.Interfaces.IConfiguration GetConfiguration()
+        internal override global::Ixnoria.Common.Configuration.Interfaces.IConfiguration GetConfiguration()
         {
-            return new Common.Configuration.CredentialsConfiguration(UsernameViewModel.Text, PasswordViewModel.Text);
+            return new global::Ixnoria.Common.Configuration.CredentialsConfiguration(UsernameViewModel.Text, PasswordViewModel.Text);
         }
 
         #region EventHandlers
