@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using Ixnoria.Utils;
 using Ixnoria.Common.Shared.DataContainers;
 using static Ixnoria.Common.Shared.DataContainers.NumerRozliczeniowy;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {
