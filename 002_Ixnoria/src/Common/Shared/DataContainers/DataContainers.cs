@@ -140,6 +140,14 @@ namespace Ixnoria.Common.Shared.DataContainers
 			NumerLokalu = numerLokalu;
 		}
 
+		/// <summary>
+		/// A copy of any simple address.
+		/// </summary>
+		public AdresSimple(global::Ixnoria.Common.Shared.Abstractions.TheOverlord.IAdresSimple adres)
+			: this(adres.SkrotLokacji, adres.Ulica, adres.Kod_pocztowy, adres.Miejscowosc, adres.NumerBudynku, adres.NumerLokalu)
+		{
+		}
+
 		public virtual ESkrotLokacji SkrotLokacji { get; set; }
 
 		public virtual string Ulica { get; set; }
