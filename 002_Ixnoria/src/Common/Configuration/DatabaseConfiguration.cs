@@ -97,6 +97,21 @@ public class DatabaseConfiguration : IConfiguration, IConnectionStringData, ILog
     }
 
     /// <summary>
+    /// A partial update: the flags are taken from the source, and each text field only where the
+    /// source has one, so a field the source leaves empty (e.g. a hidden database name) keeps its value.
+    /// </summary>
+    public void SetPartialFrom(IConnectionStringData cs)
+    {
+        IsPostgres = cs.IsPostgres;
+        TrustedConnection = cs.TrustedConnection;
+        if (!string.IsNullOrEmpty(cs.Server)) Server = cs.Server;
+        if (!string.IsNullOrEmpty(cs.Database)) Database = cs.Database;
+        if (!string.IsNullOrEmpty(cs.Port)) Port = cs.Port;
+        if (!string.IsNullOrEmpty(cs.Login)) Login = cs.Login;
+        if (!string.IsNullOrEmpty(cs.Password)) Password = cs.Password;
+    }
+
+    /// <summary>
     /// TimeoutSeconds is left out of equality, so two configurations differing only in timeout
     /// compare equal.
     /// </summary>

@@ -63,12 +63,12 @@ namespace Ixnoria.Launcher.GUI.HostBuilders
 							.GetRequiredService<WebServers.Client.Interfaces.IAccessTokenStore>();
 
 			var guardInput = new EnvironmentInfo(
-			   processName: CommonConstant.LAUNCHER_PROCESS_NAME,
-				version: MyVersion.GetMyVersion(),
-				hostName: GetPCEnviromentName(),
-				instanceName: kancelariaData.KomornikBasicData.GetNormalizedNazwaRazem(),
-				katalogFirmyId: accessToken.OrganizationId,
-				ixnoriaDbConfiguration: launcherSettings.IxnoriaDatabaseConfiguration
+			   applicationName: CommonConstant.LAUNCHER_PROCESS_NAME,
+				applicationVersion: MyVersion.GetMyVersion(),
+				computerName: GetPCEnviromentName(),
+				bailiffNormalizedName: kancelariaData.KomornikBasicData.GetNormalizedNazwaRazem(),
+				organizationId: accessToken.OrganizationId,
+				ixnoriaDbConnectionStringData: launcherSettings.IxnoriaDatabaseConfiguration
 				);
 
 			return guardInput;

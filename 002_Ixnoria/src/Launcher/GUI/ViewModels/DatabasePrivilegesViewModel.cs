@@ -126,7 +126,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
                  // database name, are meant to keep their saved values.
                  _configuration.Settings.IxnoriaDatabaseConfiguration.SetPartialFrom(DatabaseConnectionViewModel
                      .GetConnectionStringData());
-                 _configuration.Save();
+                 _configuration.SaveConfigurationToFile();
              }), LoaderText);
         }
 

@@ -63,6 +63,10 @@ namespace Ixnoria.Launcher.GUI.Controls.ApplicationEntity
         /// </summary>
         public bool IsUpdateAvailable => ApplicationAvailableVersion > (ApplicationVersion ?? new Version());
         public ApplicationStateEnum ApplicationState => _application.State;
+        /// <summary>
+        /// Sort key of the application list (descending): installed applications come first.
+        /// </summary>
+        public int Order => _application.IsInstalled ? 1 : 0;
 
 
         private byte[] _applicationImageSourcePath;

@@ -11,6 +11,7 @@ using Ixnoria.Common.GUI.Controls.DatabaseConnection;
 using Ixnoria.Common.GUI.Helpers;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.Launcher.Common;
 using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.DAL.OldIxnoriaDatabase;
@@ -86,12 +87,12 @@ public class OldIxnoriaDatabaseSettingViewModel : SettingViewModelBase, ILoggabl
             // The prefix is added unless the text already starts with it in any letter case. For
             // example, with a prefix P, "Pabc" and "pabc" are returned unchanged, while "abc"
             // becomes "Pabc". Empty text yields just the prefix.
-            if (!string.IsNullOrWhiteSpace(DbNameViewModel?.Text) && DbNameViewModel.Text.ToUpper().StartsWith(IxnoriaConstants.IxnoriaPrefixDatabase.ToUpper()))
+            if (!string.IsNullOrWhiteSpace(DbNameViewModel?.Text) && DbNameViewModel.Text.ToUpper().StartsWith(LauncherConstants.IxnoriaDatabasePrefix.ToUpper()))
             {
                 return DbNameViewModel?.Text;
             }
 
-            return IxnoriaConstants.IxnoriaPrefixDatabase + DbNameViewModel?.Text;
+            return LauncherConstants.IxnoriaDatabasePrefix + DbNameViewModel?.Text;
         }
     }
 
@@ -313,7 +314,7 @@ public class OldIxnoriaDatabaseSettingViewModel : SettingViewModelBase, ILoggabl
             // Only databases whose names start with the Ixnoria prefix are offered, compared
             // case-insensitively. If the query returns null, it counts as a failed connection and
             // leaves an empty list.
-            DbNames = DbNames.Where((string q) => q.ToUpper().StartsWith(IxnoriaConstants.IxnoriaPrefixDatabase.ToUpper())).ToList();
+            DbNames = DbNames.Where((string q) => q.ToUpper().StartsWith(LauncherConstants.IxnoriaDatabasePrefix.ToUpper())).ToList();
         }
 
         // The count sets DatabaseState. Zero means a new database will be created, so the create
