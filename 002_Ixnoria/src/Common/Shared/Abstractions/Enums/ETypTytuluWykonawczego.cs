@@ -24,6 +24,7 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
         AktNotarialny,
         Ugoda,
         Inne,
+        PustyTytulWykonawczy = -1,
         Administracyjny = 16,
         [EPUOrder(20)] NakazZaplatyWElektronicznymPostepowaniuUpominawczym = 15
     }

@@ -54,7 +54,7 @@ internal class KKDynamicColumnTypesManager
         {
             using KKContext contextForColumnNames = new(info, dbProvider, true);
             dodatkowe_daneOsob_tabString = contextForColumnNames.GetTableName<DodatkoweDaneOsob>();
-            dodatkowe_daneOsob_typOsoby_string = contextForColumnNames.GetColumnName<DodatkoweDaneOsob>(nameof(DodatkoweDaneOsob.TypOsoby));
+            dodatkowe_daneOsob_typOsoby_string = contextForColumnNames.GetColumnName<DodatkoweDaneOsob>(nameof(DodatkoweDaneOsob.TypOsoba), nameof(DodatkoweDaneOsob.TypOsobaInt));
             czynnosci_tabString = contextForColumnNames.GetTableName<Czynnosci>();
             czynnosci_typ_string = contextForColumnNames.GetColumnName<Czynnosci>(nameof(Czynnosci.Typ));
             decyzjeUww_tabString = contextForColumnNames.GetTableName<DecyzjeUww>();
@@ -63,7 +63,7 @@ internal class KKDynamicColumnTypesManager
             splatyUww_tabString = contextForColumnNames.GetTableName<SplatyUww>();
             splatyUww_typ_string = contextForColumnNames.GetColumnName<SplatyUww>(nameof(SplatyUww.Typ));
             szablony_tabString = contextForColumnNames.GetTableName<Szablony>();
-            szablony_numerCzynnosci_string = contextForColumnNames.GetColumnName<Szablony>(nameof(Szablony.NumerCzynnosci));
+            szablony_numerCzynnosci_string = contextForColumnNames.GetColumnName<Szablony>(nameof(Szablony.NumerCzynnosci_Smallint), nameof(Szablony.NumerCzynnosci_Float));
         }
 
         #endregion
@@ -157,7 +157,7 @@ internal class KKDynamicColumnTypesManager
         {
             skany_tabString = contextForColumnNames.GetTableName<Skany>();
             // The second name is passed too when resolving the column name.
-            skany_idPliku_string = contextForColumnNames.GetColumnName<Skany>(nameof(Skany.IdPliku), nameof(Skany.GenerateIdPliku));
+            skany_idPliku_string = contextForColumnNames.GetColumnName<Skany>(nameof(Skany.SzShort), nameof(Skany.SzInt));
         }
 
         SysContextManager manager = new(info.ConnectionString, dbProvider);

@@ -35,7 +35,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
             // ignored so EF Core never expects both columns.
             if (_numerCzynnosciIsFloatGetter.Invoke())
             {
-                ActiveLogger.Instance.Log(logText: $"Projekt odwołuje się do bazy danych z czynnościami numerowanymi jako liczby zmiennoprzecinkowe. Będzie przygotowany do pracy.");
+                ActiveLogger.Instance.Log($"Projekt odwołuje się do bazy danych z czynnościami numerowanymi jako liczby zmiennoprzecinkowe. Będzie przygotowany do pracy.");
                 entityBuilder.Ignore(x => x.NumerCzynnosci_Smallint);
                 // The decimal column defaults to NULL in the database when no value is sent on
                 // insert.
@@ -43,7 +43,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
             }
             else
             {
-                ActiveLogger.Instance.Log(logText: $"Projekt odwołuje się do bazy danych z czynnościami numerowanymi jako liczby całkowite. Będzie przygotowany do pracy.");
+                ActiveLogger.Instance.Log($"Projekt odwołuje się do bazy danych z czynnościami numerowanymi jako liczby całkowite. Będzie przygotowany do pracy.");
                 entityBuilder.Ignore(x => x.NumerCzynnosci_Float);
                 // The whole-number column defaults to 0 rather than NULL when no value is sent on
                 // insert.
