@@ -57,7 +57,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
                 // A case is listed only when all three parts of its number are present. The
                 // postfix may be null.
-                if ((sposobZakonczenia_stanAktualny == ESposobZakonczeniaSprawy.StanAktualny || sposobZakonczenia_stanAktualny == ESposobZakonczeniaSprawy.Zawieszona)
+                if ((sposobZakonczenia_stanAktualny == ESposobZakonczeniaSprawy.Czynna || sposobZakonczenia_stanAktualny == ESposobZakonczeniaSprawy.Zawieszona)
                     && resultItem.siglum_rodzaj_sprawy != null && resultItem.siglum_numer != null && resultItem.siglum_rok != null)
                 {
                     // The short and int casts must match the column types, or the unboxing throws.

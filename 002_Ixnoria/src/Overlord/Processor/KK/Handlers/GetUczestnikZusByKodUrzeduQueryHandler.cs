@@ -14,7 +14,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers;
 /// Handles the query for a ZUS participant by office code. Not available on this database; always returns a failure.
 /// </summary>
 [UsedTables]
-internal class GetUczestnikZusByKodUrzeduQueryHandler : KKCommandTaskHandlerBase<GetUczestnikZusByKodUrzeduQuery, IUczestnik>
+internal class GetUczestnikZusByKodUrzeduQueryHandler : KKQueryTaskHandlerBase<GetUczestnikZusByKodUrzeduQuery, IUczestnik>
 {
     public GetUczestnikZusByKodUrzeduQueryHandler(IDbOperationContextFactory<IKKConnectionStringProvider> dbOperationContextFactory)
         : base(dbOperationContextFactory)

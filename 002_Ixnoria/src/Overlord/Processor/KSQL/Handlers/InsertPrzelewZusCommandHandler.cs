@@ -27,6 +27,8 @@ using Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 using Ixnoria.Overlord.Processor.KSQL.Converters;
 using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.SygnaturaSprawy;
 using InsertPrzelewZusCommand = Ixnoria.Overlord.Tasks.InsertPrzelewZusCommand;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
+using Sprawa = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Sprawa;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers;
 
