@@ -17,6 +17,7 @@ using AutoMapper;
 using Ixnoria.Overlord.Core.Connection.Data;
 using Ixnoria.Utils;
 using Ixnoria.Utils.ExtensionMethods;
+using Uczestnik = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik;
 
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {
