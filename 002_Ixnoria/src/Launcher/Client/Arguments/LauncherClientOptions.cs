@@ -59,9 +59,11 @@ namespace Ixnoria.Launcher.Client.Arguments
             {
                 _currentServerDateString = value;
                 // The pattern must be the same as the one in CurrentServerDate so that both forms
-                // round-trip. For example, "2024-03-05_09-15-30_250" gives 9:15:30.250.
-                const string format = "yyyy-MM-dd_hh-mm-ss_fff";
-                _currentServerDate = DateTime.ParseExact(_currentServerDateString, format, CultureInfo.InvariantCulture);
+                // round-trip. For example, "2024-03-05_21-15-30_250" gives 21:15:30.250 UTC, the
+                // launcher passing the server's UTC time.
+                const string format = "yyyy-MM-dd_HH-mm-ss_fff";
+                _currentServerDate = DateTime.ParseExact(_currentServerDateString, format, CultureInfo.InvariantCulture,
+                    DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
             }
         }
 
@@ -74,7 +76,7 @@ namespace Ixnoria.Launcher.Client.Arguments
             set
             {
                 _currentServerDate = value;
-                const string format = "yyyy-MM-dd_hh-mm-ss_fff";
+                const string format = "yyyy-MM-dd_HH-mm-ss_fff";
                 // Without a culture argument, formatting uses the current culture.
                 _currentServerDateString = _currentServerDate.ToString(format);
             }
