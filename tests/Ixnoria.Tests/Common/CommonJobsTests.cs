@@ -61,6 +61,18 @@ namespace Ixnoria.Tests.Common
 		}
 
 		[Fact]
+		public void SevenZipSerializatorNeedsThePasswordItPackedWith()
+		{
+			// The installation ships 7-Zip's native libraries beside the program; the SevenZipSharp stand-in needs none of them.
+			foreach (var library in new[] { "7z_x64.dll", "7z_x86.dll" })
+				File.WriteAllBytes(Path.Combine(Ixnoria.Utils.MyPath.Instance.AppParentPathString, library), Array.Empty<byte>());
+
+			var packed = SevenZipSerializator.Default.SerializeAndCompress(new[] { "zażółć", "gęślą" }, "dane.json", "hasło");
+			Assert.Equal(new[] { "zażółć", "gęślą" }, SevenZipSerializator.Default.DecompressAndDeserialize<string[]>(packed, "hasło"));
+			Assert.ThrowsAny<Exception>(() => SevenZipSerializator.Default.DecompressAndDeserialize<string[]>(packed, "inne"));
+		}
+
+		[Fact]
 		public void TempDirCommunicationHandsDataOverUntilTheHandleIsDisposed()
 		{
 			var id = Guid.NewGuid();
