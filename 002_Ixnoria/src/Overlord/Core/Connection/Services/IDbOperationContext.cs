@@ -47,7 +47,7 @@ namespace Ixnoria.Overlord.Core.Connection.Services
             object param = null
         );
 
-        Task<IEnumerable<object>> QueryAsync
+        Task<IEnumerable<dynamic>> QueryAsync
         (
             string sql,
             object param = null

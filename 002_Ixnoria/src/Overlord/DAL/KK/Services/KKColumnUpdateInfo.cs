@@ -11,5 +11,10 @@ public class KKColumnUpdateInfo(string columnName, string oldValue, string newVa
 {
     private readonly string _opis = opis;
 
+    public KKColumnUpdateInfo(IColumnUpdateInfo column, string opis = null)
+        : this(column.ColumnName, column.OldValue, column.NewValue, column.ColumnTypeName, opis)
+    {
+    }
+
     public string Opis => _opis;
 }

@@ -89,13 +89,13 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 $"Wstawiono czynność \"{czynnosci.IdCzynnosc}\"",
                 dataUtworzenia,
                 sygnaturaRecord,
-                EKkHistoryTypModyfikacji.Insert, null, pismo.IdPismo);
+                EKkHistoryTypModyfikacji.Inne, null, pismo.IdPismo);
             await ht.AddHistoryRecordInsertAsync(pismo,
                 mainDbVersion,
                 $"Wstawiono pismo \"{pismo.IdPismo}\"",
                 dataUtworzenia,
                 sygnaturaRecord,
-                EKkHistoryTypModyfikacji.Insert, null, czynnosci.IdCzynnosc);
+                EKkHistoryTypModyfikacji.Inne, null, czynnosci.IdCzynnosc);
 
             // Nothing is visible in any database until this call; an exception earlier leaves all
             // three transactions uncommitted when the scope is disposed.

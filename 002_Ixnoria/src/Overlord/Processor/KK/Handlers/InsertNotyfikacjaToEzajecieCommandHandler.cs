@@ -100,7 +100,7 @@ internal class InsertNotyfikacjaToEzajecieCommandHandler(
 			.ToArray();
 		await historyTransaction.AddHistoryRecordUpdateAsync(zajecie.Id,
 			mainDbVersion, zajecie.GetTableName(),
-			creationDate, sygnatura, EKkHistoryTypModyfikacji.Update, kkCol).ConfigureAwait(false);
+			creationDate, sygnatura, EKkHistoryTypModyfikacji.Inne, kkCol).ConfigureAwait(false);
 
 		// Commits the main and history transactions together, after the history records are added.
 		await ctxScope.CommitAllTransactionsAsync().ConfigureAwait(false);

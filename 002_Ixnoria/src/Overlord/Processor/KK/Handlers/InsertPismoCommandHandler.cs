@@ -56,7 +56,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
             // History records are buffered in this transaction and flushed by
             // CommitHistoryRecordsAsync when the scope handles it, not when each record is added.
-            var ht = await scope.AddScopedMemberAsync(() => _historyService.BeginHistoryTransactionAsync(contextHist), ht => ht.CommitHistoryRecordsAsync(), autoDispose: true);
+            var ht = await scope.AddScopedMemberAsync(() => _historyService.BeginHistoryTransactionAsync(contextHist), ht => ht.CommitHistoryRecordsAsync());
 
             var dataCzynnosci = command.DataCzynnosci;
             // One timestamp is taken so both history records carry the same modification time.
@@ -109,10 +109,10 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
             // Each history record carries the id of its counterpart, so the activity entry points
             // to the letter and the letter entry points back to the activity.
-            await ht.AddHistoryRecordInsertAsync(wpisCzynnosc, mainDbVersion, $"Dodanie nowej treci dla czynnoci: {wpisCzynnosc.IdCzynnosc}", dataTeraz, sygnatura, EKkHistoryTypModyfikacji.DodanieNowej, null, wpisPismo.IdPismo);
+            await ht.AddHistoryRecordInsertAsync(wpisCzynnosc, mainDbVersion, $"Dodanie nowej treci dla czynnoci: {wpisCzynnosc.IdCzynnosc}", dataTeraz, sygnatura, EKkHistoryTypModyfikacji.Inne, null, wpisPismo.IdPismo);
 
             // sporzd rekord z historii obiektu Pisma
-            await ht.AddHistoryRecordInsertAsync(wpisPismo, mainDbVersion, $"Dodanie wpisu do pism, nowy ID Pisma: {wpisPismo.IdPismo}", dataTeraz, sygnatura, EKkHistoryTypModyfikacji.DodanieNowej, null, wpisCzynnosc.IdCzynnosc);
+            await ht.AddHistoryRecordInsertAsync(wpisPismo, mainDbVersion, $"Dodanie wpisu do pism, nowy ID Pisma: {wpisPismo.IdPismo}", dataTeraz, sygnatura, EKkHistoryTypModyfikacji.Inne, null, wpisCzynnosc.IdCzynnosc);
 
             await scope.CommitAllTransactionsAsync();
 

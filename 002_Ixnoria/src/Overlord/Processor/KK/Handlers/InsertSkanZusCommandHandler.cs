@@ -73,8 +73,8 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
             // Each history entry carries the id of the other row, so both inserts must finish
             // before either entry is added.
-            await historyTransaction.AddHistoryRecordInsertAsync(dokumentySkanowane, mainDbVersion, DatabaseValues.SK_SKAN_DOKUMENTOW_SKANOWANYCH + dokumentySkanowane.IdDokumentySkanowane, dataBazy, sygnaturaSprawy, EKkHistoryTypModyfikacji.Insert, null, dokumentySkanowane.IdSkan);
-            await historyTransaction.AddHistoryRecordInsertAsync(skan, mainDbVersion, DatabaseValues.SK_SKAN + skan.IdSkan, dataBazy, sygnaturaSprawy, EKkHistoryTypModyfikacji.Insert, null, dokumentySkanowane.IdDokumentySkanowane);
+            await historyTransaction.AddHistoryRecordInsertAsync(dokumentySkanowane, mainDbVersion, DatabaseValues.SK_SKAN_DOKUMENTOW_SKANOWANYCH + dokumentySkanowane.IdDokumentySkanowane, dataBazy, sygnaturaSprawy, EKkHistoryTypModyfikacji.Inne, null, dokumentySkanowane.IdSkan);
+            await historyTransaction.AddHistoryRecordInsertAsync(skan, mainDbVersion, DatabaseValues.SK_SKAN + skan.IdSkan, dataBazy, sygnaturaSprawy, EKkHistoryTypModyfikacji.Inne, null, dokumentySkanowane.IdDokumentySkanowane);
 
             // Nothing is committed before this point, so a failure above leaves no scan or record
             // behind in the main or history databases.

@@ -292,7 +292,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             SygnaturaSprawy sprawa
         )
             where T : class, IDatabaseEntity
-            => async () => await historyTransaction.AddHistoryRecordInsertAsync<T>(entity, mainDbVersion, desc, modificationDate, sprawa, EKkHistoryTypModyfikacji.NieUzupelnione);
+            => async () => await historyTransaction.AddHistoryRecordInsertAsync<T>(entity, mainDbVersion, desc, modificationDate, sprawa, EKkHistoryTypModyfikacji.Inne);
 
         /// <summary>
         /// Создает записи КСП.

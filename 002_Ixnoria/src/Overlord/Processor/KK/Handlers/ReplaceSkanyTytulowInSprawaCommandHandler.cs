@@ -86,7 +86,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                             $"Skan tytułowy usunięty w ramach operacji dodawania z uwagi na zmianę tytułu {dokumentySkanowaneToDelete.IdDokumentySkanowane}",
                             dataBazy,
                             sprawa,
-                            EKkHistoryTypModyfikacji.MainDatabase,
+                            EKkHistoryTypModyfikacji.Inne,
                             null,
                             dokumentySkanowaneToDelete.IdSkan);
                     }
@@ -117,7 +117,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                         $"Skan tytułowy usunięty w ramach operacji dodawania z uwagi na zmianę tytułu {skanToDelete.IdSkan}",
                         dataBazy,
                         sprawa,
-                        EKkHistoryTypModyfikacji.MainDatabase,
+                        EKkHistoryTypModyfikacji.Inne,
                         null,
                         dokumentySkanowaneToDelete.IdDokumentySkanowane);
                 }
@@ -173,7 +173,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                             $"Dodano skan {dokumentSkanowany.IdDokumentySkanowane}",
                             dataBazy,
                             sprawa,
-                            EKkHistoryTypModyfikacji.MainDatabase,
+                            EKkHistoryTypModyfikacji.Inne,
                             null,
                             skan.IdSkan);
 
@@ -184,7 +184,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                             $"Skan utworzony w ramach operacji dodawania branchu tytułowego {skan.IdSkan}",
                             dataBazy,
                             sprawa,
-                            EKkHistoryTypModyfikacji.MainDatabase,
+                            EKkHistoryTypModyfikacji.Inne,
                             null,
                             dokumentSkanowany.IdDokumentySkanowane);
                     }

@@ -69,7 +69,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                     sprawa.GetTableName(),
                      startedAt,
                      sprawa,
-                     EKkHistoryTypModyfikacji.Modyfikacja,
+                     EKkHistoryTypModyfikacji.Inne,
                      columns.Select(x => new KKColumnUpdateInfo(x)));
 
                 // Skipped on both early returns, so those paths commit nothing.

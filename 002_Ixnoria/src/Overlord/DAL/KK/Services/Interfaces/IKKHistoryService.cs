@@ -30,7 +30,7 @@ namespace Ixnoria.Overlord.DAL.KK.Services.Interfaces
             string description,
             DateTime modificationDate,
             SygnaturaSprawy sprawa,
-            EKkHistoryTypModyfikacji modificationType,
+            EKkHistoryTypModyfikacji modificationType = EKkHistoryTypModyfikacji.Inne,
             int? idDluznika = null,
             int? additionalForeignKeyId = null
         )
@@ -43,7 +43,7 @@ namespace Ixnoria.Overlord.DAL.KK.Services.Interfaces
             string description,
             DateTime modificationDate,
             SygnaturaSprawy sprawa,
-            EKkHistoryTypModyfikacji modificationType,
+            EKkHistoryTypModyfikacji modificationType = EKkHistoryTypModyfikacji.Inne,
             int? idDluznika = null,
             int? additionalForeignKeyId = null
         )
