@@ -44,6 +44,10 @@ namespace Ixnoria
 
         public Func<TPropertyOwnerType, object> Selector => _selector;
 
+        public static PropertySelector<TPropertyOwnerType> From(
+            System.Linq.Expressions.Expression<Func<TPropertyOwnerType, object>> selectorExpression
+        ) => new(selectorExpression);
+
         public string PropertyName => _propertyName;
 
         /// <summary>
@@ -129,6 +133,20 @@ namespace Ixnoria
                 PropertySelector<TPropertyOwnerType> propertySelector
             )
             => propertySelector?.SelectorExpression;
+    }
+
+    /// <summary>
+    /// Lets dictionaries keyed by PropertySelector be filled with bare lambdas in collection initializers.
+    /// </summary>
+    public static class PropertySelectorDictionaryExtensions
+    {
+        public static void Add<TKeyOwner, TValueOwner>(this Dictionary<PropertySelector<TKeyOwner>, PropertySelector<TValueOwner>> dictionary,
+            System.Linq.Expressions.Expression<Func<TKeyOwner, object>> key, System.Linq.Expressions.Expression<Func<TValueOwner, object>> value)
+            => dictionary.Add(new(key), new(value));
+
+        public static void Add<TKeyOwner, TValue>(this Dictionary<PropertySelector<TKeyOwner>, TValue> dictionary,
+            System.Linq.Expressions.Expression<Func<TKeyOwner, object>> key, TValue value)
+            => dictionary.Add(new(key), value);
     }
 
     /// <summary>

@@ -20,10 +20,10 @@ namespace Ixnoria.Overlord.Processor.Common
             string pesel,
             string nip,
             string regon,
-            Func<object, TRowModel> rowModelExtractor,
-            Func<object, string> peselExtractor,
-            Func<object, string> nipExtractor,
-            Func<object, string> regonExtractor
+            Func<dynamic, TRowModel> rowModelExtractor,
+            Func<dynamic, string> peselExtractor,
+            Func<dynamic, string> nipExtractor,
+            Func<dynamic, string> regonExtractor
         );
 
         Task<IEnumerable<TResult>> DownloadDataAsync<TResult, TDbModel>

@@ -51,7 +51,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                     Nazwa3 = row.Nazwa3,
                     IdOsoby = row.Id_osoby,
                     IdDluznika = row.Id_dluznika,
-                    IdSpraw = new[] { row.Id_sprawy }
+                    IdSpraw = new int[] { row.Id_sprawy }
                 },
                 row => row.Nazwa1,
                 row => row.Nazwa2,

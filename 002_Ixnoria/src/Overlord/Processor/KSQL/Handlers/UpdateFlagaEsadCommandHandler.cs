@@ -65,12 +65,12 @@ internal class UpdateFlagaEsadCommandHandler : KSQLCommandTaskHandlerBase<Update
 		var resultUpdate = await contextMain.UpdateAsync<Sprawa>(sprawa, (s => (object)s.Esad, newEsadValue));
 
 		// Wprowadź wpis do historii
-		await histTransaction.AddHistoryRecordUpdateAsync(sprawa.Ident, mainDbVersion, sprawa.GetTableName(), critiria_timeBegin, sprawa, resultUpdate.UpdatedValues);
+		await histTransaction.AddHistoryRecordUpdateAsync(sprawa.Ident, mainDbVersion, sprawa.GetTableName(), critiria_timeBegin, sprawa, resultUpdate.usedColumns);
 
 		// Commitujemy wszystkie transakcje
 		await scope.CommitAllTransactionsAsync();
 
 		// True only when the update actually changed a row.
-		return FunctionResult<bool>.Success(resultUpdate.RowsAffected > 0);
+		return FunctionResult<bool>.Success(resultUpdate.ret > 0);
 	}
 }
