@@ -175,7 +175,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                  
                 // Each column change is logged with its column name, title id, old and new value.
                 var kkUpds = columnsUpds.Select(z => new KKColumnUpdateInfo(z, $"{z.ColumnName}; Id = {dto.ID}; OldValue = {z.OldValue}; NewValue= {z.NewValue}")).ToArray();
-                await historyTrans.AddHistoryRecordUpdateAsync(dto.ID, mainDbVersion, typeof(TytulyWykonawcze).GetTableName(), dt_dateTime_Now, oldSprInfo, EKkHistoryTypModyfikacji.TytulyWykonawcze, kkUpds);
+                await historyTrans.AddHistoryRecordUpdateAsync(dto.ID, mainDbVersion, typeof(TytulyWykonawcze).GetTableName(), dt_dateTime_Now, oldSprInfo, EKkHistoryTypModyfikacji.Inne, kkUpds);
             }
 
             // Main and history changes are committed together only after every title has been

@@ -75,7 +75,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
         {
             // The lineNumber values passed to Log are fixed constants, so they do not follow edits
             // to this file.
-            this.Log("Beginning to Execute Insert Task", nameof(ExecuteTaskAsync), lineNumber: 43);
+            this.Log("Beginning to Execute Insert Task", memberName: nameof(ExecuteTaskAsync), line: 43);
 
             DateTime dataKsiegowania = command.DataKsiegowania;
             decimal kwotaWplacona = command.KwotaWplaty;
@@ -97,13 +97,13 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             // is passed as its commit action, so history records are committed along with the
             // scope's other transactions. alwaysDispose makes the scope dispose it even when the
             // method returns early.
-            var historyTransaction = await contextFactoryScope.AddScopedMemberAsync(() => _historyService.BeginHistoryTransactionAsync(contextHist), x => x.CommitHistoryRecordsAsync(), alwaysDispose: true);
+            var historyTransaction = await contextFactoryScope.AddScopedMemberAsync(() => _historyService.BeginHistoryTransactionAsync(contextHist), x => x.CommitHistoryRecordsAsync());
 
             // Both inserts append their history actions to this list, in insert order: the cash
             // book entry first, then the payout.
             var addHistoryActions = new List<Func<Task>>();
 
-            this.Log($"Seeking IdSprawa using IdDluznik: {idDluznika}", nameof(ExecuteTaskAsync), lineNumber: 58);
+            this.Log($"Seeking IdSprawa using IdDluznik: {idDluznika}", memberName: nameof(ExecuteTaskAsync), line: 58);
 
             // The case is looked up by the debtor id. When several rows match, the first row
             // returned is used.
@@ -111,7 +111,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             var sprawa = sprawaIdResult.FirstOrDefault();
             if (sprawa == null)
             {
-                this.Log("No sprawa found for given IdDluznik", nameof(ExecuteTaskAsync), lineNumber: 63);
+                this.Log("No sprawa found for given IdDluznik", memberName: nameof(ExecuteTaskAsync), line: 63);
                 // A missing case is an expected business outcome, so it is reported as Success
                 // carrying a failure code in Result rather than as a failed FunctionResult.
                 // Callers must check Result as well as the outer status.
@@ -120,7 +120,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 );
             }
 
-            this.Log($"Seeking IdOsoba uczestnika dluznika using IdDluznik: {idDluznika}", nameof(ExecuteTaskAsync), lineNumber: 67);
+            this.Log($"Seeking IdOsoba uczestnika dluznika using IdDluznik: {idDluznika}", memberName: nameof(ExecuteTaskAsync), line: 67);
 
             // The participant is looked up by the same debtor id, and the person id found here is
             // stored as the paying person on the cash book entry.
@@ -128,7 +128,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             var osoba = uczestnikDluznikaResult.FirstOrDefault();
             if (osoba == null)
             {
-                this.Log("No present Osoba was found for IdDluznik", nameof(ExecuteTaskAsync), lineNumber: 72);
+                this.Log("No present Osoba was found for IdDluznik", memberName: nameof(ExecuteTaskAsync), line: 72);
                 // IdKsp is set to -1 so callers can tell that no cash book entry was created.
                 return FunctionResult<IInsertWplataDluznikaCommandResult>.Success(
                     new InsertWplataDluznikaCommandResultDto { Result = EInsertWplataDluznikaCommandResult.Failure_UczestnikDluznikaNotExists, IdKsp = -1 }
@@ -141,12 +141,12 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             // The number is read inside the open main transaction, before the insert that uses it.
             int nrKsiegi = await GetNewNumerKspForCurrentYear(contextMain, rokKsiegi);
 
-            this.Log("Beginning to insert KsiegaPieniezna", nameof(ExecuteTaskAsync), lineNumber: 79);
+            this.Log("Beginning to insert KsiegaPieniezna", memberName: nameof(ExecuteTaskAsync), line: 79);
             // The amount is converted from decimal to double because the entity columns are typed
             // as double.
             var newRecordKsp = await CreateAndInsertKsp(mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, rokKsiegi, nrKsiegi, (double)kwotaWplacona, dataKsiegowania, idDluznika, osoba.IdOsoby);
 
-            this.Log("Beginning to insert WyplatyWierzycielowi", nameof(ExecuteTaskAsync), lineNumber: 82);
+            this.Log("Beginning to insert WyplatyWierzycielowi", memberName: nameof(ExecuteTaskAsync), line: 82);
             // This must run after the cash book insert, because the payout row links to the
             // identity that the insert returned.
             var newRecordWyplataWierzycielowi = await CreateAndInsertWyplataWierzycielowi(mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, (double)kwotaWplacona, dataKsiegowania, idDluznika, newRecordKsp.IdKsiegaPieniezna);
