@@ -49,7 +49,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
 			// Pobranie sygnaturki sprawy, aby się dowiedzieć, jaka to sprawa (bo historia wymaga)
 			SygnaturaSprawy? sygnaturaSprawy = await context.QueryFirstOrDefaultAsync<SygnaturaSprawy>(
-				query: $@"
+				sql: $@"
 					SELECT s.Ident AS IdSprawy, s.Typ, s.NrSprawy, s.RokSprawy, d.Ident AS {nameof(command.IdDluznika)}
 					FROM dluznicy AS d
 					INNER JOIN Sprawy AS s ON (d.IdSprawy = s.Ident)
@@ -62,7 +62,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 			if (sygnaturaSprawy is null)
 			{
 				this.LogWarning(
-					text: $"W żądaniu zmiany danych dłużnika o id: {command.IdDluznika} nie znaleziono sprawy, której dłużnik by dotyczył. Żądanie nie ma nic do zrobienia więc nic nie robimy.");
+					msg: $"W żądaniu zmiany danych dłużnika o id: {command.IdDluznika} nie znaleziono sprawy, której dłużnik by dotyczył. Żądanie nie ma nic do zrobienia więc nic nie robimy.");
 
 				return FunctionResult<Void>.Success();
 			}
@@ -72,7 +72,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 			if (dluznik is null)
 			{
 				this.LogWarning(
-					text: $"Nie istnieje dłużnik o id {command.IdDluznika}");
+					msg: $"Nie istnieje dłużnik o id {command.IdDluznika}");
 
 				return FunctionResult<Void>.Success();
 			}
@@ -82,7 +82,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 			if (dluznikUczestnik is null)
 			{
 				this.LogWarning(
-					text: $"Nie istnieje dłużnik o id {command.IdDluznika} bo nie istnieje uczestnik o id {dluznik.IdUczestnika} który wskazuje na tego dłużnika");
+					msg: $"Nie istnieje dłużnik o id {command.IdDluznika} bo nie istnieje uczestnik o id {dluznik.IdUczestnika} który wskazuje na tego dłużnika");
 
 				return FunctionResult<Void>.Success();
 			}
@@ -126,11 +126,11 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 			// cases' debtors are changed later.
 			await transaction.AddHistoryRecordUpdateAsync(
 				dluznikUczestnik.Ident, mainDbVersion, dluznikUczestnik.GetTableName(),
-				executionDate: executionDate,
+				executionDate,
 				sygnaturaSprawy, updated);
 
 			this.LogWarning(
-					text: $"Data zgonu dłużnika o id: {dluznik.Ident} dla uczestnika o id: {dluznikUczestnik.Ident} nie uległa zmianie i wynosta: {dataDoWpisania}" +
+					msg: $"Data zgonu dłużnika o id: {dluznik.Ident} dla uczestnika o id: {dluznikUczestnik.Ident} nie uległa zmianie i wynosta: {dataDoWpisania}" +
 					$", gdzie nowa data zgonu to: {dataZgonuPrzedZmiana.ToShortDateString()}");
 
 			foreach (TinyDluznik? dl in dluznikDoUpdatu) /* Do modyfikacji wszystkie sprawy dłużnika - czyli wszyscy dłużnicy dotyczący
@@ -153,11 +153,11 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
 				await transaction.AddHistoryRecordUpdateAsync(
 						dl.Ident, mainDbVersion, dl.GetTableName(),
-						executionDate: executionDate,
+						executionDate,
 						sygnaturaSprawy, updated);
 
 				this.LogWarning(
-					text: $"Data zgonu dłużnika o id {dluznik.Ident} dla uczestnika o id {dluznikUczestnik.Ident} nie uległa zmianie i wynosta: {dataDoWpisania}" +
+					msg: $"Data zgonu dłużnika o id {dluznik.Ident} dla uczestnika o id {dluznikUczestnik.Ident} nie uległa zmianie i wynosta: {dataDoWpisania}" +
 					$", gdzie nowa data zgonu to: {dataZgonuPrzedZmiana.ToShortDateString()}");
 			}
 
