@@ -4,6 +4,7 @@ using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.DBConnection.ErrorAnalyzers;
 using Ixnoria.Common.DBConnection.ThirdParty.Melnotor;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.Tests.IxnoriaDb;
 using Npgsql;
 using Xunit;
 
@@ -17,19 +18,16 @@ namespace Ixnoria.Tests.Common
 		private static readonly string Server = Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
 			?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria";
 
-		private readonly string _database = "common_conn_" + Guid.NewGuid().ToString("N");
+		private readonly IxnoriaPostgresDatabase _testDatabase = new();
+		private readonly string _database;
 
 		public DbConnectionTests()
 		{
-			Execute(Server + ";Database=postgres", $"CREATE DATABASE {_database}");
+			_database = _testDatabase.Data.Database;
 			Execute(Server + ";Database=" + _database, "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
 		}
 
-		public void Dispose()
-		{
-			NpgsqlConnection.ClearAllPools();
-			Execute(Server + ";Database=postgres", $"DROP DATABASE IF EXISTS {_database} WITH (FORCE)");
-		}
+		public void Dispose() => _testDatabase.Dispose();
 
 		/// <summary>
 		/// The connection string in the form the program keeps and ConnectionStringReader reads.
