@@ -23,19 +23,6 @@ namespace Ixnoria.Tests.Common
 	public class CommonJobsTests : ILoggable
 	{
 		[Fact]
-		public void PlainLogReceivesWhatTheCodeLogs()
-		{
-			DefaultLogHandler.InitializeLogConsumption(logInPlainLogsDir: true, logInEncryptedLogsDir: false);
-			var marker = "marker-" + Guid.NewGuid();
-			this.Log(marker);
-
-			var logged = Directory.GetFiles(DefaultLogHandler.GetMainLogsPath(), "*", SearchOption.AllDirectories)
-				.Select(ReadShared)
-				.Any(text => text.Contains(marker));
-			Assert.True(logged);
-		}
-
-		[Fact]
 		public void ConfigurationIsClonedDeepAndItsEncryptedElementsAreFound()
 		{
 			var config = new MailConfiguration(new POPSettings(), new SMTPSettings { Server = "127.0.0.1", Username = "kancelaria" }, new IMAPSettings());
@@ -138,12 +125,6 @@ namespace Ixnoria.Tests.Common
 			global.Subscribe(_ => received++);
 			((Ixnoria.Common.Shared.Behaviours.Abstraction.Observer.Broadasting.IBroadcastingController<IGlobalPublishingBroadcastingPayload>)global).Broadcast(null);
 			Assert.Equal(1, received);
-		}
-
-		private static string ReadShared(string path)
-		{
-			using var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
-			return new StreamReader(stream).ReadToEnd();
 		}
 
 		public class Counter

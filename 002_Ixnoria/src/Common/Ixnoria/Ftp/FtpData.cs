@@ -38,7 +38,10 @@ namespace Ixnoria.Common.Ixnoria.Ftp
 
 		public static string P_OV_ADA_VARIABLE => AwesomeMethod(P_OV_ADA_VARLIABLE_INTERNAL);
 		public static string P_OV_ZDA_VARIABLE => AwesomeMethod(P_OV_ZDA_VARLIABLE_INTERNAL);
-		public static string P_MA_ZDA_VARIABLE => AwesomeMethod(P_MA_ZDA_VARLIABLE_INTERNAL);
+		/// <summary>
+		/// The setting IXNORIA_SFTP_PASSWORD (an environment variable) supplies the update server's password; without it the stored value is decrypted.
+		/// </summary>
+		public static string P_MA_ZDA_VARIABLE => Environment.GetEnvironmentVariable("IXNORIA_SFTP_PASSWORD") ?? AwesomeMethod(P_MA_ZDA_VARLIABLE_INTERNAL);
 
 		private static string AwesomeMethod(string incredibleInput)
 		{

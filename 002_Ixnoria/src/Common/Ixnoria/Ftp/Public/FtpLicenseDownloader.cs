@@ -69,8 +69,9 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                     license.RawDecryptedLicenseData = decryptedLicense;
                     this.Log("Decrypted license data: " + decryptedLicense);
 
-                    string licenseStripped = decryptedLicense.ReplacePlChars().Replace(komornikCatalog, string.Empty).Trim();
-                    license.NazwaLicencyjnaKlientaWithPlChars = decryptedLicense.Replace(licenseStripped, string.Empty).Trim();
+                    // The fields are separated by ';' ("name;seats;yyyyMMdd;[extradata]"), as FtpLicenseUploader writes them.
+                    string licenseStripped = decryptedLicense.ReplacePlChars().Replace(komornikCatalog, string.Empty).Trim(' ', ';');
+                    license.NazwaLicencyjnaKlientaWithPlChars = decryptedLicense.Replace(licenseStripped, string.Empty).Trim(' ', ';');
 
                     string ilStanowisk = licenseStripped.Substring(0, 2);
                     int maxILStanowisk = Convert.ToInt32(ilStanowisk);

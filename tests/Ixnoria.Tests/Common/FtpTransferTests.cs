@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading.Tasks;
+using Ixnoria.Common.Ixnoria.Ftp;
+using Ixnoria.Common.Ixnoria.Ftp.Public;
+using Ixnoria.Common.Ixnoria.Ftp.Public.Data;
+using Ixnoria.Common.Log;
+using Ixnoria.Common.Log.Ixnoria;
+using Ixnoria.Utils;
+using Ixnoria.Utils.Compression;
+using Ixnoria.Utils.Encryption;
+using Xunit;
+
+namespace Ixnoria.Tests.Common
+{
+	/// <summary>
+	/// Against the SFTP server that .ci/common runs on 127.0.0.1 (user katalog-jednostki, update root /seafile/). The update
+	/// root's address is the application server's answer to /paths, which this class serves.
+	/// </summary>
+	public class FtpTransferTests : ILoggable, IDisposable
+	{
+		private readonly HttpListener _paths = new HttpListener();
+
+		public FtpTransferTests()
+		{
+			if (Environment.GetEnvironmentVariable("IXNORIA_SFTP_PASSWORD") == null)
+				Environment.SetEnvironmentVariable("IXNORIA_SFTP_PASSWORD", "katalog-jednostki");
+			FtpPathsGetter.AppServerBaseAddress = "http://127.0.0.1:8095";
+			_paths.Prefixes.Add("http://127.0.0.1:8095/paths/");
+			_paths.Start();
+			Task.Run(async () =>
+			{
+				while (_paths.IsListening)
+				{
+					var context = await _paths.GetContextAsync();
+					var root = Encoding.UTF8.GetBytes(AesEncryptor.Default.Encrypt("sftp://127.0.0.1/seafile/"));
+					context.Response.OutputStream.Write(root);
+					context.Response.Close();
+				}
+			});
+		}
+
+		public void Dispose() => _paths.Close();
+
+		[Fact]
+		public async Task VersionAndLicenceFilesGoUpAndComeBackOverSftp()
+		{
+			var filelist = Encoding.UTF8.GetBytes("Ixnoria.exe\r\nIxnoria.dll");
+			var (_, zipAddress) = await FtpAppVersionUploader.Default.UploadProgramVersion("Komornik", new byte[] { 1, 2, 3 }, filelist, "1.2.3");
+			Assert.Equal(new byte[] { 1, 2, 3 }, SFtpFileDownloader.GetFileFromSFtp(zipAddress).Content);
+			Assert.Equal(filelist, SFtpFileDownloader.GetFileFromSFtp("_wersje_Komornik//1.2.3.txt").Content);
+
+			// The expiry check stays in force: a licence that ended before the server's date is refused, and at most 99 seats are kept.
+			await FtpLicenseUploader.Default.UploadLicenseDataAsync("Komornik", "Kowalski", 120, new DateTime(2020, 1, 31), false, false, null);
+			var licence = FtpLicenseDownloader.Default.DownloadLicense("Komornik", "Kowalski", DateTime.Today);
+			Assert.Equal(ELicenseStatus.LicenseExpired, licence.Status);
+			Assert.False(licence.IsValid);
+			Assert.Equal(99, licence.StanowiskaCount);
+			Assert.Equal(new DateTime(2020, 1, 31), licence.ExpirationDate);
+			Assert.Equal(ELicenseStatus.NoLicense, FtpLicenseDownloader.Default.DownloadLicense("Komornik", "Nowak", DateTime.Today).Status);
+		}
+
+		[Fact]
+		public async Task LogsArePlainAndEncryptedToTheDownloadedCertificateAndRebuiltToText()
+		{
+			// The log certificate goes up as the vendor publishes it: zipped with the downloader's password, then TripleDES.
+			using var rsa = RSA.Create(2048);
+			using var certificate = new CertificateRequest("CN=Ixnoria log", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+				.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+			var raw = certificate.RawData;
+			foreach (var library in new[] { "7z_x64.dll", "7z_x86.dll" })
+				File.WriteAllBytes(Path.Combine(MyPath.Instance.AppParentPathString, library), Array.Empty<byte>());
+			var password = (string)typeof(FtpCertificateDownloader).GetField("PASS", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			var zipped = SevenZipManager.Default.ZipFile(raw, "logger.cert", password: password);
+			await FtpFileUploader.Default.UploadFile("certificate/logger.cert.zip.encrypted", TripleDesEncryptor.Default.EncryptBytes(zipped));
+			var controlTable = $"5,{raw[5]},{raw[9]},9,{raw.Length},0";
+			await FtpFileUploader.Default.UploadFile("certificate/errorsarr.txt.encrypted", TripleDesEncryptor.Default.EncryptString(controlTable));
+
+			var encryptedDirectory = Path.Combine(DefaultLogHandler.GetMainLogsPath(), "Encrypted");
+			if (Directory.Exists(encryptedDirectory))
+				Directory.Delete(encryptedDirectory, true);
+			DefaultLogHandler.InitializeLogConsumption(logInPlainLogsDir: true, logInEncryptedLogsDir: true);
+			var marker = "marker-" + Guid.NewGuid();
+			this.Log(marker);
+			Assert.Contains(Directory.GetFiles(Path.Combine(DefaultLogHandler.GetMainLogsPath(), "Plain")), path => ReadShared(path).Contains(marker));
+
+			// Only the holder of the private key, here in the user's certificate store, turns the encrypted log back into text.
+			using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+			store.Open(OpenFlags.ReadWrite);
+			store.Add(certificate);
+			var output = Path.Combine(Path.GetTempPath(), "rebuilt-" + Guid.NewGuid());
+			try
+			{
+				DefaultLogHandler.Pause();
+				var encrypted = Directory.GetFiles(encryptedDirectory);
+				Assert.DoesNotContain(encrypted, path => ReadShared(path).Contains(marker) || Encoding.Unicode.GetString(File.ReadAllBytes(path)).Contains(marker));
+				new LogRebuilder().Rebuild(encrypted, output, LogRebuilder.RebuildMode.PerDay);
+				Assert.Contains(marker, File.ReadAllText(Path.Combine(output, DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+			}
+			finally
+			{
+				DefaultLogHandler.Resume();
+				store.Remove(certificate);
+				if (Directory.Exists(output))
+					Directory.Delete(output, true);
+			}
+		}
+
+		private static string ReadShared(string path)
+		{
+			using var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
+			return new StreamReader(stream).ReadToEnd();
+		}
+	}
+}
