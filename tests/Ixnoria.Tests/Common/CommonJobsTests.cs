@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Helpers;
 using Ixnoria.Common.Configuration.MailSettings;
@@ -15,6 +16,7 @@ using Ixnoria.Common.Shared.Behaviours.Observer.Broadasting.GlobalImplementation
 using Ixnoria.Common.Validators;
 using Ixnoria.Utils.CrossprocessCommunication;
 using Ixnoria.Utils.Encryption;
+using Ixnoria.Utils.Scheduling;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
@@ -125,6 +127,44 @@ namespace Ixnoria.Tests.Common
 			global.Subscribe(_ => received++);
 			((Ixnoria.Common.Shared.Behaviours.Abstraction.Observer.Broadasting.IBroadcastingController<IGlobalPublishingBroadcastingPayload>)global).Broadcast(null);
 			Assert.Equal(1, received);
+		}
+
+		[Fact]
+		public async Task JobManagerRunsADueJobThatMayStartAndForgetsItWhenItAsks()
+		{
+			var ran = 0;
+			var once = new Job { Type = EJobType.AutomaticDebtorCheck, ShouldForget = true, CanStart = () => true, Action = () => { ran++; return Task.CompletedTask; } };
+			var held = new Job { Type = EJobType.YesterdayReportClose, ShouldForget = true, CanStart = () => false, Action = () => { ran += 10; return Task.CompletedTask; } };
+			using var manager = new JobManager();
+			Assert.Equal(1, manager.AddJob(once));
+			Assert.Equal(2, manager.AddJob(held));
+
+			manager.StartJobScheduler(TimeSpan.FromHours(1));
+			// The held job stays due: it is only rescheduled, without running, at the end of the check.
+			Assert.False(await held.Rescheduled.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+			Assert.Equal(1, ran);
+			Assert.False(once.Rescheduled.Task.IsCompleted);
+			Assert.False(manager.TryChangeJobScheduledTime(EJobType.AutomaticDebtorCheck, DateTime.Today));
+			Assert.True(manager.TryChangeJobScheduledTime(EJobType.YesterdayReportClose, DateTime.Today.AddDays(1)));
+			Assert.Equal(DateTime.Today.AddDays(1), held.ScheduledTime);
+		}
+
+		private class Job : IJob
+		{
+			public int Id { get; set; }
+			public EJobType Type { get; init; }
+			public DateTime ScheduledTime { get; set; } = DateTime.Now.AddMinutes(-1);
+			public bool ShouldForget { get; init; }
+			public bool ShouldForgetAfterCannotStart => false;
+			public Func<bool> CanStart { get; init; }
+			public Func<Task> Action { get; init; }
+			public TaskCompletionSource<bool> Rescheduled { get; } = new TaskCompletionSource<bool>();
+
+			public Task RescheduleAsync(bool wasRun)
+			{
+				Rescheduled.TrySetResult(wasRun);
+				return Task.CompletedTask;
+			}
 		}
 
 		public class Counter
