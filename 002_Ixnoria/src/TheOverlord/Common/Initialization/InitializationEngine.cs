@@ -163,7 +163,7 @@ internal static class InitializationEngine
     /// </summary>
     private static DbParams GetRealDbParams(IConnectionStringData newConnData)
     {
-        MelnotorConnectionTesterResult? testRes = MelnotorConnectionTester.Default.TestConnection(newConnData, fetch2KConnectionString: true);
+        MelnotorConnectionTesterResult? testRes = MelnotorConnectionTester.Default.TestConnection(newConnData, writeResultToLog: true);
         ActiveLogger.Instance.Log("Соединение установлено: " + (testRes?.IsSuccessful is true ? "YES" : "NO"), nameof(InitializationEngine), nameof(InitializeInternal));
 
         if (testRes?.IsSuccessful is not true)

@@ -1,4 +1,4 @@
-using Ixnoria.TheOverlord.DAL.KSQL.Filters;
+using Ixnoria.TheOverlord.DAL.KK.Filters;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.Common.DbContextsManagement;
@@ -313,15 +313,16 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
                                                                         (int)first.RokSprawy,
                                                                         first.Postfix);
 
-                        // Rows with idTytul of 0 or less carry no title and are left out, so a
+                        // Titles with an ID of 0 or less are left out, so a
                         // case without titles gets an empty list, not a null one.
-                        List<TinyTytulWykonawczy> liste_TinyTytulWykonawczy = x.Where(t => t.idTytul > 0)
+                        List<TinyTytulWykonawczy> liste_TinyTytulWykonawczy = db.TytulyWykonawcze.Where(t => t.IdSprawy == x.Key && t.ID > 0)
+                                                                               .AsEnumerable()
                                                                                .Select(t =>
                                                                                {
                                                                                    return new TinyTytulWykonawczy()
                                                                                    {
-                                                                                       KodKlauzuli = t.kodKlauzuli,
-                                                                                       ID = t.idTytul
+                                                                                       KodKlauzuli = t.KodKlauzuli,
+                                                                                       ID = t.ID
                                                                                    };
                                                                                })
                                                                                 .ToList();

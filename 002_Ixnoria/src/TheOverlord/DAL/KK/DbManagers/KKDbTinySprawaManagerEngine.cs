@@ -43,7 +43,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
 
             // Every query and projection runs inside this using block, and the arrays are fully
             // built before the context is disposed.
-            using (KKContext db = ContextFactory.CreateContext<KKContext>(lazyLoadingEnabled: true))
+            using (KKContext db = ContextFactory.CreateContext<KKContext>(true))
                 {
                 // A null filter reads every case; otherwise the filter is applied in the database
                 // ahead of the completeness check.

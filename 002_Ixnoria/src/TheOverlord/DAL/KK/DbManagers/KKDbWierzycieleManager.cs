@@ -137,26 +137,23 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
 
                     using (KKContext ctx = ContextFactory.CreateContext<KKContext>(true))
                     {
-                        // The path is case, claim, creditor, person, extra data, so a case is
-                        // listed once for every creditor claim it has.
+                        // The path is case, creditor, person, extra data, so a case is listed
+                        // once for every creditor it has.
                         var sprawy = (
                             from s in ctx.Sprawy
 
-                            join sw in ctx.WierzytelnosciSpraw
-                                on s.Id equals sw.IdSprawa
-
                             join wier in ctx.Wierzyciele
-                                on sw.IdWierzyciel equals wier.ID
+                                on (int?)s.ID equals wier.IdSprawy
 
                             join osoba in ctx.Osoby
-                                on wier.IdOsoba equals osoba.ID
+                                on wier.IdOsoba equals (int?)osoba.ID
 
                             join ddo in ctx.DodatkoweDaneOsob
-                                on osoba.IdDodatkoweDaneOsob equals ddo.ID
+                                on osoba.IdDodatkoweDaneOsob equals (int?)ddo.ID
 
-                            orderby s.Id descending
+                            orderby s.ID descending
 
-                            select new { IdSprawy = s.Id, IdDodatkoweDaneOsob = ddo.ID })
+                            select new { IdSprawy = s.ID, IdDodatkoweDaneOsob = ddo.ID })
                             .AsEnumerable();
 
                         retVal = sprawy.Select(x => new SprawaIDDdoLubUczIdPair

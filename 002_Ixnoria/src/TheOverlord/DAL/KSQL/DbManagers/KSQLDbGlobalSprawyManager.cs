@@ -13,7 +13,7 @@ internal partial class KSQLDbGlobalSprawyManager : IDbGlobalSprawyManager
 		int[] result;
 		// The context is disposed before returning, so the array is fully materialized inside the
 		// using block.
-		using (KSQLContext dbContext = ContextFactory.CreateContext<KSQLContext>(usePostgres: true))
+		using (KSQLContext dbContext = ContextFactory.CreateContext<KSQLContext>(true))
 		{
 			result = (from x in dbContext.Sprawa
 					  select x.ID).ToArray();
@@ -32,7 +32,7 @@ internal partial class KSQLDbGlobalSprawyManager : IDbGlobalSprawyManager
 	public int[] GetExistingLataSpraw()
 	{
 		int[] result = null;
-		using (KSQLContext dbContext = ContextFactory.CreateContext<KSQLContext>(usePostgres: true))
+		using (KSQLContext dbContext = ContextFactory.CreateContext<KSQLContext>(true))
 		{
 			// Years of 1000 or less are left out of the result, so cases with an unset or zero
 			// year add no entry. Distinct and ordering run in the query, giving ascending unique

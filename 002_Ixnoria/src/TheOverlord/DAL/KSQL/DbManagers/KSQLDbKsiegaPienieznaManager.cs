@@ -11,7 +11,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
     {
         public int GetMaxNumerKsiegi(int rokKsiegi)
         {
-            using (KSQLContext context = ContextFactory.CreateContext<KSQLContext>(lazyLoading: true))
+            using (KSQLContext context = ContextFactory.CreateContext<KSQLContext>(true))
             {
                 // If no book exists for the year, Max over a non-nullable int throws
                 // InvalidOperationException instead of returning zero.
@@ -29,7 +29,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
 
         public int GetMaxRokKsiegi()
         {
-            using (KSQLContext context = ContextFactory.CreateContext<KSQLContext>(lazyLoading: true))
+            using (KSQLContext context = ContextFactory.CreateContext<KSQLContext>(true))
             {
                 // Throws InvalidOperationException when the table holds no books at all.
                 var rok = context.Ksp.Max(ks => ks.Rok);

@@ -42,7 +42,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok
         /// </summary>
         private static readonly string ENDING_POSTGRES =
             " RETURNING "
-            + nameof(OpisSkanDok.ID).ToLower()
+            + nameof(KSQLModelsSkandok.OpisSkanDok.ID).ToLower()
             + " ; ";
 
         // this differs from above because this is SQL Server ending phrase.
