@@ -23,7 +23,7 @@ namespace Ixnoria.Common.Log
             [CallerLineNumber] int line = 0);
 
         void Log(
-            string msg,
+            string msg = null,
             [CallerFilePath] string filePath = null,
             [CallerMemberName] string memberName = null,
             [CallerLineNumber] int line = 0);

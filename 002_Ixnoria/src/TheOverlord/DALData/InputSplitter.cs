@@ -19,15 +19,15 @@ internal class InputSplitter : IInputSplitter, ILoggable
 
     /// <summary>
     /// Splits the sprawy list into portions of at most DATA_PORTION so each download keeps server
-    /// memory use low. With a portion of 500, 1200 sprawy give three inputs of 500, 500 and 200,
-    /// all sharing the same config.
+    /// memory use low. With a portion of 500, 1200 sprawy give two inputs of 500 and 700, all
+    /// sharing the same config.
     /// </summary>
     public InputData[] SplitInputData(InputData data)
     {
         string msg = $"IInputSplitter '{this.GetType().Name}' broke down the whole downloading task into portions containing {( data.SprawyToProcess.Length > DATA_PORTION ? $"maximally {DATA_PORTION} sprawy" : $"{data.SprawyToProcess.Length} sprawy [those are SPLIT-LESS DATA]" )}"+
                      $"in order to keep the usage of a server-side memory relatively low."+
                      $"[IInputSplitter_InputSplitter_IInputSplitter]";
-        this.Log(msg, ConsoleColor.Magenta, false, 18);
+        this.Log(msg);
 
 
 
@@ -41,16 +41,15 @@ internal class InputSplitter : IInputSplitter, ILoggable
         {
             var config = data.Config;
             var sprawyToProcess = data.SprawyToProcess;
-            // inExcessIgnore is passed as the library defines it; portion boundaries come from
-            // SplitCollection.
-            var splittedData = sprawyToProcess.SplitCollection(DATA_PORTION, inExcessIgnore: true);
+            // A last portion shorter than half of DATA_PORTION is merged into the one before it.
+            var splittedData = sprawyToProcess.SplitCollection(DATA_PORTION, mergeTittynopeWithLastFullPiece: true);
 
             result = splittedData
                 .Select(x => new InputData(config, x))
                 .ToArray();
 
 
-            this.Log($"Overall, it won't be needed to struggle with {result.Length} downloading iterations.", ConsoleColor.Magenta, false, 28);
+            this.Log($"Overall, it won't be needed to struggle with {result.Length} downloading iterations.");
         }
 
         return result;

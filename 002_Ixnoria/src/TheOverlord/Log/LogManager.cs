@@ -203,7 +203,7 @@ namespace Ixnoria.TheOverlord.Log
             {
                 // Initialized with no sinks and then paused, so it exists for WriteLog and the
                 // certificate but does not emit anything on its own.
-                DefaultLogHandler.InitializeLogConsumption(logConsumers: null, enableFileLogging: false, enableConsoleLogging: false);
+                DefaultLogHandler.InitializeLogConsumption(additionalConsumers: null, logInOutputConsole: false, logInPlainLogsDir: false, logInEncryptedLogsDir: false);
                 DefaultLogHandler.Pause();
             }
         }

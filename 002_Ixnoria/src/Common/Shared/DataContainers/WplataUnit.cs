@@ -19,7 +19,7 @@ namespace Ixnoria.Common.Shared.DataContainers
     public class WplataUnit : IWplataUnit, ICloneable<IWplataUnit>, ICloneable
     {
         public WplataUnit(decimal kwota, DateTime data, string? odKogoPieniadzeNazwaRazem, string? dlaKogoPieniadzeNazwaRazem, int? id_osoba_wplacajaca, int? id_odbiorca_pieniedzy,
-            ERodzajWplaty rodzajWplaty, int? id_ksiega_pieniezna, bool isUznanie, bool isPozaKsiega, params object[] userData)
+            ERodzajWplaty rodzajWplaty, int? id_ksiega_pieniezna, bool isUznanie = false, bool isPozaKsiega = false, params object[] userData)
         {
             Data = data;
             Kwota = kwota;

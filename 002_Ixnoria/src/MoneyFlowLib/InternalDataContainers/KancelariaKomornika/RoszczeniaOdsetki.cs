@@ -28,7 +28,7 @@ namespace MoneyFlowLib.InternalDataContainers.KancelariaKomornika
             ERodzajRoszczenia rodzajRoszczenia,
             DateTime terminRoszczenia,
             double? oplata,
-            decimal? odsetkiRoszczeniaZaDzien
+            decimal? odsetkiRoszczeniaZaDzien = null
             ) : base(id_roszczenia,
                    id_tytul_wyk,
                    data_roszczenia,

@@ -133,9 +133,9 @@ dataZamknieciaSprawyKom23);
             var converter = InitConverter();
 
             _innerBuilder.AddOsobyData(
-                converter.ConvertCollection<DalKKModels.Dluznicy, KKDluznik>(dluznicyInSprawa.Where(x => x.IdOsobyNavigation != null)),
-                converter.ConvertCollection<DalKKModels.Wierzyciele, KKOsoba>(wierzycieleInSprawa.Where(x => x.IdOsobyNavigation != null)),
-                converter.ConvertCollection<DalKKModels.Dluznicy, KKDluznik>(dluznicyInKsp.Where(x => x.IdOsobyNavigation != null)),
+                converter.ConvertCollection<DalKKModels.Dluznicy, KKDluznik>(dluznicyInSprawa.Where(x => x.OsobyNavigation != null)),
+                converter.ConvertCollection<DalKKModels.Wierzyciele, KKOsoba>(wierzycieleInSprawa.Where(x => x.OsobyNavigation != null)),
+                converter.ConvertCollection<DalKKModels.Dluznicy, KKDluznik>(dluznicyInKsp.Where(x => x.OsobyNavigation != null)),
                 converter.ConvertCollection<DalKKModelsPRZ.Porta, KKPorta>(porta),
                 converter.ConvertItem<DalKKModels.Komornik, KKKomornik>(komornik)
                 );

@@ -64,7 +64,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers
             // User data is cloned and loaded into the clone so tag changes on either copy do not
             // affect the other.
             List<object> clonedTags = this.CloneUserData();
-            clone.UserData.LoadNewSetOfElements(clonedTags);
+            clone.UserData.LoadNewSetOfElements<List<object?>, object?>(clonedTags);
 
             // Nested repayment and cost objects are cloned only when present; null stays null.
             if (this.SplataRoszczenia != null)

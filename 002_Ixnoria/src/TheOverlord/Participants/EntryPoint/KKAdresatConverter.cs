@@ -24,11 +24,11 @@ public class KKAdresatConverter
         if (adresat.Adresat is null)
             return (0, null, null);
 
-        var kkOsoba = Init(ref _kkOsobaConverter).Convert(adresat.Adresat);
+        var kkOsoba = Init(ref _kkOsobaConverter).Convert(adresat.Adresat, null);
 
         var uczestnik = new Uczestnik();
         // No banks are passed, so the participant is filled without bank data.
-        uczestnik = Init(ref _kklUczestnikFiller).FillUczestnik(uczestnik, kkOsoba, Array.Empty<KKBank>());
+        uczestnik = Init(ref _kklUczestnikFiller).FillUczestnik(uczestnik, kkOsoba, Array.Empty<KKBank>(), false, false);
 
         var adres = ConvertAdresKopertozwrotki(adresat.Adresat);
 

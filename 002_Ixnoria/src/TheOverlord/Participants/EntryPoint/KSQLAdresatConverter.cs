@@ -7,7 +7,7 @@ using Ixnoria.Common.Shared.DataContainers;
 using System;
 using System.Linq;
 using Ixnoria.TheOverlord.Participants.EntryPoint;
-using Uczestnik = Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Uczestnik;
+using Uczestnik = Ixnoria.Common.Shared.DataContainers.Uczestnik;
 
 namespace Ixnoria.TheOverlord.Participants.EntryPoint
 {

@@ -121,8 +121,8 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
             if (!databoxUczestnika.Any())
                  return new(Array.Empty<UczestnikSprawyBindingSingle>());
 
-            // Any value other than Dluznicy looks up creditors.
-            databoxUczestnika = typUczestnika == EUczestnik.Dluznicy ?
+            // Any value other than Dluznik looks up creditors.
+            databoxUczestnika = typUczestnika == EUczestnik.Dluznik ?
                 _dbVault.GetIdSprawDluznikow(databoxUczestnika) :
                 _dbVault.GetIdSprawWierzycieli(databoxUczestnika);
 

@@ -60,20 +60,20 @@ namespace Ixnoria.TheOverlord.Processing.Diagnostics
         .ToArray();
 
       var toReturn = new Statistics(
-        averageSprawaTime: averageSprawaTime,
-        mediumSprawaTime: mediumSprawaTime,
-        longestSprawaTime: longestSprawaTime,
-        shortestSprawaTime: shortestSprawaTime,
-        averageDownloadingTime: averageDownloadingTime,
-        mediumDownloadingTime: mediumDownloadingTime,
-        longestDownloadingTime: longestDownloadingTime,
-        shortestDownloadingTime: shortestDownloadingTime,
-        downloadingDataPortion: downloadingDataPortion,
-        longestSprawaDiagnostics: longestSprawaDiagnostics,
-        shortestSprawaDiagnostics: shortesSprawaDiagnostics,
-        longestDownloadingDiagnostics: longestDownloadingDiagnostics,
-        shortestDownloadingDiagnostics: shortesDownloadingDiagnostics,
-        modulesStats: measurements.ToArray());
+        averageSprawaTime,
+        mediumSprawaTime,
+        longestSprawaTime,
+        shortestSprawaTime,
+        averageDownloadingTime,
+        mediumDownloadingTime,
+        longestDownloadingTime,
+        shortestDownloadingTime,
+        downloadingDataPortion,
+        longestSprawaDiagnostics,
+        shortesSprawaDiagnostics,
+        longestDownloadingDiagnostics,
+        shortesDownloadingDiagnostics,
+        measurements.ToArray());
 
       return toReturn;
     }
@@ -126,13 +126,13 @@ namespace Ixnoria.TheOverlord.Processing.Diagnostics
         .ToArray();
 
       var toReturn = new StatisticsMeasurement(
-        type: type,
-        averageMiliseconds: averageTime,
-        mediumMiliseconds: mediumTime,
-        longestMiliseconds: longestTime,
-        shortestMiliseconds: shortestTime,
-        longestMeasurements: longestMeasurements,
-        shortestMeasurements: shortestMeasurements);
+        type,
+        averageTime,
+        mediumTime,
+        longestTime,
+        shortestTime,
+        longestMeasurements,
+        shortestMeasurements);
 
       return toReturn;
     }

@@ -7,6 +7,7 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
         /// </summary>
         KomornikSadowy,
         Administracja,
-        InnyUrzad
+        InnyUrzad,
+        Inne
     }
 }

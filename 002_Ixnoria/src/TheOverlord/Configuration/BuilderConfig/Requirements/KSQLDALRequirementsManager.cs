@@ -205,7 +205,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
 				TypesOfColumnsToDownload = typesOfColumnsToDownload.Distinct().ToArray()
 			};
 			// Types are sorted by name only for the log. The returned array keeps insertion order.
-			this.Log("Determined to have been selected pieces: " + Environment.NewLine + string.Join(Environment.NewLine, gathered.TypesOfColumnsToDownload.OrderBy(x => x.Name)), Environment.NewLine, default, ELogLvl.Debug);
+			this.Log("Determined to have been selected pieces: " + Environment.NewLine + string.Join(Environment.NewLine, gathered.TypesOfColumnsToDownload.OrderBy(x => x.Name)));
 			return gathered;
 		}
 

@@ -250,7 +250,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Conversion
         /// Unknown codes read as NieWybrano. Its code is -1, so after a save the unknown code is
         /// replaced by -1.
         /// </summary>
-        public static EKategoriaAkt GetKategoriaAkt(int? input)
+        public static EKategoriaAkt GetKategoriaAkt(this int? input)
         {
             var result = GetEnumFromDictionary(input, KATEGORIA_AKT_DICTIONARY);
             return result ?? EKategoriaAkt.NieWybrano;
@@ -267,7 +267,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Conversion
         /// <summary>
         /// Unknown codes read as NieWybrano, and writing that back stores -1.
         /// </summary>
-        public static EKategoriaZaspokajania GetKategoriaZaspokajania(int? input)
+        public static EKategoriaZaspokajania GetKategoriaZaspokajania(this int? input)
         {
             var result = GetEnumFromDictionary(input, KATEGORIA_ZASPOKOJENIA_DICTIONARY);
             return result ?? EKategoriaZaspokajania.NieWybrano;
@@ -292,7 +292,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Conversion
             return GetIntFromDictionary(input, STANSPRAWY_DICTIONARY) ?? -1;
         }
 
-        public static ETypSprawy? GetTypSprawy(int? typ)
+        public static ETypSprawy? GetTypSprawy(this int? typ)
         {
             return GetEnumFromDictionary(typ, TYP_SPRAWY_DIC);
         }

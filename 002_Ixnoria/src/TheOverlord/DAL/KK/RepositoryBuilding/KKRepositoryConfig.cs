@@ -25,6 +25,14 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding
 			set => _generateLogForKspFixer = value;
 		}
 
+		/// <summary>
+		/// Download rounds past the first (round 1 holds the plain dependencies).
+		/// </summary>
+		public enum ProcessingRound
+		{
+			Przydzial = 2,
+		}
+
 		public KKRepositoryConfig() : base()
 		{
 			// The fixer runs unless FixKspAndPortaRecords(false) is called, while its log stays

@@ -1,4 +1,5 @@
 using System;
+using Ixnoria.Common.Shared.Abstractions.Enums;
 
 using static Ixnoria.TheOverlord.DAL.KSQL.Conversion.KSQLCommonEnumConverters;
 
@@ -20,15 +21,15 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Conversion.KomornikSQL
                 return ERodzajWplaty.NIEZNANY;
             }
 
-            // Codes not defined in ETypKwoty give NIEZNANY before the lookup, so GetRodzajWplaty
+            // Codes not defined in ETypKwotyKSQL give NIEZNANY before the lookup, so GetRodzajWplaty
             // only ever gets defined codes.
-            if (Enum.IsDefined(typeof(ETypKwoty), typKwoty) == false)
+            if (Enum.IsDefined(typeof(ETypKwotyKSQL), typKwoty.Value) == false)
             {
                 return ERodzajWplaty.NIEZNANY;
             }
 
             // A missing court-advance flag counts as false.
-            return GetRodzajWplaty(typKwoty.Value, czyZaliczkaSadu ?? false);
+            return GetRodzajWplaty((ETypKwotyKSQL)typKwoty.Value, czyZaliczkaSadu ?? false);
         }
     }
 }

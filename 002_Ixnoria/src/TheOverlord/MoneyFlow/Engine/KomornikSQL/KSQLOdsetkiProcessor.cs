@@ -28,7 +28,7 @@ internal class KSQLOdsetkiProcessor : IKSQLOdsetkiProcessor
         else
         {
             roszczenia = context.Roszczenia
-                                .Where(x => x.IsOprocentowane && x.OprocentowanieOdsetek.Count > 0 &&
+                                .Where(x => x.IsOprocentowane && x.OprocentowanieOdsetek.Length > 0 &&
                                             x.Kwota > 0.0m).ToList();
         }
 

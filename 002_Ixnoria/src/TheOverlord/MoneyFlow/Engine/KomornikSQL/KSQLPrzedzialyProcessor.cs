@@ -50,7 +50,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                 }
             }
 
-            _odsetkiProcessor.Processing(context, dataStart, dataEnd, roszczenieOprocentowanieSkarbowe: roszczenieOprocentowanieSkarbowe);
+            _odsetkiProcessor.Processing(context, dataStart, dataEnd, roszczeniePojedyncze: roszczenieOprocentowanieSkarbowe);
         }
 
         public void Processing(KSQLSwiadczeniaContext context, DateTime dataStart, DateTime dataEnd, bool sprawaKmp)

@@ -73,7 +73,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 var unit = new WplataUnit(item.ZaliczkaNaOplatyStale + item.Vat,
                     item.DataKsiegowania,
                     wierzyciel.Select(x => x.NazwaUczestnika).FirstOrDefault(),
-                    last4: null, item.Id_uczestnika,
+                    null, item.Id_uczestnika,
                     -1,
                     wierzycielSad ? ERodzajWplaty.KsiegowoscKomornikaDostarczycielSad : ERodzajWplaty.KsiegowoscKomornikaDostarczyciel,
                     item.Ident);
@@ -100,7 +100,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 var unit = new WplataUnit(item.ZaliczkaNaWydatki,
                     item.DataKsiegowania,
                     wierzyciel.Select(x => x.NazwaUczestnika).FirstOrDefault(),
-                    last4: null, item.Id_uczestnika,
+                    null, item.Id_uczestnika,
                     -1,
                     wierzycielSad ? ERodzajWplaty.KsiegowoscKomornikaKosztyZaliczkowySad : ERodzajWplaty.KsiegowoscKomornikaKosztyZaliczkowy,
                     item.Ident);
@@ -129,7 +129,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 wplataUnits.Add(new WplataUnit(kwota,
                     item.DataKsiegowania,
                    wierzyciel.Select(x => x.NazwaUczestnika).FirstOrDefault(),
-                    last4: null, null, -1,
+                    null, null, -1,
                     wierzycielSad ? ERodzajWplaty.InneWyplatySad : ERodzajWplaty.InneWyplaty, item.IdKsp)
                 );
             }
@@ -144,7 +144,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 wplataUnits.Add(new WplataUnit(kwota,
                     item.DataKsiegowania,
                    wierzyciel.Select(x => x.NazwaUczestnika).FirstOrDefault(),
-                    last4: null, null, -1,
+                    null, null, -1,
                     wierzycielSad ? ERodzajWplaty.InneWyplatySad : ERodzajWplaty.InneWyplaty, item.IdKsp)
                 );
             }
@@ -157,7 +157,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 wplataUnits.Add(new WplataUnit(kwota,
                     item.DataKsiegowania,
                    wierzyciel.Select(x => x.NazwaUczestnika).FirstOrDefault(),
-                    last4: null, null, -1,
+                    null, null, -1,
                     wierzycielSad ? ERodzajWplaty.InnyKosztSad : ERodzajWplaty.InnyKoszt, item.IdKsp)
                 );
             }

@@ -47,7 +47,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.PublicDataContainers.KancelariaKomornika
 
             try
             {
-                return Ixnoria.Abstractions.Helpers.ReflectionHelpers.AllPropertiesToString(this, false);
+                return global::Ixnoria.ReflectionHelpers.AllPropertiesToString(this, false);
             }
             catch
             {

@@ -45,7 +45,7 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
                 Nazwa2 = komornik.Nazwa2,
                 Nazwa3 = komornik.Nazwa3,
                 StronaWWW = komornik.StronaWww,
-                RachunkiBankowe = _rachunekBankowyConverter.Convert(komornik.KontaKomornika)
+                RachunkiBankowe = _rachunekBankowyConverter.Convert(komornik.KontaKomornika, null)
             };
         }
     }

@@ -20,8 +20,8 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
             // Properties are compared by ID, so a property linked to the case more than once is
             // emitted only once.
             _comparer = new UniversalEqualityComparer<Nieruchomosci>(
-                checkEquality: (x, y) => x.ID == y.ID,
-                getHashcode: x => x.ID.GetHashCode()
+                comparer: (x, y) => x.ID == y.ID,
+                hashcodeGetter: x => x.ID.GetHashCode()
             );
         }
 

@@ -37,7 +37,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.Common
 				bool isExtractedFromIDB = string.IsNullOrWhiteSpace(nazwa) is false;
 				if (isExtractedFromIDB)
 				{
-					this.Log("nazwa banku " + nazwa + " wzięta z local idb nr " + nr, ILoggableExtensions.DEVELOPMENT_LOG_LEVEL);
+					this.Log("nazwa banku " + nazwa + " wzięta z local idb nr " + nr);
 					return nazwa;
 				}
 			}

@@ -19,10 +19,10 @@ namespace Ixnoria.TheOverlord.Processing.KomornikSQL.Modules
         {
             var data = vault.GetKosztyEgzekucyjne(
                   ustawa: sprawaInput.GetUstawa()
-                , inputKosztWSprawie: sprawaInput.KosztWSprawie
-                , inputKosztWKspRange: sprawaInput.Ksp.SelectMany(x => x.KosztWKsp)
-                , kspRanges: sprawaInput.Ksp
-                , permittedKosztyEgzekucyjne: config.PermittedKosztyEgzekucyjne);
+                , kosztyWSprawie: sprawaInput.KosztWSprawie
+                , kosztyWKsp: sprawaInput.Ksp.SelectMany(x => x.KosztWKsp)
+                , ksp: sprawaInput.Ksp
+                , permittedValues: config.PermittedKosztyEgzekucyjne);
             return data;
         }
     }

@@ -59,7 +59,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Internal
             // modifications) or remove one; every later history lookup sees only this filtered
             // set.
             var zmianyProcessors = historiaZmianDanych.Select(x => new HistoriaZmianDanychOsobowychProcessor(x)).Where(x =>
-            (x.ChangeType == HistoriaZmianDanychOsobowychProcessor.EChangeType.ModyfikacjaOsoby &&
+            (x.ChangeType == HistoriaZmianDanychOsobowychProcessor.EChangeType.Zmiana &&
             (HistoriaZmianDanychOsobowychProcessor.EChangeSubType.Nazwa1.Equals(x.ChangeSubType) ||
             HistoriaZmianDanychOsobowychProcessor.EChangeSubType.Nazwa2.Equals(x.ChangeSubType)))
             || HistoriaZmianDanychOsobowychProcessor.EChangeType.UsuniecieOsoby.Equals(x.ChangeType)).ToList();

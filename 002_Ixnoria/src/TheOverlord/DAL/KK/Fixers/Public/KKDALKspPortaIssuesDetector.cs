@@ -20,9 +20,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
             // cannot report anything here.
             var results = base.Detect(
                 osobyInSprawa: GetOsobyInSprawa(dluznicy, wierzyciele),
-                ksp: GetKsp(allKspInSprawa),
+                allKspInSprawa: GetKsp(allKspInSprawa),
                 osobyInKsp: GetOsobyInKsp(allKspInSprawa),
-                historiaZmiany: GetHistoriaZmian(historiaZmianDanychInSprawa)
+                historiaZmianDanychInSprawa: GetHistoriaZmian(historiaZmianDanychInSprawa)
             );
             return results;
         }
@@ -34,11 +34,11 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
         {
             var results = Detect(
                 osobyInSprawa:          GetOsobyInSprawa(dluznicy, wierzyciele), 
-                ksp:                    GetKsp(allKspInSprawa),
-                porta:                  GetPorta(allPortaInSprawa ?? new Porta[0]),
+                allKspInSprawa:                    GetKsp(allKspInSprawa),
+                allPortaInSprawa:                  GetPorta(allPortaInSprawa ?? new Porta[0]),
                 osobyInKsp:             GetOsobyInKsp(allKspInSprawa),
                 osobyInPorta:           GetOsobyInPorta(allPortaInSprawa ?? new Porta[0]),
-                historiaZmiany:         GetHistoriaZmian(historiaZmianDanychInSprawa)
+                historiaZmianDanychInSprawa:         GetHistoriaZmian(historiaZmianDanychInSprawa)
             );
             return results;
         }
@@ -80,7 +80,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
                     ID_ksiega_pieniezna = x.ID,
                     Id_osoba_wplacajaca = x.IdOsobaWplacajaca,
                     Tresc_operacji = x.TrescOperacji,
-                    Kto_wplaca = x.KtoWplacaProcessed ?? EKtoWplacaKK.dluznik,
+                    Kto_wplaca = x.KtoWplacaProcessed ?? EKtoWplacaKK.DluznikInne,
                     NumerKsiegi = x.NumerKsiegi ?? default,
                     RokKsiegi = x.RokKsiegi ?? default,
                     IsRozksiegowanie = false

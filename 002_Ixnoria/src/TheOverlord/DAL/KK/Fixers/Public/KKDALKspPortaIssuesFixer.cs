@@ -42,7 +42,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
         {
             if (sprawa is null) return;
 
-            var syg = (string)sprawa.GetSygnatura();
+            var syg = sprawa.GetSygnatura().ToString();
 
             if (generateLog) this.Log($"Wykrywanie problemów na E-Porcie / w KSP dla sprawy sygnatury: {syg}");
 

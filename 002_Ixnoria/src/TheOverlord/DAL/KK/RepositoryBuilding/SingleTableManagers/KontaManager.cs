@@ -26,14 +26,14 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         {
             // Appending -1 keeps the identifier array non-empty even when no Osoby are loaded;
             // Distinct stops it being queried twice.
-            var ids = GetSingleTableData<KKOsoby>().GetEmptyArrayIfNull().Select(x => x.ID).Concat(-1.TurnIntoArray())
+            var ids = GetSingleTableData<KKOsoby>().GetEmptyArrayIfNull().Select(x => x.ID).Concat((-1).TurnIntoArray())
                 .Distinct().ToArray();
 
             // GetData is handed three query shapes, by single identifier, by min-max range and by
             // array membership.
             var queryKonta1 = GetData(ids, context.Konta, (set, id) => set.Where(konto => konto.IdOsoba == id).ToArray(),
                 (set, min, max) => set.Where(konto => konto.IdOsoba >= min && konto.IdOsoba <= max).ToArray(),
-                (set, arr) => set.Where(konto => arr.Contains(konto.IdOsoba)).ToArray());
+                (set, arr) => set.Where(konto => arr.Contains(konto.IdOsoba.Value)).ToArray());
 
 
             int[] idSprawArr = GetIdSpraw();
@@ -49,13 +49,13 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         }
 
         /// <summary>
-        /// Osoby and RejestrySprawSp are listed because the identifiers used here are read from
+        /// Osoby and Sprawy are listed because the identifiers used here are read from
         /// them.
         /// </summary>
         protected override Type[] GetDependencies()
         {
 
-            return new[] { typeof(KKOsoby), typeof(RejestrySprawSp) };
+            return new[] { typeof(KKOsoby), typeof(Sprawy) };
         }
     }
 }

@@ -21,9 +21,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         }
         protected override Type[] GetDependencies()
         {
-            // Wierzytele must be loaded first. This manager's own Download does not read those
+            // Wierzyciele must be loaded first. This manager's own Download does not read those
             // rows, so keep the entry unless the base class no longer needs it.
-            return new Type[] { typeof(Wierzytele) };
+            return new Type[] { typeof(Wierzyciele) };
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
                 // Accounts with no person are dropped; duplicate ids are passed through unchanged
                 // here, unlike the branch below.
                 int[] idOsoby = GetSingleTableData<Konta>().GetEmptyArrayIfNull().Select(x => x.IdOsoba).Where(x => x.HasValue).Select(x => x.Value).ToArray();
-                Osoby[] osoby = GetDataByPrimaryKey(idOsoby, context.Osoby);
-                return osoby;
+                return GetDataByPrimaryKey(idOsoby, context.Osoby);
             }
 
             // A missing link maps to -1 so every table yields a plain int; the filter below then

@@ -19,8 +19,8 @@ internal class SkanowaneDokumentyHelper
 	/// </summary>
 	private static readonly Dictionary<Type, ETypSkanu> DIC = new()
 	{
-		{ typeof(CzynnoscEgzekucyjna), ETypSkanu.Czynnosc_Egzekucyjna },
-		{ typeof(TytulEgzekucyjny), ETypSkanu.Tytul_Egzekucyjny },
+		{ typeof(Czynnosc), ETypSkanu.Czynnosc_Egzekucyjna },
+		{ typeof(Tytul), ETypSkanu.Tytul_Egzekucyjny },
 		{ typeof(Zwrotka), ETypSkanu.Zwrotki },
 		{ typeof(Pismo), ETypSkanu.Pismo_KMO }
 	};

@@ -11,7 +11,7 @@ using Optional.Unsafe;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers {
   /// <summary>
-  /// Loads the Odsetki rows belonging to the Kwota rows already loaded by KwotyManager, keyed by
+  /// Loads the Odsetki rows belonging to the Kwota rows already loaded by KwotaManager, keyed by
   /// IdKwoty.
   /// </summary>
   internal class OdsetkiManager : KSQLSingleTableManagerBase<KSQLContext, Odsetki> {
@@ -34,9 +34,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers {
     }
 
     /// <summary>
-    /// Declares KwotyManager as a dependency so that the Kwota data read above is available when
-    /// this runs.
+    /// Declares Kwota as a dependency so that the Kwota data read above is available when this
+    /// runs.
     /// </summary>
-    protected override Type[] GetDependencies() { return new[] { typeof( KwotyManager ) }; }
+    protected override Type[] GetDependencies() { return new[] { typeof( Kwota ) }; }
   }
 }

@@ -26,11 +26,11 @@ internal class ZwrotkaManager : KSQLSprawaDependentSingleTableManagerBase<KSQLCo
 		// range or a list.
 		Zwrotka[] downloaded = GetData(idSpraw, 
 			set: context.Zwrotka,
-			filterBySprawaId: (set, id) => set.Where(z => z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy == id)
+			(set, id) => set.Where(z => z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy == id)
 				.ToArray(),
-			filterBySprawaIdRange: (set, min, max) => set.Where(z => z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy >= min &&
+			(set, min, max) => set.Where(z => z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy >= min &&
 			                                                         z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy <= max).ToArray(),
-			filterBySprawaIds: (set, arr) => set.Where(z => arr.Contains(z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy!.Value)).ToArray());
+			(set, arr) => set.Where(z => arr.Contains(z.IdAdresataPismaNavigation.IdPismaNavigation.IdCzynnosciNavigation.IdSprawy!.Value)).ToArray());
 
 		return downloaded;
 	}

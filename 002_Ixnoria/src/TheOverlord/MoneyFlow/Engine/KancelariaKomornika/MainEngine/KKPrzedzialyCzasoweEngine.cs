@@ -57,14 +57,14 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
 					if (context.RoszczeniaNFAL.Count > 0)
 						for (int i = 0; i < context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL.Count - 1; i++)
 						{
-							_logManager.Log($"Prze: {context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i]} do {context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i + 1]}", ELoglLvl.Debug, EType.Info, 68);
+							_logManager.Log($"Prze: {context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i]} do {context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i + 1]}");
 							_przedzialProcessor.RozliczPrzedzialNFAL(context, context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i], context.ProgiCzasoweDlaRoszczenAlimentacyjnychNFAL[i + 1]);
 						}
 				}
 				else
 					for (int i = 0; i < context.ProgiCzasowe.Count - 1; ++i)
 					{
-						_logManager.Log($"Prze: {context.ProgiCzasowe[i]} do {context.ProgiCzasowe[i + 1]}", ELoglLvl.Debug, EType.Info, 80);
+						_logManager.Log($"Prze: {context.ProgiCzasowe[i]} do {context.ProgiCzasowe[i + 1]}");
 						_przedzialProcessor.RozliczPrzedzial(context, context.ProgiCzasowe[i], context.ProgiCzasowe[i + 1], context.InputData.TypSprawy);
 					}
 

@@ -176,7 +176,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
                 .ToLookup(x => x.Date.Date)
                 .Select(x =>
                 {
-                    var ret = new UjemneSaldo
+                    var ret = new global::Ixnoria.Common.Shared.UjemneSaldo
                     {
                         Date = x.Key,
                         SaldoDluznika = x.Sum(z => z.SaldoDluznika),

@@ -41,7 +41,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Creati
                 TypTrzeciodluznika = FindTypTrzeciodluznika(t.TypOsoby),
                 Dluznik = dluznik,
             };
-            wynik = _uczestnikFiller.FillUczestnik(wynik, t.Osoba, banki, add: false, isLocalDbActive);
+            wynik = _uczestnikFiller.FillUczestnik(wynik, t.Osoba, banki, false, isLocalDbActive);
 
             return wynik;
         }

@@ -21,9 +21,9 @@ internal class KSQLOrgan_DO_AND_OD_KtoregoPrzekazujemySpraweCreator(IKSQLUczestn
     /// addresses are read.
     /// </summary>
     public OrganDoKtoregoPrzekazujemySprawe CreateOrganDO(KSQLOrganDoKtoregoPrzekazujemySprawe? o, IEnumerable<KSQLBank> allBanki, bool isLocalDbActive)
-        => o == null ? null! : _organ_DO_Filler.FillOrgan(_uczestnikFiller.FillUczestnik(new OrganDoKtoregoPrzekazujemySprawe(), o.Uczestnik, o.Uczestnik.AdresyUczestnika, allBanki, false, isLocalDbActive), o);
+        => o == null ? null! : _organ_DO_Filler.FillOrgan((OrganDoKtoregoPrzekazujemySprawe)_uczestnikFiller.FillUczestnik(new OrganDoKtoregoPrzekazujemySprawe(), o.Uczestnik, o.Uczestnik.AdresyUczestnika, allBanki, false, isLocalDbActive), o);
 
     public OrganOdKtoregoPrzekazanoSprawe CreateOrganOD(KSQLOrganOdKtoregoPrzekazanoSprawe? o, IEnumerable<KSQLBank> allBanki, bool isLocalDbActive)
-        => o == null ? null! :  _organ_OD_Filler.FillOrgan(_uczestnikFiller.FillUczestnik(new OrganOdKtoregoPrzekazanoSprawe(), o.Uczestnik, o.Uczestnik.AdresyUczestnika, allBanki, false, isLocalDbActive), o);
+        => o == null ? null! :  _organ_OD_Filler.FillOrgan((OrganOdKtoregoPrzekazanoSprawe)_uczestnikFiller.FillUczestnik(new OrganOdKtoregoPrzekazanoSprawe(), o.Uczestnik, o.Uczestnik.AdresyUczestnika, allBanki, false, isLocalDbActive), o);
 
 }

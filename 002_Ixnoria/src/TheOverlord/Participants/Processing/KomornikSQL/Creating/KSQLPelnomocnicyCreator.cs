@@ -30,7 +30,7 @@ internal class KSQLPelnomocnicyCreator(IKSQLUczestnikFiller uczestnikFiller) : I
         // dataPracy, and that the type-5 power of attorney above is open.
         bool isAktywny = (ksqlPelnomocnik?.Data_koncowa == null || ksqlPelnomocnik.Data_koncowa >= dataPracy)
                           && czyPrzesylacDoPelnomocnika;
-        return ksqlPelnomocnik == null ? null! : _uczestnikFiller.FillUczestnik(new Pelnomocnik
+        return ksqlPelnomocnik == null ? null! : (Pelnomocnik)_uczestnikFiller.FillUczestnik(new Pelnomocnik
         {
             IdPelnomocnika = ksqlPelnomocnik.Ident,
             TypPelnomocnika = GetTyp(ksqlPelnomocnik.Typ),

@@ -47,9 +47,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 
 						Ixnoria.Common.Shared.DataContainers.WplataUnit wplataUnit = GetWplata(context: context,
 																		 splataDluznika: splataDluznika,
-																		 splaconaKwota: chujDoSplaty,
+																		 kwota: chujDoSplaty,
 																		 dlaKogoHajs: dlaKogoHajs,
-																		 odKogoHajsNazwaRazem: odKogoHajsNazwaRazem);
+																		 odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem);
 						context.WplataUnits.Add(wplataUnit);
 
 						roszczenieOprocentowane.Kwota = 0;
@@ -71,9 +71,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 						{
                             var wpart = GetWplata(context: context,
                                                   splataDluznika: splataDluznika,
-                                                  splaconaKwota: splataDluznika.Kwota,
+                                                  kwota: splataDluznika.Kwota,
                                                   dlaKogoHajs: dlaKogoHajs,
-                                                  odKogoHajsNazwaRazem: odKogoHajsNazwaRazem);
+                                                  odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem);
                             context.WplataUnits.Add(wpart);
                         }
 

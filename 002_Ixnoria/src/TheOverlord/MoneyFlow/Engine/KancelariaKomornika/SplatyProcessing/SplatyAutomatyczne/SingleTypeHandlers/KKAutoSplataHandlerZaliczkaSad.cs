@@ -48,42 +48,42 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                     // so it gives the same answer for every advance.
                     bool isKspZwrotZaliczkiPrzezKomornika = _zwrotZaliczkiPrzedKomornikaDetector.IsKspRecordWithZwrotZaliczkiPrzezKomornika(ksp: splataDluznika.Ksp, 
                                                                                                                                               isSad: true, 
-                                                                                                                                              opisRecordPartTypes: new[] { 25, 28 });
+                                                                                                                                              allowedKtoWplaca: new[] { 25, 28 });
                     if (isKspZwrotZaliczkiPrzezKomornika)
                     {
                         // A refund entry names the bailiff as payer rather than the debtor, and
                         // uses the payment's own ledger id.
                         WplataUnit zwrotZaliczkiWplataUnit = new Ixnoria.Common.Shared.DataContainers.WplataUnit(
-                                                                                  wplywnosc: kosztWierzyciela.KwotaTemp,
-                                                                                  dataZapisu: splataDluznika.Data,
-                                                                                  odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
-                                                                                  doKogo: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                                  de_wydatki: -1,
-                                                                                  id_osoby: dlaKogoHajs?.ID_osoby,
-                                                                                  wplatyZwrotyZrodloTypRekord: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Sadowi_PrzezKomornika,
+                                                                                  kwota: kosztWierzyciela.KwotaTemp,
+                                                                                  data: splataDluznika.Data,
+                                                                                  odKogoPieniadzeNazwaRazem: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
+                                                                                  dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                                  id_osoba_wplacajaca: -1,
+                                                                                  id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                                  rodzajWplaty: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Sadowi_PrzezKomornika,
                                                                                   id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                                  isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                                  isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                                  sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
+                                                                                  isUznanie: splataDluznika.Rodzaj == 1,
+                                                                                  isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                                  userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
                         context.WplataUnits.Add(zwrotZaliczkiWplataUnit);
                     }
                     else
                     {
                         // Ordinary repayment keeps a link to the advance it covers, so the entry
                         // can be traced back to the cost.
-                        var wplataUnit = new WplataUnitExtended(splataDluznika: splataDluznika,
-                                                                kosztyWierzyciela: kosztWierzyciela,
-                                                                wplywnosc: kosztWierzyciela.KwotaTemp,
-                                                                dataZapisu: splataDluznika.Data,
-                                                                odKogoString: odKogoHajsNazwaRazem,
-                                                                doKogoString: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                id_osoby_kto: splataDluznika.ID_osoba_wplacajaca,
-                                                                id_osoby_komu: dlaKogoHajs?.ID_osoby,
-                                                                eRodzajWplatyDBCode: ERodzajWplaty.SplataZaliczki_Sadu_NaWydatki_PrzezDluznika,
+                        var wplataUnit = new WplataUnitExtended(splataRoszczenia: splataDluznika,
+                                                                wplataZaliczki: kosztWierzyciela,
+                                                                kwota: kosztWierzyciela.KwotaTemp,
+                                                                data: splataDluznika.Data,
+                                                                odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem,
+                                                                dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                id_osoba_wplacajaca: splataDluznika.ID_osoba_wplacajaca,
+                                                                id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                rodzajWplaty: ERodzajWplaty.SplataZaliczki_Sadu_NaWydatki_PrzezDluznika,
                                                                 id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
+                                                                isUznanie: splataDluznika.Rodzaj == 1,
+                                                                isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
                                                                 );
                         context.WplataUnits.Add(wplataUnit);
                     }
@@ -105,38 +105,38 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                     {
                         bool isKspZwrotZaliczkiPrzezKomornika = _zwrotZaliczkiPrzedKomornikaDetector.IsKspRecordWithZwrotZaliczkiPrzezKomornika(ksp: splataDluznika.Ksp,
                                                                                                                                                   isSad: true,
-                                                                                                                                                  opisRecordPartTypes: new[] { 25, 28 });
+                                                                                                                                                  allowedKtoWplaca: new[] { 25, 28 });
                         if (isKspZwrotZaliczkiPrzezKomornika)
                         {
                             WplataUnit zwrotZaliczkiWplataUnit = new Ixnoria.Common.Shared.DataContainers.WplataUnit(
-                                                                                      wplywnosc: splataDluznika.Kwota,
-                                                                                      dataZapisu: splataDluznika.Data,
-                                                                                      odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
-                                                                                      doKogo: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                                      de_wydatki: -1,
-                                                                                      id_osoby: dlaKogoHajs?.ID_osoby,
-                                                                                      wplatyZwrotyZrodloTypRekord: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Sadowi_PrzezKomornika,
+                                                                                      kwota: splataDluznika.Kwota,
+                                                                                      data: splataDluznika.Data,
+                                                                                      odKogoPieniadzeNazwaRazem: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
+                                                                                      dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                                      id_osoba_wplacajaca: -1,
+                                                                                      id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                                      rodzajWplaty: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Sadowi_PrzezKomornika,
                                                                                       id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                                      isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                                      isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                                      sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
+                                                                                      isUznanie: splataDluznika.Rodzaj == 1,
+                                                                                      isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                                      userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
                             context.WplataUnits.Add(zwrotZaliczkiWplataUnit);
                         }
                         else  
                         {
-                            var wplataUnit = new WplataUnitExtended(splataDluznika: splataDluznika,
-                                                                    kosztyWierzyciela: kosztWierzyciela,
-                                                                    wplywnosc: splataDluznika.Kwota,
-                                                                    dataZapisu: splataDluznika.Data,
-                                                                    odKogoString: odKogoHajsNazwaRazem,
-                                                                    doKogoString: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                    id_osoby_kto: splataDluznika.ID_osoba_wplacajaca,
-                                                                    id_osoby_komu: dlaKogoHajs?.ID_osoby,
-                                                                    eRodzajWplatyDBCode: ERodzajWplaty.SplataZaliczki_Sadu_NaWydatki_PrzezDluznika,
+                            var wplataUnit = new WplataUnitExtended(splataRoszczenia: splataDluznika,
+                                                                    wplataZaliczki: kosztWierzyciela,
+                                                                    kwota: splataDluznika.Kwota,
+                                                                    data: splataDluznika.Data,
+                                                                    odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem,
+                                                                    dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                    id_osoba_wplacajaca: splataDluznika.ID_osoba_wplacajaca,
+                                                                    id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                    rodzajWplaty: ERodzajWplaty.SplataZaliczki_Sadu_NaWydatki_PrzezDluznika,
                                                                     id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                    isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                    isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                    sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
+                                                                    isUznanie: splataDluznika.Rodzaj == 1,
+                                                                    isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                    userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta });
                             context.WplataUnits.Add(wplataUnit);
                         }
                     }

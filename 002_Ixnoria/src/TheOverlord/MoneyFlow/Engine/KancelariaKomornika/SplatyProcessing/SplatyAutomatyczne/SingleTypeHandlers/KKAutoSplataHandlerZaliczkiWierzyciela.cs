@@ -47,24 +47,24 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 						// creditor-advance refund by the bailiff.
 						var isKspZwrotZaliczkiPrzezKomornika = _zwrotZaliczkiPrzedKomornikaDetector.IsKspRecordWithZwrotZaliczkiPrzezKomornika(ksp: splataDluznika.Ksp,
 																																				isSad: false,
-																																				opisRecordPartTypes: new[] { 22, 23, 24 });
+																																				allowedKtoWplaca: new[] { 22, 23, 24 });
 						if (isKspZwrotZaliczkiPrzezKomornika)
 						{
                             // Here the ledger id is taken from the Ksp record, and stays null when
                             // Ksp is null, while the court-advance handler uses the payment's own
                             // id.
                             WplataUnit zwrotZaliczkiWplataUnit = new global::Ixnoria.Common.Shared.DataContainers.WplataUnit(
-                                                                                      wplywnosc: koszt.KwotaTemp,
-                                                                                      dataZapisu: splataDluznika.Data,
-                                                                                      odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
-                                                                                      doKogo: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                                      de_wydatki: -1,
-                                                                                      id_osoby: dlaKogoHajs?.ID_osoby,
-                                                                                      wplatyZwrotyZrodloTypRekord: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Wierzycielowi_PrzezKomornika,
+                                                                                      kwota: koszt.KwotaTemp,
+                                                                                      data: splataDluznika.Data,
+                                                                                      odKogoPieniadzeNazwaRazem: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
+                                                                                      dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                                      id_osoba_wplacajaca: -1,
+                                                                                      id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                                      rodzajWplaty: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Wierzycielowi_PrzezKomornika,
 																					  id_ksiega_pieniezna: splataDluznika.Ksp?.ID_ksiega_pieniezna,
-																					  isFaktyczna: splataDluznika.Rodzaj == 1,
-																					  isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-																					  sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
+																					  isUznanie: splataDluznika.Rodzaj == 1,
+																					  isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+																					  userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
                                                                                     );
                             context.WplataUnits.Add(zwrotZaliczkiWplataUnit);
                         }
@@ -72,19 +72,19 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                         {
                             // Unlike the refund entry, the recipient name is passed as is and may
                             // be null when no recipient is given.
-                            var wplataUnit = new WplataUnitExtended(splataDluznika: splataDluznika,
-                                                                        kosztyWierzyciela: koszt,
-                                                                        wplywnosc: koszt.KwotaTemp,
-                                                                        dataZapisu: splataDluznika.Data,
-                                                                        odKogoString: odKogoHajsNazwaRazem,
-                                                                        doKogoString: dlaKogoHajs?.NazwaRazem,
-                                                                        id_osoby_kto: splataDluznika.ID_osoba_wplacajaca,
-                                                                        id_osoby_komu: dlaKogoHajs?.ID_osoby,
-                                                                        eRodzajWplatyDBCode: ERodzajWplaty.SplataZaliczki_Wierzyciela_NaWydatki_PrzezDluznika,
+                            var wplataUnit = new WplataUnitExtended(splataRoszczenia: splataDluznika,
+                                                                        wplataZaliczki: koszt,
+                                                                        kwota: koszt.KwotaTemp,
+                                                                        data: splataDluznika.Data,
+                                                                        odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem,
+                                                                        dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem,
+                                                                        id_osoba_wplacajaca: splataDluznika.ID_osoba_wplacajaca,
+                                                                        id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                        rodzajWplaty: ERodzajWplaty.SplataZaliczki_Wierzyciela_NaWydatki_PrzezDluznika,
                                                                         id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                        isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                        isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                        sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
+                                                                        isUznanie: splataDluznika.Rodzaj == 1,
+                                                                        isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                        userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
                                                                         );
                             context.WplataUnits.Add(wplataUnit);
                         }
@@ -107,39 +107,39 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 					{
 						var isKspZwrotZaliczkiPrzezKomornika = _zwrotZaliczkiPrzedKomornikaDetector.IsKspRecordWithZwrotZaliczkiPrzezKomornika(ksp: splataDluznika.Ksp,
 																																				isSad: false,
-                                                                                                                                             opisRecordPartTypes: new int[] { 22, 23, 24 });
+                                                                                                                                             allowedKtoWplaca: new int[] { 22, 23, 24 });
 						if (isKspZwrotZaliczkiPrzezKomornika)
 						{
                             WplataUnit zwrotZaliczkiWplataUnit = new global::Ixnoria.Common.Shared.DataContainers.WplataUnit(
-                                                                                      wplywnosc: splataDluznika.Kwota,
-                                                                                      dataZapisu: splataDluznika.Data,
-                                                                                      odKogo: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
-                                                                                      doKogo: dlaKogoHajs?.NazwaRazem ?? string.Empty,
-                                                                                      de_wydatki: -1,
-                                                                                      id_osoby: dlaKogoHajs?.ID_osoby,
-                                                                                      wplatyZwrotyZrodloTypRekord: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Wierzycielowi_PrzezKomornika,
+                                                                                      kwota: splataDluznika.Kwota,
+                                                                                      data: splataDluznika.Data,
+                                                                                      odKogoPieniadzeNazwaRazem: _zwrotZaliczkiPrzedKomornikaDetector.GetNazwaKomornika(context),
+                                                                                      dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem ?? string.Empty,
+                                                                                      id_osoba_wplacajaca: -1,
+                                                                                      id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                                      rodzajWplaty: ERodzajWplaty.ZwrotZaliczki_NaWydatki_Wierzycielowi_PrzezKomornika,
 																					  id_ksiega_pieniezna: splataDluznika.Ksp?.ID_ksiega_pieniezna,
-																					  isFaktyczna: splataDluznika.Rodzaj == 1,
-																					  isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-																					  sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
+																					  isUznanie: splataDluznika.Rodzaj == 1,
+																					  isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+																					  userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
                                                                                     );
                             context.WplataUnits.Add(zwrotZaliczkiWplataUnit);
                         }
 						else
 						{
-                            var wplataUnit = new WplataUnitExtended(splataDluznika: splataDluznika,
-                                                                        kosztyWierzyciela: koszt,
-                                                                        wplywnosc: splataDluznika.Kwota,
-                                                                        dataZapisu: splataDluznika.Data,
-                                                                        odKogoString: odKogoHajsNazwaRazem,
-                                                                        doKogoString: dlaKogoHajs?.NazwaRazem,
-                                                                        id_osoby_kto: splataDluznika.ID_osoba_wplacajaca,
-                                                                        id_osoby_komu: dlaKogoHajs?.ID_osoby,
-                                                                        eRodzajWplatyDBCode: ERodzajWplaty.SplataZaliczki_Wierzyciela_NaWydatki_PrzezDluznika,
+                            var wplataUnit = new WplataUnitExtended(splataRoszczenia: splataDluznika,
+                                                                        wplataZaliczki: koszt,
+                                                                        kwota: splataDluznika.Kwota,
+                                                                        data: splataDluznika.Data,
+                                                                        odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem,
+                                                                        dlaKogoPieniadzeNazwaRazem: dlaKogoHajs?.NazwaRazem,
+                                                                        id_osoba_wplacajaca: splataDluznika.ID_osoba_wplacajaca,
+                                                                        id_odbiorca_pieniedzy: dlaKogoHajs?.ID_osoby,
+                                                                        rodzajWplaty: ERodzajWplaty.SplataZaliczki_Wierzyciela_NaWydatki_PrzezDluznika,
                                                                         id_ksiega_pieniezna: splataDluznika.ID_ksiega_pieniezna,
-                                                                        isFaktyczna: splataDluznika.Rodzaj == 1,
-                                                                        isOdswiezeniaDodajDoListy: splataDluznika.ID_ksiega_pieniezna == 0,
-                                                                        sourceObjects: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
+                                                                        isUznanie: splataDluznika.Rodzaj == 1,
+                                                                        isPozaKsiega: splataDluznika.ID_ksiega_pieniezna == 0,
+                                                                        userData: new object[] { splataDluznika.Ksp, splataDluznika.Porta }
                                                                         );
                             context.WplataUnits.Add(wplataUnit);
                         }

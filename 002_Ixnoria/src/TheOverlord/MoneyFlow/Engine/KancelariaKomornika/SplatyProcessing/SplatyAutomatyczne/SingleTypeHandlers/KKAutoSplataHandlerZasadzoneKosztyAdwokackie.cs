@@ -41,9 +41,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 
 					var wpart = GetWplata(context: context,
 										  splataDluznika: splataDluznika,
-										  splaconaKwota: koszt.KwotaTemp,
+										  kwota: koszt.KwotaTemp,
 										  dlaKogoHajs: dlaKogoHajs,
-										  odKogoHajsNazwaRazem: odKogoHajsNazwaRazem);
+										  odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem);
 					context.WplataUnits.Add(wpart);
 
 					koszt.KwotaTemp = 0;
@@ -61,9 +61,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 					{
 						var wpart = GetWplata(context: context,
 										  splataDluznika: splataDluznika,
-										  splaconaKwota: splataDluznika.Kwota,
+										  kwota: splataDluznika.Kwota,
 										  dlaKogoHajs: dlaKogoHajs,
-										  odKogoHajsNazwaRazem: odKogoHajsNazwaRazem);
+										  odKogoPieniadzeNazwaRazem: odKogoHajsNazwaRazem);
 
 						context.WplataUnits.Add(wpart);
 					}
