@@ -7,6 +7,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.WebServers.Models.ApplicationServer.Enums;
 using Ixnoria.WebServers.Models.Common;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -35,11 +36,9 @@ public class ApplicationServerStandIn
         var hub = App.Services.GetRequiredService<IHubContext<NotificationsHub>>();
 
         App.MapGet("/application/allWithPermission", () => Json(Store.All("applications")));
-        App.MapGet("/api/application-api/applications", () => Json(new JArray(Store.All("applications").Select(x => new JObject
-        {
-            ["Application"] = x,
-            ["Version"] = Store.Last("versions", v => Is(v["ApplicationId"], x.Value<string>("Id"))),
-        }))));
+        App.MapGet("/api/application-api/applications", () => Json(Latest(Store.All("applications"))));
+        App.MapGet("/api/application-api/applications/core", () =>
+            Json(Latest(Store.All("applications", x => x.Value<int?>("Type") == (int)ApplicationType.Core))));
         App.MapPost("/AddVersion", async (HttpRequest request) =>
         {
             var version = await ReadAsync(request);
@@ -110,6 +109,12 @@ public class ApplicationServerStandIn
             });
         });
     }
+
+    private JArray Latest(JArray applications) => new(applications.Select(x => new JObject
+    {
+        ["Application"] = x,
+        ["Version"] = Store.Last("versions", v => Is(v["ApplicationId"], x.Value<string>("Id"))),
+    }));
 
     private JObject LastMigration(string provider) =>
         Store.Last("migrations", x => Is(x["Provider"], ((int)Enum.Parse<EDBProvider>(provider, true)).ToString()));

@@ -9,7 +9,7 @@ using Xunit;
 namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>The launcher's encrypted Config.txt, read and written in the working directory.</summary>
-	[Collection("WorkingDirectory")]
+	[Collection("WebServers")]
 	public class LauncherConfigurationTests : IDisposable
 	{
 		private readonly string _previousDirectory = Directory.GetCurrentDirectory();

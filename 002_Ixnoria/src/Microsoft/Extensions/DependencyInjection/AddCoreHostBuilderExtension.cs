@@ -52,30 +52,10 @@ namespace Microsoft.Extensions.DependencyInjection
                 // is built.
                 services.AddSingleton<EntryPoint>(provider =>
                 {
-                    LinkInitHandlers(provider);
+                    provider.LinkInitHandlers();
                     return ActivatorUtilities.CreateInstance<EntryPoint>(provider);
                 });
-                services.AddSingleton<InitialiConfigHandler>();
-                services.AddSingleton<CoreUpdateHandler>();
-                services.AddSingleton<MigrationChecker>();
-                services.AddSingleton<PreMigrationFixHandler>();
-                services.AddSingleton<MigrationFixHandler>();
-                services.AddSingleton<WelcomeDisplayChecker>();
-                services.AddSingleton<WelcomeDisplayer>();
-                services.AddSingleton<RegisterHandler>();
-                services.AddSingleton<LicenseLoginHandler>();
-                services.AddSingleton<PasswordResetHandler>();
-                services.AddSingleton<PasswordResetAmbiguousHandler>();
-                services.AddSingleton<LicenseVerifier>();
-                services.AddSingleton<SharedConfigurationInitializer>();
-                services.AddSingleton<ThirdPartyDatabaseChecker>();
-                services.AddSingleton<ThirdPartyDatabaseVerifier>();
-                services.AddSingleton<ThirdPartyDatabaseFixHandler>();
-                services.AddSingleton<ConfigurationStateInitializer>();
-                services.AddSingleton<ClientMailChecker>();
-                services.AddSingleton<DiagnosticServerInitializer>();
-                services.AddSingleton<DbSchemaGuardRunner>();
-                services.AddSingleton<ApplicationInitializer>();
+                services.AddInitHandlers();
                 // Initializer and EntryPoint are singletons, so the startup sequence and its event
                 // wiring exist once per process.
                 services.AddSingleton<Initializer>();
@@ -184,45 +164,6 @@ namespace Microsoft.Extensions.DependencyInjection
             // Returns the same builder so calls can be chained.
             return host;
         }
-
-        /// <summary>
-        /// The start-up flow: configuration, core update, Ixnoria database, first-run welcome or
-        /// licence login, licence check, shared settings, third-party database, configuration
-        /// states, client mail, diagnostics, schema audit, applications. A step that fails
-        /// unexpectedly goes to an UnhandledHandler whose retry is that step.
-        /// </summary>
-        private static void LinkInitHandlers(IServiceProvider provider)
-        {
-            T Get<T>() => provider.GetRequiredService<T>();
-            var store = Get<UnhandledExceptionStore>();
-            InitHandlerBase Unhandled(UnhandledTypeEnum type, InitHandlerBase retry)
-            {
-                var handler = new UnhandledHandler(store, type);
-                handler.SetHandlers(retry, null);
-                return handler;
-            }
-
-            Get<InitialiConfigHandler>().SetHandlers(Get<CoreUpdateHandler>(), null);
-            Get<CoreUpdateHandler>().SetHandlers(Get<MigrationChecker>(), Unhandled(UnhandledTypeEnum.CoreUpdate, Get<CoreUpdateHandler>()));
-            Get<MigrationChecker>().SetHandlers(Get<WelcomeDisplayChecker>(), Get<PreMigrationFixHandler>());
-            Get<PreMigrationFixHandler>().SetHandlers(Get<MigrationFixHandler>(), null);
-            Get<MigrationFixHandler>().SetHandlers(Get<WelcomeDisplayChecker>(), Get<PreMigrationFixHandler>());
-            Get<WelcomeDisplayChecker>().SetHandlers(Get<WelcomeDisplayer>(), Get<LicenseLoginHandler>());
-            Get<WelcomeDisplayer>().SetHandlers(Get<LicenseLoginHandler>(), Get<RegisterHandler>());
-            Get<RegisterHandler>().SetHandlers(Get<MigrationFixHandler>(), Get<LicenseLoginHandler>());
-            Get<LicenseLoginHandler>().SetHandlers(Get<LicenseVerifier>(), Get<PasswordResetHandler>());
-            Get<PasswordResetHandler>().SetHandlers(Get<LicenseLoginHandler>(), Get<PasswordResetAmbiguousHandler>());
-            Get<LicenseVerifier>().SetHandlers(Get<SharedConfigurationInitializer>(), Unhandled(UnhandledTypeEnum.LicenseVerify, Get<LicenseVerifier>()));
-            Get<SharedConfigurationInitializer>().SetHandlers(Get<ThirdPartyDatabaseChecker>(), Unhandled(UnhandledTypeEnum.ConfigurationInit, Get<SharedConfigurationInitializer>()));
-            Get<ThirdPartyDatabaseChecker>().SetHandlers(Get<ThirdPartyDatabaseVerifier>(), Get<ThirdPartyDatabaseFixHandler>());
-            Get<ThirdPartyDatabaseFixHandler>().SetHandlers(Get<ThirdPartyDatabaseChecker>(), null);
-            Get<ThirdPartyDatabaseVerifier>().SetHandlers(Get<ConfigurationStateInitializer>(), Get<ThirdPartyDatabaseFixHandler>());
-            Get<ConfigurationStateInitializer>().SetHandlers(Get<ClientMailChecker>(), Unhandled(UnhandledTypeEnum.ConfigurationStateInit, Get<ConfigurationStateInitializer>()));
-            Get<ClientMailChecker>().SetHandlers(Get<DiagnosticServerInitializer>(), Get<DiagnosticServerInitializer>());
-            Get<DiagnosticServerInitializer>().SetHandlers(Get<DbSchemaGuardRunner>(), null);
-            Get<DbSchemaGuardRunner>().SetHandlers(Get<ApplicationInitializer>(), null);
-        }
-
     }
 
 }

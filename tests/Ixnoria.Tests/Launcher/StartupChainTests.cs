@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Ixnoria.Common.Configuration;
+using Ixnoria.Common.DBConnection;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Ixnoria.Common.Ixnoria.DAL.Models;
+using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
+using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.Common.Shared.Abstractions.Mediators;
+using Ixnoria.Launcher.Common;
+using Ixnoria.Launcher.Common.Configuration;
+using Ixnoria.Launcher.Common.DbSchemaGuard;
+using Ixnoria.Launcher.Core;
+using Ixnoria.Launcher.Core.API;
+using Ixnoria.Launcher.Core.ApplicationLaunch;
+using Ixnoria.Launcher.Core.ApplicationLaunch.Dependencies;
+using Ixnoria.Launcher.Core.Applications;
+using Ixnoria.Launcher.Core.Configuration;
+using Ixnoria.Launcher.Core.InitHandlers;
+using Ixnoria.Launcher.Core.Managers;
+using Ixnoria.Launcher.Core.Mediators;
+using Ixnoria.Launcher.Core.SharedSetting;
+using Ixnoria.Launcher.DAL;
+using Ixnoria.Launcher.DAL.ThridPartyWorker;
+using Ixnoria.Tests.IxnoriaDb;
+using Ixnoria.Tests.WebServers;
+using Ixnoria.Utils.Encryption;
+using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
+using Ixnoria.WebServers.Client.Interfaces;
+using Ixnoria.WebServers.Models.ApplicationServer;
+using Ixnoria.WebServers.Models.Common;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Newtonsoft.Json.Linq;
+using Npgsql;
+using Xunit;
+
+namespace Ixnoria.Tests.Launcher
+{
+	/// <summary>
+	/// The launcher's start-up flow from its first step, joined as AddCore joins it, against PostgreSQL and the
+	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler, AdvertisementHandler and
+	/// KancelariaDataGetter rest on hidden strings or another part), so the test registers what AddCore would,
+	/// and those three answer NotSupportedException.
+	/// </summary>
+	[Collection("WebServers")]
+	public class StartupChainTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
+	{
+		private readonly StandInServers _servers;
+		private readonly IxnoriaPostgresDatabase _database;
+		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-start-").FullName;
+
+		public StartupChainTests(StandInServers servers, IxnoriaPostgresDatabase database)
+		{
+			_servers = servers;
+			_database = database;
+			Directory.SetCurrentDirectory(_directory);
+		}
+
+		public void Dispose()
+		{
+			Directory.SetCurrentDirectory(_previousDirectory);
+			Directory.Delete(_directory, true);
+		}
+
+		[Fact]
+		public async Task The_flow_reads_the_configuration_migrates_the_database_and_stops_at_the_refused_login()
+		{
+			// An installed launcher at the server's version, and the server's core applications and migration.
+			File.Copy(typeof(LauncherConfiguration).Assembly.Location, Path.Combine(_directory, "Launcher.exe"));
+			string version = FileVersionInfo("Launcher.exe");
+			foreach (var (id, name) in new[] { (71, "Launcher"), (72, "Reloader") })
+			{
+				_servers.Application.Store.Add("applications", new JObject { ["Id"] = id, ["Name"] = name, ["Type"] = 1,
+					["DefaultHomeDirectory"] = _directory, ["ExeFileName"] = name + ".exe" });
+				_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = id, ["Numeration"] = version });
+			}
+			Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
+			using (var model = new NpgsqlIxnoriaContext(_database.Data))
+				await _servers.Request<UpdateMigrationRequest>().UpdateMigrationScriptAsync(
+					new MigrationViewModel(EDBProvider.PostgreSQL, model.GetService<IMigrator>().GenerateScript()) { Timestamp = DateTime.UtcNow });
+
+			// The files a returning user's launcher starts with.
+			var saved = new LauncherConfiguration();
+			saved.Settings.IxnoriaDatabaseConfiguration = new DatabaseConfiguration(_database.Data);
+			saved.Settings.LastUserId = Guid.NewGuid();
+			saved.Settings.UserNameEnc = AesEncryptor.Default.Encrypt("komornik");
+			saved.Settings.PasswordEnc = AesEncryptor.Default.Encrypt("haslo");
+			saved.SaveConfigurationToFile();
+			File.WriteAllText("launcher-params.txt", "timeoutDatabaseConnectionSeconds=17" + Environment.NewLine);
+
+			using var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddInstallation()
+				.ConfigureServices(services => RegisterWhatAddCoreAndAddDalRegister(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
+				.Build();
+			var provider = host.Services;
+			provider.LinkInitHandlers();
+			var statuses = new ConcurrentQueue<InitializationStatusEnum>();
+			var loginReached = new TaskCompletionSource<ActionTypeEnum>(TaskCreationOptions.RunContinuationsAsynchronously);
+			foreach (var step in new InitHandlerBase[] { provider.GetRequiredService<InitialiConfigHandler>(), provider.GetRequiredService<CoreUpdateHandler>(),
+				provider.GetRequiredService<MigrationChecker>(), provider.GetRequiredService<WelcomeDisplayChecker>() })
+				step.StatusChanged += statuses.Enqueue;
+			provider.GetRequiredService<LicenseLoginHandler>().ActionStarted += action => loginReached.TrySetResult(action);
+			bool verified = false;
+			provider.GetRequiredService<LicenseVerifier>().ActionStarted += _ => verified = true;
+
+			provider.GetRequiredService<InitialiConfigHandler>().HandleWithAction();
+
+			Assert.Equal(ActionTypeEnum.AuthorizationRequired, await loginReached.Task.WaitAsync(TimeSpan.FromSeconds(60)));
+			Assert.Equal(new[] { InitializationStatusEnum.CustomConfiguration, InitializationStatusEnum.CheckingForUpdate,
+				InitializationStatusEnum.CheckingIxnoriaDatabase, InitializationStatusEnum.WelcomeCheck }, statuses);
+			using (var context = new NpgsqlIxnoriaContext(_database.Data))
+				Assert.Equal(context.Database.GetMigrations(), context.Database.GetAppliedMigrations());
+			// The remembered pair is used once at most: without auto login it is wiped from Config.txt.
+			Assert.True(SpinWait.SpinUntil(() => new LauncherConfiguration().Settings.UserNameEnc == "", 5000));
+			Assert.Equal(17, new LauncherConfiguration().Settings.IxnoriaDatabaseConfiguration.TimeoutSeconds);
+
+			// The login view's sign-in: the licence server refuses it, so the flow does not go on to the licence check.
+			var result = await provider.GetRequiredService<IAccessTokenAuthorizer>().AuthorizeAsync("komornik", "haslo");
+			Assert.NotEqual("Success", result.AccessTokenResult.ToString());
+			await Task.Delay(500);
+			Assert.False(verified);
+		}
+
+		private static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
+		{
+			services.AddIxnoriaCommonSharedBehaviours();
+			services.AddInitHandlers();
+			services.AddSingleton<UnhandledExceptionStore>();
+			services.AddSingleton<ICoreUpdater, CoreUpdater>();
+			services.AddSingleton<IApplicationHandler, ApplicationHandler>();
+			services.AddSingleton<IApplicationUpdater, ApplicationUpdater>();
+			services.AddSingleton<IVisibilityHandler, VisibilityHandler>();
+			services.AddSingleton<ILicenseHandler, LicenseHandler>();
+			services.AddSingleton<ILicenseListener, LicenseListenerWithSignalR>();
+			services.AddSingleton<IDependencyResolver, DependencyResolver>();
+			services.AddSingleton<ISimpleDependencyFactory, SimpleDependencyFactory>();
+			services.AddSingleton<DeploymentManager>();
+			services.AddSingleton<ThirdPartyManager>();
+			services.AddSingleton<IConfigurationStateHandler, ConfigurationStateHandler>();
+			services.AddSingleton<IDatabaseConnectionMediator, DatabaseConnectionMediator>();
+			services.AddSingleton<ICredentialsManager, CredentialsManager>();
+			services.AddSingleton<IOrganizationSettingHandler, OrganizationSettingHandler>();
+			services.AddSingleton<RegisterAndMailMediator>();
+			services.AddSingleton<PasswordResetMediator>();
+			services.AddSingleton<FirstRunMediator>();
+			services.AddSingleton<IAlertSender, AlertSender>();
+			services.AddSingleton<LicenseChangeChecker>();
+			services.AddTransient<IApplicationDownloaderAPI, ApplicationDownloaderAPI>();
+			services.AddSingleton<IIxnoriaDatabaseInitializer, IxnoriaDatabaseInitializer>();
+			services.AddSingleton<IxnoriaUserCreator>();
+			services.AddDbContext<ILauncherContext, IxnoriaContext>(ServiceLifetime.Transient, ServiceLifetime.Singleton);
+			services.AddTransient<ILauncherUnitOfWork, LauncherUnitOfWork>();
+			services.AddSingleton(NotBuilt<ISharedSettingsHandler>());
+			services.AddSingleton(NotBuilt<IKancelariaDataGetter>());
+			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
+		}
+
+		private static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
+
+		public class NotBuiltProxy : DispatchProxy
+		{
+			// Listeners may subscribe; nothing is ever raised.
+			protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+				targetMethod.Name.StartsWith("add_") || targetMethod.Name.StartsWith("remove_") ? null : throw new NotSupportedException("not built here");
+		}
+
+		private static string FileVersionInfo(string file) => System.Diagnostics.FileVersionInfo.GetVersionInfo(file).FileVersion;
+
+		private void Execute(string sql)
+		{
+			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = _database.Data.Database }.ConnectionString);
+			connection.Open();
+			using var command = new NpgsqlCommand(sql, connection);
+			command.ExecuteNonQuery();
+		}
+	}
+}
