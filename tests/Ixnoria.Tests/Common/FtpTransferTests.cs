@@ -23,6 +23,7 @@ namespace Ixnoria.Tests.Common
 	/// Against the SFTP server that .ci/common runs on 127.0.0.1 (user katalog-jednostki, update root /seafile/). The update
 	/// root's address is the application server's answer to /paths, which this class serves.
 	/// </summary>
+	[Collection("Console")]
 	public class FtpTransferTests : ILoggable, IDisposable
 	{
 		private readonly HttpListener _paths = new HttpListener();
@@ -67,7 +68,7 @@ namespace Ixnoria.Tests.Common
 		}
 
 		[Fact]
-		public async Task LogsArePlainAndEncryptedToTheDownloadedCertificateAndRebuiltToText()
+		public async Task LogsGoToConsolePlainAndEncryptedToTheDownloadedCertificateAndAreRebuiltToText()
 		{
 			// The log certificate goes up as the vendor publishes it: zipped with the downloader's password, then TripleDES.
 			using var rsa = RSA.Create(2048);
@@ -85,9 +86,14 @@ namespace Ixnoria.Tests.Common
 			var encryptedDirectory = Path.Combine(DefaultLogHandler.GetMainLogsPath(), "Encrypted");
 			if (Directory.Exists(encryptedDirectory))
 				Directory.Delete(encryptedDirectory, true);
-			DefaultLogHandler.InitializeLogConsumption(logInPlainLogsDir: true, logInEncryptedLogsDir: true);
+			DefaultLogHandler.InitializeLogConsumption(logInOutputConsole: true, logInPlainLogsDir: true, logInEncryptedLogsDir: true);
 			var marker = "marker-" + Guid.NewGuid();
+			var console = new StringWriter();
+			var previousConsole = Console.Out;
+			Console.SetOut(console);
 			this.Log(marker);
+			Console.SetOut(previousConsole);
+			Assert.Contains(marker, console.ToString());
 			Assert.Contains(Directory.GetFiles(Path.Combine(DefaultLogHandler.GetMainLogsPath(), "Plain")), path => ReadShared(path).Contains(marker));
 
 			// Only the holder of the private key, here in the user's certificate store, turns the encrypted log back into text.
