@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -20,34 +19,12 @@ using Xunit;
 namespace Ixnoria.Tests.Common
 {
 	/// <summary>
-	/// Against the SFTP server that .ci/common runs on 127.0.0.1 (user katalog-jednostki, update root /seafile/). The update
-	/// root's address is the application server's answer to /paths, which this class serves.
+	/// Against the SFTP server that .ci/common runs on 127.0.0.1 (see SftpUpdateServer).
 	/// </summary>
 	[Collection("Console")]
-	public class FtpTransferTests : ILoggable, IDisposable
+	public class FtpTransferTests : ILoggable
 	{
-		private readonly HttpListener _paths = new HttpListener();
-
-		public FtpTransferTests()
-		{
-			if (Environment.GetEnvironmentVariable("IXNORIA_SFTP_PASSWORD") == null)
-				Environment.SetEnvironmentVariable("IXNORIA_SFTP_PASSWORD", "katalog-jednostki");
-			FtpPathsGetter.AppServerBaseAddress = "http://127.0.0.1:8095";
-			_paths.Prefixes.Add("http://127.0.0.1:8095/paths/");
-			_paths.Start();
-			Task.Run(async () =>
-			{
-				while (_paths.IsListening)
-				{
-					var context = await _paths.GetContextAsync();
-					var root = Encoding.UTF8.GetBytes(AesEncryptor.Default.Encrypt("sftp://127.0.0.1/seafile/"));
-					context.Response.OutputStream.Write(root);
-					context.Response.Close();
-				}
-			});
-		}
-
-		public void Dispose() => _paths.Close();
+		public FtpTransferTests() => SftpUpdateServer.Use();
 
 		[Fact]
 		public async Task VersionAndLicenceFilesGoUpAndComeBackOverSftp()

@@ -1,7 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
+using Ixnoria.Common.Ixnoria.Ftp;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
+using Ixnoria.Tests.Common;
+using Ixnoria.WebServers.Client.APIManagers.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 using Ixnoria.WebServers.Client.SignalR;
 using Ixnoria.WebServers.Client.SignalR.Hubs.ApplicationServer.Migrations.Listeners;
@@ -32,6 +37,23 @@ namespace Ixnoria.Tests.WebServers
 
 			Assert.Contains(versions, x => x.Id == added.Id && x.Version == new Version(2, 1, 0));
 			Assert.Equal("2.1.0", catalogue.Single(x => x.Application.Name == "Kompas").Version.Numeration);
+		}
+
+		[Fact]
+		public async Task A_published_version_is_uploaded_over_sftp_and_catalogued_with_its_address_size_and_checksum()
+		{
+			SftpUpdateServer.Use();
+			_servers.Application.Store.Add("applications", new JObject { ["Id"] = 43, ["Name"] = "Bursztyn" });
+			var zip = Path.GetTempFileName();
+			File.WriteAllBytes(zip, new byte[] { 80, 75, 5, 6, 0, 0 });
+
+			var added = await _servers.Services.GetRequiredService<ILauncherVersionAdder>().AddVersionAsync("Bursztyn", zip, null, "3.0.0", null, true);
+			File.Delete(zip);
+
+			var file = _servers.Application.Store.Last("versions", x => x.Value<int>("Id") == added.Id)["Files"].Single();
+			Assert.Equal(new byte[] { 80, 75, 5, 6, 0, 0 }, SFtpFileDownloader.GetFileFromSFtp(file.Value<string>("Path")).Content);
+			Assert.Equal("6", file.Value<string>("Size"));
+			Assert.Equal(Convert.ToBase64String(SHA256.HashData(new byte[] { 80, 75, 5, 6, 0, 0 })), file.Value<string>("SHA256"));
 		}
 
 		[Fact]

@@ -166,7 +166,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
 
                 var appVersionsRoot = FtpPathsGetter.GetAppVersionsRoot();
                 var sftpAddress = SftpAddressParsingHelper.TryParse(appVersionsRoot, out var ftpUri) ? ftpUri : null;
-                var filename = ftpAddress.Replace(sftpAddress.ServerAddress, string.Empty).Replace(@"//", string.Empty);
+                var filename = ftpAddress.Replace(sftpAddress.ServerAddress, string.Empty).Replace(FtpData.SFtpPrefix, string.Empty);
 
                 var sftpFile = sftp.Get(filename);
                 fileSize = sftpFile.Length.ToString();
