@@ -3,10 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using Ixnoria.Common.Ixnoria.Ftp;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.Tests.Common;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
+using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 using Ixnoria.WebServers.Client.SignalR;
 using Ixnoria.WebServers.Client.SignalR.Hubs.ApplicationServer.Migrations.Listeners;
@@ -40,7 +40,7 @@ namespace Ixnoria.Tests.WebServers
 		}
 
 		[Fact]
-		public async Task A_published_version_is_uploaded_over_sftp_and_catalogued_with_its_address_size_and_checksum()
+		public async Task A_published_version_goes_up_over_sftp_into_the_catalogue_with_its_size_and_checksum_and_the_launcher_downloads_it()
 		{
 			SftpUpdateServer.Use();
 			_servers.Application.Store.Add("applications", new JObject { ["Id"] = 43, ["Name"] = "Bursztyn" });
@@ -50,10 +50,13 @@ namespace Ixnoria.Tests.WebServers
 			var added = await _servers.Services.GetRequiredService<ILauncherVersionAdder>().AddVersionAsync("Bursztyn", zip, null, "3.0.0", null, true);
 			File.Delete(zip);
 
-			var file = _servers.Application.Store.Last("versions", x => x.Value<int>("Id") == added.Id)["Files"].Single();
-			Assert.Equal(new byte[] { 80, 75, 5, 6, 0, 0 }, SFtpFileDownloader.GetFileFromSFtp(file.Value<string>("Path")).Content);
-			Assert.Equal("6", file.Value<string>("Size"));
-			Assert.Equal(Convert.ToBase64String(SHA256.HashData(new byte[] { 80, 75, 5, 6, 0, 0 })), file.Value<string>("SHA256"));
+			// The launcher downloads the newest catalogued version's file from the address it was published under.
+			var file = (await _servers.Request<GetApplicationsRequest>().GetApplicationsAsync()).ValueOrFailureData().Single(x => x.Application.Name == "Bursztyn").Version.Files.Single();
+			var downloaded = await _servers.Services.GetRequiredService<IFTPManager>().DownloadFileAsync(file, Path.Combine(Path.GetTempPath(), "published-" + added.Id));
+			Assert.Equal(new byte[] { 80, 75, 5, 6, 0, 0 }, File.ReadAllBytes(downloaded.Path));
+			Directory.Delete(Path.GetDirectoryName(downloaded.Path), true);
+			Assert.Equal("6", file.Size);
+			Assert.Equal(Convert.ToBase64String(SHA256.HashData(new byte[] { 80, 75, 5, 6, 0, 0 })), file.SHA256);
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
+using Ixnoria.Common.Ixnoria.Ftp;
 using Ixnoria.Common.Ixnoria.Ftp.Public;
 using Ixnoria.Common.Log;
 using Ixnoria.Launcher.Models;
@@ -20,7 +21,10 @@ public class FTPManager : IFTPManager, ILoggable
     {
         try
         {
-            var content = await FtpFileDownloader.Default.DownloadFileFromFtpAsync(file.Path);
+            // A version published to the update server has an sftp:// address, which the web client can't read.
+            var content = file.Path.StartsWith(FtpData.SFtpPrefix)
+                ? SFtpFileDownloader.GetFileFromSFtp(file.Path).Content
+                : await FtpFileDownloader.Default.DownloadFileFromFtpAsync(file.Path);
             Directory.CreateDirectory(path);
             var filePath = Path.Combine(path, file.Name);
             await File.WriteAllBytesAsync(filePath, content);
