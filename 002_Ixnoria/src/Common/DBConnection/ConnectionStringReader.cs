@@ -9,11 +9,11 @@ namespace Ixnoria.Common.DBConnection
 {
     public class ConnectionStringReader : IConnectionStringReader
     {
-        private static readonly string[] serverAliases = new[] { "data source", "datasource", "server", "serverip", "serveraddress", "address", "addr", "network address" };
+        private static readonly string[] serverAliases = new[] { "data source", "datasource", "server", "serverip", "serveraddress", "address", "addr", "network address", "host" };
         private static readonly string[] databaseAliases = new[] { "initial catalog", "database" };
         private static readonly string[] usernameAliases = new[] { "user id", "userid", "uid", "user name", "username" };
         private static readonly string[] passwordAliases = new[] { "password", "pwd" };
-        private static readonly string[] portAliases = new[] { "database port" };
+        private static readonly string[] portAliases = new[] { "database port", "port" };
         private static readonly string[] trustedAliases = new[] { "integrated security", "trusted_connection" };
         private static readonly string[] timeoutAliases = new[] { "timeout", "connect timeout" };
 

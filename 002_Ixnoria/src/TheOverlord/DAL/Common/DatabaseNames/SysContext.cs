@@ -55,11 +55,14 @@ namespace Ixnoria.TheOverlord.DAL.Common.DatabaseNames
 
         public IEnumerable<DbColumn> GetAllColumns()
         {
-            // This query uses SQL Server catalog views and bracket syntax, so it only runs against
-            // SQL Server.
-            var columnsQuery = Columns
-                .FromSqlRaw($"select [Name] = c.name,  [TABLE_NAME]= tbl.name, [DATA_TYPE] = t.name from sys.columns c  left join sys.tables tbl on tbl.object_id = c.object_id join sys.types as t on t.user_type_id=c.user_type_id")
-                .ToList();
+            // The catalog differs by server; both queries name their columns as DbColumn maps them.
+            var columnsQuery = this.DbProvider == EDBProvider.SQLServer
+                ? Columns
+                    .FromSqlRaw($"select [column_name] = c.name,  [table_name]= tbl.name, [data_type] = t.name from sys.columns c  left join sys.tables tbl on tbl.object_id = c.object_id join sys.types as t on t.user_type_id=c.user_type_id")
+                    .ToList()
+                : Columns
+                    .FromSqlRaw($"SELECT table_name, column_name, data_type FROM information_schema.columns")
+                    .ToList();
             return columnsQuery;
         }
     }

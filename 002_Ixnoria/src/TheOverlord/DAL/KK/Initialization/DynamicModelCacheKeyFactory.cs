@@ -11,7 +11,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Initialization;
 /// </summary>
 public class DynamicModelCacheKeyFactory: IModelCacheKeyFactory
 {
-    public object Create(DbContext context, bool designTime) => Create(context);
+    public object Create(DbContext context, bool designTime) => (Create(context), designTime);
 
     public object Create(DbContext context)
     {

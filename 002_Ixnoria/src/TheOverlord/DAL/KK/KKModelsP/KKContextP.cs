@@ -63,7 +63,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModelsP
         /// </summary>
         class DynamicModelCacheKeyFactory : IModelCacheKeyFactory
         {
-            public object Create(DbContext context, bool designTime) => Create(context);
+            public object Create(DbContext context, bool designTime) => (Create(context), designTime);
 
             public object Create(DbContext context)
             {

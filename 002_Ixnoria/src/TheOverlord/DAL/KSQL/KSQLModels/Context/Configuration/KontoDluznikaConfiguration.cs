@@ -17,7 +17,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
             // debtor alone cannot seek on it.
             entityBuilder.HasIndex(e => new { e.IdKontaBankowego, e.IdDluznika }).HasName("KontoDluznika_nU_IdKontaBankowego_IdDluznika");
 
-            entityBuilder.Property(e => e.ID).HasColumnName("ID").HasDefaultValueSql("");
+            entityBuilder.Property(e => e.ID).HasColumnName("ID").HasDefaultValueSql("DEFAULT_VALUE_SQL");
             // The server's getdate() is used only when EF omits the column, which happens when
             // DataPoczatkowa still holds its CLR default.
             entityBuilder.Property(e => e.DataPoczatkowa).HasColumnName("DataPoczatkowa").HasDefaultValueSql("(getdate())");
@@ -26,9 +26,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
 
             // ClientSetNull nulls IdDluznika only on dependents EF is tracking. The database is
             // not told to cascade or set null.
-            entityBuilder.HasOne(d => d.IdDluznikaNavigation).WithMany(p => p.KontoDluznika).HasForeignKey(d => d.IdDluznika).OnDelete(DeleteBehavior.ClientSetNull).HasConstraintName("");
+            entityBuilder.HasOne(d => d.IdDluznikaNavigation).WithMany(p => p.KontoDluznika).HasForeignKey(d => d.IdDluznika).OnDelete(DeleteBehavior.ClientSetNull).HasConstraintName("FK_KontoDluznika_Dluznik");
 
-            entityBuilder.HasOne(d => d.IdKontaBankowegoNavigation).WithMany(p => p.KontoDluznika).HasForeignKey(d => d.IdKontaBankowego).OnDelete(DeleteBehavior.ClientSetNull).HasConstraintName("");
+            entityBuilder.HasOne(d => d.IdKontaBankowegoNavigation).WithMany(p => p.KontoDluznika).HasForeignKey(d => d.IdKontaBankowego).OnDelete(DeleteBehavior.ClientSetNull).HasConstraintName("FK_KontoDluznika_KontoBankowe");
 
         }
     }

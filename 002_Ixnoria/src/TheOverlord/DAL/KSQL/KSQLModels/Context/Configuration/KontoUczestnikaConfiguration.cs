@@ -10,18 +10,18 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration {
 			entityBuilder.HasKey(e => e.ID)
 				.HasName("key_name_placeholder");
 
-			entityBuilder.ToTable("table_name_placeholder");
+			entityBuilder.ToTable("KontoUczestnika");
 
 			entityBuilder.HasIndex(e => e.IdUczestnika)
 				.HasName("index_name_placeholder");
 
 			// The database fills in the key from this SQL default when an insert supplies none.
 			entityBuilder.Property(e => e.ID)
-				.HasColumnName("id_column_placeholder")
+				.HasColumnName("ID")
 				.HasDefaultValueSql("default_value_sql_placeholder");
 
 			entityBuilder.Property(e => e.IdUczestnika)
-				.HasColumnName("participant_id_column_placeholder");
+				.HasColumnName("IdUczestnika");
 
 			// When a bank account is deleted, EF sets this foreign key to null only on dependents
 			// it is tracking. Rows not loaded are left to the database constraint, which may
@@ -41,7 +41,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration {
 				.HasConstraintName("participant_constraint_placeholder");
 
 			entityBuilder.Property(e => e.IdKontaBankowego)
-				.HasColumnName("bank_account_id_column_placeholder");
+				.HasColumnName("IdKontaBankowego");
 		}
 
 		public KontoUczestnikaConfiguration()

@@ -10,22 +10,22 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration {
 			entityBuilder.HasKey(e => e.ID)
 				.HasName("key_name_placeholder");
 
-			entityBuilder.ToTable("table_name_placeholder");
+			entityBuilder.ToTable("Koszt");
 
 			entityBuilder.HasIndex(e => e.IdCzynnosci)
 				.HasName("index_name_placeholder");
 
 			entityBuilder.Property(e => e.ID)
-				.HasColumnName("id_column_placeholder")
+				.HasColumnName("ID")
 				.HasDefaultValueSql("default_value_sql_placeholder");
 
 			entityBuilder.Property(e => e.IdCzynnosci)
-				.HasColumnName("activity_id_column_placeholder");
+				.HasColumnName("IdCzynnosci");
 
 			// The column type fixes the precision and scale the database stores for the amount.
 			entityBuilder.Property(e => e.Kwota)
-				.HasColumnName("amount_column_placeholder")
-				.HasColumnType("amount_column_type_placeholder");
+				.HasColumnName("Kwota")
+				.HasColumnType("decimal(18, 2)");
 
 			// No OnDelete is set, so EF convention applies. A required IdCzynnosci cascades the
 			// delete of an activity to its costs. A nullable one is nulled only on tracked costs.

@@ -24,7 +24,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
             entityBuilder.HasIndex(e => new { e.IdUczestnika, e.ID }).HasName("IX_Wierzyciele_Id_Sprawy_ID");
             entityBuilder.Property(e => e.ID)
                 .HasColumnName("ID")
-                .HasDefaultValueSql("");
+                .HasDefaultValueSql("DEFAULT_VALUE_SQL");
             entityBuilder.Property(e => e.IdAdresuDoKorespondencji).HasColumnName("Id_Adresu_Do_Korespondencji");
             entityBuilder.Property(e => e.IdKontaBankowego).HasColumnName("Id_Konta_Bankowego");
             entityBuilder.Property(e => e.IdKontaZwrot).HasColumnName("Id_Konta_Zwrot");
