@@ -124,7 +124,7 @@ namespace Ixnoria.Tests.Launcher
 
 			// The login view's sign-in: the licence server refuses it, so the flow does not go on to the licence check.
 			var result = await provider.GetRequiredService<IAccessTokenAuthorizer>().AuthorizeAsync("komornik", "haslo");
-			Assert.NotEqual("Success", result.AccessTokenResult.ToString());
+			Assert.False(result.IsSuccessful);
 			await Task.Delay(500);
 			Assert.False(verified);
 		}
