@@ -129,7 +129,7 @@ namespace Ixnoria.Tests.Launcher
 			Assert.False(verified);
 		}
 
-		private static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
+		internal static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
 		{
 			services.AddIxnoriaCommonSharedBehaviours();
 			services.AddInitHandlers();
@@ -163,7 +163,7 @@ namespace Ixnoria.Tests.Launcher
 			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
 		}
 
-		private static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
+		internal static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
 
 		public class NotBuiltProxy : DispatchProxy
 		{

@@ -16,6 +16,10 @@ namespace Ixnoria.Launcher.Client
     /// </summary>
     public static class PackageExtractor
     {
+        // .NET has no code page 1250 of its own (nor the name "cp1250"): the Windows code pages
+        // come from this provider, by number.
+        static PackageExtractor() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+
         /// <summary>
         /// Returns false on any exception after logging it; files already moved stay moved and the
         /// temp directory is left behind.
@@ -29,7 +33,7 @@ namespace Ixnoria.Launcher.Client
 
                 // Entry names are decoded as code page 1250, so packages must be built with that
                 // encoding for non-ASCII names to come out right.
-                var zip = ZipFile.Open(zipFilePath, ZipArchiveMode.Read, Encoding.GetEncoding("cp1250"));
+                var zip = ZipFile.Open(zipFilePath, ZipArchiveMode.Read, Encoding.GetEncoding(1250));
 
                 // Extraction goes to a random temp folder first so nothing lands in the target
                 // directories until the whole archive unpacked.

@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Ixnoria.Common.Ixnoria.DAL.Models;
+using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
+using Ixnoria.Launcher.Common.Configuration;
+using Ixnoria.Launcher.Core.API;
+using Ixnoria.Launcher.Core.ApplicationLaunch;
+using Ixnoria.Launcher.Core.Applications;
+using Ixnoria.Launcher.Core.Configuration;
+using Ixnoria.Launcher.Core.Managers;
+using Ixnoria.Launcher.Models;
+using Ixnoria.Tests.WebServers;
+using Ixnoria.Utils.MutexMethods;
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using Ixnoria.WebServers.Models.ApplicationServer.Enums;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Ixnoria.Tests.Launcher
+{
+	/// <summary>
+	/// Before a sign-in the launcher handles its unlicensed applications and starts them through ApplicationLauncher;
+	/// a licence the server refuses, a dependency it cannot resolve or an unsigned file stops the launch before any
+	/// process is started.
+	/// </summary>
+	[Collection("WebServers")]
+	public class ApplicationLaunchTests : IDisposable
+	{
+		private readonly StandInServers _servers;
+		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-launch-").FullName;
+
+		public ApplicationLaunchTests(StandInServers servers)
+		{
+			_servers = servers;
+			Directory.SetCurrentDirectory(_directory);
+		}
+
+		public void Dispose()
+		{
+			Directory.SetCurrentDirectory(_previousDirectory);
+			Directory.Delete(_directory, true);
+		}
+
+		[Theory]
+		[InlineData(StateOptions.Licensed, LaunchOptions.None, ApplicationLaunchStatus.FailedToGetLicenseToken)]
+		[InlineData(StateOptions.None, LaunchOptions.Signed, ApplicationLaunchStatus.FailedToValidateSigniture)]
+		public async Task A_launch_without_a_licence_or_a_valid_signature_is_refused(StateOptions stateOptions, LaunchOptions launchOptions, ApplicationLaunchStatus refusal)
+		{
+			var (host, application) = await HandleAsync(stateOptions, launchOptions, new JArray());
+			using (host)
+			{
+				bool processStarted = false;
+				host.Services.GetRequiredService<IProcessStarter>().ProcessStarting += (_, _) => processStarted = true;
+
+				Assert.False(await host.Services.GetRequiredService<IApplicationLauncher>().StartAsync(application));
+				Assert.Equal(refusal, application.LastApplicationLaunchStatus);
+				Assert.Equal(ApplicationStateEnum.FailedToStart, application.State);
+				Assert.False(processStarted);
+			}
+		}
+
+		[Fact]
+		public async Task An_application_whose_dependency_cannot_be_resolved_is_not_ready_to_run()
+		{
+			var (host, application) = await HandleAsync(StateOptions.None, LaunchOptions.None,
+				new JArray(new JObject { ["Name"] = "Nieznana", ["Type"] = (int)DependencyTypeEnum.Application, ["Version"] = "1.0.0" }));
+			host.Dispose();
+
+			Assert.Equal(ApplicationStateEnum.FailedToDependencyResolve, application.State);
+			Assert.NotEmpty(application.DepdencyResolveErrorMessages);
+		}
+
+		/// <summary>
+		/// The launcher's handling of the applications it may run before a sign-in.
+		/// </summary>
+		private async Task<(IHost, ApplicationData)> HandleAsync(StateOptions stateOptions, LaunchOptions launchOptions, JArray dependencies)
+		{
+			// The one application the launcher handles before a sign-in, installed at the server's version. It is
+			// invisible: the visibility of any other asks the shared settings, and SharedSettingsHandler does not build.
+			File.Copy(typeof(LauncherConfiguration).Assembly.Location, Path.Combine(_directory, "Hehe.exe"));
+			_servers.Application.Store.Put("applications", new JObject { ["Id"] = 81, ["Name"] = "Hehe", ["Type"] = (int)ApplicationType.Application, ["VisibilityOptions"] = (int)VisibilityOptions.Invisible,
+				["StateOptions"] = (int)stateOptions, ["LaunchOptions"] = (int)launchOptions, ["DefaultHomeDirectory"] = _directory, ["ExeFileName"] = "Hehe.exe" },
+				x => x.Value<int>("Id") == 81);
+			_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = 81,
+				["Numeration"] = System.Diagnostics.FileVersionInfo.GetVersionInfo("Hehe.exe").FileVersion,
+				["Dependencies"] = dependencies });
+			var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddInstallation().ConfigureServices(services =>
+			{
+				StartupChainTests.RegisterWhatAddCoreAndAddDalRegister(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
+				services.AddSingleton<IApplicationLauncher, ApplicationLauncher>();
+				services.AddSingleton<IProcessStarter, ProcessStarter>();
+				services.AddSingleton<ITokenManager, TokenManager>();
+				services.AddSingleton<IConfigurationPreparer, ConfigurationPreparer>();
+				services.AddDbContext<IIxnoriaContext, IxnoriaContext>(ServiceLifetime.Transient, ServiceLifetime.Singleton);
+				services.AddTransient<ISharedUnitOfWork, SharedUnitOfWork>();
+				services.AddSingleton<IIxnoriaContextFactory, IxnoriaContextFactory>();
+				services.AddTransient<IConfigurationAPI, ConfigurationAPI>();
+				services.AddSingleton<IEncryptionKeyHandler, EncryptionKeyHandler>();
+				services.AddSingleton(StartupChainTests.NotBuilt<IAdvertisementHandler>());
+			}).Build();
+			var handler = host.Services.GetRequiredService<IApplicationHandler>();
+			handler.InitalizeMutexmanager(new MutexManager());
+			ApplicationData application = null;
+			handler.FinishedHandlingApplication += handled => Task.FromResult(application = handled);
+			await handler.InitializeUnlicensedApplications();
+			return (host, application);
+		}
+	}
+}
