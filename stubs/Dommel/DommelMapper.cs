@@ -70,7 +70,7 @@ namespace Dommel
 			var columns = sql.Columns.Where(c => key == null || c.Property != key.Property).ToArray();
 			var parameters = new DynamicParameters();
 			foreach (var c in columns)
-				parameters.Add(c.Property.Name, c.Property.GetValue(entity));
+				parameters.Add(c.Property.Name, sql.Value(c.Property.GetValue(entity)));
 			var text = $"INSERT INTO {sql.Table} ({string.Join(", ", columns.Select(c => sql.Quote(c.Name)))}) " +
 			           $"VALUES ({string.Join(", ", columns.Select(c => "@" + c.Property.Name))})";
 			if (key != null)
@@ -115,7 +115,7 @@ namespace Dommel
 			var sql = new SqlFor(connection, typeof(TEntity));
 			var parameters = new DynamicParameters();
 			foreach (var c in sql.Columns)
-				parameters.Add(c.Property.Name, c.Property.GetValue(entity));
+				parameters.Add(c.Property.Name, sql.Value(c.Property.GetValue(entity)));
 			var set = sql.Columns.Where(c => c.Property != sql.Key.Property).Select(c => $"{sql.Quote(c.Name)} = @{c.Property.Name}");
 			var text = $"UPDATE {sql.Table} SET {string.Join(", ", set)} WHERE {sql.Quote(sql.KeyColumn)} = @{sql.Key.Property.Name}";
 			Log(text);
@@ -160,6 +160,11 @@ namespace Dommel
 			public string Column(PropertyInfo property) => Quote(_columnResolver.ResolveColumnName(property));
 
 			public string Quote(string name) => IsPostgres ? $"\"{name}\"" : $"[{name}]";
+
+			/// <summary>
+			/// PostgreSQL text cannot hold the NUL of an unset char property: it is written as NULL.
+			/// </summary>
+			public object Value(object value) => IsPostgres && value is '\0' ? null : value;
 
 			private static bool IsSimple(Type type)
 			{

@@ -1,116 +1,96 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Collections.Generic;
-using Ixnoria.Common.DBConnection;
-using Ixnoria.Common.Shared.Abstractions.Database;
-using Ixnoria.Overlord;
 using Ixnoria.Overlord.Abstractions.BankData;
-using Ixnoria.Overlord.Core.Configuration.Services;
-using Ixnoria.Overlord.Core.Logging;
-using Ixnoria.Overlord.Core.Processor;
-using Ixnoria.Overlord.Logging;
+using Ixnoria.Overlord.Abstractions.Inserters;
 using Ixnoria.Overlord.Tasks;
-using Microsoft.Extensions.DependencyInjection;
-using Npgsql;
 using Xunit;
 
 namespace Ixnoria.Tests.Overlord
 {
 	/// <summary>
-	/// A task through the mediator (the Overlord DAL, mapping and processor installers) and the handler
+	/// Tasks through the mediator (the Overlord DAL, mapping and processor installers) and the handler
 	/// resolver to the KK or the KSQL handler, against a KK and a KSQL database in their PostgreSQL form.
 	/// </summary>
-	public class OverlordPipelineTests : IDisposable
+	public class OverlordPipelineTests : IClassFixture<OverlordDatabases>
 	{
-		private static readonly string Pg = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-			?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" }.ConnectionString;
+		private readonly OverlordDatabases _db;
 
-		/// <summary>
-		/// The bailiff databases on PostgreSQL define GetDate(), which the connection tester asks for.
-		/// </summary>
-		private const string GetDate = "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp';";
-
-		private readonly string _kk = "ovl_kk_" + Guid.NewGuid().ToString("N");
-		private readonly string _ksql = "ovl_ksql_" + Guid.NewGuid().ToString("N");
-
-		public OverlordPipelineTests()
+		public OverlordPipelineTests(OverlordDatabases db)
 		{
-			Create(_kk,
-				GetDate + "CREATE TABLE kancelaria_rzecz (id int);" +
-				"CREATE TABLE kancelaria_param (parametr varchar(50), wartosc varchar(50));" +
-				"INSERT INTO kancelaria_param VALUES ('WAZNA_WARTC', '1086'), ('WAZNA_HAS_DEMO', 'N');" +
-				"CREATE TABLE banki (id serial PRIMARY KEY, \"nr rozliczeniowy\" varchar(8), \"nazwa banku\" varchar(100), \"skrot nazwy banku\" varchar(50), adres varchar(100), \"kod pocztowy\" varchar(6), miejscowosc varchar(50), \"nr mieszkania\" varchar(10));" +
-				"INSERT INTO banki (\"nr rozliczeniowy\", \"nazwa banku\", \"skrot nazwy banku\", miejscowosc) VALUES ('10201026', 'Bank KK', 'BKK', 'Lodz');");
-			// The KK seeker needs the central unit databases beside the main one.
-			Create("uds_" + _kk, "SELECT 1");
-			Create("pds_" + _kk, "SELECT 1");
-			Create(_ksql,
-				GetDate + "CREATE TABLE zlecenia (id int);" +
-				"CREATE TABLE uczestnik (ident serial PRIMARY KEY, nazwa_1 varchar(100), nazwa_2 varchar(100), ulica varchar(100), nr_domu varchar(10), miejscowosc varchar(50), kod_pocztowy varchar(6));" +
-				"CREATE TABLE bank (ident serial PRIMARY KEY, id_uczestnika int, nazwa_banku_1 varchar(100), nazwa_banku_2 varchar(100), identyfikator_banku varchar(8), alm_typ int NOT NULL DEFAULT 0);" +
-				"INSERT INTO uczestnik (nazwa_1, miejscowosc) VALUES ('Bank KSQL', 'Krakow');" +
-				"INSERT INTO bank (id_uczestnika, nazwa_banku_1, identyfikator_banku) VALUES (1, 'Bank KSQL', '11602202');");
+			_db = db;
 		}
 
-		[Fact]
-		public async Task GetAllBanki_reads_the_KK_banks_through_the_KK_handler()
-		{
-			var result = await GetAllBanki(_kk);
+		public static TheoryData<bool> Systems => new() { true, false };
 
+		private string Database(bool kk) => kk ? _db.Kk : _db.Ksql;
+
+		private static T Ok<T>(Ixnoria.Utils.FunctionResult<T> result)
+		{
 			Assert.True(result.IsOK, result.ErrorMessage + result.Exception.Value);
-			var banki = result.Data.ToArray();
-
-			Assert.Equal("Bank KK", Assert.Single(banki).NazwaBanku1);
+			return result.Data;
 		}
 
-		[Fact]
-		public async Task GetAllBanki_reads_the_KSQL_banks_through_the_KSQL_handler()
+		[Theory, MemberData(nameof(Systems))]
+		public async Task Banks_are_read_by_the_systems_handler(bool kk)
 		{
-			var result = await GetAllBanki(_ksql);
+			var banki = Ok(await _db.Mediator(Database(kk)).ExecuteTaskAsync<GetAllBankiQuery, IEnumerable<IBank>>(new GetAllBankiQuery()));
 
-			Assert.True(result.IsOK, result.ErrorMessage + result.Exception.Value);
-			var banki = result.Data.ToArray();
-
-			Assert.Equal("Bank KSQL", Assert.Single(banki).NazwaBanku1);
+			Assert.Equal(kk ? "Bank KK" : "Bank KSQL", Assert.Single(banki).NazwaBanku1);
 		}
 
-		private static Task<Ixnoria.Utils.FunctionResult<IEnumerable<IBank>>> GetAllBanki(string database)
+		[Theory, MemberData(nameof(Systems))]
+		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{
-			var b = new NpgsqlConnectionStringBuilder(Pg);
-			IConnectionStringData data = new ConnectionStringData(b.Host, database, true, b.Username, b.Password, b.Port.ToString(), false);
-			var services = new ServiceCollection();
-			services.AddSingleton<IOverlordConfigurator>(new OverlordConfigurator(() => data, () => data, () => data, () => data));
-			services.AddSingleton<IDbExecutionLoggingConfig, DbExecutionLoggingConfig>();
-			services.AddOverlordDal();
-			services.AddOverlordMappingAutoMapping();
-			services.AddOverlordProcessor();
-			return services.BuildServiceProvider()
-				.GetRequiredService<IOverlordMediator>()
-				.ExecuteTaskAsync<GetAllBankiQuery, IEnumerable<IBank>>(new GetAllBankiQuery());
+			var mediator = _db.Mediator(Database(kk));
+
+			// The facade's form: the result type comes from the task.
+			var strona = Ok(await mediator.ExecuteTaskAsync(new DaneDluznikaQuery(1, 1, 1, new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true))));
+			var komparacja = Ok(await mediator.ExecuteTaskAsync(new KomparacjaDluznikowQuery(1, new List<IZewnetrznyDluznik> { new Zewnetrzny("80010112345"), new Zewnetrzny("99999999999") })));
+
+			Assert.Equal(2, strona.TotalCount);
+			Assert.Equal("Zenon", Assert.Single(strona.Items).Nazwa1);
+			Assert.Equal("Adam", Assert.Single(komparacja.Zgodni).WSprawie.Nazwa1);
+			Assert.Equal("5250001009", Assert.Single(komparacja.TylkoWSprawie).Nip);
+			Assert.Equal("99999999999", Assert.Single(komparacja.TylkoZewnetrzni).Pesel);
 		}
 
-		private static void Create(string database, string schema)
+		[Theory, MemberData(nameof(Systems))]
+		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{
-			using (var c = new NpgsqlConnection(Pg))
-			{
-				c.Open();
-				new NpgsqlCommand("CREATE DATABASE " + database, c).ExecuteNonQuery();
-			}
-			using (var c = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Pg) { Database = database }.ConnectionString))
-			{
-				c.Open();
-				new NpgsqlCommand(schema, c).ExecuteNonQuery();
-			}
+			var mediator = _db.Mediator(Database(kk));
+			var idDluznika = Ok(await mediator.ExecuteTaskAsync(new DaneDluznikaQuery(1, 1, 5, new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true)))).Items.First().IdDluznika;
+
+			var wSprawie = Ok(await mediator.ExecuteTaskAsync(new SelectEZajeciaForSprawaQuery(1)));
+			var dluznika = Ok(await mediator.ExecuteTaskAsync(new SelectEzajeciaForDluznikQuery(idDluznika)));
+
+			Assert.Equal(kk ? new[] { "K1", "K2" } : new[] { "Q1", "Q2" }, wSprawie.Select(e => e.KodOgnivo));
+			Assert.Equal("g2", Assert.Single(dluznika).GuidPisma);
 		}
 
-		public void Dispose()
+		[Theory, MemberData(nameof(Systems))]
+		public async Task An_activity_is_recorded_in_the_case_and_listed_with_its_activities(bool kk)
 		{
-			NpgsqlConnection.ClearAllPools();
-			using var c = new NpgsqlConnection(Pg);
-			c.Open();
-			foreach (var db in new[] { _kk, "uds_" + _kk, "pds_" + _kk, _ksql })
-				new NpgsqlCommand($"DROP DATABASE IF EXISTS {db} WITH (FORCE)", c).ExecuteNonQuery();
+			var mediator = _db.Mediator(Database(kk));
+			var przed = Ok(await mediator.ExecuteTaskAsync(new GetCzynnosciForSprawaQuery(1, 1, 20, new SharedOrderBy<CzynnoscDluznika>(c => c.CzynnoscId, false)))).TotalCount;
+
+			var id = Ok(await mediator.ExecuteTaskAsync(new InsertCzynnoscTelefonicznaCommand(1, 2, new DateTime(2026, 1, 5), "Rozmowa", "Dluznik obiecal wplate", default, "600100200")));
+
+			var czynnosci = Ok(await mediator.ExecuteTaskAsync(new GetCzynnosciForSprawaQuery(1, 1, 20, new SharedOrderBy<CzynnoscDluznika>(c => c.CzynnoscId, true))));
+			Assert.Equal(przed + 1, czynnosci.TotalCount);
+			Assert.Equal((id.Value, "Rozmowa"), (czynnosci.Items.First().CzynnoscId, czynnosci.Items.First().NazwaCzynnosci));
+			Assert.Equal("Dluznik obiecal wplate", kk
+				? System.Text.Encoding.UTF8.GetString(_db.Scalar<byte[]>("pds000001_" + _db.Kk, "SELECT \"tresc pisma\" FROM pisma WHERE \"id czynnosc\" = " + id.Value))
+				: _db.Scalar<string>(_db.Ksql, "SELECT o.opis_przebiegu_czynnosci FROM opis_czynnosci o JOIN czynnosc_dluznika d ON d.id_czynnosci = o.id_czynnosci WHERE d.id_dluznika = 2 AND o.id_czynnosci = " + id.Value));
+		}
+
+		private sealed record Zewnetrzny(string Pesel) : IZewnetrznyDluznik
+		{
+			public string Nazwa1 => null;
+			public string Nazwa2 => null;
+			public string Nip => null;
+			public string Regon => null;
 		}
 	}
 }

@@ -16,5 +16,15 @@ namespace Ixnoria.Overlord.Core.Processor
             CancellationToken cancellationToken = default
         )
             where TTask : IOverlordTask<TResult>;
+
+        /// <summary>
+        /// The same for a task whose type is known only at run time; the result type comes from
+        /// the task.
+        /// </summary>
+        Task<FunctionResult<TResult>> ExecuteTaskAsync<TResult>
+        (
+            IOverlordTask<TResult> command,
+            CancellationToken cancellationToken = default
+        );
     }
 }

@@ -71,7 +71,7 @@ namespace Ixnoria.Overlord.DAL.Ixnoria
                 DataTypeId = (byte)await GetOrAddDataTypeIdAsync(nazwaTabeli, thirdPartyType),
                 SprawaId = idSprawy,
                 SygnaturaSprawy = (string)sygnaturaSprawy,
-                Date = dataModyfikacji,
+                Date = dataModyfikacji.ToUniversalTime(),
                 ForeignKeyId = additionalForeignKeyId
             };
 
@@ -180,7 +180,7 @@ namespace Ixnoria.Overlord.DAL.Ixnoria
                                           ExtTableId = tabelaID,
                                           OperationType = trueIfInsertFalseIfDelete,
                                           Value = serializedJson,
-                                          Date = dataModyfikacji,
+                                          Date = dataModyfikacji.ToUniversalTime(),
                                           SprawaId = idSprawy,
                                           SygnaturaSprawy = (string)sygnaturaSprawy
                                       };

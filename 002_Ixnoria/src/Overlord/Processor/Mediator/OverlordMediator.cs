@@ -9,6 +9,7 @@ namespace Ixnoria.Overlord.Processor.Mediator
     using Core;
 
     using System;
+    using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
 
@@ -39,6 +40,12 @@ namespace Ixnoria.Overlord.Processor.Mediator
                 return FunctionResult<TResult>.Failure(ex, "Błąd podczas wykonywania zadania");
             }
         }
+
+        public Task<FunctionResult<TResult>> ExecuteTaskAsync<TResult>(IOverlordTask<TResult> command, CancellationToken cancellationToken = default)
+            => (Task<FunctionResult<TResult>>)typeof(OverlordMediator).GetMethods()
+                .Single(m => m.Name == nameof(ExecuteTaskAsync) && m.GetGenericArguments().Length == 2)
+                .MakeGenericMethod(command.GetType(), typeof(TResult))
+                .Invoke(this, new object[] { command, cancellationToken });
 
         private async Task<FunctionResult<TResult>> ExecuteTaskCoreAsync<TTask, TResult>(TTask command, CancellationToken cancellationToken = default) where TTask : IOverlordTask<TResult>
         {

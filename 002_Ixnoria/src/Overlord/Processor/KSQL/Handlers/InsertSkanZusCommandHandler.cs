@@ -8,6 +8,7 @@ using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KSQL.Data;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
+using CzynnoscDluznika = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.CzynnoscDluznika;
 using Ixnoria.Utils;
 using System;
 using System.Threading;
