@@ -6,14 +6,8 @@ using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Overlord;
-using Ixnoria.Overlord.Caching;
 using Ixnoria.Overlord.Core.Attributes;
-using Ixnoria.Overlord.Core.Caching;
 using PrimaryKeyAttribute = Ixnoria.Overlord.Core.Attributes.PrimaryKeyAttribute;
-using Ixnoria.Overlord.Core.Configuration.Services;
-using Ixnoria.Overlord.Core.Logging;
-using Ixnoria.Overlord.Core.Processor;
-using Ixnoria.Overlord.Logging;
 using Ixnoria.Tests.IxnoriaDb;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -81,20 +75,15 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		/// <summary>
-		/// The mediator as the Overlord DAL, mapping and processor installers join it, on one database.
+		/// The Overlord facade as AddOverlord registers it, on one bailiff database.
 		/// </summary>
-		public IOverlordMediator Mediator(string database)
+		internal global::Ixnoria.Overlord.Manager.Overlord Overlord(string database)
 		{
 			IConnectionStringData data = Data(database);
 			IConnectionStringData ixnoria = _ixnoria.Data;
-			var services = new ServiceCollection();
-			services.AddSingleton<IOverlordConfigurator>(new OverlordConfigurator(() => data, () => data, () => data, () => ixnoria));
-			services.AddSingleton<IDbExecutionLoggingConfig, DbExecutionLoggingConfig>();
-			services.AddSingleton<IOverlordCache, OverlordCache>();
-			services.AddOverlordDal();
-			services.AddOverlordMappingAutoMapping();
-			services.AddOverlordProcessor();
-			return services.BuildServiceProvider().GetRequiredService<IOverlordMediator>();
+			return (global::Ixnoria.Overlord.Manager.Overlord)new ServiceCollection()
+				.AddOverlord(_ => data, null, null, _ => ixnoria)
+				.BuildServiceProvider().GetRequiredService<IOverlord>();
 		}
 
 		public T Scalar<T>(string database, string sql)

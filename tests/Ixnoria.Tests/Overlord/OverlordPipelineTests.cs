@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Ixnoria.Overlord.Abstractions.BankData;
 using Ixnoria.Overlord.Abstractions.Inserters;
 using Ixnoria.Overlord.Tasks;
 using Xunit;
@@ -10,8 +9,8 @@ using Xunit;
 namespace Ixnoria.Tests.Overlord
 {
 	/// <summary>
-	/// Tasks through the mediator (the Overlord DAL, mapping and processor installers) and the handler
-	/// resolver to the KK or the KSQL handler, against a KK and a KSQL database in their PostgreSQL form.
+	/// The Overlord facade as AddOverlord registers it, through the mediator and the handler resolver
+	/// to the KK or the KSQL handler, against a KK and a KSQL database in their PostgreSQL form.
 	/// </summary>
 	public class OverlordPipelineTests : IClassFixture<OverlordDatabases>
 	{
@@ -35,7 +34,7 @@ namespace Ixnoria.Tests.Overlord
 		[Theory, MemberData(nameof(Systems))]
 		public async Task Banks_are_read_by_the_systems_handler(bool kk)
 		{
-			var banki = Ok(await _db.Mediator(Database(kk)).ExecuteTaskAsync<GetAllBankiQuery, IEnumerable<IBank>>(new GetAllBankiQuery()));
+			var banki = Ok(await _db.Overlord(Database(kk)).GetAllBankiQueryAsync());
 
 			Assert.Equal(kk ? "Bank KK" : "Bank KSQL", Assert.Single(banki).NazwaBanku1);
 		}
@@ -43,11 +42,10 @@ namespace Ixnoria.Tests.Overlord
 		[Theory, MemberData(nameof(Systems))]
 		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{
-			var mediator = _db.Mediator(Database(kk));
+			var overlord = _db.Overlord(Database(kk));
 
-			// The facade's form: the result type comes from the task.
-			var strona = Ok(await mediator.ExecuteTaskAsync(new DaneDluznikaQuery(1, 1, 1, new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true))));
-			var komparacja = Ok(await mediator.ExecuteTaskAsync(new KomparacjaDluznikowQuery(1, new List<IZewnetrznyDluznik> { new Zewnetrzny("80010112345"), new Zewnetrzny("99999999999") })));
+			var strona = Ok(await overlord.GetDaneDluznikaKrzAsync(1, default, 1, 1, new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true)));
+			var komparacja = Ok(await overlord.KomparacjaDluznikowKrzAsync(1, new[] { new Zewnetrzny("80010112345"), new Zewnetrzny("99999999999") }, default));
 
 			Assert.Equal(2, strona.TotalCount);
 			Assert.Equal("Zenon", Assert.Single(strona.Items).Nazwa1);
@@ -59,11 +57,11 @@ namespace Ixnoria.Tests.Overlord
 		[Theory, MemberData(nameof(Systems))]
 		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{
-			var mediator = _db.Mediator(Database(kk));
-			var idDluznika = Ok(await mediator.ExecuteTaskAsync(new DaneDluznikaQuery(1, 1, 5, new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true)))).Items.First().IdDluznika;
+			var overlord = _db.Overlord(Database(kk));
+			var idDluznika = Ok(await overlord.GetDaneDluznikaKrzAsync(1, default, orderBy: new SharedOrderBy<DaneDluznika>(d => d.Nazwa1, true))).Items.First().IdDluznika;
 
-			var wSprawie = Ok(await mediator.ExecuteTaskAsync(new SelectEZajeciaForSprawaQuery(1)));
-			var dluznika = Ok(await mediator.ExecuteTaskAsync(new SelectEzajeciaForDluznikQuery(idDluznika)));
+			var wSprawie = Ok(await overlord.SelectEZajeciaForSprawaAsync(1, default));
+			var dluznika = Ok(await overlord.SelectEzajeciaForDluznikAsync(idDluznika, default));
 
 			Assert.Equal(kk ? new[] { "K1", "K2" } : new[] { "Q1", "Q2" }, wSprawie.Select(e => e.KodOgnivo));
 			Assert.Equal("g2", Assert.Single(dluznika).GuidPisma);
@@ -72,12 +70,12 @@ namespace Ixnoria.Tests.Overlord
 		[Theory, MemberData(nameof(Systems))]
 		public async Task An_activity_is_recorded_in_the_case_and_listed_with_its_activities(bool kk)
 		{
-			var mediator = _db.Mediator(Database(kk));
-			var przed = Ok(await mediator.ExecuteTaskAsync(new GetCzynnosciForSprawaQuery(1, 1, 20, new SharedOrderBy<CzynnoscDluznika>(c => c.CzynnoscId, false)))).TotalCount;
+			var overlord = _db.Overlord(Database(kk));
+			var przed = Ok(await overlord.GetCzynnosciForSprawaAsync(1, default)).TotalCount;
 
-			var id = Ok(await mediator.ExecuteTaskAsync(new InsertCzynnoscTelefonicznaCommand(1, 2, new DateTime(2026, 1, 5), "Rozmowa", "Dluznik obiecal wplate", default, "600100200")));
+			var id = Ok(await overlord.InsertCzynnoscTelefonicznaAsync(1, 2, new DateTime(2026, 1, 5), "Rozmowa", "Dluznik obiecal wplate", default, "600100200", default));
 
-			var czynnosci = Ok(await mediator.ExecuteTaskAsync(new GetCzynnosciForSprawaQuery(1, 1, 20, new SharedOrderBy<CzynnoscDluznika>(c => c.CzynnoscId, true))));
+			var czynnosci = Ok(await overlord.GetCzynnosciForSprawaAsync(1, default, orderBy: new SharedOrderBy<CzynnoscDluznika>(c => c.CzynnoscId, true)));
 			Assert.Equal(przed + 1, czynnosci.TotalCount);
 			Assert.Equal((id.Value, "Rozmowa"), (czynnosci.Items.First().CzynnoscId, czynnosci.Items.First().NazwaCzynnosci));
 			Assert.Equal("Dluznik obiecal wplate", kk

@@ -101,7 +101,7 @@ namespace Ixnoria.Overlord.LegacyOverlord
             DateTime? dataPracy = null,
             Abstractions.SprawyRepositoriesBuilding.ProgressController? progressController = null)
         {
-            return await PerformLegacyOverlordOperation(async () =>
+            return await PerformLegacyOverlordOperation<Common.Shared.Abstractions.Overlord.Common.IUczestnikSprawyBindingSingle>(async () =>
             {
                 var builder = await InitializeBuilderAsyncAsync(progressController, dataPracy);
 
@@ -151,7 +151,7 @@ namespace Ixnoria.Overlord.LegacyOverlord
             DateTime? dataPracy,
             Abstractions.SprawyRepositoriesBuilding.ProgressController? progressController)
         {
-            return await PerformLegacyOverlordOperation(async () =>
+            return await PerformLegacyOverlordOperation<IEnumerable<Common.Shared.Abstractions.Overlord.Common.IOverlordSprawa>>(async () =>
             {
                 var builder = await InitializeBuilderAsyncAsync(progressController, dataPracy);
                 // The caller's configuration is applied after the connection, work date and token

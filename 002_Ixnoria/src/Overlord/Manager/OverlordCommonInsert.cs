@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
 
 namespace Ixnoria.Overlord.Manager;
 partial class Overlord

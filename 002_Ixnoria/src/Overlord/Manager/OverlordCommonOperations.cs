@@ -4,6 +4,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
+using Ixnoria.Common.Shared.Abstractions.Enums;
+using EStatusSprawy = Ixnoria.Common.Shared.Abstractions.Enums.EStanSprawy;
 
 namespace Ixnoria.Overlord.Manager;
 partial class Overlord

@@ -4,6 +4,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
+using Ixnoria.Overlord.Abstractions.Inserters;
 
 namespace Ixnoria.Overlord.Manager;
 partial class Overlord

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Overlord.Tasks;
+using Ixnoria.Utils;
 
 namespace Ixnoria.Overlord.Manager;
 partial class Overlord

@@ -19,6 +19,11 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
     [UsedTables]
     class InsertTytulWykonawczyCommandHandler : KKCommandTaskHandlerBase<InsertTytulWykonawczyCommand, Void>
     {
+        /// <summary>
+        /// The history text, followed by the clause code, as the KSQL handler writes it.
+        /// </summary>
+        private const string Description = "Tytuł wykonawczy na podstawie klauzuli";
+
         #region Konstruktor
 
         public InsertTytulWykonawczyCommandHandler(IDbOperationContextFactory<IKKConnectionStringProvider> dbOperationContextFactory, Core.SqlHelpers.IEntityUpdateManager entityUpdateManager, IKKHistoryService historyService) : base(dbOperationContextFactory, entityUpdateManager, historyService)
@@ -69,7 +74,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 tytul.IdTytuly = await context2.InsertAsync(tytul);
 
                 await ht.AddHistoryRecordInsertAsync(tytul, mainDbVersion, $"{Description} {tytul.KodKlauzuli}",
-                    DateTime.Now, sygnaturaSprawy, modyfikujacyUzytkownik: tytul.IdTytuly);
+                    DateTime.Now, sygnaturaSprawy, EKkHistoryTypModyfikacji.Inne, null, tytul.IdTytuly);
                 // Nothing is persisted until this call; an exception earlier leaves both databases
                 // unchanged when the scope is disposed.
                 await context.CommitAllTransactionsAsync(); 
