@@ -124,12 +124,12 @@ namespace Ixnoria.Tests.Launcher
 
 			// The login view's sign-in: the licence server refuses it, so the flow does not go on to the licence check.
 			var result = await provider.GetRequiredService<IAccessTokenAuthorizer>().AuthorizeAsync("komornik", "haslo");
-			Assert.NotEqual("Success", result.AccessTokenResult.ToString());
+			Assert.False(result.IsSuccessful);
 			await Task.Delay(500);
 			Assert.False(verified);
 		}
 
-		private static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
+		internal static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
 		{
 			services.AddIxnoriaCommonSharedBehaviours();
 			services.AddInitHandlers();
@@ -163,7 +163,7 @@ namespace Ixnoria.Tests.Launcher
 			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
 		}
 
-		private static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
+		internal static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
 
 		public class NotBuiltProxy : DispatchProxy
 		{
