@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Models;
-using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Core.API;
 using Ixnoria.Launcher.Core.ApplicationLaunch;
@@ -89,16 +86,13 @@ namespace Ixnoria.Tests.Launcher
 			_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = 81,
 				["Numeration"] = System.Diagnostics.FileVersionInfo.GetVersionInfo("Hehe.exe").FileVersion,
 				["Dependencies"] = dependencies });
-			var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddInstallation().ConfigureServices(services =>
+			var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation().ConfigureServices(services =>
 			{
-				StartupChainTests.RegisterWhatAddCoreAndAddDalRegister(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
+				StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
 				services.AddSingleton<IApplicationLauncher, ApplicationLauncher>();
 				services.AddSingleton<IProcessStarter, ProcessStarter>();
 				services.AddSingleton<ITokenManager, TokenManager>();
 				services.AddSingleton<IConfigurationPreparer, ConfigurationPreparer>();
-				services.AddDbContext<IIxnoriaContext, IxnoriaContext>(ServiceLifetime.Transient, ServiceLifetime.Singleton);
-				services.AddTransient<ISharedUnitOfWork, SharedUnitOfWork>();
-				services.AddSingleton<IIxnoriaContextFactory, IxnoriaContextFactory>();
 				services.AddTransient<IConfigurationAPI, ConfigurationAPI>();
 				services.AddSingleton<IEncryptionKeyHandler, EncryptionKeyHandler>();
 				services.AddSingleton(StartupChainTests.NotBuilt<IAdvertisementHandler>());

@@ -46,9 +46,9 @@ namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
 	/// The launcher's start-up flow from its first step, joined as AddCore joins it, against PostgreSQL and the
-	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler, AdvertisementHandler and
-	/// KancelariaDataGetter rest on hidden strings or another part), so the test registers what AddCore would,
-	/// and those three answer NotSupportedException.
+	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler and AdvertisementHandler
+	/// rest on hidden strings), so the test registers what AddCore would, and those two and the GUI's database
+	/// auditor answer NotSupportedException.
 	/// </summary>
 	[Collection("WebServers")]
 	public class StartupChainTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
@@ -97,8 +97,8 @@ namespace Ixnoria.Tests.Launcher
 			saved.SaveConfigurationToFile();
 			File.WriteAllText("launcher-params.txt", "timeoutDatabaseConnectionSeconds=17" + Environment.NewLine);
 
-			using var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddInstallation()
-				.ConfigureServices(services => RegisterWhatAddCoreAndAddDalRegister(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
+			using var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
+				.ConfigureServices(services => RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
 				.Build();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
@@ -129,7 +129,7 @@ namespace Ixnoria.Tests.Launcher
 			Assert.False(verified);
 		}
 
-		internal static void RegisterWhatAddCoreAndAddDalRegister(IServiceCollection services)
+		internal static void RegisterWhatAddCoreRegisters(IServiceCollection services)
 		{
 			services.AddIxnoriaCommonSharedBehaviours();
 			services.AddInitHandlers();
@@ -154,12 +154,7 @@ namespace Ixnoria.Tests.Launcher
 			services.AddSingleton<IAlertSender, AlertSender>();
 			services.AddSingleton<LicenseChangeChecker>();
 			services.AddTransient<IApplicationDownloaderAPI, ApplicationDownloaderAPI>();
-			services.AddSingleton<IIxnoriaDatabaseInitializer, IxnoriaDatabaseInitializer>();
-			services.AddSingleton<IxnoriaUserCreator>();
-			services.AddDbContext<ILauncherContext, IxnoriaContext>(ServiceLifetime.Transient, ServiceLifetime.Singleton);
-			services.AddTransient<ILauncherUnitOfWork, LauncherUnitOfWork>();
 			services.AddSingleton(NotBuilt<ISharedSettingsHandler>());
-			services.AddSingleton(NotBuilt<IKancelariaDataGetter>());
 			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
 		}
 
