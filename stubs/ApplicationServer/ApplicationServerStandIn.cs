@@ -1,5 +1,6 @@
 // Stand-in for the vendor's application server (the catalogue of the suite's applications, their versions,
-// configurations, migrations, advertisements, icons and supported third-party schemas), which can't be had here.
+// configurations, migrations, advertisements, icons and supported third-party schemas, and what the launcher reports:
+// alerts, application statistics, deployments), which can't be had here.
 // It keeps what the clients send in a JsonStore and answers from it, on the routes the client's requests use,
 // and tells its SignalR hubs' listeners of each version and migration it is sent. Store is open so that a
 // caller can put in what no request of the client adds (applications, icons, third-party programs).
@@ -83,6 +84,10 @@ public class ApplicationServerStandIn
             return Json(Store.Put("advertisementPreferences", preference, x => Is(x["LauncherId"], preference.Value<string>("LauncherId"))));
         });
         App.MapGet("/CheckPreferences/{launcherId}", (string launcherId) => Json(WantsAdvertisements(launcherId) is not null));
+
+        // What the launcher reports: alerts, application statistics and deployments.
+        foreach (var (route, collection) in new[] { ("/alert/addAlert", "alerts"), ("/monitoring/addApplicationStatistics", "applicationStatistics"), ("/deployments", "deployments") })
+            App.MapPost(route, async (HttpRequest request) => Json(Store.Add(collection, await ReadAsync(request))));
 
         App.MapGet("/icons", () => Json(Store.All("icons")));
         App.MapGet("/api/application-api/applications/icon/{application}", (string application) =>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Core.API;
@@ -7,8 +8,10 @@ using Ixnoria.Launcher.Core.ApplicationLaunch;
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.Configuration;
 using Ixnoria.Launcher.Core.Managers;
+using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Tests.WebServers;
+using Ixnoria.Utils.Encryption;
 using Ixnoria.Utils.MutexMethods;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.WebServers.Models.ApplicationServer.Enums;
@@ -22,12 +25,13 @@ namespace Ixnoria.Tests.Launcher
 	/// <summary>
 	/// Before a sign-in the launcher handles its unlicensed applications and starts them through ApplicationLauncher;
 	/// a licence the server refuses, a dependency it cannot resolve or an unsigned file stops the launch before any
-	/// process is started.
+	/// process is started, and the launch is reported to the application server's statistics.
 	/// </summary>
 	[Collection("WebServers")]
 	public class ApplicationLaunchTests : IDisposable
 	{
 		private readonly StandInServers _servers;
+		private readonly Guid _launcherId = Guid.NewGuid();
 		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
 		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-launch-").FullName;
 
@@ -58,6 +62,9 @@ namespace Ixnoria.Tests.Launcher
 				Assert.Equal(refusal, application.LastApplicationLaunchStatus);
 				Assert.Equal(ApplicationStateEnum.FailedToStart, application.State);
 				Assert.False(processStarted);
+				// Each launch is reported to the application server.
+				Assert.True(SpinWait.SpinUntil(() => _servers.Application.Store.Last("applicationStatistics",
+					x => x.Value<string>("LauncherId") == _launcherId.ToString() && x.Value<string>("ResultValue") == refusal.ToString()) is not null, 5000));
 			}
 		}
 
@@ -96,7 +103,12 @@ namespace Ixnoria.Tests.Launcher
 				services.AddTransient<IConfigurationAPI, ConfigurationAPI>();
 				services.AddSingleton<IEncryptionKeyHandler, EncryptionKeyHandler>();
 				services.AddSingleton(StartupChainTests.NotBuilt<IAdvertisementHandler>());
+				services.AddTransient<IApplicationStatisticsAPI, ApplicationStatisticsAPI>();
+				services.AddSingleton<IApplicationStartFailHandler, ApplicationStartFailHandler>();
+				services.AddSingleton<ApplicationLauncherApplicationStatisticsMediator>();
 			}).Build();
+			host.Services.GetRequiredService<ILauncherConfiguration>().Settings.InstanceIdentifier = AesEncryptor.Default.Encrypt(_launcherId.ToString());
+			host.Services.GetRequiredService<ApplicationLauncherApplicationStatisticsMediator>();
 			var handler = host.Services.GetRequiredService<IApplicationHandler>();
 			handler.InitalizeMutexmanager(new MutexManager());
 			ApplicationData application = null;

@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using ConfigurationImporter;
+using Ixnoria.Common.CommonData.Abstractions;
+using Ixnoria.Common.CommonData.Connection;
+using Ixnoria.Common.Configuration;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Ixnoria.Launcher.Common;
+using Ixnoria.Launcher.Common.Configuration;
+using Ixnoria.Launcher.Core.API;
+using Ixnoria.Launcher.Core.CommonData;
+using Ixnoria.Launcher.Core.Managers;
+using Ixnoria.Launcher.Core.Mediators;
+using Ixnoria.Launcher.Core.SharedSetting;
+using Ixnoria.Tests.IxnoriaDb;
+using Ixnoria.Tests.WebServers;
+using Ixnoria.Utils.Encryption;
+using Ixnoria.WebServers.Models.ApplicationServer.Enums;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Ixnoria.Tests.Launcher
+{
+	/// <summary>
+	/// What the launcher reports to the vendor's servers (alerts, its deployment) and the average salaries it keeps
+	/// in the Ixnoria database, joined as AddCore joins them, against the stand-ins.
+	/// </summary>
+	[Collection("WebServers")]
+	public class TelemetryTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
+	{
+		private readonly StandInServers _servers;
+		private readonly Guid _launcherId = Guid.NewGuid();
+		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
+		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-telemetry-").FullName;
+		private readonly IHost _host;
+
+		public TelemetryTests(StandInServers servers, IxnoriaPostgresDatabase database)
+		{
+			_servers = servers;
+			Directory.SetCurrentDirectory(_directory);
+			var configuration = new LauncherConfiguration();
+			configuration.Settings.InstanceIdentifier = AesEncryptor.Default.Encrypt(_launcherId.ToString());
+			configuration.Settings.IxnoriaDatabaseConfiguration = new DatabaseConfiguration(database.Data);
+			configuration.SaveConfigurationToFile();
+			using (var context = new NpgsqlIxnoriaContext(database.Data))
+				context.Database.Migrate();
+			_host = Host.CreateDefaultBuilder().AddCommon().AddDAL().ConfigureServices(services =>
+			{
+				StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
+				services.AddCommonData(_ => new DatabaseConfiguration());
+				services.AddSingleton<IIxnoriaConnectionStringDataProvider, CommonDataConnectionStringProvider>();
+				services.AddSingleton<ICommonDataHandler, CommonDataHandler>();
+				services.AddSingleton<AlertMediator>();
+				services.AddTransient<IAlertAPI, AlertAPI>();
+				services.AddSingleton<SharedSettingsFixer>();
+				services.AddSingleton<ISharedSettingsNotifier, SharedSettingsNotifier>();
+				services.AddSingleton<IThirdPartyDbParamsExtractor, ThirdPartyDbParamsExtractor>();
+				services.AddSingleton<IErrorMediator, ErrorMediator>();
+			}).Build();
+		}
+
+		public void Dispose()
+		{
+			_host.Dispose();
+			Directory.SetCurrentDirectory(_previousDirectory);
+			Directory.Delete(_directory, true);
+		}
+
+		[Fact]
+		public async Task An_alert_reaches_the_application_server_with_the_launchers_identifier()
+		{
+			_host.Services.GetRequiredService<AlertMediator>();
+
+			await _host.Services.GetRequiredService<IAlertSender>().SendAlertAsync(AlertType.UnsafeMail, "IMAP");
+
+			var alert = _servers.Application.Store.Last("alerts", x => x.Value<string>("LauncherId") == _launcherId.ToString());
+			Assert.Equal((int)AlertType.UnsafeMail, alert.Value<int>("Type"));
+			Assert.Equal("IMAP", alert.Value<string>("AdditionalInfo"));
+		}
+
+		[Fact]
+		public async Task The_deployment_is_reported_with_the_bailiff_from_the_addin_configuration()
+		{
+			File.WriteAllText("file2.addin.config", "Name: Jan\r\nLastName: Kowalski\r\nCourt name: Sąd Rejonowy w Opolu\r\n");
+
+			await _host.Services.GetRequiredService<DeploymentManager>().NotifyDeploymentAsync();
+
+			var deployment = _servers.Application.Store.Last("deployments", x => x.Value<string>("LauncherId") == _launcherId.ToString().ToUpper());
+			Assert.Equal(("Jan", "Kowalski", "Sąd Rejonowy w Opolu"), (deployment.Value<string>("BailiffFirstName"),
+				deployment.Value<string>("BailiffLastName"), deployment.Value<string>("BailiffCourt")));
+		}
+
+		[Fact]
+		public async Task The_average_salaries_of_the_institutions_server_are_kept_in_the_Ixnoria_database()
+		{
+			foreach (var (amount, year) in new[] { (7155.48m, 2023), (8181.72m, 2024) })
+				_servers.Institutions.Store.Add("averageSalaries", new JObject { ["Amount"] = amount, ["ApplicableSince"] = new DateTime(year, 3, 1, 0, 0, 0, DateTimeKind.Utc),
+					["GusAnnouncement"] = new JObject { ["Name"] = "M.P. " + year, ["AnnouncementDate"] = new DateTime(year, 2, 20, 0, 0, 0, DateTimeKind.Utc) } });
+
+			Assert.True(await _host.Services.GetRequiredService<ICommonDataHandler>().CheckAndUpdateCommonDataAsync());
+
+			var kept = await _host.Services.GetRequiredService<ICommonDataManager>().GetAllAverageSalaryDataAsync();
+			Assert.Contains(kept, x => x.Amount == 8181.72m && x.GusAnnouncement.Name == "M.P. 2024");
+			Assert.Contains(kept, x => x.Amount == 7155.48m);
+		}
+	}
+}
