@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Launcher.Common.Configuration;
@@ -79,20 +80,43 @@ namespace Ixnoria.Tests.Launcher
 			Assert.NotEmpty(application.DepdencyResolveErrorMessages);
 		}
 
+		[Fact]
+		public async Task An_application_the_server_installs_automatically_is_downloaded_and_extracted()
+		{
+			// The package at the address the application server gives for the version (a file: address here; FTPManager
+			// hands any address to WebClient).
+			var package = Path.Combine(_directory, "Hehe.zip");
+			using (var zip = ZipFile.Open(package, ZipArchiveMode.Create))
+				zip.CreateEntryFromFile(typeof(LauncherConfiguration).Assembly.Location, "Hehe.exe");
+
+			var (host, application) = await HandleAsync(StateOptions.AutomaticInstallation, LaunchOptions.None, new JArray(),
+				new JArray(new JObject { ["Name"] = "Hehe.zip", ["Path"] = new Uri(package).AbsoluteUri }));
+			host.Dispose();
+
+			Assert.Equal(UpdateStatusEnum.Finished, application.LastUpdateOrInstallStatus);
+			Assert.Equal(application.AvailableVersion, application.InstalledVersion);
+			Assert.Equal(Path.Combine(_directory, "Hehe", "Hehe.exe"), application.FullPath);
+			Assert.True(File.Exists(application.FullPath));
+		}
+
 		/// <summary>
 		/// The launcher's handling of the applications it may run before a sign-in.
 		/// </summary>
-		private async Task<(IHost, ApplicationData)> HandleAsync(StateOptions stateOptions, LaunchOptions launchOptions, JArray dependencies)
+		private async Task<(IHost, ApplicationData)> HandleAsync(StateOptions stateOptions, LaunchOptions launchOptions, JArray dependencies, JArray files = null)
 		{
-			// The one application the launcher handles before a sign-in, installed at the server's version. It is
-			// invisible: the visibility of any other asks the shared settings, and SharedSettingsHandler does not build.
-			File.Copy(typeof(LauncherConfiguration).Assembly.Location, Path.Combine(_directory, "Hehe.exe"));
+			// The one application the launcher handles before a sign-in, installed at the server's version unless the
+			// server gives its files. It is invisible: the visibility of any other asks the shared settings, and
+			// SharedSettingsHandler does not build.
+			string program = typeof(LauncherConfiguration).Assembly.Location, home = Path.Combine(_directory, "Hehe");
+			Directory.CreateDirectory(home);
+			if (files is null)
+				File.Copy(program, Path.Combine(home, "Hehe.exe"));
 			_servers.Application.Store.Put("applications", new JObject { ["Id"] = 81, ["Name"] = "Hehe", ["Type"] = (int)ApplicationType.Application, ["VisibilityOptions"] = (int)VisibilityOptions.Invisible,
-				["StateOptions"] = (int)stateOptions, ["LaunchOptions"] = (int)launchOptions, ["DefaultHomeDirectory"] = _directory, ["ExeFileName"] = "Hehe.exe" },
+				["StateOptions"] = (int)stateOptions, ["LaunchOptions"] = (int)launchOptions, ["DefaultHomeDirectory"] = home, ["ExeFileName"] = "Hehe.exe" },
 				x => x.Value<int>("Id") == 81);
 			_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = 81,
-				["Numeration"] = System.Diagnostics.FileVersionInfo.GetVersionInfo("Hehe.exe").FileVersion,
-				["Dependencies"] = dependencies });
+				["Numeration"] = System.Diagnostics.FileVersionInfo.GetVersionInfo(program).FileVersion,
+				["Dependencies"] = dependencies, ["Files"] = files ?? new JArray() });
 			var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation().ConfigureServices(services =>
 			{
 				StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
