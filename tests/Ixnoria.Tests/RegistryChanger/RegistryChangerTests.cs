@@ -1,28 +1,28 @@
 using System;
 using System.IO;
-using System.Reflection;
+using System.Diagnostics;
 using System.Text;
 using Xunit;
 
 namespace Ixnoria.Tests.RegistryChanger
 {
-	[Collection("Console")]
 	public class RegistryChangerTests
 	{
-		private static string RunMain(params string[] args)
+		/// <summary>
+		/// Runs the program in its own process (other tests' loggers write to this process's console).
+		/// </summary>
+		private static string RunMain(string log, params string[] args)
 		{
-			var output = new StringWriter();
-			var previous = Console.Out;
-			Console.SetOut(output);
-			try
-			{
-				Assembly.Load("IxnoriaRegistryChanger").EntryPoint.Invoke(null, new object[] { args });
-			}
-			finally
-			{
-				Console.SetOut(previous);
-			}
-			return output.ToString();
+			var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
+			start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "IxnoriaRegistryChanger.dll"));
+			foreach (var arg in args)
+				start.ArgumentList.Add(arg);
+			start.Environment["PATH"] = Path.Combine(Repo.Root, "stubs", "regedit") + Path.PathSeparator + start.Environment["PATH"];
+			start.Environment["REGEDIT_LOG"] = log;
+			using var process = Process.Start(start);
+			var output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return output;
 		}
 
 		[Fact]
@@ -34,19 +34,7 @@ namespace Ixnoria.Tests.RegistryChanger
 			File.WriteAllText(first, "Windows Registry Editor Version 5.00\r\n\r\n[HKEY_CURRENT_USER\\Software\\Ixnoria]\r\n\"A\"=\"1\"\r\n", Encoding.Unicode);
 			File.WriteAllText(second, "Windows Registry Editor Version 5.00\r\n\r\n[HKEY_LOCAL_MACHINE\\SOFTWARE\\Ixnoria\\Launcher]\r\n");
 			var log = Path.Combine(dir, "regedit.log");
-			var path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo.Root, "stubs", "regedit") + Path.PathSeparator + path);
-			Environment.SetEnvironmentVariable("REGEDIT_LOG", log);
-			string output;
-			try
-			{
-				output = RunMain(first, second);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("PATH", path);
-				Environment.SetEnvironmentVariable("REGEDIT_LOG", null);
-			}
+			var output = RunMain(log, first, second);
 
 			Assert.Equal(new[] { "Wykonywanie " + first, "Wykonano " + first, "Wykonywanie " + second, "Wykonano " + second },
 				output.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
@@ -57,7 +45,7 @@ namespace Ixnoria.Tests.RegistryChanger
 		[Fact]
 		public void PrintsUsageWithoutArguments()
 		{
-			Assert.Equal("By można było wykonać pliki *.reg należy je przekazać jako argumenty" + Environment.NewLine, RunMain());
+			Assert.Equal("By można było wykonać pliki *.reg należy je przekazać jako argumenty" + Environment.NewLine, RunMain(null));
 		}
 	}
 }
