@@ -50,8 +50,9 @@ namespace Ixnoria.Tests.Overlord
 				"CREATE TABLE banki (id serial PRIMARY KEY, \"nr rozliczeniowy\" varchar(8), \"nazwa banku\" varchar(100), \"skrot nazwy banku\" varchar(50), adres varchar(100), \"kod pocztowy\" varchar(6), miejscowosc varchar(50), \"nr mieszkania\" varchar(10));" +
 				"INSERT INTO banki (\"nr rozliczeniowy\", \"nazwa banku\", \"skrot nazwy banku\", miejscowosc) VALUES ('10201026', 'Bank KK', 'BKK', 'Lodz');" +
 				Tables(typeof(KK.DomainEntities.Sprawy), typeof(KK.DomainEntities.Czynnosci), typeof(KK.DomainEntities.TinyDluznicy), typeof(KK.DomainEntities.Osoby),
-					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia)) +
-				"INSERT INTO sprawy (\"id sprawy\", \"typ sprawy\", \"numer sprawy\", \"rok sprawy\") VALUES (1, 1, 15, 26);" +
+					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia), typeof(KK.DomainEntities.Komornik), typeof(KK.DomainEntities.TytulyWykonawcze)) +
+				"INSERT INTO sprawy (\"id sprawy\", \"typ sprawy\", \"numer sprawy\", \"rok sprawy\") VALUES (1, 1, 15, 26), (2, 1, 16, 26);" +
+				"INSERT INTO komornik (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +
 				"INSERT INTO \"dodatkowe dane osob\" (pesel, nip) VALUES ('80010112345', NULL), (NULL, '5250001009');" +
 				"INSERT INTO osoby (nazwa1, nazwa2, \"id dodatkowe dane osob\") VALUES ('Adam', 'Kowalski', 1), ('Zenon', 'Nowak', 2);" +
 				"INSERT INTO dluznicy (\"id sprawa\", \"id osoba\") VALUES (1, 1), (1, 2);" +
@@ -62,11 +63,13 @@ namespace Ixnoria.Tests.Overlord
 			Create(Ksql, GetDate + "CREATE TABLE zlecenia (id int);" +
 				Tables(typeof(KSQL.DomainEntities.Uczestnik), typeof(KSQL.DomainEntities.Sprawa), typeof(KSQL.DomainEntities.TinyDluznik), typeof(KSQL.DomainEntities.Czynnosc),
 					typeof(KSQL.DomainEntities.CzynnoscDluznika), typeof(KSQL.DomainEntities.OpisCzynnosci), typeof(KSQL.UtilsEntities.Pracownik), typeof(KSQL.UtilsEntities.Modyfikacja),
-					typeof(KSQL.DomainEntities.Pismo), typeof(KSQL.DomainEntities.AdresatPisma), typeof(KSQL.DomainEntities.PismoZajecie), typeof(KSQL.DomainEntities.KontoDluznika)) +
+					typeof(KSQL.DomainEntities.Pismo), typeof(KSQL.DomainEntities.AdresatPisma), typeof(KSQL.DomainEntities.PismoZajecie), typeof(KSQL.DomainEntities.KontoDluznika),
+					typeof(KSQL.DomainEntities.Kancelaria), typeof(KSQL.DomainEntities.Tytul), typeof(KSQL.DomainEntities.UwzgTytul)) +
+				"INSERT INTO kancelaria (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +
 				"CREATE TABLE bank (ident serial PRIMARY KEY, id_uczestnika int, nazwa_banku_1 varchar(100), nazwa_banku_2 varchar(100), identyfikator_banku varchar(8), alm_typ int NOT NULL DEFAULT 0);" +
 				"INSERT INTO uczestnik (nazwa_1, miejscowosc, pesel, nip) VALUES ('Bank KSQL', 'Krakow', NULL, NULL), ('Adam', NULL, '80010112345', NULL), ('Zenon', NULL, NULL, '5250001009');" +
 				"INSERT INTO bank (id_uczestnika, nazwa_banku_1, identyfikator_banku) VALUES (1, 'Bank KSQL', '11602202');" +
-				"INSERT INTO sprawa (typ_sprawy, nr_sprawy, rok_sprawy) VALUES (1, 15, 2026);" +
+				"INSERT INTO sprawa (typ_sprawy, nr_sprawy, rok_sprawy) VALUES (1, 15, 2026), (1, 16, 2026);" +
 				"INSERT INTO dluznik (id_sprawy, id_uczestnika) VALUES (1, 2), (1, 3);" +
 				"INSERT INTO czynnosc (id_sprawy, nazwa_czynnosci, data) VALUES (1, 'Zajecie', '2026-01-02');" +
 				"INSERT INTO pismo (id_czynnosci) VALUES (1); INSERT INTO adresat_pisma (id_pisma) VALUES (1), (1);" +

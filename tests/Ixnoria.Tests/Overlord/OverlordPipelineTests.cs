@@ -55,6 +55,32 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		[Theory, MemberData(nameof(Systems))]
+		public async Task A_debtor_from_the_register_is_added_to_a_case_and_updated(bool kk)
+		{
+			var overlord = _db.Overlord(Database(kk));
+
+			var id = Ok(await overlord.InsertDluznikKrzAsync(new Zewnetrzny("85020254321"), 2, default));
+			Assert.True((await overlord.AktualizujDaneDluznikaKrzAsync(new AktualizujDaneDluznikaCommand(id, "Nowak", null, null, "1234563218", null), default)).IsOK);
+
+			var dluznik = Assert.Single(Ok(await overlord.GetDaneDluznikaKrzAsync(2, default)).Items);
+			Assert.Equal((id, "Nowak", "85020254321", "1234563218"), (dluznik.IdDluznika, dluznik.Nazwa1, dluznik.Pesel, dluznik.Nip));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
+		public async Task The_bailiff_is_the_ZUS_user_and_an_e_court_title_is_added_to_a_case(bool kk)
+		{
+			var overlord = _db.Overlord(Database(kk));
+
+			var zus = Ok(await overlord.GetZusUserDataAsync(default));
+			Assert.True((await overlord.InsertTytulWykonawczyCommandAsync(new DateTime(2026, 1, 2), new DateTime(2026, 1, 9), "VI Nc-e 1/26", "ABC123", 1)).IsOK);
+
+			Assert.Equal(("Jan", "70010112345"), (zus.Imie, zus.Pesel));
+			Assert.Equal("VI Nc-e 1/26", kk
+				? _db.Scalar<string>(_db.Kk, "SELECT \"sygnatura akt\" FROM \"tytuly wykonawcze\" WHERE kod_klauzuli = 'ABC123' AND \"id sprawa\" = 1")
+				: _db.Scalar<string>(_db.Ksql, "SELECT t.sygnatura_tytulu FROM tytul t JOIN uwzg_tytul u ON u.id_tytulu = t.ident WHERE t.esad_kod_klauzuli = 'ABC123' AND u.id_sprawy = 1"));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
 		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{
 			var overlord = _db.Overlord(Database(kk));

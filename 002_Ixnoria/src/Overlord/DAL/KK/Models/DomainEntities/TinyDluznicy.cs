@@ -7,7 +7,7 @@ namespace Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 /// links are nullable, so a debtor may lack either.
 /// </summary>
 [TableName("dluznicy")]
-public class TinyDluznicy
+public class TinyDluznicy : global::Ixnoria.Overlord.Core.Connection.Data.IDatabaseEntity
 {
 	private int idDluznicy;
 
