@@ -50,7 +50,8 @@ namespace Ixnoria.Tests.Overlord
 				"CREATE TABLE banki (id serial PRIMARY KEY, \"nr rozliczeniowy\" varchar(8), \"nazwa banku\" varchar(100), \"skrot nazwy banku\" varchar(50), adres varchar(100), \"kod pocztowy\" varchar(6), miejscowosc varchar(50), \"nr mieszkania\" varchar(10));" +
 				"INSERT INTO banki (\"nr rozliczeniowy\", \"nazwa banku\", \"skrot nazwy banku\", miejscowosc) VALUES ('10201026', 'Bank KK', 'BKK', 'Lodz');" +
 				Tables(typeof(KK.DomainEntities.Sprawy), typeof(KK.DomainEntities.Czynnosci), typeof(KK.DomainEntities.TinyDluznicy), typeof(KK.DomainEntities.Osoby),
-					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia), typeof(KK.DomainEntities.Komornik), typeof(KK.DomainEntities.TytulyWykonawcze)) +
+					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia), typeof(KK.DomainEntities.Komornik), typeof(KK.DomainEntities.TytulyWykonawcze),
+					typeof(KK.DomainEntities.KsiegaPieniezna), typeof(KK.DomainEntities.WyplatyWierzycielowi)) +
 				"INSERT INTO sprawy (\"id sprawy\", \"typ sprawy\", \"numer sprawy\", \"rok sprawy\") VALUES (1, 1, 15, 26), (2, 1, 16, 26);" +
 				"INSERT INTO komornik (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +
 				"INSERT INTO \"dodatkowe dane osob\" (pesel, nip) VALUES ('80010112345', NULL), (NULL, '5250001009');" +

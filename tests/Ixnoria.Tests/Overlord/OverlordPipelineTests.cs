@@ -80,6 +80,15 @@ namespace Ixnoria.Tests.Overlord
 				: _db.Scalar<string>(_db.Ksql, "SELECT t.sygnatura_tytulu FROM tytul t JOIN uwzg_tytul u ON u.id_tytulu = t.ident WHERE t.esad_kod_klauzuli = 'ABC123' AND u.id_sprawy = 1"));
 		}
 
+		[Fact]
+		public async Task A_debtors_payment_is_booked_in_the_KK_cash_book()
+		{
+			var wplata = Ok(await _db.Overlord(_db.Kk).InsertWplataDluznikaCommandAsync(new DateTime(2026, 1, 7), 150m, 1));
+
+			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand.EInsertWplataDluznikaCommandResult.Success, wplata.Result);
+			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
+		}
+
 		[Theory, MemberData(nameof(Systems))]
 		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{

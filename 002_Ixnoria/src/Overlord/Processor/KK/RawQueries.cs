@@ -7,7 +7,7 @@ namespace Ixnoria.Overlord.Processor.KK;
 internal static class RawQueries
 {
     /// <summary>The highest entry number of the cash book in year {0}.</summary>
-    public const string HighestNumerKsiegiPieniezKsigi = "SELECT MAX([nr pozycji]) FROM [ksiega pieniezna] WHERE rok = {0}";
+    public const string HighestNumerKsiegiPieniezKsigi = "SELECT MAX([numer ksiegi]) FROM [ksiega pieniezna] WHERE [rok ksiegi] = {0}";
 
     /// <summary>The case of debtor {0}.</summary>
     public const string GetByIdDluznik =
