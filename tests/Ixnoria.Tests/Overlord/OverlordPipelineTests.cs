@@ -40,6 +40,16 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		[Theory, MemberData(nameof(Systems))]
+		public async Task Cases_are_listed_with_their_signatures(bool kk)
+		{
+			var sprawy = Ok(await _db.Overlord(Database(kk)).GetAllSimpleSprawyQueryAsync());
+
+			// Type code 1 is Kmp in KK and Kms in KSQL.
+			var typ = kk ? "Kmp" : "Kms";
+			Assert.Equal(new[] { $"1 {typ} 15/26", $"2 {typ} 16/26" }, sprawy.OrderBy(s => s.Id).Select(s => s.Id + " " + s.SygnaturaSprawy));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
 		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{
 			var overlord = _db.Overlord(Database(kk));
