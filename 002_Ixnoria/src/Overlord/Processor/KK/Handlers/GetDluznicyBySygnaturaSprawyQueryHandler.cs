@@ -13,6 +13,7 @@ using Ixnoria.Overlord.DAL.KK.Services.Interfaces;
 using Ixnoria.Overlord.Processor.KK.Handlers.Base;
 using Ixnoria.Overlord.Tasks;
 using Ixnoria.Utils;
+using GetDluznicySprawyInfoByIdentifiersQuery = Ixnoria.Overlord.Abstractions.GetDluznicySprawyInfoByIdentifiersQuery;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers;
 
