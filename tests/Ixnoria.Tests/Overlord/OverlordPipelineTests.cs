@@ -99,6 +99,16 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
 		}
 
+		[Fact]
+		public async Task A_ZUS_office_becomes_a_KSQL_participant_of_Polish_address()
+		{
+			var zus = new Ixnoria.Overlord.Abstractions.InsertUczestnikZusCommand.ZusUczestnikDto { Nazwa1 = "ZUS O/Lodz", Miejscowosc = "Lodz", KodUrzedu = "0210" };
+
+			Assert.True((await _db.Overlord(_db.Ksql).InsertUczestnikZusCommandAsync(zus)).IsOK);
+
+			Assert.Equal("Polska", _db.Scalar<string>(_db.Ksql, "SELECT kraj FROM uczestnik WHERE nazwa_1 = 'ZUS O/Lodz'"));
+		}
+
 		[Theory, MemberData(nameof(Systems))]
 		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{
