@@ -122,6 +122,19 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal("g2", Assert.Single(dluznika).GuidPisma);
 		}
 
+		[Fact]
+		public async Task An_e_seizure_sent_to_a_bank_is_recorded_in_the_KK_case()
+		{
+			var overlord = _db.Overlord(_db.Kk);
+			var guid = Guid.NewGuid();
+			var kod = new Ixnoria.Common.Shared.DataContainers.KodOgnivo(new DateTime(2026, 1, 8), default, guid);
+
+			var ezajecie = Ok(await overlord.InsertEzajecieCommandAsync(new Ixnoria.Overlord.InsertEzajecieInputDto(2, 7, guid, 1, kod, new DateTime(2026, 1, 8), "Nowak", default, "10201026", null, "Zajecie", 0, "Bank KK", 1, 1)));
+
+			Assert.Equal(guid.ToString(), Assert.Single(Ok(await overlord.SelectEZajeciaForSprawaAsync(2, default))).GuidPisma);
+			Assert.Equal(guid.ToString(), ezajecie.KodOgnivo);
+		}
+
 		[Theory, MemberData(nameof(Systems))]
 		public async Task An_activity_is_recorded_in_the_case_and_listed_with_its_activities(bool kk)
 		{
