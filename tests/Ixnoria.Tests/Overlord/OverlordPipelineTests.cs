@@ -40,6 +40,16 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		[Theory, MemberData(nameof(Systems))]
+		public async Task Cases_are_listed_with_their_signatures(bool kk)
+		{
+			var sprawy = Ok(await _db.Overlord(Database(kk)).GetAllSimpleSprawyQueryAsync());
+
+			// Type code 1 is Kmp in KK and Kms in KSQL.
+			var typ = kk ? "Kmp" : "Kms";
+			Assert.Equal(new[] { $"1 {typ} 15/26", $"2 {typ} 16/26" }, sprawy.OrderBy(s => s.Id).Select(s => s.Id + " " + s.SygnaturaSprawy));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
 		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{
 			var overlord = _db.Overlord(Database(kk));
@@ -55,6 +65,51 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		[Theory, MemberData(nameof(Systems))]
+		public async Task A_debtor_from_the_register_is_added_to_a_case_and_updated(bool kk)
+		{
+			var overlord = _db.Overlord(Database(kk));
+
+			var id = Ok(await overlord.InsertDluznikKrzAsync(new Zewnetrzny("85020254321"), 2, default));
+			Assert.True((await overlord.AktualizujDaneDluznikaKrzAsync(new AktualizujDaneDluznikaCommand(id, "Nowak", null, null, "1234563218", null), default)).IsOK);
+
+			var dluznik = Assert.Single(Ok(await overlord.GetDaneDluznikaKrzAsync(2, default)).Items);
+			Assert.Equal((id, "Nowak", "85020254321", "1234563218"), (dluznik.IdDluznika, dluznik.Nazwa1, dluznik.Pesel, dluznik.Nip));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
+		public async Task The_bailiff_is_the_ZUS_user_and_an_e_court_title_is_added_to_a_case(bool kk)
+		{
+			var overlord = _db.Overlord(Database(kk));
+
+			var zus = Ok(await overlord.GetZusUserDataAsync(default));
+			Assert.True((await overlord.InsertTytulWykonawczyCommandAsync(new DateTime(2026, 1, 2), new DateTime(2026, 1, 9), "VI Nc-e 1/26", "ABC123", 1)).IsOK);
+
+			Assert.Equal(("Jan", "70010112345"), (zus.Imie, zus.Pesel));
+			Assert.Equal("VI Nc-e 1/26", kk
+				? _db.Scalar<string>(_db.Kk, "SELECT \"sygnatura akt\" FROM \"tytuly wykonawcze\" WHERE kod_klauzuli = 'ABC123' AND \"id sprawa\" = 1")
+				: _db.Scalar<string>(_db.Ksql, "SELECT t.sygnatura_tytulu FROM tytul t JOIN uwzg_tytul u ON u.id_tytulu = t.ident WHERE t.esad_kod_klauzuli = 'ABC123' AND u.id_sprawy = 1"));
+		}
+
+		[Fact]
+		public async Task A_debtors_payment_is_booked_in_the_KK_cash_book()
+		{
+			var wplata = Ok(await _db.Overlord(_db.Kk).InsertWplataDluznikaCommandAsync(new DateTime(2026, 1, 7), 150m, 1));
+
+			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand.EInsertWplataDluznikaCommandResult.Success, wplata.Result);
+			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
+		}
+
+		[Fact]
+		public async Task A_ZUS_office_becomes_a_KSQL_participant_of_Polish_address()
+		{
+			var zus = new Ixnoria.Overlord.Abstractions.InsertUczestnikZusCommand.ZusUczestnikDto { Nazwa1 = "ZUS O/Lodz", Miejscowosc = "Lodz", KodUrzedu = "0210" };
+
+			Assert.True((await _db.Overlord(_db.Ksql).InsertUczestnikZusCommandAsync(zus)).IsOK);
+
+			Assert.Equal("Polska", _db.Scalar<string>(_db.Ksql, "SELECT kraj FROM uczestnik WHERE nazwa_1 = 'ZUS O/Lodz'"));
+		}
+
+		[Theory, MemberData(nameof(Systems))]
 		public async Task E_seizures_are_listed_per_case_and_per_debtor(bool kk)
 		{
 			var overlord = _db.Overlord(Database(kk));
@@ -65,6 +120,19 @@ namespace Ixnoria.Tests.Overlord
 
 			Assert.Equal(kk ? new[] { "K1", "K2" } : new[] { "Q1", "Q2" }, wSprawie.Select(e => e.KodOgnivo));
 			Assert.Equal("g2", Assert.Single(dluznika).GuidPisma);
+		}
+
+		[Fact]
+		public async Task An_e_seizure_sent_to_a_bank_is_recorded_in_the_KK_case()
+		{
+			var overlord = _db.Overlord(_db.Kk);
+			var guid = Guid.NewGuid();
+			var kod = new Ixnoria.Common.Shared.DataContainers.KodOgnivo(new DateTime(2026, 1, 8), default, guid);
+
+			var ezajecie = Ok(await overlord.InsertEzajecieCommandAsync(new Ixnoria.Overlord.InsertEzajecieInputDto(2, 7, guid, 1, kod, new DateTime(2026, 1, 8), "Nowak", default, "10201026", null, "Zajecie", 0, "Bank KK", 1, 1)));
+
+			Assert.Equal(guid.ToString(), Assert.Single(Ok(await overlord.SelectEZajeciaForSprawaAsync(2, default))).GuidPisma);
+			Assert.Equal(guid.ToString(), ezajecie.KodOgnivo);
 		}
 
 		[Theory, MemberData(nameof(Systems))]
