@@ -1,9 +1,14 @@
 using System;
+using System.Linq;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
+using Ixnoria.TheOverlord.DAL.KK.KKModelsHIST;
+using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
+using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ;
+using Ixnoria.TheOverlord.DAL.KK.KKModelsS;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using System.Text.RegularExpressions;
 using Npgsql;
@@ -24,11 +29,31 @@ namespace Ixnoria.Tests.TheOverlord
 
 		public BailiffDatabase(bool kk)
 		{
-			Name = (kk ? "to_kk_" : "to_ksql_") + Guid.NewGuid().ToString("N");
-			ConnectionString = new NpgsqlConnectionStringBuilder(Pg) { Database = Name }.ConnectionString;
-			Execute(Pg, "CREATE DATABASE " + Name);
-			var info = new DatabaseInfo { ConnectionString = ConnectionString, DatabaseType = EDatabaseType.Main, Name = Name };
-			using (Microsoft.EntityFrameworkCore.DbContext ctx = kk ? new KKContext(info, EDBProvider.PostgreSQL, false) : new KSQLContext(info, EDBProvider.PostgreSQL, false))
+			// Letters only: the name seeker reads years and numbers from digit runs in the names.
+			Name = (kk ? "to_kk_" : "to_ksql_") + string.Concat(Guid.NewGuid().ToString("N").Select(c => (char)('a' + Convert.ToInt32(c.ToString(), 16))));
+			ConnectionString = Create(Name, kk ? new KKContext(Info(Name), EDBProvider.PostgreSQL, false) : new KSQLContext(Info(Name), EDBProvider.PostgreSQL, false));
+			Execute(ConnectionString, "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp';" +
+				(kk ? "CREATE TABLE kancelaria_rzecz (id int);" : "CREATE TABLE IF NOT EXISTS zlecenia (id int);"));
+			if (kk)
+			{
+				// The KK sibling databases, found by the name "<main>-<type>".
+				Create(Name + "-Historia", new KKContextHIST(Info(Name + "-Historia"), EDBProvider.PostgreSQL, false));
+				Create(Name + "-Porta", new KKContextPRZ(Info(Name + "-Porta"), EDBProvider.PostgreSQL, false));
+				Create(Name + "-Pisma", new KKContextP(Info(Name + "-Pisma"), EDBProvider.PostgreSQL, false));
+				var skany = Info(Name + "-Skany");
+				skany.DatabaseType = EDatabaseType.Skany;
+				KKContextS.INITIALIZED_DATABASES_SZ_COLUMN_IS_INT[skany.GetIdentifyer()] = true;
+				Create(skany.Name, new KKContextS(skany, EDBProvider.PostgreSQL, false));
+			}
+		}
+
+		private static DatabaseInfo Info(string name) => new() { ConnectionString = new NpgsqlConnectionStringBuilder(Pg) { Database = name }.ConnectionString, DatabaseType = EDatabaseType.Main, Name = name };
+
+		private static string Create(string name, Microsoft.EntityFrameworkCore.DbContext ctx)
+		{
+			var connectionString = new NpgsqlConnectionStringBuilder(Pg) { Database = name }.ConnectionString;
+			Execute(Pg, $"CREATE DATABASE \"{name}\"");
+			using (ctx)
 			{
 				// The model carries SQL Server column types and defaults: they are put in PostgreSQL's words.
 				var script = Microsoft.EntityFrameworkCore.RelationalDatabaseFacadeExtensions.GenerateCreateScript(ctx.Database);
@@ -38,11 +63,10 @@ namespace Ixnoria.Tests.TheOverlord
 				foreach (var statement in script.Split(";" + Environment.NewLine))
 				{
 					// A table that PostgreSQL still refuses is left out; the tests use none of them.
-					try { Execute(ConnectionString, statement); } catch (PostgresException) { }
+					try { Execute(connectionString, statement); } catch (PostgresException) { }
 				}
 			}
-			Execute(ConnectionString, "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp';" +
-				(kk ? "CREATE TABLE kancelaria_rzecz (id int);" : "CREATE TABLE IF NOT EXISTS zlecenia (id int);"));
+			return connectionString;
 		}
 
 		/// <summary>
@@ -69,7 +93,8 @@ namespace Ixnoria.Tests.TheOverlord
 		public void Dispose()
 		{
 			NpgsqlConnection.ClearAllPools();
-			Execute(Pg, $"DROP DATABASE IF EXISTS {Name} WITH (FORCE)");
+			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma", Name + "-Skany" })
+				Execute(Pg, $"DROP DATABASE IF EXISTS \"{name}\" WITH (FORCE)");
 		}
 	}
 }

@@ -99,8 +99,9 @@ namespace Ixnoria.Common.Shared.DataContainers
             }
 
             // Case type is matched case-insensitively; one or two digit years are widened by
-            // GetRokParsed, e.g. "Km 12/24" gives 2024 and "Km 12/75" gives 1975.
-            var regex = new Regex(@"^(?<typSprawy>KMP|KMN|KMO|KMS?|GKmS|GKms|GKm) *(?<nrSprawy>[0-9]+) */ *(?<rok>[0-9][0-9][0-9][0-9]|[0-9][0-9])(?:\[(?<postfix>.+)\])?$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            // GetRokParsed, e.g. "Km 12/24" gives 2024 and "Km 12/75" gives 1975. The postfix in
+            // brackets may follow the number, as Create writes it, or the year.
+            var regex = new Regex(@"^(?<typSprawy>KMP|KMN|KMO|KMS?|GKmS|GKms|GKm) *(?<nrSprawy>[0-9]+)(?:\[(?<postfix>[^\]]*)\])? */ *(?<rok>[0-9][0-9][0-9][0-9]|[0-9][0-9])(?:\[(?<postfix>.+)\])?$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             var match = regex.Match(s);
             // Anchors plus the index and length checks require the whole input to match, so no
             // leading or trailing text is accepted.
