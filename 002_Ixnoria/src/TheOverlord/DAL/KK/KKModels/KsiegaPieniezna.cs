@@ -16,7 +16,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 /// different values.
 /// </summary>
 [Serializable]
-public class KsiegaPieniezna : IKKMainDbEntity, IHistoryable
+public class KsiegaPieniezna : IKKMainDbEntity, IHistoryable, ISprawaLinkable
 {
     [Description("Identyfikator wpisu w księdze pieniężnej")]
     [Column("id ksiega pieniezna")]

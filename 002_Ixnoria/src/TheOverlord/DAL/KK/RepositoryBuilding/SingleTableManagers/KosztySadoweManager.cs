@@ -22,9 +22,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
 
         protected override Type[] GetDependencies()
         {
-            // Wierzyciele must be loaded first. This manager's own Download does not read those
-            // rows, so keep the entry unless the base class no longer needs it.
-            return new Type[] { typeof(Wierzyciele) };
+            // GetIdSpraw reads the case rows, so they must be loaded first.
+            return new Type[] { typeof(Sprawy) };
         }
     }
 }
