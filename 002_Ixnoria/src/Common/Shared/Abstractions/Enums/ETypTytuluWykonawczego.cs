@@ -4,8 +4,9 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
 {
     /// <summary>
     /// Members without an explicit value continue counting from the previous one, so Inne ends up
-    /// as 14. Both 15 and 16 are set explicitly and do not collide. EPUOrder is set on four members
-    /// only; the others carry no such rank.
+    /// as 14; PustyTytulWykonawczy, an unknown title, is another name of Inne, so the converters'
+    /// check that every value has a code holds for it. Both 15 and 16 are set explicitly and do
+    /// not collide. EPUOrder is set on four members only; the others carry no such rank.
     /// </summary>
     public enum ETypTytuluWykonawczego
     {
@@ -24,7 +25,7 @@ namespace Ixnoria.Common.Shared.Abstractions.Enums
         AktNotarialny,
         Ugoda,
         Inne,
-        PustyTytulWykonawczy = -1,
+        PustyTytulWykonawczy = Inne,
         Administracyjny = 16,
         [EPUOrder(20)] NakazZaplatyWElektronicznymPostepowaniuUpominawczym = 15
     }

@@ -145,7 +145,6 @@ namespace Ixnoria.TheOverlord.DAL.KK.Conversion
             {15, ETypTytuluWykonawczego.Inne },
             {16, ETypTytuluWykonawczego.NakazZaplatyWElektronicznymPostepowaniuUpominawczym },
             {17, ETypTytuluWykonawczego.Administracyjny },
-            {-1, ETypTytuluWykonawczego.PustyTytulWykonawczy },
         };
 
         /// <summary>
@@ -322,8 +321,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.Conversion
         }
 
         /// <summary>
-        /// Unknown codes read as PustyTytulWykonawczy, whose code is -1, so a read of, say, 42
-        /// followed by a save gives -1.
+        /// Unknown codes read as PustyTytulWykonawczy, which has no code in the table. Written back
+        /// it becomes 15, so a read of, say, 42 followed by a save gives Inne.
         /// </summary>
         public static ETypTytuluWykonawczego GetTypTytuluWykonawczego(int? rodzaj)
         {
