@@ -52,6 +52,7 @@ namespace Ixnoria.Tests.Overlord
 				Tables(typeof(KK.DomainEntities.Sprawy), typeof(KK.DomainEntities.Czynnosci), typeof(KK.DomainEntities.TinyDluznicy), typeof(KK.DomainEntities.Osoby),
 					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia), typeof(KK.DomainEntities.Komornik), typeof(KK.DomainEntities.TytulyWykonawcze),
 					typeof(KK.DomainEntities.KsiegaPieniezna), typeof(KK.DomainEntities.WyplatyWierzycielowi)) +
+				"CREATE TABLE \"Adnotacje\" (\"Id_adnotacja\" serial PRIMARY KEY, \"Id_sprawa\" int, \"Data_odnotowania\" timestamp, \"Data_czynnosci\" timestamp, \"Uzytkownik\" text, \"Nr_stanowiska\" smallint, \"Typ_czynnosci\" smallint, \"Opis\" text, \"Czy_wyslana\" boolean, \"Kwota\" float8, \"Paczka\" int);" +
 				"INSERT INTO sprawy (\"id sprawy\", \"typ sprawy\", \"numer sprawy\", \"rok sprawy\") VALUES (1, 1, 15, 26), (2, 1, 16, 26);" +
 				"INSERT INTO komornik (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +
 				"INSERT INTO \"dodatkowe dane osob\" (pesel, nip) VALUES ('80010112345', NULL), (NULL, '5250001009');" +
@@ -66,6 +67,7 @@ namespace Ixnoria.Tests.Overlord
 					typeof(KSQL.DomainEntities.CzynnoscDluznika), typeof(KSQL.DomainEntities.OpisCzynnosci), typeof(KSQL.UtilsEntities.Pracownik), typeof(KSQL.UtilsEntities.Modyfikacja),
 					typeof(KSQL.DomainEntities.Pismo), typeof(KSQL.DomainEntities.AdresatPisma), typeof(KSQL.DomainEntities.PismoZajecie), typeof(KSQL.DomainEntities.KontoDluznika),
 					typeof(KSQL.DomainEntities.Kancelaria), typeof(KSQL.DomainEntities.Tytul), typeof(KSQL.DomainEntities.UwzgTytul)) +
+				"CREATE TABLE esad_adnotacje (ident serial PRIMARY KEY, id_sprawy int, id_tytulu int, id_adnotacji int, data_czynnosci timestamp, adnotacja text, kwota numeric, status int, typ int, oznaczenie_paczki text, opis text, id_kancelarii int, sygnatura_sprawy text, id_pracownika int, data_zakl timestamp, data_wyslania timestamp);" +
 				"INSERT INTO kancelaria (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +
 				"CREATE TABLE bank (ident serial PRIMARY KEY, id_uczestnika int, nazwa_banku_1 varchar(100), nazwa_banku_2 varchar(100), identyfikator_banku varchar(8), alm_typ int NOT NULL DEFAULT 0);" +
 				"INSERT INTO uczestnik (nazwa_1, miejscowosc, pesel, nip) VALUES ('Bank KSQL', 'Krakow', NULL, NULL), ('Adam', NULL, '80010112345', NULL), ('Zenon', NULL, NULL, '5250001009');" +

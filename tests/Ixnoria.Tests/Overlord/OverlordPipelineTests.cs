@@ -151,6 +151,16 @@ namespace Ixnoria.Tests.Overlord
 				: _db.Scalar<string>(_db.Ksql, "SELECT o.opis_przebiegu_czynnosci FROM opis_czynnosci o JOIN czynnosc_dluznika d ON d.id_czynnosci = o.id_czynnosci WHERE d.id_dluznika = 2 AND o.id_czynnosci = " + id.Value));
 		}
 
+		[Theory, MemberData(nameof(Systems))]
+		public async Task An_annotation_text_is_added_to_each_case(bool kk)
+		{
+			Assert.Equal(2, Ok(await _db.Overlord(Database(kk)).InsertAdnotacjaAsync(null, new[] { 1, 2 }, "Adnotacja zbiorcza", default)));
+
+			Assert.Equal(2L, kk
+				? _db.Scalar<long>(_db.Kk, "SELECT count(DISTINCT \"Id_sprawa\") FROM \"Adnotacje\" WHERE \"Opis\" = 'Adnotacja zbiorcza'")
+				: _db.Scalar<long>(_db.Ksql, "SELECT count(DISTINCT id_sprawy) FROM esad_adnotacje WHERE opis = 'Adnotacja zbiorcza'"));
+		}
+
 		private sealed record Zewnetrzny(string Pesel) : IZewnetrznyDluznik
 		{
 			public string Nazwa1 => null;
