@@ -9,7 +9,10 @@ using Ixnoria.TheOverlord.DAL.KK.KKModelsHIST;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsPRZ;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsS;
+using Ixnoria.TheOverlord.DAL.Common;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
+using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsKp;
+using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
 using System.Text.RegularExpressions;
 using Npgsql;
 
@@ -44,6 +47,14 @@ namespace Ixnoria.Tests.TheOverlord
 				skany.DatabaseType = EDatabaseType.Skany;
 				KKContextS.INITIALIZED_DATABASES_SZ_COLUMN_IS_INT[skany.GetIdentifyer()] = true;
 				Create(skany.Name, new KKContextS(skany, EDBProvider.PostgreSQL, false));
+			}
+			else
+			{
+				// The KSQL sibling databases are found among all the server's databases by name; these are named outright.
+				Create(Name + "-kp", new KSQLContextKp(Info(Name + "-kp"), EDBProvider.PostgreSQL, false));
+				Create(Name + "-skan", new KSQLContextSkandok(Info(Name + "-skan"), EDBProvider.PostgreSQL, false));
+				UserDefinedDatabaseNamesInjector.InjectName(EDatabaseType.Kp, Name + "-kp");
+				UserDefinedDatabaseNamesInjector.InjectName(EDatabaseType.Skany, Name + "-skan");
 			}
 		}
 
@@ -93,7 +104,7 @@ namespace Ixnoria.Tests.TheOverlord
 		public void Dispose()
 		{
 			NpgsqlConnection.ClearAllPools();
-			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma", Name + "-Skany" })
+			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma", Name + "-Skany", Name + "-kp", Name + "-skan" })
 				Execute(Pg, $"DROP DATABASE IF EXISTS \"{name}\" WITH (FORCE)");
 		}
 	}
