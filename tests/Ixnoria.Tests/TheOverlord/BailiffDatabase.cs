@@ -71,7 +71,7 @@ namespace Ixnoria.Tests.TheOverlord
 				script = Regex.Replace(script, @"(?<!BY) DEFAULT [^\n]*?(?=,?\r?\n)", "");
 				script = Regex.Replace(script, @"\b(\w*datetime|schemabinding\w*)\b", "timestamp", RegexOptions.IgnoreCase);
 				script = Regex.Replace(script, @"\btinyint\b", "smallint");
-				foreach (var statement in script.Split(";" + Environment.NewLine))
+				foreach (var statement in Regex.Split(script, @";\r?\n(?!\s*END\b)"))
 				{
 					// A table that PostgreSQL still refuses is left out; the tests use none of them.
 					try { Execute(connectionString, statement); } catch (PostgresException) { }

@@ -8,12 +8,12 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration {
 		public void Configure(EntityTypeBuilder<Koszt> entityBuilder)
 		{
 			entityBuilder.HasKey(e => e.ID)
-				.HasName("key_name_placeholder");
+				.HasName("PK_Koszt");
 
 			entityBuilder.ToTable("Koszt");
 
 			entityBuilder.HasIndex(e => e.IdCzynnosci)
-				.HasName("index_name_placeholder");
+				.HasName("IX_Koszt_IdCzynnosci");
 
 			entityBuilder.Property(e => e.ID)
 				.HasColumnName("ID")
