@@ -29,7 +29,6 @@ namespace Ixnoria.Common.Log
             foreach (var filePath in inputPaths.OrderBy(w => w))
             {
                 using var fileStream = File.OpenRead(filePath);
-                using var logReader = new StreamReader(fileStream);
                 var records = new CertificateSecuredAesStreamReaderFactory().Create(certificate, fileStream).Read();
                 File.AppendAllLines(Path.Combine(outputDirectoryPath, Path.GetFileName(filePath).Substring(0, 10) + ".txt"), records);
             }

@@ -10,6 +10,7 @@ namespace Ixnoria.Overlord.Processor.Mediator
 
     using System;
     using System.Linq;
+    using System.Reflection;
     using System.Threading;
     using System.Threading.Tasks;
 
@@ -41,9 +42,11 @@ namespace Ixnoria.Overlord.Processor.Mediator
             }
         }
 
+        private static readonly MethodInfo ExecuteTaskOfTaskTypeAsync = typeof(OverlordMediator).GetMethods()
+            .Single(m => m.Name == nameof(ExecuteTaskAsync) && m.GetGenericArguments().Length == 2);
+
         public Task<FunctionResult<TResult>> ExecuteTaskAsync<TResult>(IOverlordTask<TResult> command, CancellationToken cancellationToken = default)
-            => (Task<FunctionResult<TResult>>)typeof(OverlordMediator).GetMethods()
-                .Single(m => m.Name == nameof(ExecuteTaskAsync) && m.GetGenericArguments().Length == 2)
+            => (Task<FunctionResult<TResult>>)ExecuteTaskOfTaskTypeAsync
                 .MakeGenericMethod(command.GetType(), typeof(TResult))
                 .Invoke(this, new object[] { command, cancellationToken });
 
