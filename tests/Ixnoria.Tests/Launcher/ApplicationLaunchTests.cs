@@ -33,19 +33,16 @@ namespace Ixnoria.Tests.Launcher
 	{
 		private readonly StandInServers _servers;
 		private readonly Guid _launcherId = Guid.NewGuid();
-		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-launch-").FullName;
+		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-launch-");
 
 		public ApplicationLaunchTests(StandInServers servers)
 		{
 			_servers = servers;
-			Directory.SetCurrentDirectory(_directory);
 		}
 
 		public void Dispose()
 		{
-			Directory.SetCurrentDirectory(_previousDirectory);
-			Directory.Delete(_directory, true);
+			_directory.Dispose();
 		}
 
 		[Theory]
@@ -85,7 +82,7 @@ namespace Ixnoria.Tests.Launcher
 		{
 			// The package at the address the application server gives for the version (a file: address here; FTPManager
 			// hands any address to WebClient).
-			var package = Path.Combine(_directory, "Hehe.zip");
+			var package = Path.Combine(_directory.Path, "Hehe.zip");
 			using (var zip = ZipFile.Open(package, ZipArchiveMode.Create))
 				zip.CreateEntryFromFile(typeof(LauncherConfiguration).Assembly.Location, "Hehe.exe");
 
@@ -95,7 +92,7 @@ namespace Ixnoria.Tests.Launcher
 
 			Assert.Equal(UpdateStatusEnum.Finished, application.LastUpdateOrInstallStatus);
 			Assert.Equal(application.AvailableVersion, application.InstalledVersion);
-			Assert.Equal(Path.Combine(_directory, "Hehe", "Hehe.exe"), application.FullPath);
+			Assert.Equal(Path.Combine(_directory.Path, "Hehe", "Hehe.exe"), application.FullPath);
 			Assert.True(File.Exists(application.FullPath));
 		}
 
@@ -107,7 +104,7 @@ namespace Ixnoria.Tests.Launcher
 			// The one application the launcher handles before a sign-in, installed at the server's version unless the
 			// server gives its files. It is invisible: the visibility of any other asks the shared settings, and
 			// SharedSettingsHandler does not build.
-			string program = typeof(LauncherConfiguration).Assembly.Location, home = Path.Combine(_directory, "Hehe");
+			string program = typeof(LauncherConfiguration).Assembly.Location, home = Path.Combine(_directory.Path, "Hehe");
 			Directory.CreateDirectory(home);
 			if (files is null)
 				File.Copy(program, Path.Combine(home, "Hehe.exe"));

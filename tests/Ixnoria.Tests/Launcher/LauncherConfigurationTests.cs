@@ -12,18 +12,11 @@ namespace Ixnoria.Tests.Launcher
 	[Collection("WebServers")]
 	public class LauncherConfigurationTests : IDisposable
 	{
-		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-launcher-").FullName;
-
-		public LauncherConfigurationTests()
-		{
-			Directory.SetCurrentDirectory(_directory);
-		}
+		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-launcher-");
 
 		public void Dispose()
 		{
-			Directory.SetCurrentDirectory(_previousDirectory);
-			Directory.Delete(_directory, true);
+			_directory.Dispose();
 		}
 
 		[Fact]

@@ -55,32 +55,29 @@ namespace Ixnoria.Tests.Launcher
 	{
 		private readonly StandInServers _servers;
 		private readonly IxnoriaPostgresDatabase _database;
-		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-start-").FullName;
+		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-start-");
 
 		public StartupChainTests(StandInServers servers, IxnoriaPostgresDatabase database)
 		{
 			_servers = servers;
 			_database = database;
-			Directory.SetCurrentDirectory(_directory);
 		}
 
 		public void Dispose()
 		{
-			Directory.SetCurrentDirectory(_previousDirectory);
-			Directory.Delete(_directory, true);
+			_directory.Dispose();
 		}
 
 		[Fact]
 		public async Task The_flow_reads_the_configuration_migrates_the_database_and_stops_at_the_refused_login()
 		{
 			// An installed launcher at the server's version, and the server's core applications and migration.
-			File.Copy(typeof(LauncherConfiguration).Assembly.Location, Path.Combine(_directory, "Launcher.exe"));
+			File.Copy(typeof(LauncherConfiguration).Assembly.Location, Path.Combine(_directory.Path, "Launcher.exe"));
 			string version = FileVersionInfo("Launcher.exe");
 			foreach (var (id, name) in new[] { (71, "Launcher"), (72, "Reloader") })
 			{
 				_servers.Application.Store.Add("applications", new JObject { ["Id"] = id, ["Name"] = name, ["Type"] = 1,
-					["DefaultHomeDirectory"] = _directory, ["ExeFileName"] = name + ".exe" });
+					["DefaultHomeDirectory"] = _directory.Path, ["ExeFileName"] = name + ".exe" });
 				_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = id, ["Numeration"] = version });
 			}
 			Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");

@@ -35,14 +35,12 @@ namespace Ixnoria.Tests.Launcher
 	{
 		private readonly StandInServers _servers;
 		private readonly Guid _launcherId = Guid.NewGuid();
-		private readonly string _previousDirectory = Directory.GetCurrentDirectory();
-		private readonly string _directory = Directory.CreateTempSubdirectory("ixnoria-telemetry-").FullName;
+		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-telemetry-");
 		private readonly IHost _host;
 
 		public TelemetryTests(StandInServers servers, IxnoriaPostgresDatabase database)
 		{
 			_servers = servers;
-			Directory.SetCurrentDirectory(_directory);
 			var configuration = new LauncherConfiguration();
 			configuration.Settings.InstanceIdentifier = AesEncryptor.Default.Encrypt(_launcherId.ToString());
 			configuration.Settings.IxnoriaDatabaseConfiguration = new DatabaseConfiguration(database.Data);
@@ -67,8 +65,7 @@ namespace Ixnoria.Tests.Launcher
 		public void Dispose()
 		{
 			_host.Dispose();
-			Directory.SetCurrentDirectory(_previousDirectory);
-			Directory.Delete(_directory, true);
+			_directory.Dispose();
 		}
 
 		[Fact]
