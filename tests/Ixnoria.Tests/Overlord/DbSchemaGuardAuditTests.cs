@@ -45,18 +45,30 @@ namespace Ixnoria.Tests.Overlord
 				"INSERT INTO kancelaria_param VALUES ('WAZNA_WARTC', '1086'), ('WAZNA_HAS_DEMO', 'N');", connection).ExecuteNonQuery();
 		}
 
-		[Fact]
-		public async Task An_unsupported_schema_is_diffed_against_the_main_one_and_each_notice_is_sent_once()
+		/// <summary>
+		/// The audit's services as InstallDbSchemaGuard joins them, its diagnostics sent for one organization.
+		/// </summary>
+		private async Task<ServiceProvider> Services(int organizationId)
 		{
-			using var services = new ServiceCollection()
+			var services = new ServiceCollection()
 				.AddWebAPI(EServersAddressesConfiguration.LocalTest)
 				.InstallDbSchemaGuard(_ => Task.FromResult(new EnvironmentInfo("DbSchemaGuardTests", "1.0.0", "PC", "komornik", Guid.NewGuid(), _ixnoria.Data)),
 					cfg => { cfg.AddWebApiWithProductionConfigAutomatically = false; cfg.UseBorrowedAccessTokenInWebServers = false; cfg.UseDefaultMailNotificationReceivers = false; })
 				.BuildServiceProvider();
-			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(null, "DbSchemaGuardTests", "1.0.0", Guid.NewGuid(), null, 9, false),
+			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(null, "DbSchemaGuardTests", "1.0.0", Guid.NewGuid(), null, organizationId, false),
 				services.GetRequiredService<IServerRequestProvider>());
 			await _servers.Request<UpdateDiagnosticApplicationSettingsRequest>().AddDiagnosticDataAsync(new DiagnosticApplicationSettingsModel { ApplicationName = "DbSchemaGuardTests", IsDiagnosticEnabled = true });
 			await _servers.Request<UpdateRelevantTablesRequest>().UpdateRelevantTablesAsync(new[] { "dzial_serwis" }, new[] { "Sprawa" });
+			return services;
+		}
+
+		private string[] Sent(int organizationId)
+			=> _servers.Diagnostic.Store.All("diagnosticData").Where(x => x.Value<int>("OrganizationId_new") == organizationId).Select(x => x.Value<string>("Subject")).OrderBy(x => x).ToArray();
+
+		[Fact]
+		public async Task An_unsupported_schema_is_diffed_against_the_main_one_and_each_notice_is_sent_once()
+		{
+			using var services = await Services(9);
 			var main = new DatabaseSchema(new[] { new TableSchema { TableName = "dzial_serwis", Columns = new List<ColumnSchema> { new() { TableName = "dzial_serwis", ColumnName = "id", DataType = "integer" } } } });
 			var utils = services.GetRequiredService<IDbSchemaGuardUtils>();
 			await _servers.Request<AddOrUpdateSupportedSchemaRequest>().AddOrUpdateSupportedSchemaAsync("main", EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL, true, utils.SaveAndCompressSchemaSnapshot(main), "1.5.0");
@@ -71,10 +83,36 @@ namespace Ixnoria.Tests.Overlord
 			var dzialSerwis = result.Changes.TableChanges["dzial_serwis"];
 			Assert.Equal(new[] { "nazwa" }, dzialSerwis.AddedColumns);
 			Assert.True(dzialSerwis.IsIxnoriaRelevant);
-			var sent = _servers.Diagnostic.Store.All("diagnosticData").Where(x => x.Value<int>("OrganizationId_new") == 9).Select(x => x.Value<string>("Subject")).ToArray();
-			Assert.Equal(new[] { "Detected database schema", "Unsupported database schema changes detected" }, sent.OrderBy(x => x));
+			Assert.Equal(new[] { "Detected database schema", "Unsupported database schema changes detected" }, Sent(9));
 			using var ixnoria = new NpgsqlIxnoriaContext(_ixnoria.Data);
 			Assert.Equal(2, ixnoria.CustomData.Count());
+		}
+
+		[Fact]
+		public async Task A_supported_schema_is_not_diffed_and_only_its_detection_is_told_while_an_older_Overlord_is_outdated()
+		{
+			using (var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = _kk.Data.Database }.ConnectionString))
+			{
+				connection.Open();
+				// A table of its own, so that its schema is not the one the other test audits.
+				new NpgsqlCommand("CREATE TABLE wspierana (id int);", connection).ExecuteNonQuery();
+			}
+			using var services = await Services(10);
+			var guard = services.GetRequiredService<IDbSchemaGuard>();
+			var schema = await guard.GetDatabaseSchemaAsync(_kk.Data);
+			await _servers.Request<AddOrUpdateSupportedSchemaRequest>().AddOrUpdateSupportedSchemaAsync(schema.GenerateHashCodeKey(), EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL, false,
+				services.GetRequiredService<IDbSchemaGuardUtils>().SaveAndCompressSchemaSnapshot(schema), "1.5.0");
+
+			var current = await guard.PrepareDatabaseAudit().WithConnectionStringData(_kk.Data).WithVersion("2.0.0").RunAuditAsync();
+			var older = await guard.PrepareDatabaseAudit().WithConnectionStringData(_kk.Data).WithVersion("1.0.0").RunAuditAsync();
+
+			Assert.Equal((true, true, true), (current.SchemasComparedSuccesfully, current.IsSchemaSupported, current.IsOverlordUpToDate));
+			Assert.Null(current.Changes);
+			Assert.Equal((true, false), (older.IsSchemaSupported, older.IsOverlordUpToDate));
+			Assert.Equal(new[] { "Detected database schema" }, Sent(10));
+			using var ixnoria = new NpgsqlIxnoriaContext(_ixnoria.Data);
+			Assert.Equal(1, ixnoria.CustomData.Count());
 		}
 
 		public void Dispose()
