@@ -58,11 +58,31 @@ namespace Ixnoria.Tests.Overlord
 		}
 
 		[Fact]
-		public void The_used_tables_are_those_the_handlers_and_entities_name_once_each_in_order()
+		public async Task A_KSQL_case_repository_is_built_through_the_facade()
+		{
+			using var db = new BailiffDatabase(kk: false);
+			using var ixnoriaDb = new IxnoriaPostgresDatabase();
+			IConnectionStringData main = db.Data, ixnoria = ixnoriaDb.Data;
+			Sql(ixnoria.Database, "CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp';");
+			db.Execute("INSERT INTO sprawy (id, id_pracownika, typ_sprawy, nr_sprawy, rok_sprawy, kategoria_sprawy, nr_ustawy, data_wplywu, data_wszczecia) VALUES (7, 1, 2, 15, 2024, 0, 7, '2024-01-09', '2024-01-10');");
+			var overlord = (global::Ixnoria.Overlord.Manager.Overlord)new ServiceCollection()
+				.AddOverlord(_ => main, null, null, _ => ixnoria).BuildServiceProvider().GetRequiredService<IOverlord>();
+
+			var sprawy = await overlord.GetSprawyRepositoriesWithBasicUczestnicyDataAsync(new SprawyIdentifiersBatch(7), throwIfNegativeResult: false);
+
+			Assert.True(sprawy.IsOK, sprawy.ErrorMessage + sprawy.Exception.Value);
+			Assert.Equal("Km 15/24", Assert.Single(sprawy.Data).Sygnatura.ToString());
+		}
+
+		[Fact]
+		public void The_used_tables_are_those_the_systems_handlers_and_entities_name_once_each_in_order()
 		{
 			var tables = UsedTablesInformer.GetUsedTablesKSQL();
+			var kk = UsedTablesInformer.GetUsedTablesKK();
 
-			Assert.Contains("uczestnik", tables);
+			// Each system's own tables only, though KK and KSQL are built into one assembly.
+			Assert.Equal((true, false), (tables.Contains("uczestnik"), tables.Contains("sprawy")));
+			Assert.Equal((true, false), (kk.Contains("sprawy"), kk.Contains("uczestnik")));
 			Assert.Equal(tables.Distinct().OrderBy(t => t), tables);
 			Assert.Equal(typeof(IOverlord).Assembly.GetName().Version, OverlordVersionInformer.GetVersion());
 		}

@@ -1,3 +1,4 @@
+using System;
 using Ixnoria.Overlord.Core.Attributes;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,24 +10,24 @@ public static class UsedTablesInformer
 {
     public static string[] GetUsedTablesKK()
     {
-        return GetUsedTablesCore(Ixnoria.Overlord.Processor.KK._AssemblyHook.CurrentAssembly,
-            Ixnoria.Overlord.DAL.KK.Models._AssemblyHook.CurrentAssembly);
+        return GetUsedTablesCore(typeof(Ixnoria.Overlord.Processor.KK._AssemblyHook), typeof(Ixnoria.Overlord.DAL.KK.Models._AssemblyHook));
     }
     public static string[] GetUsedTablesKSQL()
     {
-        return GetUsedTablesCore(Ixnoria.Overlord.Processor.KSQL._AssemblyHook.CurrentAssembly,
-            Ixnoria.Overlord.DAL.KSQL.Models._AssemblyHook.CurrentAssembly);
+        return GetUsedTablesCore(typeof(Ixnoria.Overlord.Processor.KSQL._AssemblyHook), typeof(Ixnoria.Overlord.DAL.KSQL.Models._AssemblyHook));
     }
 
     /// <summary>
-    /// Collects table names from both assemblies, looking at UsedTablesAttribute and
+    /// Collects table names from the system's handlers and models, looking at UsedTablesAttribute and
     /// TableNameAttribute, inherited ones included. A type may carry both attributes.
     /// </summary>
-    private static string[] GetUsedTablesCore(Assembly processorAssembly, Assembly modelsAssembly)
+    private static string[] GetUsedTablesCore(Type processorHook, Type modelsHook)
     {
         // GetTypes throws ReflectionTypeLoadException if any type in either assembly cannot be
         // loaded.
-        var types = processorAssembly.GetTypes().Concat(modelsAssembly.GetTypes()).ToArray();
+        // The KK and KSQL handlers and models share one assembly, so each system's types are those
+        // under its hook's namespace.
+        var types = new[] { processorHook, modelsHook }.SelectMany(hook => hook.Assembly.GetTypes().Where(x => x.Namespace?.StartsWith(hook.Namespace!) == true)).ToArray();
         var usedTables = new List<string>();
         foreach (var type in types)
         {
