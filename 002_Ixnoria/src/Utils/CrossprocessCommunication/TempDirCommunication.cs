@@ -106,10 +106,10 @@ public static class TempDirCommunication
     /// </summary>
     public static T ReadFile<T>(Guid identifier) where T : class
     {
-        // Null when no file exists; how the deserializer treats null is not shown here.
+        // Null when no file exists; then null is returned, as the callers expect.
         string serialized = ReadFile(identifier);
         ActiveLogger.Instance.LogWarn($"Odczyt wskazanego pliku nr:[{identifier}]");
-        T tmp = JsonSerialization.Default.Deserialize<T>(serialized);
+        T tmp = serialized == null ? null : JsonSerialization.Default.Deserialize<T>(serialized);
         return tmp;
     }
     /// <summary>Odczytuje plik o nazwie Guida <paramref name="identifier"/>
