@@ -94,8 +94,22 @@ namespace Ixnoria.Tests.Common
 			Assert.Equal(ETypNumeruTelefonu.Komorkowy, mobile.TypNumeru);
 			Assert.Equal(ETypNumeruTelefonu.Stacjonarny, new NumerTelefonuValidator().Validate("22 123 45 67").TypNumeru);
 			Assert.False(new NumerTelefonuValidator().Validate("12 34").IsValid);
+			// Digits before the nine are taken only for the Polish code.
+			Assert.False(new NumerTelefonuValidator().Validate("+49 601 234 567").IsValid);
 
 			Assert.Equal("00-950", new KodPocztowyValidator().ValidateKodPocztowy("00950").KodPocztowy);
+			var wrong = new KodPocztowyValidator().ValidateKodPocztowy("00-95");
+			Assert.Equal(("00-95", false), (wrong.KodPocztowy, wrong.IsValid));
+		}
+
+		[Fact]
+		public void EmailAddressRules()
+		{
+			Assert.True(EmailAddressValidator.Validate("kancelaria@komornik.waw.pl"));
+			Assert.True(EmailAddressValidator.Validate("\"jan kowalski\"@komornik.pl"));
+			Assert.True(EmailAddressValidator.Validate("jan@[127.0.0.1]"));
+			Assert.False(EmailAddressValidator.Validate("jan..kowalski@komornik.pl"));
+			Assert.False(EmailAddressValidator.Validate("jan.@komornik.pl"));
 		}
 
 		[Fact]
@@ -110,6 +124,28 @@ namespace Ixnoria.Tests.Common
 			var second = container.Resolve<CounterUser>();
 			Assert.NotSame(first, second);
 			Assert.Same(first.Counter, second.Counter);
+		}
+
+		[Fact]
+		public void IocContainerRefusesWhatItCannotBuild()
+		{
+			Assert.Throws<InvalidOperationException>(() => DependencyContainerBuilder.Create().RegisterSingleton<Stream>());
+
+			var container = DependencyContainerBuilder.Create()
+				.RegisterSingleton<Counter>(() => false)
+				.RegisterInstancePerDependency<CounterUser>()
+				.RegisterInstancePerDependency<Cycle>()
+				.Build();
+			Assert.Throws<ArgumentException>(() => container.Resolve<CounterUser>());
+			Assert.Throws<ArgumentException>(() => container.Resolve<Cycle>());
+		}
+
+		[Fact]
+		public void DependencyManagerOverrideWinsOverTheModulesDefault()
+		{
+			var manager = new Manager();
+			manager.OverrideSingleton<Counter, SpecialCounter>();
+			Assert.IsType<SpecialCounter>(manager.GetInstance<CounterUser>().Counter);
 		}
 
 		[Fact]
@@ -169,6 +205,26 @@ namespace Ixnoria.Tests.Common
 
 		public class Counter
 		{
+		}
+
+		public class SpecialCounter : Counter
+		{
+		}
+
+		public class Cycle
+		{
+			public Cycle(Cycle next)
+			{
+			}
+		}
+
+		private class Manager : DependencyManagerBase
+		{
+			protected override void ConfigureDefaultDependencies()
+			{
+				AddSingleton<Counter>();
+				AddInstancePerDependency<CounterUser>();
+			}
 		}
 
 		public class CounterUser

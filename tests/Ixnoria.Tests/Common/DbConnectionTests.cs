@@ -81,6 +81,30 @@ namespace Ixnoria.Tests.Common
 		}
 
 		[Fact]
+		public void SmartTestOfStoredSettingsTriesBothServersAndKeepsTheOneThatAnswered()
+		{
+			var data = new ConnectionStringData(ConnectionStringReader.Default.GetConnectionStringData(ProgramForm(_database))) { IsPostgres = false };
+			Assert.True(ConnectionTester.DefaultNoLog.SmartTestConnection(data, false).IsSuccessful);
+			Assert.True(data.IsPostgres);
+
+			// SQL Server's failure tells nothing of the server; PostgreSQL's refused login names it, so only that one is kept.
+			data.IsPostgres = false;
+			data.Password = "wrong-" + Guid.NewGuid().ToString("N");
+			var result = ConnectionTester.DefaultNoLog.SmartTestConnection(data, false);
+			Assert.Equal(EDbError.InvalidCredentials, result.Errors.Single().ResultType);
+			Assert.Equal(EDBProvider.PostgreSQL, result.DBProvider);
+			Assert.False(data.IsPostgres);
+		}
+
+		[Fact]
+		public void SqlServerFormCarriesThePortInTheServerValue()
+		{
+			var data = ConnectionStringReader.Default.GetConnectionStringData("Data Source=db01,1433;Initial Catalog=KK;Integrated Security=SSPI");
+			Assert.Equal(("db01", "1433", "KK", true, false, 30), (data.Server, data.Port, data.Database, data.TrustedConnection, data.IsPostgres, data.TimeoutSeconds));
+			Assert.StartsWith("Data Source=db01,1433;", ConnectionStringBuilder.GetConnectionString(data));
+		}
+
+		[Fact]
 		public void MissingDatabaseFailsWithTheServersCode()
 		{
 			var result = ConnectionTester.DefaultNoLog.SimpleTestConnection(ProgramForm("missing_" + Guid.NewGuid().ToString("N")), EDBProvider.PostgreSQL, false);

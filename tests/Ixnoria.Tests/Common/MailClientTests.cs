@@ -18,8 +18,8 @@ namespace Ixnoria.Tests.Common
 	{
 		private const string User = "kancelaria@ixnoria.test";
 
-		private static MailClient Client(string password)
-			=> new MailClient(User, password, new SMTPConfiguration("127.0.0.1", 25, User, "Kancelaria"), new POP3Configuration("127.0.0.1", POP3PortEnum.POP3), new IMAPConfiguration("127.0.0.1", 143, "Sent"));
+		private static MailClient Client(string password, int smtpPort = 25, string sentCatalog = "Sent")
+			=> new MailClient(User, password, new SMTPConfiguration("127.0.0.1", smtpPort, User, "Kancelaria"), new POP3Configuration("127.0.0.1", POP3PortEnum.POP3), new IMAPConfiguration("127.0.0.1", 143, sentCatalog));
 
 		[Fact]
 		public void MessageIsSentSavedToSentAndReceived()
@@ -47,6 +47,27 @@ namespace Ixnoria.Tests.Common
 
 			using var wrong = Client("zle-haslo");
 			Assert.Equal(MailResultEnum.FailedToAuth, wrong.TestConnection(ProtocolEnum.IMAP));
+		}
+
+		[Fact]
+		public void UnreachableServerStopsTheSendingAndAMissingSentFolderIsCreated()
+		{
+			var message = new MailMessage(("Kancelaria", User), ("Kancelaria", User), "Kopia " + Guid.NewGuid().ToString("N"), "Treść");
+			using (var unreachable = Client("kancelaria", smtpPort: 1))
+				Assert.Equal(MailResultEnum.FailedToConnect, unreachable.SendMessage(message));
+
+			var sentCatalog = "Wyslane" + Guid.NewGuid().ToString("N");
+			using (var client = Client("kancelaria", sentCatalog: sentCatalog))
+				Assert.Equal(MailResultEnum.OK, client.WriteSentMessage(message));
+
+			using var imap = new ImapClient();
+			imap.Connect("127.0.0.1", 143, SecureSocketOptions.None);
+			imap.Authenticate(User, "kancelaria");
+			var folder = imap.GetFolder(sentCatalog);
+			folder.Open(FolderAccess.ReadOnly);
+			Assert.Equal(1, folder.Count);
+			folder.Close();
+			folder.Delete();
 		}
 	}
 }
