@@ -12,6 +12,7 @@ using Ixnoria.WebServers.Client.SignalR;
 using Ixnoria.WebServers.Client.SignalR.Hubs.ApplicationServer.Migrations.Listeners;
 using Microsoft.Extensions.DependencyInjection;
 using Ixnoria.WebServers.Models.ApplicationServer;
+using Ixnoria.WebServers.Models.Common;
 using Newtonsoft.Json.Linq;
 using Optional.Unsafe;
 using Xunit;
@@ -47,7 +48,7 @@ namespace Ixnoria.Tests.WebServers
 			var zip = Path.GetTempFileName();
 			File.WriteAllBytes(zip, new byte[] { 80, 75, 5, 6, 0, 0 });
 
-			var added = await _servers.Services.GetRequiredService<ILauncherVersionAdder>().AddVersionAsync("Bursztyn", zip, null, "3.0.0", null, true);
+			var added = await _servers.Services.GetRequiredService<ILauncherVersionAdder>().AddVersionAsync("Bursztyn", zip, null, "3.0.0", null, true, isExecutable: true);
 			File.Delete(zip);
 
 			// The launcher downloads the newest catalogued version's file from the address it was published under.
@@ -55,8 +56,30 @@ namespace Ixnoria.Tests.WebServers
 			var downloaded = await _servers.Services.GetRequiredService<IFTPManager>().DownloadFileAsync(file, Path.Combine(Path.GetTempPath(), "published-" + added.Id));
 			Assert.Equal(new byte[] { 80, 75, 5, 6, 0, 0 }, File.ReadAllBytes(downloaded.Path));
 			Directory.Delete(Path.GetDirectoryName(downloaded.Path), true);
+			Assert.True(added.IsExecutable);
 			Assert.Equal("6", file.Size);
 			Assert.Equal(Convert.ToBase64String(SHA256.HashData(new byte[] { 80, 75, 5, 6, 0, 0 })), file.SHA256);
+		}
+
+		[Fact]
+		public async Task Publishing_assigns_each_organisation_once_and_refuses_a_registered_version_an_unknown_program_or_a_missing_package()
+		{
+			SftpUpdateServer.Use();
+			_servers.Application.Store.Add("applications", new JObject { ["Id"] = 44, ["Name"] = "Kurier" });
+			var adder = _servers.Services.GetRequiredService<ILauncherVersionAdder>();
+			var zip = Path.GetTempFileName();
+			File.WriteAllBytes(zip, new byte[] { 80, 75, 5, 6 });
+			var organisation = DoubleID.Create(9, Guid.NewGuid());
+
+			var added = await adder.AddVersionAsync("Kurier", zip, null, "1.4.0", new[] { organisation, organisation }, false);
+
+			Assert.Single(_servers.Application.Store.All("customVersions"), x => x.Value<int>("VersionId") == added.Id && x.Value<int>("OrganizationID") == 9);
+			Assert.Equal("Pierwsza wersja", added.UpdateDescriptionInternal);
+			Assert.True(await adder.VersionExists("Kurier", "1.4.0"));
+			await Assert.ThrowsAsync<InvalidOperationException>(() => adder.AddVersionAsync("Kurier", zip, null, "1.4.0", null, false));
+			await Assert.ThrowsAsync<Exception>(() => adder.AddVersionAsync("kurier", zip, null, "1.5.0", null, false));
+			File.Delete(zip);
+			await Assert.ThrowsAsync<FileNotFoundException>(() => adder.AddVersionAsync("Kurier", zip, null, "1.5.0", null, false));
 		}
 
 		[Fact]

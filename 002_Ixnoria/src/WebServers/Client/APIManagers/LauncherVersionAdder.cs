@@ -86,7 +86,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
                 organisationsWithCustomVersionsGuids,
                 isGeneral,
                 isValid,
-                isExecutable: false,
+                isExecutable,
                 updateDescription,
                 updateDescriptionInternal);
 
