@@ -17,9 +17,14 @@ using Ixnoria.Ognivo.Abstractions.Errors;
 using Ixnoria.Ognivo.Abstractions.ModuleOutput;
 using Ixnoria.Ognivo.DAL.API.WebServices.ConnectionChecking;
 using Ixnoria.Ognivo.DAL.ApiProviders.Implementations.Base;
+using Ixnoria.Ognivo.Domain.Model.Exceptions;
 using Microsoft.Extensions.DependencyInjection;
 using OgnivoServer;
 using Xunit;
+using Debtor5102 = Ixnoria.Ognivo.Abstractions.Builders.DluznikOsobaBuilder.IDluznikOsobaBuilder<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc.IPismo5102TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Koperta.IPismo5102BuilderFinalizer<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.IOgnivoPismoBuilder>>>;
+using Debtor5102Done = Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc.IPismo5102TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Koperta.IPismo5102BuilderFinalizer<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.IOgnivoPismoBuilder>>;
+using Dues5102 = Ixnoria.Ognivo.Abstractions.Builders.NaleznosciKMBuilder.INaleznosciKMBuilder<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc.IPismo5102TrescBuilderAfterNaleznosciKMBeforeStopka<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Koperta.IPismo5102BuilderFinalizer<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.IOgnivoPismoBuilder>>>;
+using Dues5102Done = Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Tresc.IPismo5102TrescBuilderAfterNaleznosciKMBeforeStopka<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.Pismo5102.Koperta.IPismo5102BuilderFinalizer<Ixnoria.Ognivo.Abstractions.Builders._MainPismaBuilders.IOgnivoPismoBuilder>>;
 
 namespace Ixnoria.Tests.Services
 {
@@ -111,6 +116,74 @@ namespace Ixnoria.Tests.Services
 				.Submit()
 				.Submit()
 				.BuildAndSendAsync();
+		}
+
+		/// <summary>
+		/// A 5102 letter with the given dues and debtor, sent; its document as the service got it.
+		/// </summary>
+		private async Task<XElement> Send5102Async(Func<Dues5102, Dues5102Done> naleznosci, Func<Debtor5102, Debtor5102Done> dluznik = null)
+		{
+			dluznik ??= Dluznik;
+			var result = await naleznosci(dluznik(Banku(Komornik((await _manager.CreatePismo5102Async())
+					.AddNazwaPisma(ENazwaPisma5102.Zawiadomienie_o_aktualnym_stanie_zadluzenia_KM)
+					.AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+					.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KM 12/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+					.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+				.AddTytulWykonawczy("Wyrok").AddNaleznosciKM())
+				.AddStopka("Komornik Sądowy", "Jan Komornik").Submit().Submit().BuildAndSendAsync();
+
+			Assert.True(result.IsOK, result.Exception.HasValue ? result.Exception.Value.ToString() : null);
+			return XElement.Parse(_server.Sent.Single(s => s.Id == result.Data.Value.MessageID).Document);
+		}
+
+		private static XElement Element(XElement parent, string name) => parent.Descendants().Single(x => x.Name.LocalName == name);
+
+		/// <summary>
+		/// What the letter says: amounts in PLN with their currency split (which makes it a seizure in
+		/// foreign currency), the trial costs given, the debtor's first name and surname by their first
+		/// word only, and an optional identifier given as empty text left out.
+		/// </summary>
+		[Fact]
+		public async Task LetterCarriesItsDuesCurrencySplitAndNormalisedDebtor()
+		{
+			var letter = await Send5102Async(
+				d => d.AddNaleznoscGlowna().AddRequiredKwotaPLN(1000m).AddOptionalRozbicieWalutowe().AddRequiredKwoty(500m, 120m, "EUR").Submit().Submit()
+					.AddKosztyProcesu(100m).Submit(),
+				b => b.AddRequiredSimpleData(new[] { "jan maria" }, "KOWALSKI nowak").AddIdentyfikatoryKomornicze()
+					.AddOptionalInneIdentyfikatory().AddOptionalSimpleData(nrDowodu: "ABC123456", imieOjca: "").Submit().Submit().Submit());
+
+			Assert.Equal("true", Element(letter, "CzyZajecieWalutowe").Value);
+			var waluta = Element(letter, "CzescWWalucie");
+			Assert.Equal(("EUR", "120.00"), (Element(waluta, "SymbolWaluty").Value, Element(waluta, "Kwota").Value));
+			Assert.Equal("100.00", Element(Element(letter, "KosztyProcesu"), "KwotaPLN").Value);
+			var dluznik = Element(letter, "Dluznicy");
+			Assert.Equal(("Jan", "Kowalski"), (Element(dluznik, "Imie").Value, Element(dluznik, "Nazwisko").Value));
+			Assert.Equal("ABC123456", Element(dluznik, "NrDowodu").Value);
+			Assert.DoesNotContain(dluznik.Descendants(), x => x.Name.LocalName == "ImieOjca");
+		}
+
+		/// <summary>
+		/// A letter whose dues or debtor break a rule is refused while it is built; nothing is sent.
+		/// </summary>
+		[Fact]
+		public async Task LetterBreakingAContentRuleIsRefusedBeforeSending()
+		{
+			async Task<Exception> Refused(Func<Dues5102, Dues5102Done> naleznosci, Func<Debtor5102, Debtor5102Done> dluznik = null) =>
+				(await Assert.ThrowsAnyAsync<Exception>(() => Send5102Async(naleznosci, dluznik))).GetBaseException();
+			static Dues5102Done Principal(Dues5102 d) => d.AddNaleznoscGlowna().AddRequiredKwotaPLN(10m).Submit().Submit();
+
+			// A transfer cost alone is no due; dues that add up to nothing are none either.
+			Assert.IsType<EntityInvalidStateException>(await Refused(d => d.AddKosztPrzelewu(10m).Submit()));
+			Assert.IsType<EntityInvalidStateException>(await Refused(d => d.AddNaleznoscGlowna().AddRequiredKwotaPLN(0m).Submit().Submit()));
+			// A currency split in a currency that does not exist.
+			Assert.IsType<ArgumentException>(await Refused(d => d.AddNaleznoscGlowna().AddRequiredKwotaPLN(10m).AddOptionalRozbicieWalutowe()
+				.AddRequiredKwoty(5m, 5m, "XYZ").Submit().Submit().Submit()));
+			// A debtor with a blank surname, or with other identifiers given only as empty text.
+			Assert.IsType<EntityInvalidStateException>(await Refused(Principal, b => b.AddRequiredSimpleData(new[] { "Jan" }, " ")
+				.AddIdentyfikatoryKomornicze().AddOptionalData(pesel: "44051401359").Submit().Submit()));
+			Assert.IsType<EntityInvalidStateException>(await Refused(Principal, b => b.AddRequiredSimpleData(new[] { "Jan" }, "Kowalski")
+				.AddIdentyfikatoryKomornicze().AddOptionalInneIdentyfikatory().AddOptionalSimpleData(nrDowodu: "").Submit().Submit().Submit()));
+			Assert.Empty(_server.Sent);
 		}
 
 		[Fact]
@@ -236,9 +309,25 @@ namespace Ixnoria.Tests.Services
 			Assert.True(read.MarkedAsRead);
 		}
 
+		/// <summary>
+		/// Only read answers are listed when unread ones are left out; an answer the service does not
+		/// hold is refused with the service's error.
+		/// </summary>
+		[Fact]
+		public async Task BankAnswersAreListedByReadStateAndUnknownOneIsRefused()
+		{
+			await Send5101Async();
+
+			Assert.Empty(await _manager.GetResponseHeadersQueryAsync(includeUnread: false));
+			var error = await Assert.ThrowsAsync<OgnivoModuleException>(() => _manager.GetResponseQueryAsync(987654));
+			Assert.Equal(EOgnivoError.ConnectedService_GetMessageService_BrakKomunikatuOdanymID, error.Error);
+		}
+
 		[Fact]
 		public async Task InstitutionsAreListedByType()
 		{
+			// An entry without an eight-digit participant code is left out.
+			_server.AddInstitution("BANK-X", (int)EInstitutionType.Bank, "Bank bez numeru", "Łódź");
 			var banks = await _manager.GetInstitutionsAsync(EInstitutionType.Bank);
 
 			Assert.Equal(Bank, Assert.Single(banks).KodUczestnika_aka_NumerRozliczeniowy.ToString());
@@ -246,7 +335,8 @@ namespace Ixnoria.Tests.Services
 		}
 
 		/// <summary>
-		/// The verifier's connection check: the office and its user must both be known.
+		/// The verifier's connection check: the office and its user must both be known, and the
+		/// service reachable.
 		/// </summary>
 		[Fact]
 		public async Task ConnectionCheckKnowsTheOfficeAndItsUser()
@@ -257,6 +347,8 @@ namespace Ixnoria.Tests.Services
 			Assert.True((await Check(User, Kancelaria)).CanConnect);
 			Assert.Equal(EOgnivoConnectionError.InvalidUser, (await Check("USR-2", Kancelaria)).Error.Value);
 			Assert.Equal(EOgnivoConnectionError.InvalidInstitution, (await Check(User, "99999999")).Error.Value);
+			OgnivoServerAddress.Override = "http://127.0.0.1:1";
+			Assert.Equal(EOgnivoConnectionError.NoConnectionWithApi, (await Check(User, Kancelaria)).Error.Value);
 		}
 	}
 }

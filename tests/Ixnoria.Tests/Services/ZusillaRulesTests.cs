@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ixnoria.Zusilla.Models.DluznicyInfo;
 using Ixnoria.Zusilla.Models.Pdf.Processing;
 using Ixnoria.Zusilla.Models.Policy;
 using Ixnoria.Zusilla.Models.ThirdParty;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Ixnoria.Tests.Services
@@ -24,22 +26,42 @@ namespace Ixnoria.Tests.Services
 			Assert.True(kod == new KodUbezpieczenia(110, 2, 3));
 			Assert.False(KodUbezpieczenia.IsValid("01 2 3"));
 			Assert.Throws<ArgumentException>(() => new KodUbezpieczenia("0110  2 3"));
+			Assert.False(KodUbezpieczenia.IsValid(null));
+			Assert.Equal("2510 0 0", new KodUbezpieczenia(2510, 0, 0).ToString());
+		}
+
+		/// <summary>
+		/// Stored as JSON, a code is its text, read back through the parser; a blank code is none.
+		/// </summary>
+		[Fact]
+		public void KodUbezpieczeniaIsStoredAsItsText()
+		{
+			var json = JsonConvert.SerializeObject(new KodUbezpieczeniaData("0110 2 3"));
+
+			Assert.Contains("\"Kod\":\"0110 2 3\"", json);
+			Assert.Equal(new KodUbezpieczenia(110, 2, 3), JsonConvert.DeserializeObject<KodUbezpieczeniaData>(json).Kod);
+			Assert.Equal("\"0110 2 3\"", JsonConvert.SerializeObject(new KodUbezpieczenia(110, 2, 3)));
+			Assert.Null(JsonConvert.DeserializeObject<KodUbezpieczeniaData>("{\"Kod\":\" \"}").Kod);
 		}
 
 		[Fact]
 		public void OdpowiedzNamesTheChangeFromTheInsuranceCodes()
 		{
-			static ProcessedOdpowiedz Odpowiedz(string kod, string nazwa) => new()
+			static ProcessedOdpowiedz Odpowiedz(params (string kod, string nazwa)[] osoby) => new()
 			{
-				OsobyZglaszajace = new List<ProcessedOdpowiedzOsobaZglaszajaca>
+				OsobyZglaszajace = osoby.Select(x => new ProcessedOdpowiedzOsobaZglaszajaca
 				{
-					new() { KodUbezpiecznia = new KodUbezpieczeniaData(kod) { Info = new KodUbezpieczeniaInfo { Info1 = nazwa } } }
-				}
+					KodUbezpiecznia = new KodUbezpieczeniaData(x.kod) { Info = new KodUbezpieczeniaInfo { Info1 = x.nazwa } }
+				}).ToList()
 			};
 
-			Assert.Equal("Zmiana danych ubezpieczonego:Wyrejestrowaniepracownik; i rentowego", Odpowiedz("0110 1 1", "pracownik").NazwaCzynnosci);
-			Assert.Equal("Zmiana danych ubezpieczonego:zleceniobiorca;emerytalnego ubezpieczony nie podlega składkom na ubezpieczenie rentowe", Odpowiedz("0411 0 0", "zleceniobiorca").NazwaCzynnosci);
-			Assert.Throws<InvalidOperationException>(() => Odpowiedz("0110 1 1", " ").NazwaCzynnosci);
+			Assert.Equal("Zmiana danych ubezpieczonego:Wyrejestrowaniepracownik; i rentowego", Odpowiedz(("0110 1 1", "pracownik")).NazwaCzynnosci);
+			Assert.Equal("Zmiana danych ubezpieczonego:zleceniobiorca;emerytalnego ubezpieczony nie podlega składkom na ubezpieczenie rentowe", Odpowiedz(("0411 0 0", "zleceniobiorca")).NazwaCzynnosci);
+			Assert.Throws<InvalidOperationException>(() => Odpowiedz(("0110 1 1", " ")).NazwaCzynnosci);
+			// Both pension codes: every transition is named; a code of the 25xx group names none.
+			Assert.Equal("Zmiana danych ubezpieczonego:Przejście z 1 na 2Przejście z 2 na 1Wyrejestrowaniepracownik;zleceniobiorca; ubezpieczony nie podlega składkom na ubezpieczenie rentowe",
+				Odpowiedz(("0110 1 0", "pracownik"), ("0411 2 0", "zleceniobiorca")).NazwaCzynnosci);
+			Assert.Equal("Zmiana danych ubezpieczonego:osoba; i rentowego", Odpowiedz(("2510 1 1", "osoba")).NazwaCzynnosci);
 			Assert.Equal("Zmiany w percepcji.", new ProcessedOdpowiedz().NazwaCzynnosci);
 		}
 

@@ -93,5 +93,44 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal(ELoginResult.InvalidCredentials, error.ErrorResult);
 			Assert.Empty(_portal.Downloaded);
 		}
+
+		/// <summary>
+		/// A portal that can't be reached fails at its login page, and the download run says so.
+		/// </summary>
+		[Fact]
+		public async Task UnreachablePortalFailsAtTheLoginPage()
+		{
+			ZusPortal.BaseAddress = "http://127.0.0.1:1";
+			ErrorData error = null;
+			_provider.GetRequiredService<IZusHttpErrorNotifier>().OnError += x => Task.FromResult(error = x);
+
+			Assert.Equal(ELoginResult.ErrorGettingLoginPage, await _provider.GetRequiredService<IZusAccountAction>().LoginAsync("komornik", "tajne"));
+			await foreach (var result in _provider.GetRequiredService<IZusHttpManager>().ProcessAndDownloadDocumentsAsync())
+				Assert.Fail("Nothing may be downloaded from an unreachable portal.");
+
+			Assert.Equal(ELoginResult.ErrorGettingLoginPage, error.ErrorResult);
+		}
+
+		/// <summary>
+		/// A session the portal has ended is opened again (login, role) on the next run; a document
+		/// not marked as ready is downloaded but not archived.
+		/// </summary>
+		[Fact]
+		public async Task EndedSessionIsOpenedAgainAndUnmarkedDocumentIsNotArchived()
+		{
+			var manager = _provider.GetRequiredService<IZusHttpManager>();
+			await foreach (var result in manager.ProcessAndDownloadDocumentsAsync())
+				Assert.Fail("The mailbox is empty.");
+			Assert.Equal(ELogoutResult.Success, await _provider.GetRequiredService<IZusAccountAction>().LogoutAsync());
+			_portal.AddDocument("odpowiedz1.zip", Encoding.UTF8.GetBytes("PK-1"));
+
+			var results = new System.Collections.Generic.List<IPobierzResult>();
+			await foreach (var result in manager.ProcessAndDownloadDocumentsAsync())
+				results.Add(result);
+
+			Assert.Equal(EPobierzResult.Success, Assert.Single(results).Result);
+			Assert.Equal("odpowiedz1.zip", Assert.Single(_portal.Downloaded));
+			Assert.Empty(_portal.Archived);
+		}
 	}
 }

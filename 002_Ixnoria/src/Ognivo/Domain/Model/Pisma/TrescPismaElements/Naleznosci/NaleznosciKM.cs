@@ -150,11 +150,10 @@ internal sealed class NaleznosciKMBuilder<TParentBuilder>: OgnivoEntityBuilder<N
         return _dalszeOdsetkiBuilder;
     }
 
-    /// <summary>
-    /// The amount given here is not stored, so KosztyProcesu stays empty in the result.
-    /// </summary>
     public INaleznosciKMBuilderAfterFirstKwota<TParentBuilder> AddKosztyProcesu(decimal kwotaPLN)
     {
+        this.AddParameter(nameof(NaleznosciKM.KosztyProcesu), new KwotaWPLN(kwotaPLN));
+
         return this;
     }
 
