@@ -40,6 +40,7 @@ public class ApplicationServerStandIn
         App.MapGet("/api/application-api/applications", () => Json(Latest(Store.All("applications"))));
         App.MapGet("/api/application-api/applications/core", () =>
             Json(Latest(Store.All("applications", x => x.Value<int?>("Type") == (int)ApplicationType.Core))));
+        App.MapGet("/api/application/{application}", (string application) => Json(Latest(Store.All("applications", x => Is(x["Name"], application))).LastOrDefault()));
         App.MapPost("/AddVersion", async (HttpRequest request) =>
         {
             var version = await ReadAsync(request);

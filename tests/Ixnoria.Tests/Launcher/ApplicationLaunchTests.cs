@@ -66,15 +66,20 @@ namespace Ixnoria.Tests.Launcher
 			}
 		}
 
-		[Fact]
-		public async Task An_application_whose_dependency_cannot_be_resolved_is_not_ready_to_run()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task A_dependency_the_server_does_not_know_is_met_only_by_an_installed_alternative_of_its_group(bool withAlternative)
 		{
-			var (host, application) = await HandleAsync(StateOptions.None, LaunchOptions.None,
-				new JArray(new JObject { ["Name"] = "Nieznana", ["Type"] = (int)DependencyTypeEnum.Application, ["Version"] = "1.0.0" }));
+			// The alternative is the application itself, installed at the server's version.
+			var dependencies = new JArray(new JObject { ["Name"] = "Nieznana", ["Type"] = (int)DependencyTypeEnum.Application, ["Version"] = "1.0.0", ["Group"] = 1 });
+			if (withAlternative)
+				dependencies.Add(new JObject { ["Name"] = "Hehe", ["Type"] = (int)DependencyTypeEnum.Application, ["Version"] = "1.0.0", ["Group"] = 1 });
+			var (host, application) = await HandleAsync(StateOptions.None, LaunchOptions.None, dependencies);
 			host.Dispose();
 
-			Assert.Equal(ApplicationStateEnum.FailedToDependencyResolve, application.State);
-			Assert.NotEmpty(application.DepdencyResolveErrorMessages);
+			Assert.Equal(!withAlternative, application.State == ApplicationStateEnum.FailedToDependencyResolve);
+			Assert.Equal(!withAlternative, application.DepdencyResolveErrorMessages?.Count > 0);
 		}
 
 		[Fact]

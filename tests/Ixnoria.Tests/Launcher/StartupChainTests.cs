@@ -76,8 +76,8 @@ namespace Ixnoria.Tests.Launcher
 			string version = FileVersionInfo("Launcher.exe");
 			foreach (var (id, name) in new[] { (71, "Launcher"), (72, "Reloader") })
 			{
-				_servers.Application.Store.Add("applications", new JObject { ["Id"] = id, ["Name"] = name, ["Type"] = 1,
-					["DefaultHomeDirectory"] = _directory.Path, ["ExeFileName"] = name + ".exe" });
+				_servers.Application.Store.Put("applications", new JObject { ["Id"] = id, ["Name"] = name, ["Type"] = 1,
+					["DefaultHomeDirectory"] = _directory.Path, ["ExeFileName"] = name + ".exe" }, x => x.Value<string>("Name") == name);
 				_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = id, ["Numeration"] = version });
 			}
 			Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");

@@ -45,6 +45,8 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Null(result.Token);
 			Assert.Equal(EWebServerError.Unauthorized, result.ErrorType.Type);
 			Assert.False(started);
+			// Nor are tokens restored from the server for this launcher.
+			Assert.False(await manager.InitializeAsync());
 		}
 	}
 }
