@@ -94,6 +94,13 @@ namespace Ixnoria.Tests.TheOverlord
 
 		public void Execute(string sql) => Execute(ConnectionString, sql);
 
+		public object Scalar(string sql)
+		{
+			using var c = new NpgsqlConnection(ConnectionString);
+			c.Open();
+			return new NpgsqlCommand(sql, c).ExecuteScalar();
+		}
+
 		private static void Execute(string connectionString, string sql)
 		{
 			using var c = new NpgsqlConnection(connectionString);

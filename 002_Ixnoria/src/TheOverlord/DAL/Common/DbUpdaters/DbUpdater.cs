@@ -65,7 +65,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
             int? rokBazy = null,
             int? numerBazy = null
             )
-            where TEntity : class, IDbEntity, IMelnotorDbHistoryable, IIxnoriaDbHistoryable
+            where TEntity : class, IDbEntity
             where UContext : IDbContext
         {
             var scheduledSuccesfully = true;
@@ -82,10 +82,10 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
                     // Captures scheduledSuccesfully by reference. When the filler runs after this
                     // method has returned, it reads the value the method returned.
                     insertion.Handle = new DALInsertionHandle(() => entity.ID,
-                    scheduledSuccesfully, entity);
+                    scheduledSuccesfully, entity as IMelnotorDbHistoryable);
                 };
 
-                insertion.EntityBeingInserted = entity;
+                insertion.EntityBeingInserted = entity as IIxnoriaDbHistoryable;
                 insertion.Context = context;
                 // Queued only after every field of the insertion is set. If scheduling fails,
                 // nothing is queued and false is returned.
@@ -113,7 +113,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
             int? rokBazy = null,
             int? numerBazy = null
             )
-            where TEntity : class, IDbEntity, IMelnotorDbHistoryable, IIxnoriaDbHistoryable
+            where TEntity : class, IDbEntity
             where UContext : IDbContext
         {
             var scheduledSuccesfully = true;
@@ -156,7 +156,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
           int? rokBazy = null,
           int? numerBazy = null
           )
-          where TEntity : class, IMelnotorDbHistoryable, IIxnoriaDbHistoryable, IDbEntity
+          where TEntity : class, IDbEntity
           where UContext : IDbContext
         {
             // Wraps the single entity in a one-element array so it shares the batch path above.
@@ -247,8 +247,11 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
             )
             where TContext : IDbContext
         {
-            var context = (IDbContext)GetContext<TContext>(rokBazy, numerBazy);
+            AddBeforeSaveAssigment(GetContext<TContext>(rokBazy, numerBazy), newAssigment, priority);
+        }
 
+        protected void AddBeforeSaveAssigment(IDbContext context, Action newAssigment, int priority)
+        {
             // One entry per priority and context pair. Later assignments with the same pair are
             // chained onto it.
             var dictKey = (priority, context);

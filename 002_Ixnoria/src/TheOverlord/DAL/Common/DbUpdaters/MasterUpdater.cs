@@ -103,9 +103,9 @@ namespace Ixnoria.TheOverlord.DAL.Common.DbUpdaters
             }
             finally
             {
-                // DbUpdates is not cleared here, and DbDeletes is not cleared either, so their
-                // entries outlive this pass.
                 DbInsertionsToMake.Clear();
+                DbUpdates.Clear();
+                DbDeletes.Clear();
                 UpdatedEntities.Clear();
                 ActionsToPerformBeforeSaving.Clear();
                 _contextsUsingTransaction.Clear();

@@ -8,6 +8,7 @@ using Ixnoria.TheOverlord.DAL.Common.Data.Handles;
 using Ixnoria.TheOverlord.DAL.Common.DbUpdaters;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;
 using Ixnoria.TheOverlord.DAL.KK.Initialization;
+using Ixnoria.TheOverlord.DAL.KK.Interfaces;
 using Ixnoria.TheOverlord.DAL.KK.KKModels;
 using Ixnoria.TheOverlord.DAL.KK.KKModels.Context;
 using Ixnoria.TheOverlord.DAL.KK.KKModelsP;
@@ -102,7 +103,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
         public bool ScheduleCzynnosciUpdate_IdPisma(Func<int> idCzynnosciGetter, Func<int> idPismaGetter)
         {
             static void assigmentAction(int id, Czynnosci czynnosc) => czynnosc.IdPismo = id;
-            return Update(idCzynnosciGetter, assigmentAction, idPismaGetter);
+            return Update<Czynnosci, KKContext, int>(idCzynnosciGetter, assigmentAction, idPismaGetter);
         }
 
         /// <summary>
@@ -136,7 +137,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
         public bool ScheduleDokumentySkanowaneUpdate_NumerBazy(Func<int> idDokumentySkanowaneGetter, int numerPisma)
         {
             static void assignmentAction(int numer, DokumentySkanowane dokumentySkanowane) => dokumentySkanowane.NumerBazy = numer;
-            return Update(idDokumentySkanowaneGetter, assignmentAction, getter: () => numerPisma);
+            return Update<DokumentySkanowane, KKContext, int>(idDokumentySkanowaneGetter, assignmentAction, () => numerPisma);
         }
 
         public bool ScheduleNaliczoneKosztyEgzekucjiInsert(OrderedDbInsertion insertion, Func<int> idSprawyGetter, Func<int?> idDluznikaGetter, Func<int?> idKsiegaPienieznaGetter, Func<int?> idWierzycielGetter, short artykul, double naliczonaOplata, double kwotaVat)
@@ -275,7 +276,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
         public bool ScheduleSkanyUpdate_IdSprawy(Func<int> idSkanGetter, int idSprawy, int numerBazy, int rokBazy)
         {
             static void assignmentAction(int idSprawy, Skany skan) => skan.IdSprawy = idSprawy;
-            return Update(idSkanGetter, assignmentAction, () => idSprawy, rokBazy, numerBazy);
+            return Update<Skany, KKContextS, int>(idSkanGetter, assignmentAction, () => idSprawy, rokBazy, numerBazy);
         }
 
         public bool ScheduleSkanyUpdate_Sz(Func<int> idSkanGetter, short sz, int numerBazy, int rokBazy)
@@ -288,7 +289,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
                 skan.SzShort = sz;
             }
 
-            return Update(idSkanGetter, assignmentAction, () => sz, rokBazy, numerBazy);
+            return Update<Skany, KKContextS, short>(idSkanGetter, assignmentAction, () => sz, rokBazy, numerBazy);
         }
 
         /// <summary>
@@ -333,7 +334,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
         public bool ScheduleSprawyUpdate_FlagaEsad(int idSprawy, bool? flaga)
         {
             static void assignmentAction(bool? flagaEsad, Sprawy sprawa) => sprawa.SprawaEpu = flagaEsad;
-            return Update(idSprawy, assignmentAction, flaga);
+            return Update<Sprawy, KKContext, bool?>(idSprawy, assignmentAction, flaga);
         }
 
         public bool ScheduleTytulyWykonawczeInsert(OrderedDbInsertion insertion, Func<int> idSprawaGetter, short typTytulu, DateTime dataTytulu, DateTime? dataKlauzuli, DateTime? dataRozszerzenia, string nazwaTytulu, string kodKlauzuli, string sygnaturaAkt, string sygnaturaKlauzuli, bool isTytulGlowny, bool isUchylony)
@@ -359,20 +360,20 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
         public bool ScheduleTytulyWykonawczeUpdate_KodKlauzuli(int idTytulu, string kodKlauzuli)
         {
             static void assignmentAction(string kod, TytulyWykonawcze tytul) => tytul.KodKlauzuli = kod;
-            return Update(idTytulu, assignmentAction, kodKlauzuli);
+            return Update<TytulyWykonawcze, KKContext, string>(idTytulu, assignmentAction, kodKlauzuli);
         }
 
         public bool ScheduleTytulyWykonawczeUpdate_IsUchylony(int idTytulu, bool isUchylony)
         {
             static void assignmentAction(bool uchylony, TytulyWykonawcze tytul) => tytul.UchylonyTytul = uchylony;
-            return Update(idTytulu, assignmentAction, isUchylony);
+            return Update<TytulyWykonawcze, KKContext, bool>(idTytulu, assignmentAction, isUchylony);
         }
 
         public bool ScheduleTytulyWykonawczeUpdate_EsadIdTytulu(int idTytulu, int? esadIdTytulu)
         {
             // The nullable number is stored as text. A null id gives an empty string, not null.
             static void assignmentAction(int? id, TytulyWykonawcze tytul) => tytul.IdNakazEpu = id.ToString();
-            return Update(idTytulu, assignmentAction, esadIdTytulu);
+            return Update<TytulyWykonawcze, KKContext, int?>(idTytulu, assignmentAction, esadIdTytulu);
         }
 
         public bool ScheduleWyplatyWierzycielowiInsert(OrderedDbInsertion insertion, double kwota, DateTime dataWplaty, string rodzaj, short typWyplaty, Func<int> idSprawyGetter, Func<int>? idKspGetter = null, Func<int>? idDluznikGetter = null, Func<int>? idWierzycielGetter = null)
@@ -396,5 +397,21 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
 
             return Insert(insertion, wyplaty);
         }
+
+        /// <summary>
+        /// Saves the entity through the context its marker names: letters through KKContextP,
+        /// scans through KKContextS, every other row through KKContext.
+        /// </summary>
+        private bool Insert<TEntity>(OrderedDbInsertion insertion, TEntity entity, int? rokBazy = null, int? numerBazy = null)
+            where TEntity : class, IKKDbEntity => entity switch
+            {
+                IKKPDbEntity => Insert<TEntity, KKContextP>(insertion, entity, rokBazy, numerBazy),
+                IKKSDbEntity => Insert<TEntity, KKContextS>(insertion, entity, rokBazy, numerBazy),
+                _ => Insert<TEntity, KKContext>(insertion, entity, rokBazy, numerBazy)
+            };
+
+        private bool Delete<TEntity>(Deletion deletion, IEnumerable<TEntity> entities)
+            where TEntity : class, IKKMainDbEntity
+            => Delete<TEntity, KKContext>(deletion, entities);
     }
 }

@@ -7,6 +7,7 @@ using Ixnoria.TheOverlord.DAL.Common.Data.Handles;
 using Ixnoria.TheOverlord.DAL.Common.DbUpdaters;
 using Ixnoria.TheOverlord.DAL.Common.Initialization;
 using Ixnoria.TheOverlord.DAL.KSQL.Initialization;
+using Ixnoria.TheOverlord.DAL.KSQL.Interfaces;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context;
 using Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok;
@@ -697,5 +698,21 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbUpdaters
 
             return Insert(insertion, entity);
         }
+
+        /// <summary>
+        /// Saves the entity through the context its marker names: scanned documents through
+        /// KSQLContextSkandokForInsertionNoEF, every other row through KSQLContext.
+        /// </summary>
+        private bool Insert<TEntity>(OrderedDbInsertion insertion, TEntity entity)
+            where TEntity : class, IKSQLDbEntity => entity is IKSQLSkandokDbEntity
+                ? Insert<TEntity, KSQLContextSkandokForInsertionNoEF>(insertion, entity)
+                : Insert<TEntity, KSQLContext>(insertion, entity);
+
+        private bool Update<TEntity, VProperty>(int id, Action<VProperty, TEntity> mutator, VProperty newValue)
+            where TEntity : class, IKSQLMainDbEntity => Update<TEntity, KSQLContext, VProperty>(id, mutator, newValue);
+
+        private bool Delete<TEntity>(Deletion deletion, IEnumerable<TEntity> entities)
+            where TEntity : class, IKSQLMainDbEntity
+            => Delete<TEntity, KSQLContext>(deletion, entities);
     }
 }
