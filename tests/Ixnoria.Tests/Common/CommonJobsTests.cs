@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Helpers;
 using Ixnoria.Common.Configuration.MailSettings;
 using Ixnoria.Common.IoC.EntryPoint;
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Log.Encryption;
 using Ixnoria.Common.Log.Ixnoria;
 using Ixnoria.Common.Serialization;
 using Ixnoria.Common.Shared.Abstractions.Enums;
@@ -47,6 +50,17 @@ namespace Ixnoria.Tests.Common
 
 			var serialized = AesJsonSerializer.Default.SerializeAndEncrypt(new[] { 1, 2, 3 });
 			Assert.Equal(new[] { 1, 2, 3 }, AesJsonSerializer.Default.DecryptAndDeserialize<int[]>(serialized));
+		}
+
+		[Fact]
+		public void LogCertificateIsRefusedWhenItDoesNotMatchItsControlTable()
+		{
+			using var rsa = RSA.Create(2048);
+			using var certificate = new CertificateRequest("CN=Ixnoria log", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+				.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+			var raw = certificate.RawData;
+			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{(raw[5] + 1) % 256},{raw[9]},9,{raw.Length},0").IsValid());
+			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{raw[5]},{raw[9]},9,{raw.Length + 1},0").IsValid());
 		}
 
 		[Fact]

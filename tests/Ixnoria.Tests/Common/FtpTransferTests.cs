@@ -45,6 +45,16 @@ namespace Ixnoria.Tests.Common
 		}
 
 		[Fact]
+		public async Task DelphiLicenceIsReadOnlyInSiestaMode()
+		{
+			// Expired, as every licence a test uploads: the expiry check stays in force.
+			await FtpLicenseUploader.Default.UploadLicenseDataAsync("Komornik", "Wiśniewski", 3, new DateTime(2021, 6, 30), false, false, null, isDelphiApplication: true);
+			var licence = FtpLicenseDownloader.Default.DownloadLicense("Komornik", "Wiśniewski", DateTime.Today, isSiesta: true);
+			Assert.Equal((ELicenseStatus.LicenseExpired, 3, "Wiśniewski"), (licence.Status, licence.StanowiskaCount, licence.NazwaLicencyjnaKlientaWithPlChars));
+			Assert.Equal(ELicenseStatus.LicenseParsingError, FtpLicenseDownloader.Default.DownloadLicense("Komornik", "Wiśniewski", DateTime.Today).Status);
+		}
+
+		[Fact]
 		public async Task LogsGoToConsolePlainAndEncryptedToTheDownloadedCertificateAndAreRebuiltToText()
 		{
 			// The log certificate goes up as the vendor publishes it: zipped with the downloader's password, then TripleDES.
