@@ -53,6 +53,8 @@ namespace Ixnoria.Tests.Launcher
 			var (host, application) = await HandleAsync(stateOptions, launchOptions, new JArray());
 			using (host)
 			{
+				// Without its licence mutex a licensed application is held before it is ready to run.
+				Assert.Equal(stateOptions == StateOptions.Licensed, application.State == ApplicationStateEnum.RequiresLicense);
 				bool processStarted = false;
 				host.Services.GetRequiredService<IProcessStarter>().ProcessStarting += (_, _) => processStarted = true;
 

@@ -13,6 +13,9 @@ using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.InitHandlers;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.Models;
+using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
+using Ixnoria.Tests.TheOverlord;
+using Optional.Unsafe;
 using Ixnoria.Tests.IxnoriaDb;
 using Ixnoria.Tests.WebServers;
 using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
@@ -132,6 +135,34 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Equal(UpdateStatusEnum.FailedToExtract, updateStatus);
 			Assert.False(File.Exists(Path.Combine(home, "Launcher.exe")));
 			Assert.False(migrationStarted);
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task The_licence_check_without_the_offices_data_or_a_licensed_bailiff_stops_the_flow_at_its_retry(bool withOfficeData)
+		{
+			using var host = BuildHost();
+			var provider = host.Services;
+			provider.LinkInitHandlers();
+			if (withOfficeData)
+			{
+				// The office's bailiff, whom no sign-in has confirmed as the licensed one: the licence server refuses the report.
+				using var db = new BailiffDatabase(kk: false);
+				db.Execute("INSERT INTO kancelaria (id, imie, nazwisko, nazwa_sr, typ_kancelarii) VALUES (1, 'Jan', 'Kowalski', 'Warszawy', 1);");
+				var (office, _) = provider.GetRequiredService<IKancelariaDataGetter>().GetKancelariaData(db.Data);
+				(await provider.GetRequiredService<IStateControllerProvider>().ProvideStateControllerAsync<KancelariaRichData>()).SetState(office.ValueOrFailure());
+			}
+			bool settingsStarted = false;
+			provider.GetRequiredService<SharedConfigurationInitializer>().ActionStarted += _ => settingsStarted = true;
+			var store = provider.GetRequiredService<UnhandledExceptionStore>();
+
+			provider.GetRequiredService<LicenseVerifier>().HandleWithAction();
+
+			Assert.True(SpinWait.SpinUntil(() => store.RetryHandler is not null, 60000));
+			Assert.Equal(UnhandledTypeEnum.LicenseVerify, store.UnhandledType);
+			Assert.Same(provider.GetRequiredService<LicenseVerifier>(), store.RetryHandler);
+			Assert.False(settingsStarted);
 		}
 
 		private IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
