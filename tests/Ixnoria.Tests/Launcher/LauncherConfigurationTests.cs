@@ -39,11 +39,13 @@ namespace Ixnoria.Tests.Launcher
 		}
 
 		[Theory]
+		[InlineData(null)]
 		[InlineData("")]
 		[InlineData("not an encrypted configuration")]
-		public void EmptyOrUnreadableFileFallsBackToTheInitialConfiguration(string content)
+		public void MissingEmptyOrUnreadableFileFallsBackToTheInitialConfiguration(string content)
 		{
-			File.WriteAllText("Config.txt", content);
+			if (content is not null)
+				File.WriteAllText("Config.txt", content);
 
 			var configuration = new LauncherConfiguration();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -11,6 +12,7 @@ using Ixnoria.Launcher.Common.Configuration;
 using Ixnoria.Launcher.Core;
 using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.InitHandlers;
+using Ixnoria.Launcher.Core.Mediators;
 using Ixnoria.Launcher.DAL;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
@@ -31,17 +33,18 @@ namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
 	/// The start-up steps' other branches, joined as in StartupChainTests: an unreadable launcher-params.txt leaves the
-	/// database timeout alone, a database the launcher cannot reach or migrate sends the flow to the connection fix, and a
-	/// core update that fails stops the flow at an unhandled step that retries it.
+	/// database timeout alone, a database the launcher cannot reach or migrate sends the flow to the connection fix, a
+	/// failing core update or licence check stops the flow at an unhandled step that retries it, and a first run goes
+	/// through the welcome page.
 	/// </summary>
 	[Collection("WebServers")]
-	public class StartupStepFailureTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
+	public class StartupBranchTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
 	{
 		private readonly StandInServers _servers;
 		private readonly IxnoriaPostgresDatabase _database;
 		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-steps-");
 
-		public StartupStepFailureTests(StandInServers servers, IxnoriaPostgresDatabase database)
+		public StartupBranchTests(StandInServers servers, IxnoriaPostgresDatabase database)
 		{
 			_servers = servers;
 			_database = database;
@@ -163,6 +166,32 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Equal(UnhandledTypeEnum.LicenseVerify, store.UnhandledType);
 			Assert.Same(provider.GetRequiredService<LicenseVerifier>(), store.RetryHandler);
 			Assert.False(settingsStarted);
+		}
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void A_first_run_shows_the_welcome_page_and_goes_on_to_the_login_or_the_registration_the_user_chooses(bool hasAccount)
+		{
+			// No Config.txt: no user has signed in on this machine.
+			using var host = BuildHost();
+			var provider = host.Services;
+			provider.LinkInitHandlers();
+			InitHandlerBase welcome = provider.GetRequiredService<WelcomeDisplayer>(), login = provider.GetRequiredService<LicenseLoginHandler>(),
+				registration = provider.GetRequiredService<RegisterHandler>();
+			var started = new ConcurrentQueue<InitHandlerBase>();
+			foreach (var step in new[] { welcome, login, registration })
+				step.ActionStarted += _ => started.Enqueue(step);
+
+			provider.GetRequiredService<WelcomeDisplayChecker>().HandleWithAction();
+			Assert.True(SpinWait.SpinUntil(() => !started.IsEmpty, 10000));
+			var mediator = provider.GetRequiredService<FirstRunMediator>();
+			if (hasAccount)
+				mediator.AlreadyHaveAccount();
+			else
+				mediator.CreateAccount();
+
+			Assert.Equal(new[] { welcome, hasAccount ? login : registration }, started);
 		}
 
 		private IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
