@@ -80,15 +80,23 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Equal("IMAP", alert.Value<string>("AdditionalInfo"));
 		}
 
-		[Fact]
-		public async Task The_deployment_is_reported_with_the_bailiff_from_the_addin_configuration()
+		[Theory]
+		[InlineData(null, "Jan", "Kowalski")]
+		[InlineData("Name: Anna\nLastName: Nowak\nCourt name: Sąd Rejonowy w Opolu", "Anna", "Nowak")]
+		[InlineData("Name", "Jan", "Kowalski")]
+		[InlineData(null, "", "", false)]
+		public async Task The_deployment_is_reported_with_the_bailiff_from_the_first_readable_addin_configuration(string first, string firstName, string lastName, bool second = true)
 		{
-			File.WriteAllText("file2.addin.config", "Name: Jan\r\nLastName: Kowalski\r\nCourt name: Sąd Rejonowy w Opolu\r\n");
+			// The first file, when readable, wins over the second; with neither the deployment still goes out, without a bailiff.
+			if (first is not null)
+				File.WriteAllText("file1.addin.config", first);
+			if (second)
+				File.WriteAllText("file2.addin.config", "Name: Jan\r\nLastName: Kowalski\r\nCourt name: Sąd Rejonowy w Opolu\r\n");
 
 			await _host.Services.GetRequiredService<DeploymentManager>().NotifyDeploymentAsync();
 
 			var deployment = _servers.Application.Store.Last("deployments", x => x.Value<string>("LauncherId") == _launcherId.ToString().ToUpper());
-			Assert.Equal(("Jan", "Kowalski", "Sąd Rejonowy w Opolu"), (deployment.Value<string>("BailiffFirstName"),
+			Assert.Equal((firstName, lastName, firstName == "" ? "" : "Sąd Rejonowy w Opolu"), (deployment.Value<string>("BailiffFirstName"),
 				deployment.Value<string>("BailiffLastName"), deployment.Value<string>("BailiffCourt")));
 		}
 
