@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IdentityModel.Tokens.Jwt;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
 using Ixnoria.Domain.Abstractions.LicenseServer.LicensedCzynnosci;
 using Ixnoria.Domain.Abstractions.LicenseServer.Softwares;
@@ -12,6 +14,8 @@ using Ixnoria.WebServers.Models.Common;
 using Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Caching.SingleValues;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
+using Ixnoria.WebServers.Common.Abstractions;
+using Microsoft.IdentityModel.Tokens;
 using Microsoft.Extensions.DependencyInjection;
 using Optional.Unsafe;
 using Xunit;
@@ -88,6 +92,30 @@ namespace Ixnoria.Tests.WebServers
 
 			Assert.Empty(run);
 			Assert.False(result.IsFullSuccess());
+		}
+
+		[Fact]
+		public async Task An_empty_batch_asks_for_no_reservation()
+		{
+			var result = await _servers.Request<MakeLicensedCzynnosciWithinReservationSlimRequest>().MakeLicensedCzynnosciWithinReservationAsync(
+				ELicensedCzynnosc.DodanieAdnotacji, EIxnoriaSoftware.Fiesta, Array.Empty<string>(), x => Task.CompletedTask, x => x, updateAccessTokenFromMemory: false);
+
+			Assert.True(result.Errors.NoInputProvided);
+			Assert.False(result.Errors.UnexpectedErrorOccured);
+		}
+
+		[Fact]
+		public async Task A_token_the_licence_server_did_not_sign_is_refused()
+		{
+			using var rsa = RSA.Create(2048);
+			var issuer = (await _servers.Services.GetRequiredService<IDiscoveryDocumentDownloader>().GetDiscoveryDocumentAsync()).Issuer;
+			var forged = new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(issuer, null, null, DateTime.UtcNow, DateTime.UtcNow.AddHours(1),
+				new SigningCredentials(new RsaSecurityKey(rsa) { KeyId = "obcy" }, SecurityAlgorithms.RsaSha256)));
+
+			var validation = await _servers.Services.GetRequiredService<IJwtSecurityTokenValidator>().ValidateTokenAsync(forged, DateTime.UtcNow);
+
+			Assert.True(validation.IsFailure);
+			Assert.IsAssignableFrom<SecurityTokenInvalidSignatureException>(validation.Error);
 		}
 	}
 }
