@@ -89,16 +89,20 @@ namespace Ixnoria.Tests.WebServers
 		}
 
 		[Fact]
-		public async Task A_request_carries_the_sessions_bearer_token_and_a_borrowed_one_is_not_sent_without_a_shared_token()
+		public async Task A_request_carries_the_bearer_token_while_the_session_lasts_and_a_borrowed_one_is_not_sent_without_a_shared_token()
 		{
 			(_status, _body) = (200, "[]");
 			using var services = Client(_server.Urls.Single() + "/");
-			services.GetRequiredService<IStateController<AccessTokenInfo>>().SetState(AccessTokenInfo.Authorized("sesja", "odswiezenie"));
+			var session = services.GetRequiredService<IStateController<AccessTokenInfo>>();
+			var versions = Request<GetAllVersionsRequest>(services);
 
-			Assert.True((await Request<GetAllVersionsRequest>(services).GetAllVersionsAsync()).IsSuccessful);
+			session.SetState(AccessTokenInfo.Authorized("sesja", "odswiezenie"));
+			Assert.True((await versions.GetAllVersionsAsync()).IsSuccessful);
+			session.SetState(AccessTokenInfo.Unauthorized());
+			await versions.GetAllVersionsAsync();
 			var borrowed = await Request<GetAllDistrictCourtsRequest>(services).GetAllDistrictCourtsWithBorrowedAccessTokenAsync();
 
-			Assert.Equal("Bearer sesja", Assert.Single(_received));
+			Assert.Equal(new[] { "Bearer sesja", "" }, _received);
 			Assert.Equal(EWebServerError.UnableToRetrieveAccessTokenFromMemory, borrowed.Error.Type);
 		}
 	}

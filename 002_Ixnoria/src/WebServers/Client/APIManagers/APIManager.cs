@@ -163,7 +163,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
 
                 if (authorizationRequired)
                 {
-                    AttachBearerToken();
+                    AttachBearerToken(message);
                 }
 
                 foreach (var header in headers ?? new Dictionary<string, string>())
@@ -308,12 +308,12 @@ namespace Ixnoria.WebServers.Client.APIManagers
             }
         }
 
-        private void AttachBearerToken()
+        private void AttachBearerToken(HttpRequestMessage message)
         {
             var accessToken = _authorizeTokenInfoState?.PeekState().ValueOrDefault();
             if (true == (accessToken?.IsAuthorized))
             {
-                _httpClient.SetBearerToken(accessToken.AccessToken);
+                message.SetBearerToken(accessToken.AccessToken);
             }
         }
 
