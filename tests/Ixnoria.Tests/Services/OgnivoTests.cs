@@ -267,6 +267,8 @@ namespace Ixnoria.Tests.Services
 			var documents = results.Select(x => XElement.Parse(_server.Sent.Single(s => s.Id == x.Data.Value.MessageID).Document)).ToArray();
 			Assert.Equal(new[] { "5102", "5103", "5104", "5105", "5106", "5109" },
 				documents.Select(x => x.Descendants().First(e => e.Name.LocalName == "TypPisma").Value));
+			// The instalment of 5105 is due in the month and year given (month first), written year first.
+			Assert.Equal("2026-12", Element(documents[3], "MiesiacRokWymagalnosciRaty").Value);
 			// No amount has a currency split, so none is a seizure in foreign currency.
 			Assert.All(documents.SelectMany(x => x.Descendants().Where(e => e.Name.LocalName == "CzyZajecieWalutowe")), x => Assert.Equal("false", x.Value));
 		}
@@ -335,20 +337,24 @@ namespace Ixnoria.Tests.Services
 		}
 
 		/// <summary>
-		/// The verifier's connection check: the office and its user must both be known, and the
-		/// service reachable.
+		/// The verifier's connection check: the office and its user must both be known, the service
+		/// reachable and the certificate usable.
 		/// </summary>
 		[Fact]
 		public async Task ConnectionCheckKnowsTheOfficeAndItsUser()
 		{
-			Task<OgnivoConnectionCheckingResult> Check(string user, string institution) => ConnectionChecker.CheckConnectionAsync(
-				_certificate, "1234", user, institution, (certificate, pin) => new CertificateManagerNamespace.CertificateManager(certificate, pin));
+			Task<OgnivoConnectionCheckingResult> Check(string user, string institution, X509Certificate2 access = null) => ConnectionChecker.CheckConnectionAsync(
+				access ?? _certificate, "1234", user, institution, (certificate, pin) => new CertificateManagerNamespace.CertificateManager(certificate, pin));
 
 			Assert.True((await Check(User, Kancelaria)).CanConnect);
 			Assert.Equal(EOgnivoConnectionError.InvalidUser, (await Check("USR-2", Kancelaria)).Error.Value);
 			Assert.Equal(EOgnivoConnectionError.InvalidInstitution, (await Check(User, "99999999")).Error.Value);
 			OgnivoServerAddress.Override = "http://127.0.0.1:1";
 			Assert.Equal(EOgnivoConnectionError.NoConnectionWithApi, (await Check(User, Kancelaria)).Error.Value);
+			// A certificate without its private key is refused before any call.
+			using var publicOnly = X509CertificateLoader.LoadCertificate(_certificate.Export(X509ContentType.Cert));
+			var refused = await Check(User, Kancelaria, publicOnly);
+			Assert.Equal(EOgnivoError.CertificateOgnivo_CertificateDosentHavePrivateKey, Assert.IsType<OgnivoModuleException>(refused.Exception.Value).Error);
 		}
 	}
 }
