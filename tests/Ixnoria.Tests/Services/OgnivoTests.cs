@@ -141,7 +141,8 @@ namespace Ixnoria.Tests.Services
 		/// <summary>
 		/// What the letter says: amounts in PLN with their currency split (which makes it a seizure in
 		/// foreign currency), the trial costs given, the debtor's first name and surname by their first
-		/// word only, and an optional identifier given as empty text left out.
+		/// word only, its other identifiers and address, and an optional identifier given as empty
+		/// text left out.
 		/// </summary>
 		[Fact]
 		public async Task LetterCarriesItsDuesCurrencySplitAndNormalisedDebtor()
@@ -150,7 +151,8 @@ namespace Ixnoria.Tests.Services
 				d => d.AddNaleznoscGlowna().AddRequiredKwotaPLN(1000m).AddOptionalRozbicieWalutowe().AddRequiredKwoty(500m, 120m, "EUR").Submit().Submit()
 					.AddKosztyProcesu(100m).Submit(),
 				b => b.AddRequiredSimpleData(new[] { "jan maria" }, "KOWALSKI nowak").AddIdentyfikatoryKomornicze()
-					.AddOptionalInneIdentyfikatory().AddOptionalSimpleData(nrDowodu: "ABC123456", imieOjca: "").Submit().Submit().Submit());
+					.AddOptionalInneIdentyfikatory().AddOptionalSimpleData(nrDowodu: "ABC123456", imieOjca: "").AddOptionalInnyIdentyfikator("Karta pobytu", "KP-1")
+					.AddOptionalAdresPolski().AddRequiredData("Kraków", "5", "30-002").Submit().Submit().Submit().Submit());
 
 			Assert.Equal("true", Element(letter, "CzyZajecieWalutowe").Value);
 			var waluta = Element(letter, "CzescWWalucie");
@@ -158,7 +160,8 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal("100.00", Element(Element(letter, "KosztyProcesu"), "KwotaPLN").Value);
 			var dluznik = Element(letter, "Dluznicy");
 			Assert.Equal(("Jan", "Kowalski"), (Element(dluznik, "Imie").Value, Element(dluznik, "Nazwisko").Value));
-			Assert.Equal("ABC123456", Element(dluznik, "NrDowodu").Value);
+			Assert.Equal(("ABC123456", "KP-1", "Kraków"), (Element(dluznik, "NrDowodu").Value, Element(Element(dluznik, "InnyIdentyfikator"), "Oznaczenie").Value,
+				Element(Element(dluznik, "Adres"), "Miejscowosc").Value));
 			Assert.DoesNotContain(dluznik.Descendants(), x => x.Name.LocalName == "ImieOjca");
 		}
 
@@ -227,7 +230,8 @@ namespace Ixnoria.Tests.Services
 						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
 						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMS 3/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
 					.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
-					.AddDluznikInstytucja().AddNazwa("Firma Sp. z o.o.").AddNumeryWRejestrach().AddOptionalSimpleData(nip: 123456789).Submit().Submit()
+					.AddDluznikInstytucja().AddNazwa("Firma Sp. z o.o.").AddNumeryWRejestrach().AddOptionalSimpleData(nip: 123456789)
+						.AddOptionalInnyRejestr("CEIDG", "C-1").AddOptionalAdresPolski().AddRequiredData("Warszawa", "3", "00-002").Submit().Submit().Submit()
 					.AddTytulWykonawczy("Postanowienie").AddNaleznosciKMS().AddGrzywny().AddRequiredKwotaPLN(300m).Submit().Submit()
 					.AddZakresZajmowanychRachunkow().AddSpecificRachunekPLN("61109010140000071219812874").Submit()
 					.AddRachunkiDoWplat().AddRequiredDaneRachunkuPLN("61109010140000071219812874").Submit()
@@ -267,8 +271,17 @@ namespace Ixnoria.Tests.Services
 			var documents = results.Select(x => XElement.Parse(_server.Sent.Single(s => s.Id == x.Data.Value.MessageID).Document)).ToArray();
 			Assert.Equal(new[] { "5102", "5103", "5104", "5105", "5106", "5109" },
 				documents.Select(x => x.Descendants().First(e => e.Name.LocalName == "TypPisma").Value));
+			// 5103 seizes the account it names, and its institution debtor keeps its other register and address.
+			Assert.Equal("false", Element(documents[1], "WszystkieRachunki").Value);
+			Assert.Equal("61109010140000071219812874", Element(Element(documents[1], "WskazanyRachunek"), "NrRachunku").Value);
+			var numery = Element(documents[1], "NumeryWRejestrach");
+			Assert.Equal(("C-1", "Warszawa"), (Element(Element(numery, "InnyRejestr"), "Oznaczenie").Value, Element(Element(numery, "Adres"), "Miejscowosc").Value));
 			// The instalment of 5105 is due in the month and year given (month first), written year first.
 			Assert.Equal("2026-12", Element(documents[3], "MiesiacRokWymagalnosciRaty").Value);
+			// 5109 lifts the seizure for the debtor it names, not for every debtor.
+			var uchylenie = Element(documents[5], "ParametryUchylenia");
+			Assert.Equal("false", Element(uchylenie, "WszyscyDluznicy").Value);
+			Assert.Equal("Kowalski", Element(Element(uchylenie, "WskazanyDluznik"), "Nazwisko").Value);
 			// No amount has a currency split, so none is a seizure in foreign currency.
 			Assert.All(documents.SelectMany(x => x.Descendants().Where(e => e.Name.LocalName == "CzyZajecieWalutowe")), x => Assert.Equal("false", x.Value));
 		}

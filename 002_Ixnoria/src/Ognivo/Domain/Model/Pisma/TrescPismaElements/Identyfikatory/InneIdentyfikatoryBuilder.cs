@@ -81,14 +81,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
             // constructor argument at its null default.
             if (_innyIdentyfikator.Any())
             {
-                AddParameter(nameof(_innyIdentyfikator), _innyIdentyfikator);
+                AddParameter(nameof(InneIdentyfikatory.InnyIdentyfikator), _innyIdentyfikator);
             }
 
             if (_adresBuilder != null)
             {
                 // The address builder runs here, so any address validation fails at this point
                 // rather than when the address was added.
-                AddParameter(nameof(_adresBuilder), _adresBuilder());
+                AddParameter(nameof(InneIdentyfikatory.Adres), _adresBuilder());
             }
 
             return base.Build();

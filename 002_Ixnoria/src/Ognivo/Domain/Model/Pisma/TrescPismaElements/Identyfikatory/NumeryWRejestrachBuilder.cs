@@ -76,14 +76,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
             // An empty bag is not passed on, so the constructor receives its null default instead.
             if (_innyRejestr.Any())
             {
-                AddParameter(nameof(_innyRejestr), _innyRejestr);
+                AddParameter(nameof(NumeryWRejestrach.InnyRejestr), _innyRejestr);
             }
 
             if (_adresBuilder != null)
             {
                 // The stored address builder is only invoked here, so the address is validated
                 // during this Build call.
-                AddParameter(nameof(_adresBuilder), _adresBuilder());
+                AddParameter(nameof(NumeryWRejestrach.Adres), _adresBuilder());
             }
 
             return base.Build();

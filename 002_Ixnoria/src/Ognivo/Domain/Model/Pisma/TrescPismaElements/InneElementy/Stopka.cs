@@ -59,7 +59,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.InneElementy
             _wskazanyRachunek = new System.Collections.Concurrent.ConcurrentBag<DaneRachunkuPLN>();
             // The bag object itself is registered as the parameter, so accounts added after
             // construction still reach Build.
-            AddParameter(nameof(DaneRachunkuPLN), _wskazanyRachunek);
+            AddParameter(nameof(ZakresZajmowanychRachunkow.WskazanyRachunek), _wskazanyRachunek);
         }
 
         public static ZakresZajmowanychRachunkowBuilder<TParentBuilder> StartBuilding(TParentBuilder parentBuilder) =>

@@ -45,7 +45,7 @@ public sealed class ParametryUchyleniaBuilder<TParentBuilder> : OgnivoEntityBuil
         // The Select is lazy, so each debtor is built only when the sequence is enumerated after
         // base.Build. A ConcurrentBag does not keep insertion order, so debtors may come out in a
         // different order from how they were added.
-        AddParameter(nameof(ParametryUchylenia.WskazanyDluznik), _dluznicyBuilders.Select(x => x()));
+        AddParameter("wskazaniDluznicy", _dluznicyBuilders.Select(x => x()));
         return base.Build();
     }
 }
