@@ -10,6 +10,7 @@ using Ixnoria.Common.Configuration.MailSettings;
 using Ixnoria.Common.IoC.EntryPoint;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Log.Encryption;
+using Ixnoria.Common.Log.Suppliers;
 using Ixnoria.Common.Log.Ixnoria;
 using Ixnoria.Common.Serialization;
 using Ixnoria.Common.Shared.Abstractions.Enums;
@@ -61,6 +62,24 @@ namespace Ixnoria.Tests.Common
 			var raw = certificate.RawData;
 			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{(raw[5] + 1) % 256},{raw[9]},9,{raw.Length},0").IsValid());
 			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{raw[5]},{raw[9]},9,{raw.Length + 1},0").IsValid());
+		}
+
+		[Fact]
+		public void LogFileOfATakenNameIsSplitIntoNumberedParts()
+		{
+			var directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ixnoria-parts-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				var supplier = new DateTimeFilePathSupplier(".txt", directory, DateTimeFilePathSupplier.DEFAULT_DATETIME_FORMAT);
+				var paths = Enumerable.Range(0, 3).Select(_ => { var path = supplier.GetFilePath(); File.WriteAllText(path, "log"); return Path.GetFileName(path); }).ToArray();
+				var day = supplier.DateTimeString;
+				Assert.Equal(new[] { day + "_part.txt", day + "_part2_part.txt", day + "_part3_part.txt" }, paths);
+				Assert.True(File.Exists(Path.Combine(directory, day + "_part1_part.txt")));
+			}
+			finally
+			{
+				Directory.Delete(directory, true);
+			}
 		}
 
 		[Fact]

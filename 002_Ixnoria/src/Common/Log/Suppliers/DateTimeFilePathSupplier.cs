@@ -96,10 +96,10 @@ public class DateTimeFilePathSupplier : IFilePathSupplier
 
     private int GetPartNumber(string path)
     {
-        int partTextIndex = path.LastIndexOf("_part");
         int extensionIndex = path.IndexOf("_part" + Extension);
+        int partTextIndex = path.LastIndexOf("_part", extensionIndex - 1);
         // The unnumbered file yields an empty or unparsable piece of text, which counts as part 0.
-        if (int.TryParse(path.Substring(partTextIndex + 4, extensionIndex - partTextIndex - 4),
+        if (int.TryParse(path.Substring(partTextIndex + 5, extensionIndex - partTextIndex - 5),
                 out var number))
         {
             return number;
