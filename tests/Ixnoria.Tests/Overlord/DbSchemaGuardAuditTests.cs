@@ -14,6 +14,10 @@ using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 using Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer;
 using Ixnoria.WebServers.Client.Diagnostic;
 using Ixnoria.WebServers.Models.DiagnosticServer;
+using MailKit;
+using MailKit.Net.Imap;
+using MailKit.Search;
+using MailKit.Security;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
@@ -23,7 +27,8 @@ namespace Ixnoria.Tests.Overlord
 {
 	/// <summary>
 	/// DbSchemaGuard's audit as InstallDbSchemaGuard joins it: a KK database in its PostgreSQL form, the
-	/// application and diagnostic stand-ins, and the Ixnoria database that remembers each notice.
+	/// application and diagnostic stand-ins, the Ixnoria database that remembers each notice, and the mail server of the
+	/// notices' sender that .ci/common serves here (its password from the setting IXNORIA_MAIL_PASSWORD).
 	/// </summary>
 	[Collection("WebServers")]
 	public sealed class DbSchemaGuardAuditTests : IDisposable
@@ -35,6 +40,8 @@ namespace Ixnoria.Tests.Overlord
 		public DbSchemaGuardAuditTests(StandInServers servers)
 		{
 			_servers = servers;
+			if (Environment.GetEnvironmentVariable("IXNORIA_MAIL_PASSWORD") == null)
+				Environment.SetEnvironmentVariable("IXNORIA_MAIL_PASSWORD", "overlord");
 			using (var context = new NpgsqlIxnoriaContext(_ixnoria.Data))
 				context.Database.Migrate();
 			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
@@ -53,7 +60,7 @@ namespace Ixnoria.Tests.Overlord
 			var services = new ServiceCollection()
 				.AddWebAPI(EServersAddressesConfiguration.LocalTest)
 				.InstallDbSchemaGuard(_ => Task.FromResult(new EnvironmentInfo("DbSchemaGuardTests", "1.0.0", "PC", "komornik", Guid.NewGuid(), _ixnoria.Data)),
-					cfg => { cfg.AddWebApiWithProductionConfigAutomatically = false; cfg.UseBorrowedAccessTokenInWebServers = false; cfg.UseDefaultMailNotificationReceivers = false; })
+					cfg => { cfg.AddWebApiWithProductionConfigAutomatically = false; cfg.UseBorrowedAccessTokenInWebServers = false; })
 				.BuildServiceProvider();
 			DiagnosticSender.InitializeDiagnosticSender(new DiagnosticSenderSettings(null, "DbSchemaGuardTests", "1.0.0", Guid.NewGuid(), null, organizationId, false),
 				services.GetRequiredService<IServerRequestProvider>());
@@ -65,6 +72,27 @@ namespace Ixnoria.Tests.Overlord
 		private string[] Sent(int organizationId)
 			=> _servers.Diagnostic.Store.All("diagnosticData").Where(x => x.Value<int>("OrganizationId_new") == organizationId).Select(x => x.Value<string>("Subject")).OrderBy(x => x).ToArray();
 
+		/// <summary>
+		/// How many copies of each notice (detected, unsupported) MailNotificationsSender filed in the sender's IMAP folder for it.
+		/// </summary>
+		private static int[] Mailed()
+		{
+			using var imap = new ImapClient { ServerCertificateValidationCallback = (_, _, _, _) => true };
+			imap.Connect("mail.mailer.example", 993, SecureSocketOptions.SslOnConnect);
+			imap.Authenticate("overlord@mailer.example", Environment.GetEnvironmentVariable("IXNORIA_MAIL_PASSWORD"));
+			var folders = imap.GetFolders(imap.PersonalNamespaces[0]);
+			return new (string Folder, string Subject)[] { ("{0} - Nowa wersja schemy bazy danych", "{0} - New Database Schema Version"),
+				("{0} - [!] PLIK WYMAGA PILNEJ INTERWENCJI - DBSG - wykryto niewspierany wpis w schemie bazy danych", "{0} - [!] FILE REQUIRES URGENT INTERVENTION - DBSG - unsupported entry detected in database schema") }
+				.Select(notice =>
+				{
+					var folder = folders.FirstOrDefault(x => x.Name == notice.Folder);
+					if (folder == null)
+						return 0;
+					folder.Open(FolderAccess.ReadOnly);
+					return folder.Search(SearchQuery.SubjectContains(notice.Subject)).Count;
+				}).ToArray();
+		}
+
 		[Fact]
 		public async Task An_unsupported_schema_is_diffed_against_the_main_one_and_each_notice_is_sent_once()
 		{
@@ -73,6 +101,7 @@ namespace Ixnoria.Tests.Overlord
 			var utils = services.GetRequiredService<IDbSchemaGuardUtils>();
 			await _servers.Request<AddOrUpdateSupportedSchemaRequest>().AddOrUpdateSupportedSchemaAsync("main", EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL, true, utils.SaveAndCompressSchemaSnapshot(main), "1.5.0");
 
+			var mailed = Mailed();
 			var audit = services.GetRequiredService<IDbSchemaGuard>().PrepareDatabaseAudit().WithConnectionStringData(_kk.Data).WithVersion("2.0.0");
 			var result = await audit.RunAuditAsync();
 			await audit.RunAuditAsync();
@@ -84,6 +113,7 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(new[] { "nazwa" }, dzialSerwis.AddedColumns);
 			Assert.True(dzialSerwis.IsIxnoriaRelevant);
 			Assert.Equal(new[] { "Detected database schema", "Unsupported database schema changes detected" }, Sent(9));
+			Assert.Equal(mailed.Select(x => x + 1), Mailed());
 			using var ixnoria = new NpgsqlIxnoriaContext(_ixnoria.Data);
 			Assert.Equal(2, ixnoria.CustomData.Count());
 		}

@@ -1,3 +1,4 @@
+using System;
 using Ixnoria.Common.Mail.Configuration;
 
 namespace Ixnoria.Common.Mail.Internal;
@@ -34,7 +35,10 @@ public class EmailSenderData
 
     public string Name => _name;
 
-    public string Password => _password;
+    /// <summary>
+    /// The setting IXNORIA_MAIL_PASSWORD (an environment variable) supplies the sender's password; without it the attribute's value is used.
+    /// </summary>
+    public string Password => Environment.GetEnvironmentVariable("IXNORIA_MAIL_PASSWORD") ?? _password;
 
     public string Server => _server;
 
