@@ -8,8 +8,8 @@ using AdresVSModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Adresy;
 using CzynnoscModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Czynnosci;
 using DokumentBytesModel = Ixnoria.TheOverlord.DAL.KK.KKModelsS.Skany;
 using DokumentsModel = Ixnoria.TheOverlord.DAL.KK.KKModels.DokumentySkanowane;
-using KGUKMPKlasaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.OprocentowaniaStale;
-using KGUKMPPozycjaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.SplatySad;
+using KGUKMPKlasaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.DecyzjeZus;
+using KGUKMPPozycjaDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.SplatyZus;
 using KGUKartotekaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Dluznicy;
 using KGUKomornikKlientModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Komornik;
 using KGUPelnomocnikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Pelnomocnicy;
@@ -21,8 +21,8 @@ using KGUSwiadczenieDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Wyplat
 using KGUSwiadczenieModel = Ixnoria.TheOverlord.DAL.KK.KKModels.KsiegaPieniezna;
 using KGUSwiadczenieOldModel = Ixnoria.TheOverlord.DAL.KK.KKModels.KolejnoscRoszczen;
 using KGUTrzeciDluznikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Trzeciodluznicy;
-using KGUUkladZalDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.OprocentowaniaIndywidualne;
-using KGUUkladZalDekretacjaModelRaw = Ixnoria.TheOverlord.DAL.KK.KKModels.Kolejnoscsprawa;
+using KGUUkladZalDekretacjaModel = Ixnoria.TheOverlord.DAL.KK.KKModels.SplatyUww;
+using KGUUkladZalDekretacjaModelRaw = Ixnoria.TheOverlord.DAL.KK.KKModels.DecyzjeUww;
 using KGUUkladZalKmpModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Zaleglosci;
 using KGUWierzycielModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Wierzyciele;
 using KluczTypRachunekSlownikModel = Ixnoria.TheOverlord.DAL.KK.KKModels.Banki;
@@ -262,7 +262,13 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
                                 typeof(KGUSposobWyliczeniaKosztowModel),
                                 typeof(KGUSposobWyliczeniaKosztowZasadaModel),
                                 typeof(KGUKomornikKlientModel),
-                                typeof(KGUSwiadczenieDekretacjaModel)
+                                typeof(KGUSwiadczenieDekretacjaModel),
+                                // The rates, court repayments and the case's own settling order
+                                // that the money flow reads for every case, not only alimony ones.
+                                typeof(DAL.KK.KKModels.OprocentowaniaStale),
+                                typeof(DAL.KK.KKModels.OprocentowaniaIndywidualne),
+                                typeof(DAL.KK.KKModels.SplatySad),
+                                typeof(DAL.KK.KKModels.Kolejnoscsprawa)
                             )
                         );
                         // The alimony tables are added only when KMP is present, so the same piece
