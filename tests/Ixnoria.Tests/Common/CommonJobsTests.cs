@@ -1,12 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.Helpers;
 using Ixnoria.Common.Configuration.MailSettings;
 using Ixnoria.Common.IoC.EntryPoint;
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Log.Encryption;
+using Ixnoria.Common.Log.Suppliers;
 using Ixnoria.Common.Log.Ixnoria;
 using Ixnoria.Common.Serialization;
 using Ixnoria.Common.Shared.Abstractions.Enums;
@@ -47,6 +51,35 @@ namespace Ixnoria.Tests.Common
 
 			var serialized = AesJsonSerializer.Default.SerializeAndEncrypt(new[] { 1, 2, 3 });
 			Assert.Equal(new[] { 1, 2, 3 }, AesJsonSerializer.Default.DecryptAndDeserialize<int[]>(serialized));
+		}
+
+		[Fact]
+		public void LogCertificateIsRefusedWhenItDoesNotMatchItsControlTable()
+		{
+			using var rsa = RSA.Create(2048);
+			using var certificate = new CertificateRequest("CN=Ixnoria log", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+				.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+			var raw = certificate.RawData;
+			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{(raw[5] + 1) % 256},{raw[9]},9,{raw.Length},0").IsValid());
+			Assert.False(new IxnoriaLogCertificate(certificate, $"5,{raw[5]},{raw[9]},9,{raw.Length + 1},0").IsValid());
+		}
+
+		[Fact]
+		public void LogFileOfATakenNameIsSplitIntoNumberedParts()
+		{
+			var directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ixnoria-parts-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				var supplier = new DateTimeFilePathSupplier(".txt", directory, DateTimeFilePathSupplier.DEFAULT_DATETIME_FORMAT);
+				var paths = Enumerable.Range(0, 3).Select(_ => { var path = supplier.GetFilePath(); File.WriteAllText(path, "log"); return Path.GetFileName(path); }).ToArray();
+				var day = supplier.DateTimeString;
+				Assert.Equal(new[] { day + "_part.txt", day + "_part2_part.txt", day + "_part3_part.txt" }, paths);
+				Assert.True(File.Exists(Path.Combine(directory, day + "_part1_part.txt")));
+			}
+			finally
+			{
+				Directory.Delete(directory, true);
+			}
 		}
 
 		[Fact]
