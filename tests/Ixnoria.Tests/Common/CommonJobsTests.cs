@@ -207,6 +207,8 @@ namespace Ixnoria.Tests.Common
 			using var manager = new JobManager();
 			Assert.Equal(1, manager.AddJob(once));
 			Assert.Equal(2, manager.AddJob(held));
+			// A due job with nothing to run is dropped.
+			Assert.Equal(3, manager.AddJob(new Job { Type = EJobType.Unknown }));
 
 			manager.StartJobScheduler(TimeSpan.FromHours(1));
 			// The held job stays due: it is only rescheduled, without running, at the end of the check.
@@ -215,6 +217,7 @@ namespace Ixnoria.Tests.Common
 			Assert.False(once.Rescheduled.Task.IsCompleted);
 			Assert.False(manager.TryChangeJobScheduledTime(EJobType.AutomaticDebtorCheck, DateTime.Today));
 			Assert.True(manager.TryChangeJobScheduledTime(EJobType.YesterdayReportClose, DateTime.Today.AddDays(1)));
+			Assert.False(manager.TryChangeJobScheduledTime(EJobType.Unknown, DateTime.Today));
 			Assert.Equal(DateTime.Today.AddDays(1), held.ScheduledTime);
 		}
 
