@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Shared.Abstractions.Database;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
@@ -27,6 +28,12 @@ namespace Ixnoria.Tests.TheOverlord
 		private static readonly string Pg = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
 			?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" }.ConnectionString;
 
+		/// <summary>
+		/// The program keeps the databases it last opened and the KSQL sibling names in static stores: one bailiff database is in
+		/// use at a time, whichever test collection holds it.
+		/// </summary>
+		private static readonly SemaphoreSlim InUse = new(1, 1);
+
 		public string Name { get; }
 		public string ConnectionString { get; }
 
@@ -53,6 +60,10 @@ namespace Ixnoria.Tests.TheOverlord
 				// The KSQL sibling databases are found among all the server's databases by name; these are named outright.
 				Create(Name + "-kp", new KSQLContextKp(Info(Name + "-kp"), EDBProvider.PostgreSQL, false));
 				Create(Name + "-skan", new KSQLContextSkandok(Info(Name + "-skan"), EDBProvider.PostgreSQL, false));
+			}
+			InUse.Wait();
+			if (!kk)
+			{
 				UserDefinedDatabaseNamesInjector.InjectName(EDatabaseType.Kp, Name + "-kp");
 				UserDefinedDatabaseNamesInjector.InjectName(EDatabaseType.Skany, Name + "-skan");
 			}
@@ -110,6 +121,7 @@ namespace Ixnoria.Tests.TheOverlord
 
 		public void Dispose()
 		{
+			InUse.Release();
 			NpgsqlConnection.ClearAllPools();
 			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma", Name + "-Skany", Name + "-kp", Name + "-skan" })
 				Execute(Pg, $"DROP DATABASE IF EXISTS \"{name}\" WITH (FORCE)");
