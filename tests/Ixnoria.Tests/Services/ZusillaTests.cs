@@ -79,6 +79,27 @@ namespace Ixnoria.Tests.Services
 			Assert.All(results, x => Assert.Equal(EResponseResult.Success, x.ArchivingResult));
 		}
 
+		/// <summary>
+		/// Each run of the one (singleton) manager starts with the first-document call, so a
+		/// document that arrives after a run has ended is found by the next run.
+		/// </summary>
+		[Fact]
+		public async Task NextRunDownloadsDocumentThatArrivedAfterTheLastRun()
+		{
+			var manager = _provider.GetRequiredService<IZusHttpManager>();
+			_portal.AddDocument("odpowiedz1.zip", Encoding.UTF8.GetBytes("PK-1"));
+			await foreach (var result in manager.ProcessAndDownloadDocumentsAsync())
+				Assert.Equal(EPobierzResult.Success, result.Result);
+			_portal.AddDocument("odpowiedz2.zip", Encoding.UTF8.GetBytes("PK-2"));
+
+			var results = new System.Collections.Generic.List<IPobierzResult>();
+			await foreach (var result in manager.ProcessAndDownloadDocumentsAsync())
+				results.Add(result);
+
+			Assert.Equal(EPobierzResult.Success, Assert.Single(results).Result);
+			Assert.Equal("odpowiedz2.zip", results[0].DownloadFile.Name);
+		}
+
 		[Fact]
 		public async Task FailedLoginIsNotifiedAndNothingIsDownloaded()
 		{

@@ -25,7 +25,6 @@ internal class ZusHttpManager : IZusHttpManager, ILoggable
     private string _password => _configurationManager.Settings?.ZusCredentials?.Password;
 
     private bool _isUserLoggedIn;
-    private bool _firstDocumentDownloaded;
 
     private EKontekstRole _currentRole;
 
@@ -186,13 +185,11 @@ internal class ZusHttpManager : IZusHttpManager, ILoggable
     {
         PobierzResult result;
 
-        // The first-document call runs only once per manager instance; later runs, even starting
-        // at index zero, always use the subsequent-document call because the flag is never reset.
-        if (index == 0 && !_firstDocumentDownloaded)
+        // Each run opens with the first-document call, which filters afresh; the later documents
+        // of the run sign the certificate found by the previous call.
+        if (index == 0)
         {
             result = await _zusDokumentyAction.PobierzFirstDokumentAsync();
-
-            _firstDocumentDownloaded = true;
         }
         else
         {
