@@ -32,7 +32,7 @@ namespace Ixnoria.Tests.WebServers
 		{
 			public override string ApplicationWebAPIBaseAddress => address;
 			public override string InstitutionsAPIBaseAddress => address;
-			public override int TimeoutSeconds => 1;
+			public override int TimeoutSeconds => 5;
 		}
 
 		public ServerAnswerTests()
@@ -85,7 +85,7 @@ namespace Ixnoria.Tests.WebServers
 			var response = await Request<GetAllVersionsRequest>(services).GetAllVersionsAsync();
 
 			Assert.Equal(EWebServerError.ServerUnreachable, response.Error.Type);
-			Assert.EndsWith("1 sec", response.Error.UserFriendlyMessage);
+			Assert.EndsWith("5 sec", response.Error.UserFriendlyMessage);
 		}
 
 		[Fact]
