@@ -46,10 +46,10 @@ namespace Ixnoria.Tests.TheOverlord
 				(kk ? "CREATE TABLE kancelaria_rzecz (id int);" : "CREATE TABLE IF NOT EXISTS zlecenia (id int);"));
 			if (kk)
 			{
-				// The KK sibling databases, found by the name "<main>-<type>".
+				// The KK sibling databases, found by the name "<main>-<type>"; the letters' one holds the year after its type.
 				Create(Name + "-Historia", new KKContextHIST(Info(Name + "-Historia"), EDBProvider.PostgreSQL, false));
 				Create(Name + "-Porta", new KKContextPRZ(Info(Name + "-Porta"), EDBProvider.PostgreSQL, false));
-				Create(Name + "-Pisma", new KKContextP(Info(Name + "-Pisma"), EDBProvider.PostgreSQL, false));
+				Create(Name + "-Pisma2024", new KKContextP(Info(Name + "-Pisma2024"), EDBProvider.PostgreSQL, false));
 				var skany = Info(Name + "-Skany");
 				skany.DatabaseType = EDatabaseType.Skany;
 				KKContextS.INITIALIZED_DATABASES_SZ_COLUMN_IS_INT[skany.GetIdentifyer()] = true;
@@ -105,9 +105,9 @@ namespace Ixnoria.Tests.TheOverlord
 
 		public void Execute(string sql) => Execute(ConnectionString, sql);
 
-		public object Scalar(string sql)
+		public object Scalar(string sql, string sibling = "")
 		{
-			using var c = new NpgsqlConnection(ConnectionString);
+			using var c = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(ConnectionString) { Database = Name + sibling }.ConnectionString);
 			c.Open();
 			return new NpgsqlCommand(sql, c).ExecuteScalar();
 		}
@@ -123,7 +123,7 @@ namespace Ixnoria.Tests.TheOverlord
 		{
 			InUse.Release();
 			NpgsqlConnection.ClearAllPools();
-			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma", Name + "-Skany", Name + "-kp", Name + "-skan" })
+			foreach (var name in new[] { Name, Name + "-Historia", Name + "-Porta", Name + "-Pisma2024", Name + "-Skany", Name + "-kp", Name + "-skan" })
 				Execute(Pg, $"DROP DATABASE IF EXISTS \"{name}\" WITH (FORCE)");
 		}
 	}

@@ -38,6 +38,23 @@ namespace Ixnoria.Tests.TheOverlord
 		}
 
 		[Fact]
+		public void KK_updater_saves_a_letter_into_its_years_letter_database_keyed_at_save_time()
+		{
+			using var db = new BailiffDatabase(kk: true);
+			var updater = new KKDbUpdater(db.ConnectionString, EDBProvider.PostgreSQL);
+
+			var sprawa = new OrderedDbInsertion();
+			Assert.True(updater.ScheduleSprawyInsert(sprawa, 16, 0, 0, 2024, 2, 0, 0, 0, 0, 0, false, false, false, Day, Day, Day, Day, Day, Day, "JK", "JK"));
+			var pismo = new OrderedDbInsertion(new[] { sprawa });
+			Assert.True(updater.SchedulePismaInsert(pismo, () => sprawa.Handle.ID, () => 3, () => "KM 16/24", new byte[] { 1 }, rokBazy: 2024));
+			updater.UpdateDb();
+
+			var idSprawy = db.Scalar("SELECT \"ID_Sprawy\" FROM sprawy WHERE \"NumerSprawy\" = 16");
+			Assert.NotNull(idSprawy);
+			Assert.Equal(idSprawy, db.Scalar("SELECT \"id sprawa\" FROM pisma WHERE opis = 'KM 16/24'", "-Pisma2024"));
+		}
+
+		[Fact]
 		public void An_update_of_a_missing_row_fails_its_save_and_is_not_tried_again()
 		{
 			using var db = new BailiffDatabase(kk: true);

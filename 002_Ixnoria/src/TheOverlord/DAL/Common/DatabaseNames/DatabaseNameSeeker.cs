@@ -182,9 +182,9 @@ namespace Ixnoria.TheOverlord.DAL.Common.DatabaseNames
         {
             if (database.DatabaseType == EDatabaseType.Pisma || database.DatabaseType == EDatabaseType.Skany || database.DatabaseType == EDatabaseType.Porta)
             {
-                // The year is the four digits right after the type name at the start,
-                // case-insensitive, e.g. "Skany2021" gives 2021; otherwise Year is null.
-                var matchYear = Regex.Match(database.Name, @"(?<=^" + database.DatabaseType + @")(?:\d{4})", RegexOptions.IgnoreCase);
+                // The year is the four digits right after the type name, case-insensitive, e.g.
+                // "Skany2021" or "abc-Pisma2021" gives 2021; otherwise Year is null.
+                var matchYear = Regex.Match(database.Name, @"(?<=" + database.DatabaseType + @")(?:\d{4})", RegexOptions.IgnoreCase);
                 if (matchYear.Success)
                 {
                     database.Year = int.Parse(matchYear.Value);
