@@ -9,11 +9,12 @@ namespace Ixnoria.Tests.RegistryChanger
 	public class RegistryChangerTests
 	{
 		/// <summary>
-		/// Runs the program in its own process (other tests' loggers write to this process's console).
+		/// Runs the program in its own process (other tests' loggers write to this process's console), in the test's own folder
+		/// (launcher tests make a temporary folder the working directory and delete it).
 		/// </summary>
 		private static string RunMain(string log, params string[] args)
 		{
-			var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
+			var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, WorkingDirectory = AppContext.BaseDirectory };
 			start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "IxnoriaRegistryChanger.dll"));
 			foreach (var arg in args)
 				start.ArgumentList.Add(arg);
