@@ -170,7 +170,9 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
 						typesOfColumnsToDownload.AddRange([typeof(DRozliczenieKosztowEgzekucyjnych), typeof(DKosztyEgzekucyjneDecyzjaSzczegoly), typeof(DPoleznaOsoba), typeof(DPoleznaOsobaSpecific),
 							typeof(DWplywSumMsDatesFull), typeof(DWplywSumMsDates), typeof(DSaldoDluznika), typeof(DMoneyFlow), typeof(DSaldoDluznikaFixing), typeof(DCzarnaMagia),
 							typeof(IDWierzyciel_DaneGospodarz_Wn), typeof(DMajatekDluznika_WierzytelnoscPracownicza),
-							typeof(DMajatekDluznika_RachunekBankowy), typeof(DMajatekDluznika_RachunekBankowy_Miesiac), typeof(DMajatekDluznika_RachunekBankowy_MiesiacRodzaj), typeof(DMajatekDluznika_RachunekBankowy_197) 
+							typeof(DMajatekDluznika_RachunekBankowy), typeof(DMajatekDluznika_RachunekBankowy_Miesiac), typeof(DMajatekDluznika_RachunekBankowy_MiesiacRodzaj), typeof(DMajatekDluznika_RachunekBankowy_197),
+							// Mended: the claims' interest terms (odsetki) were asked for by no piece, so no KSQL claim bore interest.
+							typeof(Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Odsetki)
 							]);
 						break;
 					case EConfigPiece.SwiadczeniaSaldoDluznikaFixing://No Columns pulled in Repository
