@@ -171,7 +171,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig.Requirements
 							typeof(DWplywSumMsDatesFull), typeof(DWplywSumMsDates), typeof(DSaldoDluznika), typeof(DMoneyFlow), typeof(DSaldoDluznikaFixing), typeof(DCzarnaMagia),
 							typeof(IDWierzyciel_DaneGospodarz_Wn), typeof(DMajatekDluznika_WierzytelnoscPracownicza),
 							typeof(DMajatekDluznika_RachunekBankowy), typeof(DMajatekDluznika_RachunekBankowy_Miesiac), typeof(DMajatekDluznika_RachunekBankowy_MiesiacRodzaj), typeof(DMajatekDluznika_RachunekBankowy_197),
-							// Mended: the claims' interest terms (odsetki) were asked for by no piece, so no KSQL claim bore interest.
+							// The claims' interest terms (odsetki), which the money flow reads for every claim.
 							typeof(Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Odsetki)
 							]);
 						break;
