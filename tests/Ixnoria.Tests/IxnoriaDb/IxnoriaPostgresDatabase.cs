@@ -27,7 +27,7 @@ public sealed class IxnoriaPostgresDatabase : IDisposable
         };
         builder.Database = "postgres";
         _adminConnectionString = builder.ConnectionString;
-        Execute($"CREATE DATABASE \"{Data.Database}\"");
+        Execute(_adminConnectionString, $"CREATE DATABASE \"{Data.Database}\"");
     }
 
     public ConnectionStringData Data { get; }
@@ -35,12 +35,17 @@ public sealed class IxnoriaPostgresDatabase : IDisposable
     public void Dispose()
     {
         NpgsqlConnection.ClearAllPools();
-        Execute($"DROP DATABASE IF EXISTS \"{Data.Database}\" WITH (FORCE)");
+        Execute(_adminConnectionString, $"DROP DATABASE IF EXISTS \"{Data.Database}\" WITH (FORCE)");
     }
 
-    private void Execute(string sql)
+    /// <summary>
+    /// Runs a statement in this database.
+    /// </summary>
+    public void Execute(string sql) => Execute(new NpgsqlConnectionStringBuilder(_adminConnectionString) { Database = Data.Database }.ConnectionString, sql);
+
+    private static void Execute(string connectionString, string sql)
     {
-        using var connection = new NpgsqlConnection(_adminConnectionString);
+        using var connection = new NpgsqlConnection(connectionString);
         connection.Open();
         using var command = new NpgsqlCommand(sql, connection);
         command.ExecuteNonQuery();

@@ -24,9 +24,7 @@ using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 using Ixnoria.WebServers.Models.ApplicationServer;
 using Ixnoria.WebServers.Models.ApplicationServer.Enums;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Hosting;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
 
 namespace Ixnoria.Tests.Launcher
@@ -65,7 +63,7 @@ namespace Ixnoria.Tests.Launcher
 			SaveConfiguration(new ConnectionStringData(_database.Data) { TimeoutSeconds = 30 });
 			if (parameters is not null)
 				File.WriteAllText("launcher-params.txt", parameters + Environment.NewLine);
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 
 			host.Services.GetRequiredService<InitialiConfigHandler>().Handle(null);
 
@@ -83,7 +81,7 @@ namespace Ixnoria.Tests.Launcher
 				SaveConfiguration(new ConnectionStringData(_database.Data) { Port = "1" });
 			else
 				await ServeMigrationScriptAsync(null);
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
 			var error = new TaskCompletionSource<Enum>(TaskCreationOptions.RunContinuationsAsynchronously);
@@ -101,7 +99,7 @@ namespace Ixnoria.Tests.Launcher
 		public async Task A_migration_script_that_fails_on_the_database_is_alerted()
 		{
 			await ServeMigrationScriptAsync("SELECT * FROM tabela_ktorej_nie_ma;");
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 			var alert = new TaskCompletionSource<AlertType>(TaskCreationOptions.RunContinuationsAsynchronously);
 			host.Services.GetRequiredService<IAlertSender>().AlertSent += sent => Task.FromResult(alert.TrySetResult(sent.Item1));
 
@@ -121,7 +119,7 @@ namespace Ixnoria.Tests.Launcher
 				x => x.Value<string>("Name") == CoreUpdater.LAUNCHER_APPLICATION_NAME);
 			_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = 73, ["Numeration"] = "99.0.0.0",
 				["Files"] = new JArray(new JObject { ["Name"] = "Launcher.zip", ["Path"] = new Uri(package).AbsoluteUri }) });
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
 			UpdateStatusEnum? updateStatus = null;
@@ -145,7 +143,7 @@ namespace Ixnoria.Tests.Launcher
 		[InlineData(true)]
 		public async Task The_licence_check_without_the_offices_data_or_a_licensed_bailiff_stops_the_flow_at_its_retry(bool withOfficeData)
 		{
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
 			if (withOfficeData)
@@ -174,7 +172,7 @@ namespace Ixnoria.Tests.Launcher
 		public void A_first_run_shows_the_welcome_page_and_goes_on_to_the_login_or_the_registration_the_user_chooses(bool hasAccount)
 		{
 			// No Config.txt: no user has signed in on this machine.
-			using var host = BuildHost();
+			using var host = StartupChainTests.BuildHost();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
 			InitHandlerBase welcome = provider.GetRequiredService<WelcomeDisplayer>(), login = provider.GetRequiredService<LicenseLoginHandler>(),
@@ -194,16 +192,12 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Equal(new[] { welcome, hasAccount ? login : registration }, started);
 		}
 
-		private IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
-			.ConfigureServices(services => StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
-			.Build();
-
 		/// <summary>
 		/// A database the launcher's connection test passes on, and the server's PostgreSQL migration script.
 		/// </summary>
 		private async Task ServeMigrationScriptAsync(string script)
 		{
-			Execute("CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
+			_database.Execute("CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
 			await _servers.Request<UpdateMigrationRequest>().UpdateMigrationScriptAsync(
 				new MigrationViewModel(EDBProvider.PostgreSQL, script) { Timestamp = DateTime.UtcNow });
 			SaveConfiguration(_database.Data);
@@ -214,15 +208,6 @@ namespace Ixnoria.Tests.Launcher
 			var saved = new LauncherConfiguration();
 			saved.Settings.IxnoriaDatabaseConfiguration = new DatabaseConfiguration(database);
 			saved.SaveConfigurationToFile();
-		}
-
-		private void Execute(string sql)
-		{
-			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = _database.Data.Database }.ConnectionString);
-			connection.Open();
-			using var command = new NpgsqlCommand(sql, connection);
-			command.ExecuteNonQuery();
 		}
 	}
 }

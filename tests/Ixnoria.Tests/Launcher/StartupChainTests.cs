@@ -39,7 +39,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
 
 namespace Ixnoria.Tests.Launcher
@@ -80,7 +79,7 @@ namespace Ixnoria.Tests.Launcher
 					["DefaultHomeDirectory"] = _directory.Path, ["ExeFileName"] = name + ".exe" }, x => x.Value<string>("Name") == name);
 				_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = id, ["Numeration"] = version });
 			}
-			Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
+			_database.Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'");
 			using (var model = new NpgsqlIxnoriaContext(_database.Data))
 				await _servers.Request<UpdateMigrationRequest>().UpdateMigrationScriptAsync(
 					new MigrationViewModel(EDBProvider.PostgreSQL, model.GetService<IMigrator>().GenerateScript()) { Timestamp = DateTime.UtcNow });
@@ -94,9 +93,7 @@ namespace Ixnoria.Tests.Launcher
 			saved.SaveConfigurationToFile();
 			File.WriteAllText("launcher-params.txt", "timeoutDatabaseConnectionSeconds=17" + Environment.NewLine);
 
-			using var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
-				.ConfigureServices(services => RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
-				.Build();
+			using var host = BuildHost();
 			var provider = host.Services;
 			provider.LinkInitHandlers();
 			var statuses = new ConcurrentQueue<InitializationStatusEnum>();
@@ -125,6 +122,13 @@ namespace Ixnoria.Tests.Launcher
 			await Task.Delay(500);
 			Assert.False(verified);
 		}
+
+		/// <summary>
+		/// The launcher's host as its start joins it, with what AddCore would register.
+		/// </summary>
+		internal static IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
+			.ConfigureServices(services => RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
+			.Build();
 
 		internal static void RegisterWhatAddCoreRegisters(IServiceCollection services)
 		{
@@ -165,14 +169,5 @@ namespace Ixnoria.Tests.Launcher
 		}
 
 		private static string FileVersionInfo(string file) => System.Diagnostics.FileVersionInfo.GetVersionInfo(file).FileVersion;
-
-		private void Execute(string sql)
-		{
-			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = _database.Data.Database }.ConnectionString);
-			connection.Open();
-			using var command = new NpgsqlCommand(sql, connection);
-			command.ExecuteNonQuery();
-		}
 	}
 }
