@@ -81,6 +81,10 @@ namespace Ixnoria.Launcher.Models
 
 		[ShowConfiguration(false)]
 		[Severity(Severity.Good)]
-		Unknown
+		Unknown,
+
+		[ShowConfiguration(false)]
+		[Severity(Severity.Good)]
+		Passive
 	}
 }

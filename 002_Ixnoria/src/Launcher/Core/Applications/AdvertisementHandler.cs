@@ -90,7 +90,7 @@ namespace Ixnoria.Launcher.Core.Applications
             // Only licensed applications that are not Passive are sent, taken from the handled and
             // visible set.
             List<string> applicationNames = _applicationHandler.GetHandledAndVisibleApplications()
-                .Where(x => x.RequiresLicense && x.State != ApplicationState.Passive)
+                .Where(x => x.RequiresLicense && x.State != ApplicationStateEnum.Passive)
                 .Select(x => x.Name)
                 .ToList();
 
@@ -133,7 +133,7 @@ namespace Ixnoria.Launcher.Core.Applications
             // above already returned when the response carried no data.
             IEnumerable<AdvertisementModel> data = response.Data.ValueOr(new List<AdvertisementModel>()
             {
-                new AdvertisementModel(-1, DateTime.MinValue, DateTime.MinValue)
+                new AdvertisementModel(DoubleID.Empty, null, DateTime.MinValue, DateTime.MinValue)
             });
 
             // An empty list from the server raises no event, so subscribers only ever receive at
