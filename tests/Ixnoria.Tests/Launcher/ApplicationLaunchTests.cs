@@ -130,7 +130,6 @@ namespace Ixnoria.Tests.Launcher
 				services.AddSingleton<IConfigurationPreparer, ConfigurationPreparer>();
 				services.AddTransient<IConfigurationAPI, ConfigurationAPI>();
 				services.AddSingleton<IEncryptionKeyHandler, EncryptionKeyHandler>();
-				services.AddSingleton(StartupChainTests.NotBuilt<IAdvertisementHandler>());
 				services.AddTransient<IApplicationStatisticsAPI, ApplicationStatisticsAPI>();
 				services.AddSingleton<IApplicationStartFailHandler, ApplicationStartFailHandler>();
 				services.AddSingleton<ApplicationLauncherApplicationStatisticsMediator>();

@@ -45,8 +45,8 @@ namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
 	/// The launcher's start-up flow from its first step, joined as AddCore joins it, against PostgreSQL and the
-	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler and AdvertisementHandler
-	/// rest on hidden strings), so the test registers what AddCore would, and those two and the GUI's database
+	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler rests on the EPU
+	/// client), so the test registers what AddCore would, and SharedSettingsHandler and the GUI's database
 	/// auditor answer NotSupportedException.
 	/// </summary>
 	[Collection("WebServers")]
@@ -155,6 +155,7 @@ namespace Ixnoria.Tests.Launcher
 			services.AddSingleton<IAlertSender, AlertSender>();
 			services.AddSingleton<LicenseChangeChecker>();
 			services.AddTransient<IApplicationDownloaderAPI, ApplicationDownloaderAPI>();
+			services.AddSingleton<IAdvertisementHandler, AdvertisementHandler>();
 			services.AddSingleton(NotBuilt<ISharedSettingsHandler>());
 			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
 		}

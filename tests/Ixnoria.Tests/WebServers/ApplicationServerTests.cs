@@ -116,6 +116,12 @@ namespace Ixnoria.Tests.WebServers
 			Assert.False((await check.CheckSupportWithoutBorrowedAccessTokenAsync(777, EMelnotor.KancelariaKomornika, EDBProvider.PostgreSQL)).ValueOrFailureData().IsSupported);
 		}
 		[Fact]
+		public async Task Organisation_settings_throw_to_the_caller_since_their_route_is_hidden()
+		{
+			await Assert.ThrowsAsync<NotSupportedException>(() => _servers.Request<GetOrganizationSettingsRequest>().GetOrganizationSettingsAsync());
+		}
+
+		[Fact]
 		public async Task A_listener_without_a_session_hears_nothing_from_the_hub()
 		{
 			var heard = new TaskCompletionSource<VersionAddedDto>();

@@ -9,6 +9,7 @@ using Ixnoria.WebServers.Client.Diagnostic;
 using Ixnoria.WebServers.Models.DiagnosticServer;
 using Ixnoria.WebServers.Models.LicensesStatisticsServer;
 using Ixnoria.Common.Ixnoria.DAL.Models;
+using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Diagnostic;
 using Ixnoria.Tests.IxnoriaDb;
 using Microsoft.Extensions.DependencyInjection;
@@ -36,6 +37,15 @@ namespace Ixnoria.Tests.WebServers
 
 			Assert.True(response.IsSuccessful, response.Error?.ToString());
 			Assert.Contains(_servers.Statistics.Store.All("report-zajecia"), x => x.Value<int>("NrSprawy") == 12 && x.Value<int>("RodzajZajecia") == 3);
+		}
+
+		[Fact]
+		public async Task A_sent_sms_is_reported_with_its_type_and_time()
+		{
+			var response = await _servers.Request<ReportSentSmsRequest>().ReportStatictic(new ReportSentSmsDto(ESmsType.NotFullPaymentOutOfPeriod, new DateTime(2026, 3, 2, 9, 30, 0)), false);
+
+			Assert.True(response.IsSuccessful, response.Error?.ToString());
+			Assert.Contains(_servers.Statistics.Store.All("report-sent-sms"), x => x.Value<int>("SmsType") == 11 && x.Value<DateTime>("SentTime") == new DateTime(2026, 3, 2, 9, 30, 0));
 		}
 
 		[Fact]
