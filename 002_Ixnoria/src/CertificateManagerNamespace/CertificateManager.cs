@@ -23,6 +23,16 @@ namespace CertificateManagerNamespace
         private const int SCARD_W_REMOVED_CARD = unchecked((int)0x80100069);
         private const int SCARD_E_NO_SMARTCARD = unchecked((int)0x8010000C);
 
+        /// <summary>
+        /// Whether the smart card that holds a signing certificate's key is in its reader (PINVerifier).
+        /// </summary>
+        public enum SmartCardPresentionEnum
+        {
+            Present,
+            NotPresent,
+            CertificateNotFound
+        }
+
         public CertificateManager(X509Certificate2 certificate, string pin)
         {
             Certificate = certificate;
@@ -79,7 +89,7 @@ namespace CertificateManagerNamespace
             PinCode?.Dispose();
         }
 
-        private VerifyDeviceAndPinErrorEnum VerifyBySigning()
+        internal VerifyDeviceAndPinErrorEnum VerifyBySigning()
         {
             using var rsa = Certificate.GetRSAPrivateKey();
             using var ecdsa = rsa is null ? Certificate.GetECDsaPrivateKey() : null;
@@ -122,7 +132,7 @@ namespace CertificateManagerNamespace
             }
         }
 
-        private static VerifyDeviceAndPinErrorEnum ToError(int win32Error) => win32Error switch
+        internal static VerifyDeviceAndPinErrorEnum ToError(int win32Error) => win32Error switch
         {
             SCARD_W_WRONG_CHV => VerifyDeviceAndPinErrorEnum.ERROR_IncorrectPIN,
             SCARD_W_REMOVED_CARD => VerifyDeviceAndPinErrorEnum.ERROR_SmartCardGone,

@@ -35,6 +35,7 @@ using System.ServiceProcess;
 using System.Threading.Channels;
 using System.Threading.Tasks;
 
+using File = System.IO.File;
 using EMelnotor = Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization.EMelnotor;
 using MailConfiguration = Ixnoria.Common.Mail.Configuration.MailConfiguration;
 
@@ -109,12 +110,12 @@ namespace Ixnoria.ConfigurationVerifier
                 {
                     // failedReport starts null; string concatenation treats null as empty, so the
                     // first report is appended cleanly.
-                    tryConnStatus.Errors.ForEach(e => failedReport += DbErrorReportGenerator.Default.GenerateReport(e));
-                    ActiveLogger.Instance.LogWarning("Połączenie do bazy danych nie powiodło się.", default, "ConfigurationVerifier");
+                    tryConnStatus.Errors.ToList().ForEach(e => failedReport += DbErrorReportGenerator.Default.GenerateReport(e));
+                    ActiveLogger.Instance.LogWarning("Połączenie do bazy danych nie powiodło się.", default(Exception), "ConfigurationVerifier");
                     return new ConfigurationVerifyResult(failedReport, false);
                 }
 
-                ActiveLogger.Instance.LogWarning("Połączenie do bazy danych zakończone sukcesem.", default, "ConfigurationVerifier");
+                ActiveLogger.Instance.LogWarning("Połączenie do bazy danych zakończone sukcesem.", default(Exception), "ConfigurationVerifier");
                 return new ConfigurationVerifyResult(string.Empty, true);
             }
             catch (Exception ex)
@@ -170,7 +171,7 @@ namespace Ixnoria.ConfigurationVerifier
 
                 if (wersja == null)
                 {
-                    ActiveLogger.Instance.LogWarning(failedReport = "Nie udało się pobrać wersji API EPU.", default, "ConfigurationVerifier");
+                    ActiveLogger.Instance.LogWarning(failedReport = "Nie udało się pobrać wersji API EPU.", default(Exception), "ConfigurationVerifier");
                     return new ConfigurationVerifyResult(failedReport, false);
                 }
 
@@ -222,7 +223,7 @@ namespace Ixnoria.ConfigurationVerifier
                     ActiveLogger.Instance.LogError(failedReport = $"Wykryto niezdefinowany błąd podczas nawiązywania połączenia z EPU - {ex.Message}.", ex, "ConfigurationVerifier");
                 }
 
-                ActiveLogger.Instance.LogWarning("Połączenie do EPU nie powiodło się.", default, "ConfigurationVerifier");
+                ActiveLogger.Instance.LogWarning("Połączenie do EPU nie powiodło się.", default(Exception), "ConfigurationVerifier");
                 return new ConfigurationVerifyResult(failedReport, false);
             }
         }
@@ -243,18 +244,18 @@ namespace Ixnoria.ConfigurationVerifier
                 if (smartcardPresent != CertificateManager.SmartCardPresentionEnum.Present)
                 {
                     // The enum name itself becomes the report text.
-                    ActiveLogger.Instance.LogWarning(failedReport = smartcardPresent.ToString(), default, "ConfigurationVerifier");
+                    ActiveLogger.Instance.LogWarning(failedReport = smartcardPresent.ToString(), default(Exception), "ConfigurationVerifier");
                     return new ConfigurationVerifyResult(failedReport, false);
                 }
 
                 var verificationResult = await pinVerifier.VerifyDeviceAndPin();
-                if (verificationResult != VerifyDeviceAndPinErrorEnum.Succeeded)
+                if (verificationResult != VerifyDeviceAndPinErrorEnum.OK_NoErrors)
                 {
-                    ActiveLogger.Instance.LogWarning(failedReport = verificationResult.ToString(), default, "ConfigurationVerifier");
+                    ActiveLogger.Instance.LogWarning(failedReport = verificationResult.ToString(), default(Exception), "ConfigurationVerifier");
                     return new ConfigurationVerifyResult(failedReport, false);
                 }
 
-                ActiveLogger.Instance.LogWarning("Test certyfikatu zakończony sukcesem.", default, "ConfigurationVerifier");
+                ActiveLogger.Instance.LogWarning("Test certyfikatu zakończony sukcesem.", default(Exception), "ConfigurationVerifier");
                 return new ConfigurationVerifyResult(string.Empty, true);
             }
             catch (Exception ex)
@@ -342,10 +343,10 @@ namespace Ixnoria.ConfigurationVerifier
                     }
 
                     var pop = new POP3Configuration(conf.POPSettings.Server, port);
-                    var popClient = new MailClient(conf.POPSettings.Username, conf.POPSettings.Password, pop: pop);
+                    var popClient = new MailClient(conf.POPSettings.Username, conf.POPSettings.Password, pop3Config: pop);
 
                     MailResultEnum pop3State = await popClient.TestConnectionAsync(MailConfiguration.ProtocolEnum.POP3);
-                    var message = pop3State == MailResultEnum.Success ? string.Empty : pop3State.Description();
+                    var message = pop3State == MailResultEnum.OK ? string.Empty : pop3State.Description();
                     protocolResults.Add(MailConfiguration.ProtocolEnum.POP3, (pop3State, message));
                 }
                 catch (Exception ex)
@@ -400,10 +401,10 @@ namespace Ixnoria.ConfigurationVerifier
                     }
 
                     var imap = new IMAPConfiguration(conf.ImapSettings.Server, port, conf.ImapSettings.SentFolder);
-                    var popClient = new MailClient(conf.ImapSettings.Username, conf.ImapSettings.Password, imap: imap);
+                    var popClient = new MailClient(conf.ImapSettings.Username, conf.ImapSettings.Password, imapConfig: imap);
 
                     MailResultEnum imapState = await popClient.TestConnectionAsync(MailConfiguration.ProtocolEnum.IMAP);
-                    var message = imapState == MailResultEnum.Success ? string.Empty : imapState.Description();
+                    var message = imapState == MailResultEnum.OK ? string.Empty : imapState.Description();
                     protocolResults.Add(MailConfiguration.ProtocolEnum.IMAP, (imapState, message));
                 }
                 catch (Exception ex)
@@ -468,10 +469,10 @@ namespace Ixnoria.ConfigurationVerifier
                     }
 
                     var smtp = new SMTPConfiguration(conf.SMTPSettings.Server, port, conf.SMTPSettings.SenderAddress, conf.SMTPSettings.SenderName);
-                    var client = new MailClient(conf.SMTPSettings.Username, conf.SMTPSettings.Password, smtp: smtp);
+                    var client = new MailClient(conf.SMTPSettings.Username, conf.SMTPSettings.Password, smtpConfig: smtp);
 
                     MailResultEnum smtpRes = await client.TestConnectionAsync(MailConfiguration.ProtocolEnum.SMTP);
-                    var message = smtpRes == MailResultEnum.Success ? string.Empty : smtpRes.Description();
+                    var message = smtpRes == MailResultEnum.OK ? string.Empty : smtpRes.Description();
                     protocolResults.Add(MailConfiguration.ProtocolEnum.SMTP, (smtpRes, message));
                 }
                 catch (Exception ex)
@@ -491,7 +492,7 @@ namespace Ixnoria.ConfigurationVerifier
 
             // Deferred query; it is re-evaluated by Any and again inside the Contains filter
             // below, so protocolResults must not change between these uses.
-            var failedResults = protocolResults.Where(q => q.Value.State != MailResultEnum.Success).Select(q => q.Key);
+            var failedResults = protocolResults.Where(q => q.Value.State != MailResultEnum.OK).Select(q => q.Key);
             // anyFailed is true when no protocol failed, so it reads as "all passed" and is passed
             // as the success flag; the branches below depend on that inverted meaning.
             var anyFailed = !failedResults.Any();
