@@ -1,5 +1,57 @@
 namespace EpuDAL.EpuServiceReference {
 
+    internal partial class DoreczeniaOutputData {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string InformacjaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private KodOdpowiedzi KodField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private DoreczeniaOutputElement[] ListaDoreczenOutputElementField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string OpisField;
+    }
+
+    internal partial class DoreczeniaOutputElement {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool CzyOdpField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DataDoreczeniaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DataWyslaniaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int IdDoreczeniaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int IdZarzadzeniaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string IdentyfikatorTytuluWykonawczegoField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string OpisField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SygnaturaSprawyKomorniczejField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SygnaturaSprawySadowejField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TrescZarzadzeniaXmlField;
+    }
+
     internal partial class GetDataOdnotowaniaOutputData {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.DateTime dataCzynnosciField;
@@ -56,6 +108,34 @@ namespace EpuDAL.EpuServiceReference {
         private ListaWnioskowEgzekucyjnychPDFOutputElement[] listaWnioskowEgzekucyjnychPDFOutputElementField;
     }
 
+    internal partial class ListaWnioskowEgzekucyjnychPDFOutputDataVer2 {
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ListaWnioskowEgzekucyjnychPDFOutputElementVer2[] listaWnioskowEgzekucyjnychPDFOutputElementField;
+    }
+
+    internal partial class ListaWnioskowEgzekucyjnychPDFOutputElementVer2 {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool czyBladField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string dokumentPdfBase64Field;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int idWnioskuField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string nazwaPlikuField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string opisBleduField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int wielkoscNiespakowanegoPlikuField;
+    }
+
     internal partial class MojeDoreczeniaOutputData {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private DoreczenieOutputElement[] mojeDoreczeniaField;
@@ -110,6 +190,23 @@ namespace EpuDAL.EpuServiceReference {
         private int wielkoscStronyField;
     }
 
+    internal partial class PismaValidationInfo {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string InformacjaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private KodOdpowiedzi KodField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string OznaczeniePaczkiField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private WynikWalidacjiOutputElement1[] WynikiWalidacjiField;
+    }
+
     internal partial class PobierzIdKancelariiOutputData {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int idKancelariiField;
@@ -131,6 +228,17 @@ namespace EpuDAL.EpuServiceReference {
         private SprawaDoPodjeciaOutputElement[] listaSprawField;
     }
 
+    internal partial class SzczegolyWalidacji {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string InformacjaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int KodField;
+    }
+
     internal partial class WynikWalidacjiOutputElement {
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
@@ -149,6 +257,17 @@ namespace EpuDAL.EpuServiceReference {
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool statusField;
+    }
+
+    internal partial class WynikWalidacjiOutputElement1 {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string IdentyfikatorPismaField;
+
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private SzczegolyWalidacji[] SzczegolyWalidacjiField;
     }
 
     internal partial class ZlozCzynnosciEgzekucyjneOutputData {

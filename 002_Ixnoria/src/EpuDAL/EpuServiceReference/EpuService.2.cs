@@ -8,7 +8,7 @@ namespace EpuDAL.EpuServiceReference
     /// the server exactly, or calls fail to dispatch.
     /// </summary>
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://e-sad.gov.pl/2010/03/26/epu/", ConfigurationName="EpuServiceReference.EpuService")]
-    internal interface EpuService
+    internal partial interface EpuService
     {
 
         /// <summary>

@@ -11,6 +11,12 @@ namespace EpuDAL.EpuServiceReference {
         /// <param name="clientCredentials">The client credentials</param>
         static partial void ConfigureEndpoint(System.ServiceModel.Description.ServiceEndpoint serviceEndpoint, System.ServiceModel.Description.ClientCredentials clientCredentials);
         
+        public EpuServiceClient() : 
+                base(EpuServiceClient.GetDefaultBinding(), EpuServiceClient.GetDefaultEndpointAddress()) {
+            this.Endpoint.Name = EndpointConfiguration.EpuWebService.ToString();
+            ConfigureEndpoint(this.Endpoint, this.ClientCredentials);
+        }
+
         /// <summary>
         /// The binding and address are both chosen from the enum value, and the endpoint is named
         /// after that value. ConfigureEndpoint runs last so that it sees the finished endpoint and
@@ -507,6 +513,10 @@ namespace EpuDAL.EpuServiceReference {
             return base.Channel.OznaczDoreczeniaJakoPobraneAsync(userName, password, apiKey, idDoreczenList);
         }
         
+        public void Dispose() {
+            ((System.IDisposable)this).Dispose();
+        }
+        
         /// <summary>
         /// BeginOpen is called as soon as this method runs, not when the task is awaited. Faults
         /// while opening surface through EndOpen, as a faulted task.
@@ -542,9 +552,12 @@ namespace EpuDAL.EpuServiceReference {
                 // Cookies set by the service are kept and sent back, but only for calls made
                 // through this client instance. A new client starts with none.
                 result.AllowCookies = true;
-                // Transport mode sends calls over HTTPS, so an http address fails. Credentials
-                // travel as plain operation parameters, not as binding credentials.
+                // Transport mode sends calls over HTTPS; a plain http address set through
+                // EpuServerAddress is called without it. Credentials travel as plain operation
+                // parameters, not as binding credentials.
                 result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
+                if (GetEndpointAddress(endpointConfiguration).Uri.Scheme == System.Uri.UriSchemeHttp)
+                    result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.None;
                 return result;
             }
             // EndpointConfiguration has only one member, so this is reached only when an undefined
@@ -554,7 +567,7 @@ namespace EpuDAL.EpuServiceReference {
 
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.EpuWebService)) {
-                return new System.ServiceModel.EndpointAddress("https://api.e-sad.gov.pl/epuService/1_7/EpuService");
+                return EpuServerAddress.Apply(new System.ServiceModel.EndpointAddress("https://api.e-sad.gov.pl/epuService/1_7/EpuService"));
             }
             // This has the same rule as the binding lookup. Both methods must accept the same enum
             // values, or a constructor fails partway through building the client.
