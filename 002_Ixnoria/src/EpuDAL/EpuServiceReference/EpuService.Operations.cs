@@ -5,7 +5,7 @@ namespace EpuDAL.EpuServiceReference
     /// The operations of the contract that EpuServiceClient forwards to its channel, beside the four
     /// declared with the contract; each appears sync and Task-based, sharing one Action. The
     /// annotation list and the filing of enforcement actions declare the fault detail that the
-    /// manager reads.
+    /// manager reads, on the sync form (WCF takes the pair's attributes from it).
     /// </summary>
     internal partial interface EpuService
     {
@@ -51,7 +51,6 @@ namespace EpuDAL.EpuServiceReference
         ZlozCzynnosciEgzekucyjneOutputData ZlozCzynnosciEgzekucyjne(string userName, string password, string apiKey, string listaCzynnosciXml);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjne", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjneResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(ZlozCzynnosciEgzekucyjneOutputData), Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjneZlozCzynnosciEgzekucyjneOutputDataFault", Name="ZlozCzynnosciEgzekucyjneOutputData", Namespace="http://schemas.datacontract.org/2004/07/EpuWS.DataTypes")]
         System.Threading.Tasks.Task<ZlozCzynnosciEgzekucyjneOutputData> ZlozCzynnosciEgzekucyjneAsync(string userName, string password, string apiKey, string listaCzynnosciXml);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjnePodpisane", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjnePodpisaneResponse")]
@@ -59,7 +58,6 @@ namespace EpuDAL.EpuServiceReference
         ZlozCzynnosciEgzekucyjneOutputData ZlozCzynnosciEgzekucyjnePodpisane(string userName, string password, string apiKey, string listaCzynnosciXml);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjnePodpisane", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjnePodpisaneResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(ZlozCzynnosciEgzekucyjneOutputData), Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozCzynnosciEgzekucyjnePodpisaneZlozCzynnosciEgzekucyjneOutputDataFault", Name="ZlozCzynnosciEgzekucyjneOutputData", Namespace="http://schemas.datacontract.org/2004/07/EpuWS.DataTypes")]
         System.Threading.Tasks.Task<ZlozCzynnosciEgzekucyjneOutputData> ZlozCzynnosciEgzekucyjnePodpisaneAsync(string userName, string password, string apiKey, string listaCzynnosciXml);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozZawiadomieniaDostarczeniaDoEgzekucyjiPodjecia", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ZlozZawiadomieniaDostarczeniaDoEgzekucyjiPodjeciaResponse")]
@@ -175,7 +173,6 @@ namespace EpuDAL.EpuServiceReference
         ListaAdnotacjiKomorniczychOutputData ListaAdnotacjiKomorniczychVer2(string userName, string password, string apiKey, long idKlauzuli, System.Nullable<int> numerStrony, System.Nullable<int> wielkoscStrony, int typ);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ListaAdnotacjiKomorniczychVer2", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ListaAdnotacjiKomorniczychVer2Response")]
-        [System.ServiceModel.FaultContractAttribute(typeof(OutputData), Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ListaAdnotacjiKomorniczychVer2OutputDataFault", Name="OutputData", Namespace="http://schemas.datacontract.org/2004/07/EpuWS.DataTypes")]
         System.Threading.Tasks.Task<ListaAdnotacjiKomorniczychOutputData> ListaAdnotacjiKomorniczychVer2Async(string userName, string password, string apiKey, long idKlauzuli, System.Nullable<int> numerStrony, System.Nullable<int> wielkoscStrony, int typ);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ListaSprawKomornika", ReplyAction="http://e-sad.gov.pl/2010/03/26/epu/EpuService/ListaSprawKomornikaResponse")]
