@@ -4,6 +4,8 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
+using EpuDAL;
+using EpuServer;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Configuration.CertificateSettings;
 using Ixnoria.Common.Configuration.MailSettings;
@@ -227,6 +229,41 @@ namespace Ixnoria.Tests.Launcher
 			Assert.False(unknownUser.Result);
 			Assert.NotEmpty(unknownUser.Information);
 			Assert.Equal((false, "Nie odnaleziono certyfikatu."), (noCertificate.Result, noCertificate.Information));
+		}
+	}
+
+	/// <summary>
+	/// The e-court credentials, checked by reading the API version from the EPU stand-in.
+	/// </summary>
+	[Collection("Epu")]
+	public class ConfigurationVerifierEpuTests : IAsyncLifetime
+	{
+		private EpuStandIn _server;
+
+		public async Task InitializeAsync()
+		{
+			_server = await EpuStandIn.StartAsync();
+			_server.AddKancelaria(1101, "Kancelaria Komornicza nr 1 w Krakowie", "komornik.kowalski", "Haslo#1", "3f9c0a7e");
+			EpuServerAddress.Override = _server.BaseAddress;
+		}
+
+		public async Task DisposeAsync()
+		{
+			EpuServerAddress.Override = null;
+			await _server.DisposeAsync();
+		}
+
+		/// <summary>
+		/// Credentials the service refuses come back as its fault, which the verifier reports as an EPU fault.
+		/// </summary>
+		[Fact]
+		public async Task EpuCredentialsPassOnlyWhenTheServiceAnswers()
+		{
+			var passed = await Verifier.TestConfiguration(new EPUConfiguration("komornik.kowalski", "Haslo#1", "3f9c0a7e"));
+			var refused = await Verifier.TestConfiguration(new EPUConfiguration("komornik.kowalski", "Haslo#2", "3f9c0a7e"));
+
+			Assert.Equal((true, string.Empty), (passed.Result, passed.Information));
+			Assert.Equal((false, "Wykryto niezdefinowany błąd [Fault] EPU."), (refused.Result, refused.Information));
 		}
 	}
 }
