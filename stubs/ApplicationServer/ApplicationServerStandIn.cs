@@ -1,6 +1,6 @@
 // Stand-in for the vendor's application server (the catalogue of the suite's applications, their versions,
-// configurations, migrations, advertisements, icons and supported third-party schemas, and what the launcher reports:
-// alerts, application statistics, deployments), which can't be had here.
+// configurations, organisation settings, migrations, advertisements, icons and supported third-party schemas, and
+// what the launcher reports: alerts, application statistics, deployments), which can't be had here.
 // It keeps what the clients send in a JsonStore and answers from it, on the routes the client's requests use,
 // and tells its SignalR hubs' listeners of each version and migration it is sent. Store is open so that a
 // caller can put in what no request of the client adds (applications, icons, third-party programs).
@@ -67,6 +67,13 @@ public class ApplicationServerStandIn
         });
         App.MapGet("/api/application-api/configuration/{application}/{version}/{instance}", (string application, string instance) =>
             Json(Store.Last("configurations", x => Is(x["ApplicationName"], application) && Is(x["LauncherGUID"], instance))));
+
+        App.MapGet("/api/org_settings/method/{name}", (string name) => Json(Store.Last("organizationSettings", x => Is(x["Name"], name))));
+        App.MapPost("/api/org_settings/add", async (HttpRequest request) =>
+        {
+            var setting = await ReadAsync(request);
+            return Json(Store.Put("organizationSettings", setting, x => Is(x["Name"], setting.Value<string>("Name"))));
+        });
 
         App.MapPost("/applications/migrate", async (HttpRequest request) =>
         {

@@ -1,21 +1,24 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Ixnoria.Common.Configuration;
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.Core.API;
 using Ixnoria.Launcher.Core.ApplicationLaunch;
 using Ixnoria.Launcher.Core.Applications;
-using Ixnoria.Launcher.Core.Configuration;
-using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Core.Mediators;
+using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Launcher.Models;
+using Ixnoria.Tests.IxnoriaDb;
 using Ixnoria.Tests.WebServers;
 using Ixnoria.Utils.Encryption;
 using Ixnoria.Utils.MutexMethods;
 using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.WebServers.Models.ApplicationServer.Enums;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Newtonsoft.Json.Linq;
@@ -24,20 +27,23 @@ using Xunit;
 namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
-	/// Before a sign-in the launcher handles its unlicensed applications and starts them through ApplicationLauncher;
-	/// a licence the server refuses, a dependency it cannot resolve or an unsigned file stops the launch before any
-	/// process is started, and the launch is reported to the application server's statistics.
+	/// Before a sign-in the launcher handles its unlicensed applications and starts them through ApplicationLauncher,
+	/// by name among those visible with the office's database; a licence the server refuses, a dependency it cannot
+	/// resolve or an unsigned file stops the launch before any process is started, and the launch is reported to the
+	/// application server's statistics.
 	/// </summary>
 	[Collection("WebServers")]
-	public class ApplicationLaunchTests : IDisposable
+	public class ApplicationLaunchTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
 	{
 		private readonly StandInServers _servers;
+		private readonly IxnoriaPostgresDatabase _database;
 		private readonly Guid _launcherId = Guid.NewGuid();
 		private readonly TemporaryWorkingDirectory _directory = new TemporaryWorkingDirectory("ixnoria-launch-");
 
-		public ApplicationLaunchTests(StandInServers servers)
+		public ApplicationLaunchTests(StandInServers servers, IxnoriaPostgresDatabase database)
 		{
 			_servers = servers;
+			_database = database;
 		}
 
 		public void Dispose()
@@ -103,37 +109,52 @@ namespace Ixnoria.Tests.Launcher
 			Assert.True(File.Exists(application.FullPath));
 		}
 
+		[Theory]
+		[InlineData(VisibilityOptions.KSQLOnly | VisibilityOptions.PostgresOnly, true)]
+		[InlineData(VisibilityOptions.KKOnly, false)]
+		[InlineData(VisibilityOptions.MSSQLOnly, false)]
+		public async Task Only_an_application_visible_with_the_offices_database_is_chosen_by_name(VisibilityOptions visibility, bool visible)
+		{
+			// The office's KomornikSQL database on PostgreSQL, in the shared settings of the Ixnoria database.
+			using var bailiff = new IxnoriaPostgresDatabase();
+			bailiff.Execute("CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT now()::timestamp'; CREATE TABLE zlecenia (id int);");
+			using (var context = new NpgsqlIxnoriaContext(_database.Data))
+				context.Database.Migrate();
+			var configuration = new LauncherConfiguration();
+			configuration.Settings.IxnoriaDatabaseConfiguration = new DatabaseConfiguration(_database.Data);
+			configuration.SaveConfigurationToFile();
+			var (host, application) = await HandleAsync(StateOptions.None, LaunchOptions.Signed, new JArray(), visibility: visibility);
+			using (host)
+			{
+				var settings = host.Services.GetRequiredService<ISharedSettingsHandler>();
+				settings.InitalizeSharedConfiguration();
+				settings.AssignSetting(SharedSettingEnum.ThirdPartyDatabase, new DatabaseConfiguration(bailiff.Data));
+
+				Assert.Equal(visible, host.Services.GetRequiredService<IApplicationHandler>().GetHandledAndVisibleApplications().Contains(application));
+				// Chosen by name, a visible application is launched (and refused here for its unsigned file).
+				Assert.Equal(visible ? StartStatus.Failed : StartStatus.NotFound, await host.Services.GetRequiredService<IApplicationLauncher>().StartAsync("Hehe"));
+			}
+		}
+
 		/// <summary>
 		/// The launcher's handling of the applications it may run before a sign-in.
 		/// </summary>
-		private async Task<(IHost, ApplicationData)> HandleAsync(StateOptions stateOptions, LaunchOptions launchOptions, JArray dependencies, JArray files = null)
+		private async Task<(IHost, ApplicationData)> HandleAsync(StateOptions stateOptions, LaunchOptions launchOptions, JArray dependencies, JArray files = null,
+			VisibilityOptions visibility = VisibilityOptions.Invisible)
 		{
 			// The one application the launcher handles before a sign-in, installed at the server's version unless the
-			// server gives its files. It is invisible: the visibility of any other asks the shared settings, and
-			// SharedSettingsHandler does not build.
+			// server gives its files; invisible unless the test says otherwise (its visibility asks the office's database).
 			string program = typeof(LauncherConfiguration).Assembly.Location, home = Path.Combine(_directory.Path, "Hehe");
 			Directory.CreateDirectory(home);
 			if (files is null)
 				File.Copy(program, Path.Combine(home, "Hehe.exe"));
-			_servers.Application.Store.Put("applications", new JObject { ["Id"] = 81, ["Name"] = "Hehe", ["Type"] = (int)ApplicationType.Application, ["VisibilityOptions"] = (int)VisibilityOptions.Invisible,
+			_servers.Application.Store.Put("applications", new JObject { ["Id"] = 81, ["Name"] = "Hehe", ["Type"] = (int)ApplicationType.Application, ["VisibilityOptions"] = (int)visibility,
 				["StateOptions"] = (int)stateOptions, ["LaunchOptions"] = (int)launchOptions, ["DefaultHomeDirectory"] = home, ["ExeFileName"] = "Hehe.exe" },
 				x => x.Value<int>("Id") == 81);
 			_servers.Application.Store.Add("versions", new JObject { ["ApplicationId"] = 81,
 				["Numeration"] = System.Diagnostics.FileVersionInfo.GetVersionInfo(program).FileVersion,
 				["Dependencies"] = dependencies, ["Files"] = files ?? new JArray() });
-			var host = Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation().ConfigureServices(services =>
-			{
-				StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
-				services.AddSingleton<IApplicationLauncher, ApplicationLauncher>();
-				services.AddSingleton<IProcessStarter, ProcessStarter>();
-				services.AddSingleton<ITokenManager, TokenManager>();
-				services.AddSingleton<IConfigurationPreparer, ConfigurationPreparer>();
-				services.AddTransient<IConfigurationAPI, ConfigurationAPI>();
-				services.AddSingleton<IEncryptionKeyHandler, EncryptionKeyHandler>();
-				services.AddTransient<IApplicationStatisticsAPI, ApplicationStatisticsAPI>();
-				services.AddSingleton<IApplicationStartFailHandler, ApplicationStartFailHandler>();
-				services.AddSingleton<ApplicationLauncherApplicationStatisticsMediator>();
-			}).Build();
+			var host = StartupChainTests.BuildHost();
 			host.Services.GetRequiredService<ILauncherConfiguration>().Settings.InstanceIdentifier = AesEncryptor.Default.Encrypt(_launcherId.ToString());
 			host.Services.GetRequiredService<ApplicationLauncherApplicationStatisticsMediator>();
 			var handler = host.Services.GetRequiredService<IApplicationHandler>();

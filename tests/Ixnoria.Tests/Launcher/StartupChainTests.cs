@@ -1,38 +1,23 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnoria.Common.Configuration;
-using Ixnoria.Common.DBConnection;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Models;
-using Ixnoria.Common.Ixnoria.DAL.UnitOfWork;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
-using Ixnoria.Common.Shared.Abstractions.Mediators;
-using Ixnoria.Launcher.Common;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.Common.DbSchemaGuard;
 using Ixnoria.Launcher.Core;
-using Ixnoria.Launcher.Core.API;
-using Ixnoria.Launcher.Core.ApplicationLaunch;
-using Ixnoria.Launcher.Core.ApplicationLaunch.Dependencies;
-using Ixnoria.Launcher.Core.Applications;
-using Ixnoria.Launcher.Core.Configuration;
 using Ixnoria.Launcher.Core.InitHandlers;
-using Ixnoria.Launcher.Core.Managers;
-using Ixnoria.Launcher.Core.Mediators;
-using Ixnoria.Launcher.Core.SharedSetting;
-using Ixnoria.Launcher.DAL;
-using Ixnoria.Launcher.DAL.ThridPartyWorker;
+using Ixnoria.Launcher.GUI.HostBuilders;
 using Ixnoria.Tests.IxnoriaDb;
 using Ixnoria.Tests.WebServers;
 using Ixnoria.Utils.Encryption;
 using Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer;
 using Ixnoria.WebServers.Client.Interfaces;
 using Ixnoria.WebServers.Models.ApplicationServer;
-using Ixnoria.WebServers.Models.Common;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -44,10 +29,8 @@ using Xunit;
 namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
-	/// The launcher's start-up flow from its first step, joined as AddCore joins it, against PostgreSQL and the
-	/// vendor-server stand-ins. AddCore does not build (its SharedSettingsHandler rests on the EPU
-	/// client), so the test registers what AddCore would, and SharedSettingsHandler and the GUI's database
-	/// auditor answer NotSupportedException.
+	/// The launcher's start-up flow from its first step, in the host that App builds, against PostgreSQL and the
+	/// vendor-server stand-ins.
 	/// </summary>
 	[Collection("WebServers")]
 	public class StartupChainTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
@@ -123,51 +106,28 @@ namespace Ixnoria.Tests.Launcher
 			Assert.False(verified);
 		}
 
+		[Fact]
+		public void Every_service_AddCore_registers_resolves()
+		{
+			List<ServiceDescriptor> registered = null;
+			int before = 0;
+			new HostBuilder().ConfigureServices(services => before = services.Count).AddCore()
+				.ConfigureServices(services => registered = services.Skip(before).ToList()).Build().Dispose();
+			using var host = BuildHost();
+
+			// EntryPoint and Initializer, in the Launcher's WPF project, take the MainWindow that App adds.
+			foreach (var type in registered.Select(x => x.ServiceType).Where(x => !x.IsGenericTypeDefinition && x.Assembly != typeof(AddCoreHostBuilderExtension).Assembly).Distinct())
+				Assert.NotNull(host.Services.GetRequiredService(type));
+		}
+
 		/// <summary>
-		/// The launcher's host as its start joins it, with what AddCore would register.
+		/// The launcher's host as App builds it, without its window and view models, with the vendor's servers on this
+		/// machine (App's AddServices adds their production addresses).
 		/// </summary>
-		internal static IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddDAL().AddInstallation()
-			.ConfigureServices(services => RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest)))
+		internal static IHost BuildHost() => Host.CreateDefaultBuilder().AddCommon().AddClient().AddCore().AddDAL().AddInstallation()
+			.AddServices(addWebApiWithProductionConfigAutomatically: false)
+			.ConfigureServices(services => services.AddWebAPI(EServersAddressesConfiguration.LocalTest))
 			.Build();
-
-		internal static void RegisterWhatAddCoreRegisters(IServiceCollection services)
-		{
-			services.AddIxnoriaCommonSharedBehaviours();
-			services.AddInitHandlers();
-			services.AddSingleton<UnhandledExceptionStore>();
-			services.AddSingleton<ICoreUpdater, CoreUpdater>();
-			services.AddSingleton<IApplicationHandler, ApplicationHandler>();
-			services.AddSingleton<IApplicationUpdater, ApplicationUpdater>();
-			services.AddSingleton<IVisibilityHandler, VisibilityHandler>();
-			services.AddSingleton<ILicenseHandler, LicenseHandler>();
-			services.AddSingleton<ILicenseListener, LicenseListenerWithSignalR>();
-			services.AddSingleton<IDependencyResolver, DependencyResolver>();
-			services.AddSingleton<ISimpleDependencyFactory, SimpleDependencyFactory>();
-			services.AddSingleton<DeploymentManager>();
-			services.AddSingleton<ThirdPartyManager>();
-			services.AddSingleton<IConfigurationStateHandler, ConfigurationStateHandler>();
-			services.AddSingleton<IDatabaseConnectionMediator, DatabaseConnectionMediator>();
-			services.AddSingleton<ICredentialsManager, CredentialsManager>();
-			services.AddSingleton<IOrganizationSettingHandler, OrganizationSettingHandler>();
-			services.AddSingleton<RegisterAndMailMediator>();
-			services.AddSingleton<PasswordResetMediator>();
-			services.AddSingleton<FirstRunMediator>();
-			services.AddSingleton<IAlertSender, AlertSender>();
-			services.AddSingleton<LicenseChangeChecker>();
-			services.AddTransient<IApplicationDownloaderAPI, ApplicationDownloaderAPI>();
-			services.AddSingleton<IAdvertisementHandler, AdvertisementHandler>();
-			services.AddSingleton(NotBuilt<ISharedSettingsHandler>());
-			services.AddSingleton(NotBuilt<IDatabaseAuditor>());
-		}
-
-		internal static T NotBuilt<T>() where T : class => DispatchProxy.Create<T, NotBuiltProxy>();
-
-		public class NotBuiltProxy : DispatchProxy
-		{
-			// Listeners may subscribe; nothing is ever raised.
-			protected override object Invoke(MethodInfo targetMethod, object[] args) =>
-				targetMethod.Name.StartsWith("add_") || targetMethod.Name.StartsWith("remove_") ? null : throw new NotSupportedException("not built here");
-		}
 
 		private static string FileVersionInfo(string file) => System.Diagnostics.FileVersionInfo.GetVersionInfo(file).FileVersion;
 	}

@@ -1,19 +1,14 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
-using ConfigurationImporter;
 using Ixnoria.Common.CommonData.Abstractions;
-using Ixnoria.Common.CommonData.Connection;
 using Ixnoria.Common.Configuration;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Ixnoria.Launcher.Common;
 using Ixnoria.Launcher.Common.Configuration;
-using Ixnoria.Launcher.Core.API;
 using Ixnoria.Launcher.Core.CommonData;
 using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Core.Mediators;
-using Ixnoria.Launcher.Core.SharedSetting;
 using Ixnoria.Tests.IxnoriaDb;
 using Ixnoria.Tests.WebServers;
 using Ixnoria.Utils.Encryption;
@@ -28,7 +23,7 @@ namespace Ixnoria.Tests.Launcher
 {
 	/// <summary>
 	/// What the launcher reports to the vendor's servers (alerts, its deployment) and the average salaries it keeps
-	/// in the Ixnoria database, joined as AddCore joins them, against the stand-ins.
+	/// in the Ixnoria database, in the host that App builds, against the stand-ins.
 	/// </summary>
 	[Collection("WebServers")]
 	public class TelemetryTests : IClassFixture<IxnoriaPostgresDatabase>, IDisposable
@@ -47,19 +42,7 @@ namespace Ixnoria.Tests.Launcher
 			configuration.SaveConfigurationToFile();
 			using (var context = new NpgsqlIxnoriaContext(database.Data))
 				context.Database.Migrate();
-			_host = Host.CreateDefaultBuilder().AddCommon().AddDAL().ConfigureServices(services =>
-			{
-				StartupChainTests.RegisterWhatAddCoreRegisters(services.AddWebAPI(EServersAddressesConfiguration.LocalTest));
-				services.AddCommonData(_ => new DatabaseConfiguration());
-				services.AddSingleton<IIxnoriaConnectionStringDataProvider, CommonDataConnectionStringProvider>();
-				services.AddSingleton<ICommonDataHandler, CommonDataHandler>();
-				services.AddSingleton<AlertMediator>();
-				services.AddTransient<IAlertAPI, AlertAPI>();
-				services.AddSingleton<SharedSettingsFixer>();
-				services.AddSingleton<ISharedSettingsNotifier, SharedSettingsNotifier>();
-				services.AddSingleton<IThirdPartyDbParamsExtractor, ThirdPartyDbParamsExtractor>();
-				services.AddSingleton<IErrorMediator, ErrorMediator>();
-			}).Build();
+			_host = StartupChainTests.BuildHost();
 		}
 
 		public void Dispose()

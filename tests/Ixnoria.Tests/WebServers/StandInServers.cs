@@ -42,7 +42,7 @@ namespace Ixnoria.Tests.WebServers
 	}
 
 	[CollectionDefinition("WebServers")]
-	public class WebServersCollection : ICollectionFixture<StandInServers>
+	public class WebServersCollection : ICollectionFixture<StandInServers>, ICollectionFixture<Launcher.InstalledKomornikSql>
 	{
 	}
 }

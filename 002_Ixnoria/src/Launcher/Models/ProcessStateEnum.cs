@@ -8,7 +8,7 @@ namespace Ixnoria.Launcher.Models
         Offline,
         Running,
         Working,
-        Unknown,
+        Unknown = Offline,
         Closed = Offline,
         Stopped = Offline,
         WaitingToStart = Offline

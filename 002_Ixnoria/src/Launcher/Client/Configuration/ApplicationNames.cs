@@ -8,6 +8,6 @@ namespace Ixnoria.Launcher.Client.Configuration
         /// <summary>
         /// The settings the office's applications share.
         /// </summary>
-        public const string Shared = "Shared";
+        public const string Shared = nameof(SharedSettings);
     }
 }

@@ -88,8 +88,7 @@ namespace Ixnoria.Launcher.Core.Configuration
                     {
                         element.Parent.Add(new XElement(_encryptionNode));
                     }
-                    // Encrypt writes "true" but the check below compares with "True", and XML text
-                    // comparison is case-sensitive.
+                    // Decrypt reads the marker in either case.
                     element.Parent.Element(_encryptionNode).Value = "true";
                 }
             }
@@ -114,7 +113,7 @@ namespace Ixnoria.Launcher.Core.Configuration
                         element.Parent.Add(new XElement(_encryptionNode));
                         element.Parent.Element(_encryptionNode).Value = "false";
                     }
-                    if (element.Parent.Element(_encryptionNode).Value == "True")
+                    if (string.Equals(element.Parent.Element(_encryptionNode).Value, "True", StringComparison.OrdinalIgnoreCase))
                     {
                         element.Value = AesEncryptor.Default.Decrypt(element.Value, key);
                         element.Parent.Element(_encryptionNode).Value = "false";
