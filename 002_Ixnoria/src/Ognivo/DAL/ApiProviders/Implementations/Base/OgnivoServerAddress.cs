@@ -1,5 +1,5 @@
-using System;
 using System.ServiceModel;
+using Ixnoria.Utils.ExtensionMethods;
 
 namespace Ixnoria.Ognivo.DAL.ApiProviders.Implementations.Base;
 
@@ -12,16 +12,5 @@ public static class OgnivoServerAddress
 {
     public static string Override { get; set; }
 
-    internal static EndpointAddress Apply(EndpointAddress address)
-    {
-        if (string.IsNullOrEmpty(Override))
-            return address;
-
-        var target = new UriBuilder(address.Uri);
-        var host = new Uri(Override);
-        target.Scheme = host.Scheme;
-        target.Host = host.Host;
-        target.Port = host.Port;
-        return new EndpointAddress(target.Uri);
-    }
+    internal static EndpointAddress Apply(EndpointAddress address) => address.OnServer(Override);
 }
