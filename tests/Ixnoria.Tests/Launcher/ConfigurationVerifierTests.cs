@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using EpuDAL;
 using EpuServer;
@@ -15,6 +13,7 @@ using Ixnoria.ConfigurationVerifier.Models;
 using Ixnoria.Ognivo.Abstractions.Data;
 using Ixnoria.Ognivo.DAL.ApiProviders.Implementations.Base;
 using Ixnoria.Tests.IxnoriaDb;
+using Ixnoria.Tests.Services;
 using Ixnoria.Zusilla.Core.Http;
 using Ixnoria.Zusilla.Http.Consts;
 using Microsoft.Extensions.DependencyInjection;
@@ -188,7 +187,7 @@ namespace Ixnoria.Tests.Launcher
 		private const string User = "USR-1";
 
 		private OgnivoStandIn _server;
-		private X509Certificate2 _certificate;
+		private StoredCertificate _certificate;
 
 		public async Task InitializeAsync()
 		{
@@ -197,29 +196,20 @@ namespace Ixnoria.Tests.Launcher
 			_server.AddUser(User);
 			OgnivoServerAddress.Override = _server.BaseAddress;
 
-			using var rsa = RSA.Create(2048);
-			_certificate = new CertificateRequest("CN=Anna Komornik", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
-				.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
-			using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-			store.Open(OpenFlags.ReadWrite);
-			store.Add(_certificate);
+			_certificate = new StoredCertificate("CN=Anna Komornik");
 		}
 
 		public async Task DisposeAsync()
 		{
 			OgnivoServerAddress.Override = null;
-			using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-			{
-				store.Open(OpenFlags.ReadWrite);
-				store.Remove(_certificate);
-			}
+			_certificate.Dispose();
 			await _server.DisposeAsync();
 		}
 
 		[Fact]
 		public async Task OgnivoSettingsPassWithTheStoredCertificateAndAKnownUser()
 		{
-			var setting = new CertificateSetting(_certificate.Subject, "1234", _certificate.Thumbprint);
+			var setting = new CertificateSetting(_certificate.Certificate.Subject, "1234", _certificate.Certificate.Thumbprint);
 
 			var passed = await Verifier.TestConfiguration(new OgnivoConfiguration(Kancelaria, User, setting));
 			var unknownUser = await Verifier.TestConfiguration(new OgnivoConfiguration(Kancelaria, "USR-2", setting));

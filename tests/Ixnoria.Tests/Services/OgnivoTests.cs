@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -39,7 +38,7 @@ namespace Ixnoria.Tests.Services
 		private const string User = "USR-1";
 
 		private OgnivoStandIn _server;
-		private X509Certificate2 _certificate;
+		private StoredCertificate _certificate;
 		private IOgnivoManager _manager;
 
 		public async Task InitializeAsync()
@@ -50,14 +49,7 @@ namespace Ixnoria.Tests.Services
 			_server.AddUser(User);
 			OgnivoServerAddress.Override = _server.BaseAddress;
 
-			using var rsa = RSA.Create(2048);
-			var request = new CertificateRequest("CN=Jan Komornik", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-			_certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
-			using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-			{
-				store.Open(OpenFlags.ReadWrite);
-				store.Add(_certificate);
-			}
+			_certificate = new StoredCertificate("CN=Jan Komornik");
 
 			_manager = Manager(Kancelaria);
 		}
@@ -65,11 +57,7 @@ namespace Ixnoria.Tests.Services
 		public async Task DisposeAsync()
 		{
 			OgnivoServerAddress.Override = null;
-			using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-			{
-				store.Open(OpenFlags.ReadWrite);
-				store.Remove(_certificate);
-			}
+			_certificate.Dispose();
 			await _server.DisposeAsync();
 		}
 
@@ -87,7 +75,7 @@ namespace Ixnoria.Tests.Services
 		private IOgnivoManager Manager(string kancelaria)
 		{
 			var services = new ServiceCollection();
-			services.AddSingleton(new OgnivoConfiguration(kancelaria, User, new CertificateSetting(_certificate.Subject, "1234", _certificate.Thumbprint)));
+			services.AddSingleton(new OgnivoConfiguration(kancelaria, User, new CertificateSetting(_certificate.Certificate.Subject, "1234", _certificate.Certificate.Thumbprint)));
 			services.AddOgnivoDal();
 			return services.BuildServiceProvider().GetRequiredService<IOgnivoManager>();
 		}
@@ -357,7 +345,7 @@ namespace Ixnoria.Tests.Services
 		public async Task ConnectionCheckKnowsTheOfficeAndItsUser()
 		{
 			Task<OgnivoConnectionCheckingResult> Check(string user, string institution, X509Certificate2 access = null) => ConnectionChecker.CheckConnectionAsync(
-				access ?? _certificate, "1234", user, institution, (certificate, pin) => new CertificateManagerNamespace.CertificateManager(certificate, pin));
+				access ?? _certificate.Certificate, "1234", user, institution, (certificate, pin) => new CertificateManagerNamespace.CertificateManager(certificate, pin));
 
 			Assert.True((await Check(User, Kancelaria)).CanConnect);
 			Assert.Equal(EOgnivoConnectionError.InvalidUser, (await Check("USR-2", Kancelaria)).Error.Value);
@@ -365,7 +353,7 @@ namespace Ixnoria.Tests.Services
 			OgnivoServerAddress.Override = "http://127.0.0.1:1";
 			Assert.Equal(EOgnivoConnectionError.NoConnectionWithApi, (await Check(User, Kancelaria)).Error.Value);
 			// A certificate without its private key is refused before any call.
-			using var publicOnly = X509CertificateLoader.LoadCertificate(_certificate.Export(X509ContentType.Cert));
+			using var publicOnly = X509CertificateLoader.LoadCertificate(_certificate.Certificate.Export(X509ContentType.Cert));
 			var refused = await Check(User, Kancelaria, publicOnly);
 			Assert.Equal(EOgnivoError.CertificateOgnivo_CertificateDosentHavePrivateKey, Assert.IsType<OgnivoModuleException>(refused.Exception.Value).Error);
 		}
