@@ -608,9 +608,7 @@ namespace Ixnoria.ConfigurationVerifier
             bool anyFailed = false;
             if (conf == null)
             {
-                // The reported parameter name is ThirdPartyApplicationConfiguration even though
-                // this overload takes CommonConfiguration.
-                throw new ArgumentNullException(nameof(ThirdPartyApplicationConfiguration));
+                throw new ArgumentNullException(nameof(CommonConfiguration));
             }
 
             try

@@ -127,6 +127,7 @@ namespace Ixnoria.Tests.Launcher
 			Assert.True(common.Result);
 			Assert.Empty(Directory.GetFileSystemEntries(letters));
 			Assert.Equal((false, "Nie istnieje ścieżka " + underAFile), (blocked.Result, blocked.Information));
+			Assert.Equal(nameof(CommonConfiguration), Assert.Throws<ArgumentNullException>(() => Verifier.TestConfiguration((CommonConfiguration)null)).ParamName);
 		}
 
 		/// <summary>

@@ -68,7 +68,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
             {
                 var toSave = new Configuration<SharedSettings>(new XmlParser());
                 var serializedSettings = toSave.GetSerializedSettings();
-                _configurationDbManager.CreateOrUpdateConfiguration(serializedSettings, "Przycisk 'OK'", dateTimeOfMigration);
+                _configurationDbManager.CreateOrUpdateConfiguration(serializedSettings, ApplicationNames.Shared, dateTimeOfMigration);
                 return;
             }
 
@@ -124,7 +124,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
             var serializedCombinedSettings = combinedConfiguration.GetSerializedSettings();
             // The merged result is saved before it is published, so handlers of
             // FixedSharedSettings see the persisted state.
-            _configurationDbManager.CreateOrUpdateConfiguration(serializedCombinedSettings, "Przycisk 'OK'", dateTimeOfMigration, true);
+            _configurationDbManager.CreateOrUpdateConfiguration(serializedCombinedSettings, ApplicationNames.Shared, dateTimeOfMigration, true);
 
             _sharedSettingsNotifier.SharedConfiguration = combinedConfiguration;
 

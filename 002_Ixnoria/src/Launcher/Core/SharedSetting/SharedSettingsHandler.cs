@@ -122,6 +122,10 @@ namespace Ixnoria.Launcher.Core.SharedSetting
     /// </summary>
     public bool InitalizeSharedConfiguration()
     {
+      // Set first: AssignSetting refuses to work until it is, so the imports below are saved, and the
+      // InitializedChanged listeners (SharedSettingsFixer) repair the stored settings before they are loaded.
+      Initialized = true;
+
       try
       {
         RefreshSettings();
@@ -138,11 +142,6 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       {
         SetPismaIxnoriaDefaultPath();
       }
-
-      // AssignSetting refuses to work until this is set, so the imports above run while
-      // Initialized still has its earlier value; if it was false their assignments return
-      // NotInitialized and nothing is saved.
-      Initialized = true;
 
       return true;
     }
