@@ -67,7 +67,8 @@ namespace Ixnoria.Tests.Launcher
 
 			Initialize();
 
-			Assert.Equal(("127.0.0.1", "kancelaria"), (Shared().ClientMail.SMTPSettings.Server, Shared().ClientMail.SMTPSettings.Password));
+			var smtp = Shared().ClientMail.SMTPSettings;
+			Assert.Equal(("127.0.0.1", "kancelaria"), (smtp.Server, smtp.Password));
 		}
 
 		private void Initialize()
