@@ -60,7 +60,7 @@ namespace Ixnoria.Common.DBConnection
         }
 
         /// <summary>
-        /// Calls Parse, so the password is printed in clear whenever this object is converted to a
+        /// Calls Parse, so the password is masked whenever this object is converted to a
         /// string.
         /// </summary>
         public override string ToString()
@@ -80,7 +80,7 @@ namespace Ixnoria.Common.DBConnection
                 "Database: " + GetStrValue(connData.Database) + nl +
                 "IsPostgres: " + $"{connData.IsPostgres}" + nl +
                 "Login: " + GetStrValue(connData.Login) + nl +
-                "Password: " + GetStrValue(connData.Password) + nl +
+                "Password: " + (string.IsNullOrWhiteSpace(connData.Password) ? GetStrValue(connData.Password) : "********") + nl +
                 "Port: " + GetStrValue(connData.Port) + nl +
                 "TrustedConnection: " + $"{connData.TrustedConnection}" + nl +
                 $"TimeoutSeconds: {connData.TimeoutSeconds}";
