@@ -111,7 +111,7 @@ namespace Ixnoria.Common.DBConnection
                 Password = GetConnectionStringValue(keyValuePairs, passwordAliases)?.Trim() ?? string.Empty,
                 Port = port?.Trim() ?? string.Empty,
                 Server = server?.Trim() ?? string.Empty,
-                TrustedConnection = (GetConnectionStringValue(keyValuePairs, trustedAliases)?.Trim() ?? string.Empty) != string.Empty,
+                TrustedConnection = !new[] { string.Empty, "false", "no" }.Contains((GetConnectionStringValue(keyValuePairs, trustedAliases)?.Trim() ?? string.Empty).ToLowerInvariant()),
                 TimeoutSeconds = timeout
             };
 
