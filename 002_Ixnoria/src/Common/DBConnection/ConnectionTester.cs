@@ -192,7 +192,7 @@ public class ConnectionTester(
 			{
 				// The scalar query makes the test prove that a command can run, not just that the
 				// socket opens.
-				using (DbCommand cmd = cmdGetter("SELECT GetDate();"))
+				using (DbCommand cmd = cmdGetter(isPostgres ? "SELECT now();" : "SELECT GetDate();"))
 				{
 					conn.Open();
 					cmd.Connection = conn;
