@@ -47,10 +47,10 @@ namespace Ixnoria.Common.DBConnection.ErrorAnalyzers.SingleJobs
 			{
 				var ipost = msgClean.IndexOf(markerPost);
 				// The database name is taken after the post marker up to the next "The server
-				// principal", so this relies on that phrase appearing again after it.
+				// principal", or to the end when that phrase does not appear again after it.
 				var dbItem = msgClean.Substring(ipost + markerPost.Length);
 				var iInsertPos = dbItem.IndexOf(markerPre);
-				dbItem = dbItem.Substring(0, iInsertPos).Replace("'", string.Empty);
+				dbItem = (iInsertPos >= 0 ? dbItem.Substring(0, iInsertPos) : dbItem).Replace("'", string.Empty);
 
 				return new ErrorAnalyzeResult(EDbError.DatabaseAccessDenied, dbItem, true);
 			}
