@@ -51,11 +51,11 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.HeidiSQL
                 // grouped under that one session.
                 var serverName = databaseConfiguration.Server.MakeOnlyLetters();
 
-                content.Add(@"Servers\" + serverName + @"\NetType=" + databaseConfiguration.Server);
+                content.Add(@"Servers\" + serverName + @"\Host=" + databaseConfiguration.Server);
                 content.Add(@"Servers\" + serverName + @"\User=" + databaseConfiguration.Login);
-                // EncodePassword throws on a null or empty password. The catch below then turns
-                // that into a false result, so password-less logins cannot be written here.
-                content.Add(@"Servers\" + serverName + @"\Password=" + _passwordHasher.EncodePassword(databaseConfiguration.Password));
+                // EncodePassword throws on a null or empty password, so an empty value is
+                // written for password-less logins instead.
+                content.Add(@"Servers\" + serverName + @"\Password=" + (string.IsNullOrEmpty(databaseConfiguration.Password) ? string.Empty : _passwordHasher.EncodePassword(databaseConfiguration.Password)));
                 content.Add(@"Servers\" + serverName + @"\Databases=" + databaseConfiguration.Database);
                 content.Add(string.Format("{0}{1}{2}{3}{4}", @"Servers\", serverName, @"\WindowsAuth", "=", databaseConfiguration.TrustedConnection == true ? 1 : 0));
 
@@ -99,9 +99,9 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.HeidiSQL
                 arguments += $"-createsession -nettype{(databaseConfiguration.IsPostgres ? 8 : 4)}";
                 arguments = arguments + " -host " + QuoteArgument(databaseConfiguration.Server) + " -port ";
                 arguments = arguments
-                              + (databaseConfiguration.IsPostgres
+                              + QuoteArgument(databaseConfiguration.IsPostgres
                                      ? "5432"
-                                     : "1433")
+                                     : (string.IsNullOrWhiteSpace(databaseConfiguration.Port) ? "1433" : databaseConfiguration.Port))
                           + " -user ";
                 arguments = arguments + QuoteArgument(databaseConfiguration.Login) + " -password ";
                 arguments = arguments + QuoteArgument(databaseConfiguration.Password) + " -showdberrors";
