@@ -70,12 +70,14 @@ public static class MyDomain
 	}
 
 	/// <summary>
-	/// Exact, case-sensitive match of the whole name: "ixnoria" or "IXNORIA.local" both return
-	/// false.
+	/// Case-insensitive match of the name or its last label against the suffix: "ixnoria" and
+	/// "corp.ixnoria" both return true.
 	/// </summary>
 	private static bool CheckDomain(string currentDomain)
 	{
-		var result = IXNORIA_SUFFIX == currentDomain; 
+		var result = currentDomain != null
+			&& (string.Equals(currentDomain, IXNORIA_SUFFIX, StringComparison.OrdinalIgnoreCase)
+				|| currentDomain.EndsWith("." + IXNORIA_SUFFIX, StringComparison.OrdinalIgnoreCase)); 
 		return result;
 	}
 }
