@@ -48,8 +48,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic
             InitializeComponent();
 
             // The inner Button binds Command and CommandParameter against this control, so the
-            // data context must be the control itself rather than an inherited one.
-            DataContext = this;
+            // content's data context must be the control itself rather than an inherited one.
+            if (Content is FrameworkElement root) root.DataContext = this;
         }
 
         /// <summary>
@@ -126,9 +126,9 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         }
         private void OnSetActiveButtonImageChanged(DependencyPropertyChangedEventArgs e)
         {
-            // Shows the active icon as soon as it is assigned, even while the button is not
-            // active.
-            InButtonImage.Source = (ImageSource?)e.NewValue ?? null;
+            // Shows the active icon as soon as it is assigned while the button is active;
+            // otherwise the normal icon stays.
+            InButtonImage.Source = ButtonIsActive ? (ImageSource?)e.NewValue : ButtonImage;
         }
 
         /// <summary>
@@ -154,9 +154,9 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         }
         private void OnSetButtonCommandChanged(DependencyPropertyChangedEventArgs e)
         {
-            // Writes the new value back into the same property; an equal value raises no second
-            // change, so this does not recurse.
-            ButtonCommand = (ICommand?)e.NewValue;
+            // Writes the new value back as the current value, keeping any binding; an equal value
+            // raises no second change, so this does not recurse.
+            SetCurrentValue(SetButtonCommandProperty, e.NewValue);
         }
 
         public static readonly DependencyProperty SetButtonCommandParameterProperty =
