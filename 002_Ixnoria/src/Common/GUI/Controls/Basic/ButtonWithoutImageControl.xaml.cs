@@ -44,9 +44,9 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         {
             InitializeComponent();
 
-            // The inner Button's command bindings resolve against this control, so its data
-            // context has to be the control itself.
-            DataContext = this;
+            // The inner Button's command bindings resolve against this control, so the content's
+            // data context has to be the control itself.
+            if (Content is FrameworkElement root) root.DataContext = this;
         }
 
         public static readonly DependencyProperty SetButtonTextProperty =
@@ -99,7 +99,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         {
             // Assigns the new value to the same property again; an equal value raises no further
             // change.
-            ButtonCommand = (ICommand?)e.NewValue;
+            SetCurrentValue(SetButtonCommandProperty, e.NewValue);
         }
 
         public static readonly DependencyProperty SetButtonCommandParameterProperty =
