@@ -122,7 +122,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic
                 text = c?.Text;
             // Trimming comes before any length or paragraph check, so surrounding whitespace
             // neither counts toward the limit nor forms a paragraph break.
-            text = text.Trim();
+            text = (text ?? string.Empty).Trim();
 
             if (c.TextBreakType == TextBreakEnum.DontBreakText)
             {
@@ -210,15 +210,15 @@ namespace Ixnoria.Common.GUI.Controls.Basic
                     c.ShowMoreButton.Content = string.Empty;
                     break;
                 case ShowMoreEnum.UseShowMoreBracket:
-                    // Shows "[+]" when ShowMoreOrLess is false and "[-]" when it is true.
-                    c.ShowMoreButton.Content = (!c.ShowMoreOrLess) ? "[+]" : "[-]";
+                    // Shows "[+]" when ShowMoreOrLess is true and "[-]" when it is false.
+                    c.ShowMoreButton.Content = (c.ShowMoreOrLess) ? "[+]" : "[-]";
                     break;
                 case ShowMoreEnum.UseShowMoreText:
-                    c.ShowMoreButton.Content = ((!c.ShowMoreOrLess) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowMore)) : LanguageController.GetTranslation(nameof(LanguageTokens.ShowLess)));
+                    c.ShowMoreButton.Content = ((c.ShowMoreOrLess) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowMore)) : LanguageController.GetTranslation(nameof(LanguageTokens.ShowLess)));
                     break;
                 case ShowMoreEnum.UseShowMoreCustomText:
                     // Falls back to the translated ShowLess text when no custom text is set.
-                    c.ShowMoreButton.Content = (!c.ShowMoreOrLess) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowMore)) : (string.IsNullOrEmpty(c.ShowMoreCustomText) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowLess)) : c.ShowMoreCustomText);
+                    c.ShowMoreButton.Content = (c.ShowMoreOrLess) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowMore)) : (string.IsNullOrEmpty(c.ShowMoreCustomText) ? LanguageController.GetTranslation(nameof(LanguageTokens.ShowLess)) : c.ShowMoreCustomText);
                     break;
             }
 
