@@ -80,10 +80,9 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                     {
                         _text = value;
                         OnPropertyChanged(nameof(Text));
+                        // Date clears the error and validates the bounds, so an out-of-range
+                        // typed date keeps its bounds message.
                         Date = newDate;
-                        // This clears any bounds message that ValidateDate set while Date was
-                        // being assigned, so an out-of-range typed date shows no error.
-                        ValidationError = null;
                     }
                     else
                     {
