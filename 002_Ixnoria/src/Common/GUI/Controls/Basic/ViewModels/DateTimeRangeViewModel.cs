@@ -63,7 +63,11 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 {
                     // Equal ends widen to the whole day: for example 2024-03-05 10:00 on both
                     // becomes 2024-03-05 10:00 to 2024-03-05 23:59:59.
-                    ZakresDatDo.Date = ZakresDatDo.Date == null ? null : ((DateTime)ZakresDatDo.Date).Date.AddDays(1).AddSeconds(-1);
+                    DateTime? endOfDay = ZakresDatDo.Date == null ? null : ((DateTime)ZakresDatDo.Date).Date.AddDays(1).AddSeconds(-1);
+                    if (ZakresDatDo.Date != endOfDay)
+                    {
+                        ZakresDatDo.Date = endOfDay;
+                    }
                 }
             }
 
