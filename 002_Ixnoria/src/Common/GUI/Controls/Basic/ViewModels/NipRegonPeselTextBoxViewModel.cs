@@ -49,13 +49,13 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                         Number = null;
                         tmpResult = null;
 
-                        // The first match wins through short-circuiting. ValidateUltimoNIP runs
-                        // first, and any 9 to 12 digits or dashes make it succeed, so for such
-                        // input the checksum validators below are never reached.
-                        if (ValidateUltimoNIP(value, out tmpResult)
-                            || ValidateNIP(value, out tmpResult)
+                        // The first match wins through short-circuiting. The checksum validators
+                        // run first, and ValidateUltimoNIP, which accepts any 9 to 12 digits or
+                        // dashes, is tried last.
+                        if (ValidateNIP(value, out tmpResult)
                             || ValidatePESEL(value, out tmpResult)
-                            || ValidateREGON(value, out tmpResult))
+                            || ValidateREGON(value, out tmpResult)
+                            || ValidateUltimoNIP(value, out tmpResult))
                         {
                             // On a failed lookup ValidateData sets its own error message. Number
                             // then stays null, and the text keeps the raw input.
@@ -156,7 +156,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         {
             result = null;
 
-            var validationRegex = new Regex(@"([A-Za-z]{2}\-)?([0-9\-]{9,12})", RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture);
+            var validationRegex = new Regex(@"((?<PREFIX>[A-Za-z]{2})\-)?(?<NUMBER>[0-9\-]{9,12})", RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture);
             var m = validationRegex.Match(s);
 
             // The match must cover the whole string, so an optional two-letter prefix with a dash
@@ -295,8 +295,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 {
                     tmp = 0;
                     // 14-digit form weights 2,4,8,5,0,9,7,3,6,1,2,4,8 over the first thirteen
-                    // digits. The sum is taken mod 7 here, and the result must equal the last
-                    // digit.
+                    // digits. The sum is taken mod 11 here, a remainder of 10 counting as 0, and
+                    // the result must equal the last digit.
                     tmp += int.Parse(s[0].ToString()) * 2;
                     tmp += int.Parse(s[1].ToString()) * 4;
                     tmp += int.Parse(s[2].ToString()) * 8;
@@ -310,7 +310,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                     tmp += int.Parse(s[10].ToString()) * 2;
                     tmp += int.Parse(s[11].ToString()) * 4;
                     tmp += int.Parse(s[12].ToString()) * 8;
-                    tmp = tmp % 7;
+                    tmp = tmp % 11 % 10;
 
                     if (tmp == int.Parse(s[13].ToString()))
                     {
