@@ -22,7 +22,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         /// Compares with Equals on the parsed reference, so a match needs the same postfix as well
         /// as type, number and year.
         /// </summary>
-        public TinySprawa Sprawa => _sprawyTiny.FirstOrDefault(x => true == x.Sygnatura?.Equals(Sygnatura));
+        public TinySprawa Sprawa => _sprawyTiny?.FirstOrDefault(x => true == x.Sygnatura?.Equals(Sygnatura));
 
         public override string Text
         {
@@ -37,8 +37,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 {
                     SygnaturaSprawy sygnatura = null;
 
-                    // Digits only are tried first as a case ID; a purely numeric input never
-                    // reaches the formatted-reference parse.
+                    // Digits only are tried first as a case ID; a purely numeric input that fits
+                    // an int never reaches the formatted-reference parse.
                     if (ValidateKodKreskowy(value, out var idSprawy))
                     {
                         if (ValidateData(idSprawy, ref sygnatura))
@@ -94,7 +94,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
         }
 
         /// <summary>
-        /// Any run of digits counts, and int.Parse throws on a number too large for an int.
+        /// Any run of digits that fits in an int counts.
         /// </summary>
         private bool ValidateKodKreskowy(string s, out int idSprawy)
         {
@@ -106,8 +106,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
             // Prawidłowa sygnatura
             if (match.Success && match.Index == 0 && match.Length == s.Length)
             {
-                idSprawy = int.Parse(match.Groups["sps"].Value);
-                return true;
+                return int.TryParse(match.Groups["sps"].Value, out idSprawy);
             }
 
             idSprawy = -1;
@@ -137,13 +136,13 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 tmpRok = s1.RokSprawy;
 
                 // Year 9999 stands for the latest year present among the known cases.
-                if (s1.RokSprawy == 9999)
+                if (s1.RokSprawy == 9999 && _validSygnatury?.Any() == true)
                 {
                     tmpRok = _validSygnatury.Max(q => q.RokSprawy);
                 }
 
-                // _validSygnatury is null when Init got no cases, and this then throws.
-                var rSygnatury = _validSygnatury.Where(q => q.RokSprawy == tmpRok);
+                // _validSygnatury is null when Init got no cases, and no reference is then built.
+                var rSygnatury = _validSygnatury?.Where(q => q.RokSprawy == tmpRok);
 
                 if (rSygnatury == null || rSygnatury.Count() == 0)
                 {
@@ -152,11 +151,9 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 }
                 else
                 {
-                    // The typed number is discarded: the result takes the highest case number of
-                    // that year, whatever its type.
-                    var n = rSygnatury.Max(q => q.NumerSprawy);
-
-                    sygnatura = SygnaturaSprawy.Create(s1.TypSprawy, n, tmpRok);
+                    // The typed type and number are kept; only the year may have been resolved
+                    // above.
+                    sygnatura = SygnaturaSprawy.Create(s1.TypSprawy, s1.NumerSprawy, tmpRok);
 
                     // Rewrites the caller's text to the built reference.
                     s = sygnatura;
