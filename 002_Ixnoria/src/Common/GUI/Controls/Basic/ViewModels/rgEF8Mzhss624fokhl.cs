@@ -3,6 +3,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
     using global::Ixnoria.Common.Shared.Behaviours.ViewModels;
     using System;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Text.RegularExpressions;
 
     public class KwotaRangeViewModel : ViewModelBase
@@ -29,8 +30,8 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
             ZakresOd = new KwotaTextBoxViewModel();
             ZakresDo = new KwotaTextBoxViewModel();
 
-            ZakresOd.TextConfirmed += () => TextConfirmed();
-            ZakresDo.TextConfirmed += () => TextConfirmed();
+            ZakresOd.TextConfirmed += () => TextConfirmed?.Invoke();
+            ZakresDo.TextConfirmed += () => TextConfirmed?.Invoke();
             ZakresOd.PropertyChanged += (s, e) => ValidateKwoty((KwotaTextBoxViewModel)s, e);
             ZakresDo.PropertyChanged += (s, e) => ValidateKwoty((KwotaTextBoxViewModel)s, e);
         }
@@ -97,7 +98,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                     if (ValidateKwota(_text))
                     {
                         OnPropertyChanged(nameof(Number));
-                        KwotaVerified = Double.Parse(_text);
+                        KwotaVerified = Double.Parse(_text, CultureInfo.InvariantCulture);
                         ValidationError = null;
                         InvokeSafely(() => KwotaVerifiedChanged?.Invoke());
                     }
@@ -111,6 +112,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
                 }
 
                 OnPropertyChanged(nameof(Text));
+                OnPropertyChanged(nameof(KwotaVerified));
                 OnPropertyChanged(nameof(IsEmpty));
                 OnPropertyChanged(nameof(HasContent));
             }
