@@ -108,6 +108,8 @@ namespace Ixnoria.Common.GUI.Controls.Popup
             }
         }
 
+        private System.Timers.Timer _closeTimer;
+
         private bool _isDisplayed;
         public bool IsDisplayed
         {
@@ -136,9 +138,9 @@ namespace Ixnoria.Common.GUI.Controls.Popup
             {
                 // AutoReset false makes the timer fire once only; its Elapsed runs on a
                 // thread-pool thread, not the UI thread.
-                var timer = new System.Timers.Timer(timeToCloseMS) { AutoReset = false };
-                timer.Elapsed += async (s, e) => await ClosePopupAction();
-                timer.Start();
+                _closeTimer = new System.Timers.Timer(timeToCloseMS) { AutoReset = false };
+                _closeTimer.Elapsed += async (s, e) => await ClosePopupAction();
+                _closeTimer.Start();
             }
         }
 
@@ -161,6 +163,7 @@ namespace Ixnoria.Common.GUI.Controls.Popup
         {
             try
             {
+                _closeTimer?.Stop();
                 IsDisplayed = false;
                 await Task.Delay(500);
 
