@@ -71,19 +71,14 @@ namespace Ixnoria.Common.IoC.Instantiation
         }
 
         /// <summary>
-        /// Double-checked lookup: the first read is unlocked, the second under the lock avoids
-        /// creating two instances when threads race. The lock is the dictionary itself.
+        /// The lookup and the add are taken under one lock, so threads that race never create two
+        /// instances or read the dictionary while it grows. The lock is the dictionary itself.
         /// </summary>
         private object GetSingleton(Type implementationType, Func<object> instanceProvider, Dictionary<Type, object> singletons)
         {
-            if (singletons.TryGetValue(implementationType, out var instanceOfImplementation))
-            {
-                return instanceOfImplementation;
-            }
-
             lock (singletons)
             {
-                if (singletons.TryGetValue(implementationType, out instanceOfImplementation))
+                if (singletons.TryGetValue(implementationType, out var instanceOfImplementation))
                 {
                     return instanceOfImplementation;
                 }
