@@ -32,9 +32,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
                 NazwaWierzyciela = table.Column<int>(nullable: false),
                 Status = table.Column<int>(nullable: false),
-                Nip = table.Column<string>(maxLength: 10, nullable: true),
-                Regon = table.Column<string>(maxLength: 14, nullable: true),
-                Pesel = table.Column<string>(maxLength: 11, nullable: true),
+                Nip = table.Column<string>(maxLength: 10, nullable: false),
+                Regon = table.Column<string>(maxLength: 14, nullable: false),
+                Pesel = table.Column<string>(maxLength: 11, nullable: false),
                 CreatedDate = table.Column<DateTime>(nullable: false)
             }, schema: "dbo", constraints: table =>
             {
