@@ -34,11 +34,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .HasColumnType("int");
 
 
-                // This is IsRequired, so NULL is rejected. "varbinary" with no length is passed
-                // through to SQL Server as written.
+                // This is IsRequired, so NULL is rejected.
                 b.Property<byte[]>("ZaznaczonaOpcjaG") 
                     .IsRequired()
-                    .HasColumnType("varbinary");
+                    .HasColumnType("varbinary(max)");
 
                 // explicit primary key
                 b.HasKey("Id");
@@ -97,7 +96,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 // only nullability is constrained.
                 b.Property<string>("ZaznaczonaOpcjaP")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<bool>("ZaznaczonaOpcjaQ")
@@ -110,15 +109,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
                 b.Property<string>("ZaznaczonaOpcjaS")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaT")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaU")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<Guid?>("ZaznaczonaOpcjaW")
@@ -130,22 +129,22 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
                 b.Property<string>("ZaznaczonaOpcjaX")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaY")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaZ")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaV")
                     .IsRequired()
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<DateTime>("ZaznaczonaOpcjaAa")
@@ -153,7 +152,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
 
                 b.Property<string>("ZaznaczonaOpcjaAb")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 // This also uses the default-on-add pattern, so a caller's 0m is replaced by the
@@ -165,7 +164,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
 
                 b.Property<string>("ZaznaczonaOpcjaAd")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
                 // explicit primary key
                 b.HasKey("Id");
@@ -198,25 +197,25 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .HasColumnType("int");
 
                 b.Property<string>("ZaznaczonaOpcjaAf")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
                 b.Property<string>("Name")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
                 b.Property<string>("ZaznaczonaOpcjaAh")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaAi")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaAj")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<string>("ZaznaczonaOpcjaAk")
-                    .HasColumnType("nvarchar");
+                    .HasColumnType("nvarchar(max)");
 
 
                 b.Property<Guid>("IdZaznaczonaOpcjaJJ6V8ke1dvHlrQNR4p") 
