@@ -27,6 +27,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     // Identity (1, 1) makes SQL Server generate ids starting at 1 and stepping by
                     // 1. Inserts must not supply id_product.
                     table.PrimaryKey("PK_product", x => x.id_product);
+                    table.UniqueConstraint("AK_product_kod produktu", x => x.kod_produktu);
                 });
 
             migrationBuilder.CreateTable(
@@ -85,7 +86,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         name: "FK_product_common_data_product_kod_produktu",
                         column: x => x.kod_produktu,
                         principalTable: "product",
-                        principalColumn: "id_product",
+                        principalColumn: "kod produktu",
                         onDelete: ReferentialAction.Cascade);
                 });
 
