@@ -66,14 +66,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         principalTable: "Dluznicy",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Cascade);
-                    // Deleting an account also removes history rows that point to it directly,
-                    // even when their debtor belongs to another account.
+                    // Deleting an account is refused while history rows still point to it directly,
+                    // such as rows whose debtor belongs to another account.
                     table.ForeignKey(
                         name: "FK_HistoriaCzynnoscia_Rachunki_IdRachunku",
                         column: x => x.IdRachunku,
                         principalTable: "Rachunki",
                         principalColumn: "Id",
-                        onDelete: ReferentialAction.Cascade);
+                        onDelete: ReferentialAction.NoAction);
                 });
         }
     }
