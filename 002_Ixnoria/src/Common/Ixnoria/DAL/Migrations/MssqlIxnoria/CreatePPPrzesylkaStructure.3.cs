@@ -15,8 +15,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // Addressees are created before parcels because the parcel table's foreign key points
             // at this table, and SQL Server rejects a key that references a table that does not
             // exist yet.
+            migrationBuilder.EnsureSchema(
+                name: "pp");
+
+            migrationBuilder.EnsureSchema(
+                name: "ppo");
+
             migrationBuilder.CreateTable(
                 name: "ppooco_adresaci",
+                schema: "pp",
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
@@ -43,6 +50,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
             migrationBuilder.CreateTable(
                 name: "ppooco_adresy",
+                schema: "ppo",
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
@@ -66,6 +74,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
             migrationBuilder.CreateTable(
                 name: "ppoz_przesylki",
+                schema: "pp",
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
@@ -118,14 +127,18 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         name: "FK_ppoz_przesylki_ppooco_adresaci_PocztaPolskaPrzesylkaId",
                         column: x => x.PocztaPolskaPrzesylkaId,
                         principalTable: "ppooco_adresaci",
+                        principalSchema: "pp",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Restrict);
                 });
 
             migrationBuilder.CreateTable(
                 name: "pprzp_debugs",
+                schema: "pp",
                 columns: table => new
                 {
+                    Id = table.Column<int>(nullable: false)
+                        .Annotation("SqlServer:Identity", "1, 1"),
                     ClientIp = table.Column<string>(fixedLength: true, maxLength: 10, nullable: false),
                     Date = table.Column<DateTime>(nullable: false),
                     DeviceName = table.Column<string>(fixedLength: true, maxLength: 11, nullable: false),
@@ -133,15 +146,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 },
                 constraints: table =>
                 {
-                    // ClientIp is the key of the log, so each client IP value can appear in only
-                    // one row. A second insert with the same value fails with a key violation.
-                    table.PrimaryKey("PK_pprzp_debugs", x => x.ClientIp);
+                    // Id is the key of the log, so the same client IP value can appear in many
+                    // rows.
+                    table.PrimaryKey("PK_pprzp_debugs", x => x.Id);
                 });
 
             // This index covers the foreign key column, so joins from parcel to addressee and the
             // Restrict check on addressee delete avoid a full scan of the parcel table.
             migrationBuilder.CreateIndex(
                 name: "IX_ppoz_przesylki_PocztaPolskaPrzesylkaId",
+                schema: "pp",
                 table: "ppoz_przesylki",
                 column: "PocztaPolskaPrzesylkaId");
 
@@ -149,6 +163,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // stored. The second insert fails.
             migrationBuilder.CreateIndex(
                 name: "IX_pprzp_debugs_Date",
+                schema: "pp",
                 table: "pprzp_debugs",
                 column: "Date",
                 unique: true);
@@ -232,9 +247,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 b.Property<string>("StreetName");
                 b.Property<string>("SurName");
                 b.Property<string>("RefundReason");
+                b.Property<int>("PocztaPolskaPrzesylkaId");
                 b.HasKey("Id");
                 b.HasIndex("Priority");
+                b.HasIndex("PocztaPolskaPrzesylkaId");
                 b.ToTable("ppoz_przesylki", "pp");
+                b.HasOne("PPAdresat")
+                    .WithMany()
+                    .HasForeignKey("PocztaPolskaPrzesylkaId")
+                    .OnDelete(DeleteBehavior.Restrict);
             });
 
             modelBuilder.Entity("PPAdres", b =>
