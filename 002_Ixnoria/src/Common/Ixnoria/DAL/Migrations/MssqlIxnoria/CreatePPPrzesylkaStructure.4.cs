@@ -122,10 +122,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     PotwierdzenieUtworzeniaEpozPrzesylki = table.Column<string>(name: "Potwierdzenie_Utworzenia_EPOZ_Przesylki", type: "nvarchar(max)", nullable: true),
                     IloscOpakowan = table.Column<int>(name: "Ilosc_Opakowan", type: "int", nullable: true),
                     WagaDeklarowana = table.Column<decimal>(name: "Waga_Deklarowana", type: "decimal(18,2)", nullable: true),
-                    UrzadNadaniaId = table.Column<int>(name: "UrzadNadaniaId", type: "int", nullable: true),
-                    UrzadPochodzeniaId = table.Column<int>(name: "UrzadPochodzeniaId", type: "int", nullable: true),
-                    KrajDocelowyId = table.Column<int>(name: "KrajDocelowyId", type: "int", nullable: true),
-                    UrzadWymianyId = table.Column<int>(name: "UrzadWymianyId", type: "int", nullable: true),
+                    UrzadNadaniaId = table.Column<Guid>(name: "UrzadNadaniaId", type: "uniqueidentifier", nullable: true),
+                    UrzadPochodzeniaId = table.Column<Guid>(name: "UrzadPochodzeniaId", type: "uniqueidentifier", nullable: true),
+                    KrajDocelowyId = table.Column<Guid>(name: "KrajDocelowyId", type: "uniqueidentifier", nullable: true),
+                    UrzadWymianyId = table.Column<Guid>(name: "UrzadWymianyId", type: "uniqueidentifier", nullable: true),
                     GumNumer = table.Column<string>(name: "Gum_Numer", type: "nvarchar(max)", nullable: true)
                 },
                 constraints: table =>
