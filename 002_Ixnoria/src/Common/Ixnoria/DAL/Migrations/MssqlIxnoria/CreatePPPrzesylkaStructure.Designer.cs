@@ -123,8 +123,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.DataType", b =>
                 {
-                    b.Property<int>("Type")
-                        .HasColumnType("int");
+                    b.Property<byte>("Type")
+                        .HasColumnType("tinyint");
 
                     b.Property<byte>("Length")
                         .HasColumnType("tinyint");
