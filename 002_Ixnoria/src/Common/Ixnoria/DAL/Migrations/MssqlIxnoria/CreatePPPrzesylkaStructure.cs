@@ -32,7 +32,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     Data = table.Column<DateTime>(type: "date", nullable: false),
                     Kod = table.Column<string>(type: "character varying(200)", maxLength: 200, nullable: true),
                     Nazwa = table.Column<string>(type: "character varying(200)", maxLength: 200, nullable: true),
-                    CzyFinalny = table.Column<bool>(type: "boolean", nullable: true)
+                    CzyFinalny = table.Column<bool>(type: "bit", nullable: true)
                 },
                 constraints: table =>
                 {
