@@ -397,6 +397,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     b.Property<short>("EXT_DB_VERSIONS_ID")
                         .HasColumnName("EXT_DB_VERSIONS_ID");
 
+                    b.Property<short>("TABLE_ID")
+                        .HasColumnName("TABLE_ID");
+
                     b.Property<short>("EXT_COLUMN_ID")
                         .HasColumnName("EXT_COLUMN_ID");
 
