@@ -90,8 +90,7 @@ public class EPUStructure_2 : Migration
 
                 b.Property<int>("IdEPU");
 
-                b.Property<string>("IdKlauzuli")
-                    .IsRequired();
+                b.Property<long>("IdKlauzuli");
 
                 b.Property<decimal>("KwotaZadluzenia");
 
@@ -108,6 +107,8 @@ public class EPUStructure_2 : Migration
                     .IsRequired();
 
                 b.Property<int>("Wydzial");
+
+                b.Property<DateTime>("ZaimportowanoDo");
 
                 b.HasKey("Id");
 
