@@ -17,7 +17,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
-                        .Annotation("SqlServer:Identity", SqlServerValueGenerationStrategy.IdentityColumn),
+                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
                     TempId = table.Column<int>(nullable: false),
                     Odleglosc = table.Column<decimal>(type: "decimal(18,2)", nullable: false),
                     NumerTelefonuId = table.Column<int>(nullable: false),
@@ -39,7 +39,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         principalTable: "NumeryTelefonow",
                         principalColumn: "Id",
                         principalSchema: "dbo",
-                        onDelete: ReferentialAction.Cascade);
+                        onDelete: ReferentialAction.Restrict);
                     // Restrict means an installment cannot be deleted while phone-number rows
                     // still reference it.
                     table.ForeignKey(
