@@ -16,7 +16,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     /// </summary>
     [DbContext(typeof(MssqlIxnoriaContext))]
     [Migration("20211006113558_InitialMigration")]
-    public class InitialMigration : Migration
+    public partial class InitialMigration : Migration
     {
     }
 }
