@@ -49,7 +49,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
                 b.Property<string>(nameof(CBBmApplicationSettings.UpdateFolerPath)).HasColumnType("text");
                 b.Property<string>(nameof(CBBmApplicationSettings.SMTPServerAddress)).HasColumnType("text");
                 b.Property<DateTime>(nameof(BaseEntity.IxnoriaDateTimeCreated)).HasColumnName("DateTimeCreated").HasColumnType("timestamp without time zone");
-                b.Property<DateTime>(nameof(BaseEntity.IxnoriaDateTimeUpdated)).HasColumnType("timestamp without time zone");
+                b.Property<DateTime?>(nameof(BaseEntity.IxnoriaDateTimeUpdated)).HasColumnType("timestamp without time zone");
                 b.Property<DateTime?>(nameof(CBBmApplicationSettings.LastDataBackupDate)).HasColumnType("timestamp without time zone");
                 b.Property<DateTime?>(nameof(CBBmApplicationSettings.UpdateProcedureFileLastModifyDateCheck)).HasColumnType("timestamp without time zone");
                 b.Property<string>(nameof(BaseEntity.Device)).HasColumnType("text");
