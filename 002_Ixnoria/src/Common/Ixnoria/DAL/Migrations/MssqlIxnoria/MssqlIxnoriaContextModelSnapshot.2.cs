@@ -287,7 +287,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
                     b.Property<string>("PlacKlubowy")
                         .IsRequired()
-                        .HasColumnType("nvarchar(max)");
+                        .HasColumnType("nvarchar(450)");
 
                     // SymbolWagonuKlubowego is optional in the model, but the Up insert in the
                     // migration fills it with "G" while HasData leaves it out, so the two seeds
