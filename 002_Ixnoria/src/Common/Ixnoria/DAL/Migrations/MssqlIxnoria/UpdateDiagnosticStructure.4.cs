@@ -66,6 +66,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_DbVersion", x => x.Id);
+                    table.UniqueConstraint("AK_DbVersion_DbVersionKey", x => x.DbVersionKey);
                 },
                 comment: "Tabela zmian w strukturze bazy danych");
 
