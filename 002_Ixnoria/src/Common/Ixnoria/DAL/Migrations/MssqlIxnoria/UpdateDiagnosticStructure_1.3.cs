@@ -63,7 +63,7 @@ public class UpdateDiagnosticStructure_1 : Migration {
         _ = migrationBuilder.CreateTable(name:   "DiagnosticRight",
                                          columns: b => new {
                                               Id      = b.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                                              OrgUnit = b.Column<string>(type: "nvarchar(max)", nullable: false),
+                                              OrgUnit = b.Column<string>(type: "nvarchar(450)", nullable: false),
                                               Roles   = b.Column<int>(type: "int", nullable: false),
                                               Groups  = b.Column<int>(type: "int", nullable: false),
                                               Users   = b.Column<int>(type: "int", nullable: false),
@@ -141,7 +141,7 @@ public class UpdateDiagnosticStructure_1 : Migration {
                                               DiagnosticGroupCode    = b.Column<string>(type: "nvarchar(450)", nullable: true),
                                               ConnectionCode         = b.Column<string>(type: "nvarchar(max)", nullable: true),
                                               DiagnosticRightId      = b.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                                              DiagnosticAddresserId  = b.Column<string>(type: "nvarchar(450)", nullable: true),
+                                              DiagnosticAddresserId  = b.Column<int>(type: "int", nullable: true),
                                               DateAdd                = b.Column<DateTime>(type: "datetime2", nullable: false),
                                               AddedBy                = b.Column<Guid>(type: "uniqueidentifier", nullable: false),
                                               Status                 = b.Column<int>(type: "int", nullable: false),
