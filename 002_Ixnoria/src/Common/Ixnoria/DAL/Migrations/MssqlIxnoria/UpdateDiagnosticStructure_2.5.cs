@@ -37,9 +37,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "ad_dc_configuration",
                 columns: table => new
                 {
-                    service_log_entry_id = table.Column<Guid>(type: "uuid", nullable: false),
+                    service_log_entry_id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     dc_hostname = table.Column<string>(type: "varchar(256)", nullable: false),
-                    create_date_time = table.Column<DateTime>(type: "timestamp with time zone", nullable: false)
+                    create_date_time = table.Column<DateTime>(type: "datetime2", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -55,15 +55,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "dc_customer_access",
                 columns: table => new
                 {
-                    service_log_entry_id = table.Column<Guid>(type: "uuid", nullable: false),
-                    guid = table.Column<Guid>(type: "uuid", nullable: false),
+                    service_log_entry_id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    guid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     object_dn = table.Column<string>(type: "varchar(512)", nullable: true),
                     object_class = table.Column<string>(type: "varchar(128)", nullable: true),
-                    input_access_mask = table.Column<int>(type: "integer", nullable: false),
-                    output_access_mask = table.Column<int>(type: "integer", nullable: false),
-                    access_result = table.Column<int>(type: "integer", nullable: false),
-                    audit_event_timestamp = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
-                    create_date_time = table.Column<DateTime>(type: "timestamp with time zone", nullable: false)
+                    input_access_mask = table.Column<int>(type: "int", nullable: false),
+                    output_access_mask = table.Column<int>(type: "int", nullable: false),
+                    access_result = table.Column<int>(type: "int", nullable: false),
+                    audit_event_timestamp = table.Column<DateTime>(type: "datetime2", nullable: false),
+                    create_date_time = table.Column<DateTime>(type: "datetime2", nullable: false)
                 },
                 constraints: table =>
                 {
