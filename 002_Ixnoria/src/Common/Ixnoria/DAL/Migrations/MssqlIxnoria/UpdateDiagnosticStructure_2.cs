@@ -19,7 +19,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             migrationBuilder.AddColumn<string>(
                 name: "OsPattern",
                 table: "Diagnosis",
-                schema: "nvarchar(max)",
+                type: "nvarchar(max)",
                 nullable: true);
         }
 
@@ -30,8 +30,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // with any stored patterns.
             migrationBuilder.DropColumn(
                 name: "OsPattern",
-                table: "Diagnosis",
-                schema: "nvarchar(max)");
+                table: "Diagnosis");
         }
     }
 }
