@@ -91,7 +91,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
       });
       
       modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", b => {
-        b.HasOne("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", null)
+        b.HasOne("Ixnoria.Common.DAL.Models.KRZ.AnnouncementCategory", null)
           .WithMany("Subcategories")
           .HasForeignKey("AnnouncementCategoryId")
           .OnDelete(DeleteBehavior.Cascade)
@@ -160,7 +160,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
           .HasForeignKey("WyslaniePismaEpuapId")
           .OnDelete(DeleteBehavior.Cascade)
           .IsRequired(true);
-        b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "OgnivoWyslanePismo")
+        b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", "OgnivoRachunekBankowy")
           .WithMany("WysylkiRachunkow")
           .HasForeignKey("RachunekBankowyId")
           .OnDelete(DeleteBehavior.Cascade)
