@@ -40,6 +40,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     table.PrimaryKey("PK_Kurzy", x => x.Idkurs);
                 });
 
+            migrationBuilder.CreateIndex(
+                name: "IX_Kurzy_Idmk",
+                schema: "KRZ",
+                table: "Kurzy",
+                column: "Idmk",
+                unique: true);
+
             migrationBuilder.CreateTable(
                 name: "MK",
                 schema: "SLW",
