@@ -84,6 +84,12 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DeleteData(
+                table: "CpfAnimalStatuses",
+                keyColumn: "StatusNumber",
+                keyValues: new object[] { 0, 1, 2, 3, 4, 5 },
+                schema: "dbo");
+
             migrationBuilder.DropTable(
                 name: "CpfReadActionTypes",
                 schema: "dbo");
