@@ -12,7 +12,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     /// <inheritdoc />
     [DbContext(typeof(MssqlIxnoriaContext))]
     [Migration("20230717174116_UpdateIxnoriaKRZStructure_2")]
-    public class UpdateIxnoriaKRZStructure_2 : Migration
+    public partial class UpdateIxnoriaKRZStructure_2 : Migration
     {
     }
 }
