@@ -8,9 +8,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     public class UpdateIxnoriaOgnivoStructure_1 : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <summary>
-        /// Up must succeed on live data: each AlterColumn to nullable: false fails in SQL Server if
-        /// any existing row still holds NULL in that column, because no default value is supplied
-        /// to fill them.
+        /// Up must succeed on live data: each AlterColumn to nullable: false supplies a default
+        /// value, so any existing row that still holds NULL in that column is filled before the
+        /// column is tightened.
         /// </summary>
         protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
         {
@@ -30,6 +30,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 fixedLength: true,
                 maxLength: 5,
                 nullable: false,
+                defaultValue: "",
+                oldNullable: true,
                 oldClrType: typeof(string),
                 oldType: "nchar(5)",
                 oldFixedLength: true);
@@ -41,6 +43,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 table: "WierzyciehListing",
                 type: "nvarchar(20)",
                 nullable: false,
+                defaultValue: "",
                 oldClrType: typeof(string),
                 oldType: "nvarchar(20)",
                 oldNullable: true);
@@ -54,17 +57,22 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 fixedLength: true,
                 maxLength: 5,
                 nullable: false,
+                defaultValue: "",
+                oldNullable: true,
                 oldClrType: typeof(string),
                 oldType: "nchar(5)",
                 oldFixedLength: true);
             
             migrationBuilder.AlterColumn<string>(
                 name: "Status",
+                schema: "Ognivo",
                 table: "OgnivoWyslanePismo",
                 type: "nchar(5)",
                 fixedLength: true,
                 maxLength: 5,
                 nullable: false,
+                defaultValue: "",
+                oldNullable: true,
                 oldClrType: typeof(string),
                 oldType: "nchar(5)",
                 oldFixedLength: true);
@@ -77,7 +85,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
         {
             // Making a column nullable never fails on existing data. If NULLs are written after a
-            // rollback, however, running Up again fails until those rows are filled.
+            // rollback, running Up again fills those rows with the default value.
             migrationBuilder.AlterColumn<string>(
                 name: "TypWierzyciela",
                 table: "WierzyciehListing",
@@ -110,6 +118,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             
             migrationBuilder.AlterColumn<string>(
                 name: "Status",
+                schema: "Ognivo",
                 table: "OgnivoWyslanePismo",
                 type: "nchar(5)",
                 fixedLength: true,
