@@ -11,7 +11,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria;
 
 [DbContext(typeof(MssqlIxnoriaContext))]
 [Migration("20231018063916_UpdateIxnoriaOgnivoStructure_8")]
-public class UpdateIxnoriaOgnivoStructure_8 : Migration
+public partial class UpdateIxnoriaOgnivoStructure_8 : Migration
 {
     protected override void Up(MigrationBuilder migrationBuilder)
     {
