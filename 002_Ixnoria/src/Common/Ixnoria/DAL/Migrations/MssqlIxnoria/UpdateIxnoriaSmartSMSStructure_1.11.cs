@@ -21,9 +21,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "sms_gateway_balance",
                 columns: table => new
                 {
-                    SmsGatewayBalanceId = table.Column<Guid>(type: "uuid", nullable: false),
+                    SmsGatewayBalanceId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     SavedBy = table.Column<DateTime>(type: "Date", nullable: false),
-                    SavedDateTime = table.Column<DateTime>(type: "TimestampTZ", nullable: false),
+                    SavedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false),
                     Balance = table.Column<decimal>(type: "money", nullable: false)
                 },
                 constraints: table =>
@@ -39,16 +39,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "sms_gateway_sending_rates",
                 columns: table => new
                 {
-                    SmsGatewayConfigurationId = table.Column<Guid>(type: "uuid", nullable: false),
+                    SmsGatewayConfigurationId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     UpdatedBy = table.Column<DateTime>(type: "Date", nullable: false),
-                    UpdatedDateTime = table.Column<DateTime>(type: "TimestampTZ", nullable: false),
+                    UpdatedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false),
                     CountOfRequestInTimeUnit = table.Column<int>(type: "int", nullable: false),
                     TimeUnitInMinutes = table.Column<int>(type: "int", nullable: false),
                     ScheduledHourStart = table.Column<int>(type: "int", nullable: false),
                     ScheduledHourEnd = table.Column<int>(type: "int", nullable: false),
-                    SmsGatewayId = table.Column<Guid>(type: "uuid", nullable: false),
+                    SmsGatewayId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     FillStatus = table.Column<int>(type: "int", nullable: true),
-                    LastTimeExecuted = table.Column<DateTime>(type: "TimestampTZ", nullable: true),
+                    LastTimeExecuted = table.Column<DateTime>(type: "datetime2", nullable: true),
                     ActualCountOfRequestInTimeUnit = table.Column<int>(type: "int", nullable: true)
                 },
                 constraints: table =>
@@ -65,7 +65,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "SmsGateways",
                 columns: table => new
                 {
-                    SmsGatewayId = table.Column<Guid>(type: "uuid", nullable: false),
+                    SmsGatewayId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     Name = table.Column<string>(type: "nvarchar(512)", nullable: true),
                     SavedBy = table.Column<DateTime>(type: "Date", nullable: false),
                     SavedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false),
@@ -74,7 +74,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     Url = table.Column<string>(type: "nvarchar(1024)", nullable: false),
                     ApiType = table.Column<int>(type: "int", nullable: false),
                     SmsGatewayConfigurationId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                    SmsGatewayBalanceId = table.Column<Guid>(type: "uuid", nullable: true)
+                    SmsGatewayBalanceId = table.Column<Guid>(type: "uniqueidentifier", nullable: true)
                 },
                 constraints: table =>
                 {
