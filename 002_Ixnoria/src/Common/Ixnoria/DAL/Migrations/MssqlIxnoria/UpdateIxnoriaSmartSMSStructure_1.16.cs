@@ -44,8 +44,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "HIST_DataType",
                 columns: b => new
                 {
-                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     DataTypeType = b.Property<int>(type: "int", nullable: false),
                     SqlType = b.Property<string>(type: "nvarchar(800)", maxLength: 800, nullable: true),
                     Min = b.Property<string>(type: "nvarchar(200)", maxLength: 200, nullable: true),
@@ -96,8 +95,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "KRZ_AnnouncementCategory",
                 columns: b => new
                 {
-                    Id = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                    Id = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     Code = b.Property<string>(type: "nvarchar(16)", maxLength: 16, nullable: false),
                     Name = b.Property<string>(type: "nvarchar(128)", maxLength: 128, nullable: false),
                     AddingDate = b.Property<DateTime>(name: "Adding_Date", type: "datetime2(0)", nullable: false),
@@ -176,7 +174,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     DeletedBy = b.Property<string>(type: "nvarchar(64)", maxLength: 64, nullable: true),
                     RecordHash = b.Property<string>(type: "nvarchar(64)", maxLength: 64, nullable: false),
                     RecordStatus = b.Property<int>(type: "int", nullable: false),
-                    Nazwa = b.Property<string>(type: "nvarchar(max)", nullable: true)
+                    Nazwa = b.Property<string>(type: "nvarchar(450)", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -263,8 +261,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "HIST_ExtDbVersion",
                 columns: b => new
                 {
-                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     ExtDbId = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     MajorityNumber = b.Property<int>(type: "int", nullable: false),
                     VersionNumber = b.Property<int>(type: "int", nullable: false),
@@ -298,8 +295,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "HIST_ExtTable",
                 columns: b => new
                 {
-                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                    Guid = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     Name = b.Property<string>(type: "nvarchar(120)", maxLength: 120, nullable: false),
                     NameNewest = b.Property<string>(type: "nvarchar(120)", maxLength: 120, nullable: false),
                     CreatedBy = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
@@ -330,8 +326,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "KRZ_Subcategory",
                 columns: b => new
                 {
-                    Id = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                    Id = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
                     Code = b.Property<string>(type: "nvarchar(16)", maxLength: 16, nullable: false),
                     Name = b.Property<string>(type: "nvarchar(128)", maxLength: 128, nullable: false),
                     AddingDate = b.Property<DateTime>(name: "Adding_Date", type: "datetime2(0)", nullable: false),
@@ -397,7 +392,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     ManagerBankAccountNumber = b.Property<string>(name: "Manager_Bank_AccountNumber", type: "nvarchar(max)", nullable: true),
                     Manager_UOKIKPolicyLink = b.Property<string>(type: "nvarchar(max)", nullable: true),
                     Manager_PostalAddress = b.Property<string>(type: "nvarchar(max)", nullable: true),
-                    WitrynaWww = b.Property<string>(name: "Witryna_www", type: "nvarchar(max)", nullable: true),
+                    WitrynaWww = b.Property<string>(name: "Witryna_www", type: "nvarchar(450)", nullable: true),
                     PaperUUID = b.Property<Guid>(name: "Paper_UUID", type: "uniqueidentifier", nullable: false)
                 },
                 constraints: table =>
@@ -542,7 +537,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             migrationBuilder.CreateIndex(
                 name: "IX_OGN_OgnivoWyslanePismo_WitrynaWww",
                 table: "OGN_OgnivoWyslanePismo",
-                column: "WitrynaWww");
+                column: "Witryna_www");
         }
     }
 }
