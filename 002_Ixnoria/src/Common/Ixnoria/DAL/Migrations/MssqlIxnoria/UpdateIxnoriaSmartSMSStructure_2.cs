@@ -38,7 +38,7 @@ public class UpdateIxnoriaSmartSMSStructure_2 : Migration
         migrationBuilder.AddColumn<bool>(
             "Search",
             "IxnoriaSmartSMSConfigurationNode",
-            schema: "bool",
+            schema: "IxnoriaSmartSMSConfigurationNodeId",
             nullable: false,
             defaultValue: false);
 
@@ -68,8 +68,8 @@ public class UpdateIxnoriaSmartSMSStructure_2 : Migration
                 table.ForeignKey(
                     "FK_IxnoriaSmartSMSConfigurationNodeIxnoriaSmartSMSLogEntity_IxnoriaSmart~",
                     x => x.IxnoriaSmartSMSConfigurationNodeId,
-                    "IxnoriaSmartSMSLogEntityIxnoriaSmartSMSConfigurationNode",
-                    "IxnoriaSmartSMSConfigurationNodeId",
+                    "IxnoriaSmartSMSConfigurationNode",
+                    "Id",
                     onDelete: ReferentialAction.Cascade);
                 table.ForeignKey(
                     "FK_IxnoriaSmartSMSConfigurationNodeIxnoriaSmartSMSLogEntity_IxnoriaSmart1",
