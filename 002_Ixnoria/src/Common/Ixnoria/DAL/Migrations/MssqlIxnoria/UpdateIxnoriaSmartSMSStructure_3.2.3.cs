@@ -28,16 +28,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 principalColumn: "Id",
                 onDelete: ReferentialAction.Cascade);
 
-            // Cascade means deleting an ExtTable row removes its columns. ExtColumn is then
-            // reachable from ExtDbVersion both directly and through ExtTable, so deletes there can
-            // reach it along two paths.
+            // Restrict blocks deleting an ExtTable row while its columns still point at it.
+            // ExtColumn is then reached by cascade from ExtDbVersion only directly, so deletes
+            // there reach it along one path.
             migrationBuilder.AddForeignKey(
                 name: "FK_ExtColumn_ExtTable_ExtTableId",
                 table: "ExtColumn",
                 column: "ExtTableId",
                 principalTable: "ExtTable",
                 principalColumn: "Id",
-                onDelete: ReferentialAction.Cascade);
+                onDelete: ReferentialAction.Restrict);
 
             migrationBuilder.AddForeignKey(
                 name: "FK_ExtTable_ExtDbVersion_ExtDbVersionId",
