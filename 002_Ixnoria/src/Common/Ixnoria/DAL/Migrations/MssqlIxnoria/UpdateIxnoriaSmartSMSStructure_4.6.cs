@@ -28,7 +28,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: b => new
                 {
                     id = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
+                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.None),
                     date = b.Property<DateTime>(type: "datetime2", nullable: false),
                     ixnoria_code = b.Property<string>(type: "nvarchar(max)", nullable: false),
                     ixnoria_tour_id = b.Property<Guid>(type: "uniqueidentifier", nullable: false),
@@ -53,8 +53,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: b => new
                 {
                     id = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
-                    active = b.Property<bool>(type: "entityframeworkcore.datetime", nullable: false),
+                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.None),
+                    active = b.Property<bool>(type: "bit", nullable: false),
                     _ixnoria_lastUpdatedAt = b.Property<DateTime>(type: "datetime2", nullable: false),
                     _ixnoria_tour_created_at = b.Property<DateTime>(type: "datetime2", nullable: false),
                     _ixnoria_tour_updated_at = b.Property<DateTime>(type: "datetime2", nullable: false),
@@ -77,8 +77,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: b => new
                 {
                     id = b.Property<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
-                    active = b.Property<bool>(type: "entityframeworkcore.datetime", nullable: false),
+                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.None),
+                    active = b.Property<bool>(type: "bit", nullable: false),
                     _ixnoria_lastUpdatedAt = b.Property<DateTime>(type: "datetime2", nullable: false),
                     _ixnoria_trip_created_at = b.Property<DateTime>(type: "datetime2", nullable: false),
                     _ixnoria_trip_updated_at = b.Property<DateTime>(type: "datetime2", nullable: false),
