@@ -52,7 +52,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     TaskCompleted = table.Column<DateTime>(type: "DATETIME2", nullable: true),
                     CreatorId = table.Column<Guid>(type: "UNIQUEIDENTIFIER", nullable: true),
                     Culture = table.Column<string>(type: "NVARCHAR(5)",nullable: true),
-                    InterlocutorId = table.Column<int>(type: "INT", nullable: true),
+                    InterlocutorId = table.Column<Guid>(type: "UNIQUEIDENTIFIER", nullable: true),
                     IsActive = table.Column<bool>(type: "BIT", nullable: false, defaultValue: false)
                 },
                 constraints: table =>
