@@ -215,7 +215,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 b.HasIndex(@"DataTypeId");
 
                 b.HasIndex(new[] { @"ExtTableId" }, @"IX_ExtColumns_ExtTableId")
-                    .IsUnique();
+                    .IsUnique(false);
 
                 b.ToTable(@"ExtColumns");
             });
@@ -1654,7 +1654,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .HasColumnType(@"bit");
 
                 b.Property<uint?>(@"ValidationValue")
-                    .HasColumnType(@"int unsigned");
+                    .HasColumnType(@"bigint");
 
                 b.Property<int>(@"Version")
                     .ValueGeneratedOnAdd()
