@@ -24,7 +24,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 table: "tb_SmartSmsExecuteResults");
 
         migrationBuilder.DropColumn(name: "int_MeasurmentId",
-                table: "tb_Measurments");
+                table: "tb_SmartSmsExecuteResults");
 
 
             // Existing tinyint values convert to their digit text, so 3 becomes "3"; from now on
@@ -102,7 +102,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 oldNullable: true);
 
             migrationBuilder.AddColumn<Guid>(name: "int_MeasurmentId",
-                table: "tb_Measurments",
+                table: "tb_SmartSmsExecuteResults",
                 type: "uniqueidentifier",
                 nullable: true);
 
