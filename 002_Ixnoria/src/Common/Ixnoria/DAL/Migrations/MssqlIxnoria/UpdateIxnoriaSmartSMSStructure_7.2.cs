@@ -50,11 +50,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // existing column cannot gain IDENTITY in place, so the generated SQL may need a table
             // rebuild.
             migrationBuilder.AlterColumn<int>(name: "ID", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "int", nullable: false, oldClrType: typeof(int), oldType: "int").Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
-            // Existing rows get 0001-01-01 as the default, which the SQL Server datetime type
-            // cannot hold, since its range starts at 1753, so this step fails on a table that
-            // already has rows.
-            migrationBuilder.AddColumn<DateTime>(name: "ResultDate", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "datetime", nullable: false, defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
-            migrationBuilder.AddColumn<DateTime>(name: "SystemDate", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "datetime", nullable: false, defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
+            // Existing rows get the current server date as the default, because the SQL Server
+            // datetime type cannot hold 0001-01-01, since its range starts at 1753.
+            migrationBuilder.AddColumn<DateTime>(name: "ResultDate", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "datetime", nullable: false, defaultValueSql: "GETDATE()");
+            migrationBuilder.AddColumn<DateTime>(name: "SystemDate", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "datetime", nullable: false, defaultValueSql: "GETDATE()");
             // Existing rows get 0 here, so any later foreign key on this column would need a
             // matching row or would have to be added without checking old data.
             migrationBuilder.AddColumn<int>(name: "SystemPowiadomienieId", table: "Ixnoria_SmartSMS_PowiadomieniaSąd", type: "int", nullable: false, defaultValue: 0);
