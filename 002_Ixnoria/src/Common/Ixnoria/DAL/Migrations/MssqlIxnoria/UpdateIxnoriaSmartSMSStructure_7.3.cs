@@ -12,5 +12,5 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     /// </summary>
     [DbContext(typeof(MssqlIxnoriaContext))]
     [Migration("20230810120833_UpdateIxnoriaSmartSMSStructure_7")]
-    public class UpdateIxnoriaSmartSMSStructure_7 : Migration { }
+    public partial class UpdateIxnoriaSmartSMSStructure_7 : Migration { }
 }
