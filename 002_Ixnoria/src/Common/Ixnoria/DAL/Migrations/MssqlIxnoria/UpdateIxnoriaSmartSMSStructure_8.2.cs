@@ -87,7 +87,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
                     k.PrimaryKey("PK_STANLOK", x => x.ID_STANU);
                     // Each state must belong to an existing location.
                     k.ForeignKey(
-                   name: "FK_LOKALIZACJA_ID",
+                   name: "FK_LOKALIZACJA_STANLOK_ID",
                    column: x => x.ID_LOKALIZACJI,
                    principalTable: "LOKALIZACJA",
                    principalColumn: "ID_LOKALIZACJI");
@@ -193,7 +193,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
                     // only for an existing OBIEKT.ID_OBIEKTU, and each object has at most one kind
                     // row. Inserting a kind before its object fails the constraint.
                     k.ForeignKey(
-                    name: "FK_OBIEKTY_RODZAJEOBIEKTOW",
+                    name: "FK_OBIEKT_RODZAJEOBIEKTOW",
                     column: x => x.WGUID,
                     principalTable: "OBIEKT",
                     principalColumn: "ID_OBIEKTU");
@@ -249,25 +249,25 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria {
         protected override void Down(MigrationBuilder migrationBuilder) {
             // Reverses Up by removing the ten tables it creates.
             migrationBuilder.DropTable(
-                name: "LOKALIZACJA_ARCH");
-            migrationBuilder.DropTable(
-                name: "LOKALIZACJA");
-            migrationBuilder.DropTable(
-                name: "STANLOK_ARCH");
-            migrationBuilder.DropTable(
-                name: "STANLOK");
-            migrationBuilder.DropTable(
-                name: "OBIEKT_ARCH");
-            migrationBuilder.DropTable(
-                name: "OBIEKT");
-            migrationBuilder.DropTable(
-                name: "RODZAJEOBIEKTOW_ARCH");
-            migrationBuilder.DropTable(
-                name: "RODZAJEOBIEKTOW");
+                name: "OPIS");
             migrationBuilder.DropTable(
                 name: "OPIS_ARCH");
             migrationBuilder.DropTable(
-                name: "OPIS");
+                name: "RODZAJEOBIEKTOW");
+            migrationBuilder.DropTable(
+                name: "RODZAJEOBIEKTOW_ARCH");
+            migrationBuilder.DropTable(
+                name: "OBIEKT");
+            migrationBuilder.DropTable(
+                name: "OBIEKT_ARCH");
+            migrationBuilder.DropTable(
+                name: "STANLOK");
+            migrationBuilder.DropTable(
+                name: "STANLOK_ARCH");
+            migrationBuilder.DropTable(
+                name: "LOKALIZACJA");
+            migrationBuilder.DropTable(
+                name: "LOKALIZACJA_ARCH");
         }
     }
 }
