@@ -105,7 +105,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 .HasDefaultValue(0);
             b.Property<string>("Name");
             b.Property<decimal>("PriceGross")
-                .HasColumnType("decimal(14, 0)");
+                .HasColumnType("decimal(14, 2)");
             b.HasKey("ArticleId");
             b.HasIndex("IDdostawca");
             b.ToTable("_IxnoriaStanowe", "dbo");
@@ -138,14 +138,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             b.Property<int>("ManufacturerId");
             b.Property<int>("ManufacturerIssuer");
             b.Property<string>("ManufacturerName")
-                .HasMaxLength(10);
+                .HasColumnType("nvarchar(max)");
             // This is the only required string here, so it maps to a NOT NULL column of at most
             // 100 characters. The other names and URLs accept null.
             b.Property<string>("ManufacturerSymbol")
                 .IsRequired()
                 .HasMaxLength(100);
             b.Property<string>("ManufacturerURL")
-                .HasMaxLength(11);
+                .HasColumnType("nvarchar(max)");
             b.Property<int>("ProducentId");
             b.HasKey("ArticleId");
             b.HasIndex("ProducentId");
