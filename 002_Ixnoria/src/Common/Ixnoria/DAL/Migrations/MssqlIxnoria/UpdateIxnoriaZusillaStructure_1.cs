@@ -19,7 +19,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             migrationBuilder.AlterColumn<byte[]>(
                 name: "value",
                 table: "ZusCatalogBuilderConfigurationAttributes",
-                schema: "public",
+                schema: "dbo",
                 nullable: true,
                 oldClrType: typeof(byte[]));
 
@@ -53,7 +53,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         principalTable: "ZusResources",
                         principalColumn: "Id");
                 },
-                schema: "public");
+                schema: "dbo");
 
             // This table links a synchronization history entry to a pair of resources, ResourceId1
             // and ResourceId2.
@@ -89,7 +89,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         principalTable: "ZusSynchronizationHistories",
                         principalColumn: "Id");
                 },
-                schema: "public");
+                schema: "dbo");
 
             // This index is on ResourceId1, the foreign key column, so joins and deletes checked
             // against ZusResources can use it.
@@ -97,7 +97,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "IX_ZusWarehouseArchiveRelations_ResourceId",
                 table: "ZusWarehouseArchiveRelations",
                 column: "ResourceId1",
-                schema: "public");
+                schema: "dbo");
 
             // Only ResourceId1 gets an index here. Lookups by ResourceId2 or by the history id
             // scan the table.
@@ -105,7 +105,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "IX_ZusSynchronizationHistoryResourceParents_ResourceId1",
                 table: "ZusSynchronizationHistoryResourceParents",
                 column: "ResourceId1",
-                schema: "public");
+                schema: "dbo");
         }
     }
 }
