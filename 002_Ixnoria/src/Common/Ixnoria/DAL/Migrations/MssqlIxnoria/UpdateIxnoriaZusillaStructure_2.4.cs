@@ -406,9 +406,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 },
                 constraints: table =>
                 {
-                    // The primary key name matches the index created just below, as in the schema
-                    // that Down restores.
-                    table.PrimaryKey("ixnoria_mass_package_pkey", x => x.id_mass_package);
+                    // The primary key has its own name, separate from the index created just below.
+                    table.PrimaryKey("PK_ixnoria_mass_package", x => x.id_mass_package);
                 });
 
             migrationBuilder.CreateIndex(
