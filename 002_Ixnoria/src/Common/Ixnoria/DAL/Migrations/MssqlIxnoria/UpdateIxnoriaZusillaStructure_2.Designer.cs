@@ -18,18 +18,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.CreateTable(
-                name: "__EFMigrationsHistory",
-                columns: table => new
-                {
-                    MigrationId = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
-                    ProductVersion = table.Column<string>(type: "nvarchar(32)", maxLength: 32, nullable: false)
-                },
-                constraints: table =>
-                {
-                    table.PrimaryKey("PK___EFMigrationsHistory", x => x.MigrationId);
-                });
-
-            migrationBuilder.CreateTable(
                 name: "cat_lokalizacja",
                 columns: table => new
                 {
@@ -200,12 +188,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_core_user_role_user_param_upper_roles", x => x.id_core_user_role_user_param_upper_roles);
-                    table.ForeignKey(
-                        name: "FK_core_user_role_user_param_upper_roles_core_user_role_for_upper_roles_id_core_user_role_for_upper_roles",
-                        column: x => x.id_core_user_role_for_upper_roles,
-                        principalTable: "core_user_role_for_upper_roles",
-                        principalColumn: "id_core_user_role_for_upper_roles",
-                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
@@ -337,6 +319,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         onDelete: ReferentialAction.Cascade);
                 });
 
+            migrationBuilder.AddForeignKey(
+                name: "FK_core_user_role_user_param_upper_roles_core_user_role_for_upper_roles_id_core_user_role_for_upper_roles",
+                table: "core_user_role_user_param_upper_roles",
+                column: "id_core_user_role_for_upper_roles",
+                principalTable: "core_user_role_for_upper_roles",
+                principalColumn: "id_core_user_role_for_upper_roles",
+                onDelete: ReferentialAction.Cascade);
+
             migrationBuilder.CreateIndex(
                 name: "IX_core_user_role_user_param_upper_roles_id_core_user_role_for_upper_roles",
                 table: "core_user_role_user_param_upper_roles",
@@ -351,9 +341,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.DropTable(
-                name: "__EFMigrationsHistory");
-
             migrationBuilder.DropTable(
                 name: "cat_lokalizacja");
 
