@@ -20,14 +20,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // and the ALTER needs no default value.
             migrationBuilder.AddColumn<string>(
                 name: "NumerUmowy",
-                table: "ZusillaPlikNiebedacyOdpowiedzia",
+                table: "ZusillaPlikiNiebedaceOdpowiedziami",
                 nullable: true);
 
             // The same nullable contract-number column goes onto the second response table; it is
             // added independently of the first.
             migrationBuilder.AddColumn<string>(
                 name: "NumerUmowy",
-                table: "ZusillaOdpowiedz",
+                table: "ZusillaOdpowiedzi",
                 nullable: true);
         }
 
@@ -38,13 +38,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // stored since Up ran, so rolling back is lossy.
             migrationBuilder.DropColumn(
                 name: "NumerUmowy",
-                table: "ZusillaPlikNiebedacyOdpowiedzia");
+                table: "ZusillaPlikiNiebedaceOdpowiedziami");
 
             // This is the second half of the rollback. Both drops are independent, so their order
             // does not matter.
             migrationBuilder.DropColumn(
                 name: "NumerUmowy",
-                table: "ZusillaOdpowiedz");
+                table: "ZusillaOdpowiedzi");
         }
 
         /// <inheritdoc />
@@ -1906,6 +1906,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     b.Navigation("PrzesylkaZdarzenies");
 
                     b.Navigation("ZusillaRachunki");
+                });
+
+            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", b =>
+                {
+                    b.HasOne("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", null)
+                        .WithOne("PrzesylkaPismo")
+                        .HasForeignKey("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", "KlientId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
                 });
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaZdarzenia", b =>
