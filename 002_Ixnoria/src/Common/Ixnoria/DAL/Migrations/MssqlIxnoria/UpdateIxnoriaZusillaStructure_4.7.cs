@@ -28,7 +28,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     Aktywny = table.Column<bool>(type: "bit", nullable: false),
                     Stan = table.Column<decimal>(type: "decimal(12, 2)", nullable: true),
                     CenaNetto = table.Column<decimal>(type: "decimal(12, 2)", nullable: true),
-                    Zdjecie = table.Column<byte[]>(type: "bytea", nullable: true),
+                    Zdjecie = table.Column<byte[]>(type: "varbinary(max)", nullable: true),
                     Kod = table.Column<string>(type: "varchar(64)", nullable: false),
                     IdIxnoriaArtykul = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     DataCrt = table.Column<DateTime>(type: "datetime2", nullable: false)
