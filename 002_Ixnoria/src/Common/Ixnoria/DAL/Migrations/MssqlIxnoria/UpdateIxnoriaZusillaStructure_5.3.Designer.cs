@@ -16,7 +16,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         {
             internal void BuildHistoryColumnType(EntityTypeBuilder b)
             {
-                b.Property<Guid>("IdHistoryColumnType").ValueGeneratedOnAdd().HasColumnType("UUID");
+                b.Property<Guid>("IdHistoryColumnType").ValueGeneratedOnAdd().HasColumnType("uniqueidentifier");
 
                 b.Property<DateTime>("UpdateTime").HasColumnType("DATETIME");
 
@@ -24,19 +24,19 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
                 b.Property<int>("VersionMinor").HasColumnType("INT");
 
-                b.Property<string>("NewValue").HasColumnType("LONGTEXT");
+                b.Property<string>("NewValue").HasColumnType("nvarchar(max)");
 
-                b.Property<string>("NewValueBigInt").HasColumnType("LONGTEXT");
+                b.Property<string>("NewValueBigInt").HasColumnType("nvarchar(max)");
 
-                b.Property<string>("NewValueBoolean").HasColumnType("LONGTEXT");
+                b.Property<string>("NewValueBoolean").HasColumnType("nvarchar(max)");
 
-                b.Property<string>("NewValueDateTime").HasColumnType("LONGTEXT");
+                b.Property<string>("NewValueDateTime").HasColumnType("nvarchar(max)");
 
-                b.Property<string>("NewValueDecimal").HasColumnType("LONGTEXT");
+                b.Property<string>("NewValueDecimal").HasColumnType("nvarchar(max)");
 
-                b.Property<string>("OriginalValue").HasColumnType("LONGTEXT");
+                b.Property<string>("OriginalValue").HasColumnType("nvarchar(max)");
 
-                b.Property<Guid>("IdRecord").HasColumnType("UUID");
+                b.Property<Guid>("IdRecord").HasColumnType("uniqueidentifier");
 
                 b.HasKey("IdHistoryColumnType");
 
@@ -135,8 +135,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", "IdOgnivoWyslanePismoDluznikNavigation")
                     .WithMany("OgnivoWyslanePismo")
                     .HasForeignKey("IdOgnivoWyslanePismoDluznik")
-                    .OnDelete(DeleteBehavior.Cascade)
-                    .IsRequired();
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired(false);
 
                 b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", "IdOgnivoRachunekBankowyNavigation")
                     .WithMany("OgnivoWyslanePismoDluznik")
@@ -247,8 +247,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", "IdUczestnikNavigation")
                     .WithMany()
                     .HasForeignKey("IdUczestnik")
-                    .OnDelete(DeleteBehavior.Cascade)
-                    .IsRequired();
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired(false);
             }
 
             internal void BuildSmartSmsUczestnikRelations(EntityTypeBuilder b)
@@ -303,7 +303,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .HasForeignKey("ZsOdpowiedz");
 
                 b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "ZsPlikiWeryfikacjaAdresowaNavigation")
-                    .WithMany("ZsOdpowiedz")
+                    .WithMany()
                     .HasForeignKey("ZsPlikiWeryfikacjaAdresowa")
                     .OnDelete(DeleteBehavior.Cascade)
                     .IsRequired();
