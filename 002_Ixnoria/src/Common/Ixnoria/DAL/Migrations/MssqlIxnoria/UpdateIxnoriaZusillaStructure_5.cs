@@ -26,12 +26,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 nullable: false,
                 defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
 
-            migrationBuilder.AddColumn<string>(
-                name: "DataZgłoszenia",
-                table: "Prace",
-                schema: "dbo",
-                nullable: true);
-
             // Nullable text columns need no default, so existing rows simply hold NULL here.
             migrationBuilder.AddColumn<string>(
                 name: "OpisBudowy",
@@ -58,11 +52,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.DropColumn(
-                name: "DataZgłoszenia",
-                table: "Prace",
-                schema: "dbo");
-
             migrationBuilder.DropColumn(
                 name: "DataZgłoszenia",
                 table: "Prace",
