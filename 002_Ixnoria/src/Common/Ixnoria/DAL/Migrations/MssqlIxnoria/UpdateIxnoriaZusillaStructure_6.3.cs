@@ -307,7 +307,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     PermitId = table.Column<int>(type: "int", nullable: false),
                     InvoiceNumber = table.Column<string>(type: "nvarchar(max)", nullable: true),
                     TotalSum = table.Column<decimal>(type: "decimal(18,4)", nullable: false),
-                    InvoicePdf = table.Column<byte[]>(type: "BinaryData", nullable: true),
+                    InvoicePdf = table.Column<byte[]>(type: "varbinary(max)", nullable: true),
                     StampMessageId = table.Column<int>(type: "int", nullable: true),
                     CreatedAt = table.Column<DateTime>(type: "datetime2", nullable: false),
                     CreatedBy = table.Column<int>(type: "int", nullable: false),
