@@ -10,8 +10,6 @@ using Ixnoria.Common.Ixnoria.DAL.Contexts;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
-    [DbContext(typeof(MssqlIxnoriaContext))]
-    [Migration("20230725123910_UpdateIxnoriaZusillaStructure_6")]
     public partial class UpdateIxnoriaZusillaStructure_6 : Migration
     {
         [Serializable]
