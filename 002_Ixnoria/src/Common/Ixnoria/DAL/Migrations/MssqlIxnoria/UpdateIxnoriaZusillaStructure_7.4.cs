@@ -22,24 +22,19 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     PusId = b
                         .Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    PusNazwa = b.Column<DateTime>(type: "datetime2"),
+                    PusNazwa = b.Column<string>(type: "nvarchar(max)"),
                     PusWersja = b.Column<int>(type: "int"),
                     PusKontrola = b.Column<int>(type: "int"),
-                    PusDataUtworzenia = b.Column<string>(
-                        type: "char(10)",
-                        fixedLength: true,
-                        maxLength: 10,
+                    PusDataUtworzenia = b.Column<DateTime>(
+                        type: "datetime2",
                         nullable: true
                     ),
-                    PusDataOd = b.Column<string>(
-                        type: "char(11)",
-                        fixedLength: true,
-                        maxLength: 11,
+                    PusDataOd = b.Column<DateTime>(
+                        type: "datetime2",
                         nullable: true
                     ),
-                    PusDataDo = b.Column<string>(
-                        type: "char(14)",
-                        maxLength: 14,
+                    PusDataDo = b.Column<DateTime>(
+                        type: "datetime2",
                         nullable: false
                     )
                 },
@@ -104,7 +99,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         .Annotation("SqlServer:Identity", "1, 1"),
                     RdaDateCreate = b.Column<DateTime>(type: "datetime2"),
                     RdaPusId = b.Column<int>(type: "int"),
-                    RdaReolId = b.Column<int>(type: "int"),
+                    RdaReolId = b.Column<short>(type: "smallint"),
                     RdaResId = b.Column<int>(type: "int"),
                     RdaReportDateFrom = b.Column<DateTime>(type: "datetime2"),
                     RdaReportDateTo = b.Column<DateTime>(type: "datetime2")
