@@ -24,8 +24,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "ZusillaInvRawDatas",
                 columns: table => new
                 {
-                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1"),
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "newsequentialid()"),
                     ExternalId = table.Column<decimal>(type: "decimal(20,0)", nullable: false),
                     EanCode = table.Column<string>(type: "varchar(15)", nullable: false),
                     Ixnoria_CombId = table.Column<decimal>(type: "decimal(20)", nullable: false),
@@ -56,8 +55,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "ZusillaInvRefs",
                 columns: table => new
                 {
-                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1"),
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "newsequentialid()"),
                     RawDataExternalId = table.Column<decimal>(type: "decimal(20,0)", nullable: false),
                     RefCode = table.Column<string>(type: "varchar(31)", nullable: false),
                     TextColumn_3 = table.Column<string>(type: "varchar(20)", nullable: false),
@@ -80,8 +78,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "ZusillaProductData",
                 columns: table => new
                 {
-                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1"),
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "newsequentialid()"),
                     ExternalId = table.Column<decimal>(type: "decimal(20,0)", nullable: false),
                     EanCode = table.Column<string>(type: "varchar(15)", nullable: false),
                     ProdIndex = table.Column<string>(type: "varchar(30)", nullable: false),
