@@ -196,6 +196,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 b.Property<DateTime>("DataUtworzenia");
                 b.Property<DateTime>("DataEdycji");
                 b.Property<short>("DlugoscNiefiltrowana");
+                b.Property<short>("DlugoscFiltrowana");
                 b.Property<Guid>("KonfiguracjaId");
                 b.Property<string>("NazwaDlugosci");
                 b.Property<string>("PortDlugoscGotowa");
@@ -277,11 +278,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 // back the value the server generated.
                 b.Property<int>("Id").ValueGeneratedOnAdd()
                     .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
-                // Both text columns are marked required, so EF rejects saving an error row whose
-                // NazwaBledu or Przyczyna is null.
+                // The text columns are marked required, so EF rejects saving an error row whose
+                // NazwaBledu, Przyczyna or Akcja is null.
                 b.Property<string>("NazwaBledu").IsRequired(true).HasColumnName("NazwaBledu");
                 b.Property<string>("Przyczyna").IsRequired(true).HasColumnName("Przyczyna");
+                b.Property<string>("Akcja").IsRequired(true).HasColumnName("Akcja");
                 b.Property<DateTime>("DataUtworzenia");
+                b.Property<DateTime>("DataEdycji");
                 b.Property<bool>("CzyObslugiwany");
                 b.HasKey("Id");
                 b.ToTable("Bledy", "dbo");
