@@ -145,12 +145,12 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "FK_PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia_PrzesylkaPotwierdzeniaOdbioru_PPPrzesylkaId",
                 table: "PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia");
 
-            migrationBuilder.DropTable(
-                name: "PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia");
-
             migrationBuilder.DropIndex(
                 name: "IDX_PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia_PutPPPrzesylkaId",
-                table: "PrzesylkaPotwierdzeniaOdbioru");
+                table: "PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia");
+
+            migrationBuilder.DropTable(
+                name: "PrzesylkaPotwierdzeniaOdbioruAdnotacjaNaPrzesylceZastrzezenia");
 
             migrationBuilder.DropColumn(
                 name: "AdnotacjaNaPrzesylce_KodOddzialu",
