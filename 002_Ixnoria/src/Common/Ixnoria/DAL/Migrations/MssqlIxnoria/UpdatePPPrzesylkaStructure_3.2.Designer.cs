@@ -97,19 +97,22 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "Concurrency",
                 table: "PPPrzesylka",
                 type: "uniqueidentifier",
-                nullable: false);
+                nullable: false,
+                defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
 
             migrationBuilder.AddColumn<DateTime>(
                 name: "CreateOptionText",
                 table: "PPPrzesylka",
                 type: "datetime2",
-                nullable: false);
+                nullable: false,
+                defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
 
             migrationBuilder.AddColumn<Guid>(
                 name: "ExternalReference",
                 table: "PPPrzesylka",
                 type: "uniqueidentifier",
-                nullable: false);
+                nullable: false,
+                defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
 
             migrationBuilder.AddColumn<string>(
                 name: "InsuranceAmount",
@@ -133,13 +136,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "InternalCustomerId",
                 table: "PPPrzesylka",
                 type: "nvarchar(max)",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<int>(
                 name: "ItemToBePaid",
                 table: "PPPrzesylka",
                 type: "int",
-                nullable: false);
+                nullable: false,
+                defaultValue: 0);
 
             migrationBuilder.AddColumn<decimal>(
                 name: "ItemToBePaidCurrency",
@@ -157,7 +162,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "PlatformTimestamp",
                 table: "PPPrzesylka",
                 type: "int",
-                nullable: false);
+                nullable: false,
+                defaultValue: 0);
 
             migrationBuilder.AddColumn<DateTime>(
                 name: "PpCategoryType",
@@ -193,13 +199,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 name: "SkipSenderNotification",
                 table: "PPPrzesylka",
                 type: "bit",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "SkipStandardComplaint",
                 table: "PPPrzesylka",
                 type: "bit",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<string>(
                 name: "UserProvidedReference",
