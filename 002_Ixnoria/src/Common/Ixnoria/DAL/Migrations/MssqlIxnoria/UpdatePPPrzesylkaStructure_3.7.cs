@@ -654,7 +654,8 @@ public partial class UpdatePPPrzesylkaStructure_3 : Migration
 
                 b.Property<int>("IDK_Pro_Sup");
 
-                b.Property<int>("Tracking")
+                b.Property<string>("Tracking")
+                    .IsRequired()
                     .HasMaxLength(20);
 
                 // Etykietka is required, so an application that has no label to store must write
@@ -667,9 +668,11 @@ public partial class UpdatePPPrzesylkaStructure_3 : Migration
                 // values at database level, not EF keys.
                 b.HasKey("IDPP_Przesylka");
 
-                b.HasIndex("IDK_Odb");
+                b.HasIndex("Etykietka")
+                    .IsUnique();
 
-                b.HasIndex("IDK_Pro_Sup");
+                b.HasIndex("Tracking")
+                    .IsUnique();
 
                 b.ToTable("PP_Przesylka", (string)null);
             });
