@@ -33,6 +33,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 table: "noteType",
                 column: "id");
 
+            migrationBuilder.RenameColumn(
+                name: "traceNoteTypeId",
+                table: "trace",
+                newName: "noteTypeId");
+
             // The key column is "noteTypeId", while the older foreign key was named after
             // traceNoteTypeId.
             migrationBuilder.AddForeignKey(
