@@ -28,15 +28,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "ip_whitelist",
                 columns: table => new
                 {
-                    Id = table.Column<int>(nullable: false)
+                    id = table.Column<int>(nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.SerialColumn),
-                    ip_address = table.Column<Guid>(nullable: false)
+                    ip_address = table.Column<Guid>(nullable: false),
+                    role_id = table.Column<Guid>(nullable: false)
                 },
                 constraints: table =>
                     {
                         // The key name set here has to stay in step with the model. A later
                         // migration that renames it will drop and recreate the constraint.
-                        table.PrimaryKey("pk_ip_whitelist", x => x.Id);
+                        table.PrimaryKey("pk_ip_whitelist", x => x.id);
                     });
         }
 
