@@ -23,12 +23,17 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     data_source_code = table.Column<int>(type: "integer", nullable: false),
                     data_source_type_code = table.Column<int>(type: "integer", nullable: false),
                     data_source_level_code = table.Column<int>(type: "integer", nullable: false, defaultValue: 0),
+                    office_id = table.Column<int>(type: "integer", nullable: false),
                     inserted_when = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true),
                     modified_when = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true),
-                    deleted_when = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true)
+                    deleted_when = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true),
+                    modified_by = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true),
+                    deleted_by = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true)
                 },
                 constraints: table =>
-                {});
+                {
+                    table.PrimaryKey("PK_krz_data_sources", x => x.data_source_id);
+                });
 
             migrationBuilder.CreateTable(
                 name: "krz_document_first_hand_information",
@@ -36,6 +41,12 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     document_id = table.Column<Guid>(type: "uuid", nullable: false),
                     letter_category_code = table.Column<int>(type: "integer", nullable: false),
+                    name = table.Column<string>(type: "varchar(255)", unicode: false, maxLength: 255, nullable: false),
+                    ExternalId = table.Column<string>(type: "varchar(20)", unicode: false, maxLength: 20, nullable: false),
+                    FormCode = table.Column<string>(type: "varchar(20)", unicode: false, maxLength: 20, nullable: false),
+                    way_code = table.Column<int>(type: "integer", nullable: false),
+                    way_subject = table.Column<string>(type: "varchar(255)", unicode: false, maxLength: 255, nullable: true),
+                    notify_form_when = table.Column<DateTime>(type: "timestamp(3) without time zone", nullable: true),
                     client_name = table.Column<string>(type: "varchar(255)", unicode: false, maxLength: 255, nullable: true),
                     client_suffix = table.Column<string>(type: "varchar(255)", unicode: false, maxLength: 255, nullable: true),
                     client_pre_suffix = table.Column<string>(type: "varchar(255)", unicode: false, maxLength: 255, nullable: true),
@@ -50,6 +61,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_krz_document_first_hand_information", x => x.document_id);
                     table.ForeignKey(
                         name: "FK_krz_document_first_hand_information_krz_data_sources_docu~",
                         column: x => x.document_id,
