@@ -19,9 +19,9 @@ public class AddedIconTable : Migration
             {
                 Id = table.Column<int>(nullable: false)
                     .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.SerialColumn),
-                Name = table.Column<string>(nullable: false),
-                Image = table.Column<byte[]>(nullable: false),
-                DateAdded = table.Column<DateTime>(nullable: false)
+                Name = table.Column<string>(name: "_name", nullable: false),
+                Image = table.Column<byte[]>(name: "_image", nullable: false),
+                DateAdded = table.Column<DateTime>(name: "_date_added", nullable: false)
             },
             schema: "dx",
             constraints: table =>
