@@ -26,11 +26,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<Guid>(nullable: false),
-                    TokenId = table.Column<Guid>(nullable: false),
-                    ImageName = table.Column<string>(nullable: false),
-                    Status = table.Column<int>(nullable: false),
-                    EPUProcess = table.Column<string>(nullable: false),
-                    Timestamp = table.Column<DateTime>(nullable: false)
+                    TokenId = table.Column<Guid>(name: "tokenid", nullable: false),
+                    ImageName = table.Column<string>(name: "imagename", nullable: false),
+                    Status = table.Column<int>(name: "status", nullable: false),
+                    EPUProcess = table.Column<string>(name: "epuprocess", nullable: false),
+                    Timestamp = table.Column<DateTime>(name: "timestamp", nullable: false)
                 },
                 constraints: table =>
                 {
