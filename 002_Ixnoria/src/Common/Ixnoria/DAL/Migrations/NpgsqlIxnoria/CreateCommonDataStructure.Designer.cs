@@ -399,7 +399,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     b.Property<string>("ValueUpdateOld")
                         .HasColumnType("character varying(255)");
 
-                    b.HasKey("EventId");
+                    b.HasKey("EventId", "ColumnId");
 
                     b.HasIndex("ColumnId");
 
@@ -2362,7 +2362,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", "ZusillaRachunek")
                         .WithMany()
-                        .HasForeignKey("NrRejestruRachunkowego", "DluznikId")
+                        .HasForeignKey("NrRejestruRachunkowego")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
