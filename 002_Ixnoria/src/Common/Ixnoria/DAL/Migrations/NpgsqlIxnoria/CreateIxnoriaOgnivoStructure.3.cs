@@ -26,8 +26,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     znm_datum_zpracovani = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
                     id_puvodce = table.Column<Guid>(type: "uuid", nullable: false),
                     znm_datum = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
-                    OgnivoWyslanePismoId = table.Column<Guid>(name: "znm_uzivatel", type: "uuid", nullable: false),
-                    znm_uzivatel_jmeno = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
+                    znm_uzivatel = table.Column<Guid>(type: "uuid", nullable: false),
+                    OgnivoWyslanePismoId = table.Column<Guid>(name: "ogn_ivo_vyslane_pismo_id", type: "uuid", nullable: false),
+                    znm_uzivatel_jmeno = table.Column<string>(type: "text", nullable: false),
                     cislo = table.Column<string>(type: "text", nullable: false)
                 },
                 constraints: table =>
