@@ -55,7 +55,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // The second argument is suppressTransaction; passing false keeps this catalogue query
             // inside the same transaction as the column additions above. If the query fails, the
             // whole Up step is rolled back and none of the four columns remain.
-            migrationBuilder.Sql(@"SELECT b.TYPE FROM pg_enum INNER JOIN pg_type b ON b.OID = enumtypid;", false);
+            migrationBuilder.Sql(@"SELECT b.typname FROM pg_enum INNER JOIN pg_type b ON b.OID = enumtypid;", false);
         }
 
         /// <summary>
