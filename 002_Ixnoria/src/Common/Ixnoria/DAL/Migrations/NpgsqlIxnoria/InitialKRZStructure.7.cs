@@ -31,8 +31,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     SystemId = table.Column<short>(type: "integer", nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
                     ValidFrom = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
-                    SystemName = table.Column<string>(type: "character varying(28)", maxLength: 28, nullable: false),
-                    SystemDescription = table.Column<string>(type: "character varying(40)", maxLength: 40, nullable: false),
+                    SystemName = table.Column<string>(type: "character varying", nullable: false),
+                    SystemDescription = table.Column<string>(type: "character varying", nullable: false),
                     SystemActive = table.Column<bool>(type: "boolean", nullable: false)
                 },
                 constraints: table =>
@@ -76,7 +76,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.IdentityAlwaysColumn)
                         .Annotation("Npgsql:IdentityOptions", "0, 9223372036854775807, 1, 1, , , False, 1"),
                     SystemId = table.Column<short>(name: "System_id", type: "integer", nullable: false),
-                    SystemActionName = table.Column<string>(name: "System_action_name", type: "character varying(40)", maxLength: 40, nullable: false),
+                    SystemActionName = table.Column<string>(name: "System_action_name", type: "character varying", nullable: false),
                     ActionDescription = table.Column<string>(name: "Action_description", type: "character varying(255)", maxLength: 255, nullable: false)
                 },
                 constraints: table =>
@@ -235,16 +235,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     .HasColumnName("ValidFrom")
                     .HasColumnType("timestamp with time zone");
 
-                // IsRequired corresponds to nullable: false in Up. The length 28 lives only in the
-                // column type string here. If the type string and the maxLength in Up ever
+                // IsRequired corresponds to nullable: false in Up. No length limit is set in the
+                // column type string here. If the type string and the column type in Up ever
                 // diverge, the next diff will report a change.
                 b.Property<string>("SystemName")
                     .IsRequired()
-                    .HasColumnType("character varying(28)");
+                    .HasColumnType("character varying");
 
                 b.Property<string>("SystemDescription")
                     .IsRequired()
-                    .HasColumnType("character varying(40)");
+                    .HasColumnType("character varying");
 
                 // Non-nullable bool with no default value. Every insert, including each seed row,
                 // has to supply SystemActive explicitly.
