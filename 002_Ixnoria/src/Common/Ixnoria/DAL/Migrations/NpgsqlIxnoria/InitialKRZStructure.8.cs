@@ -40,7 +40,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 					m_id_jdn_i_stan = table.Column<int>(type:"int4", nullable: true),
 					m_id_uzytkownika_wprowadzajace_lub_uprawnione = table.Column<int>(type:"int4", nullable: true),
 					m_identyfikator_operatora = table.Column<string>(type:"varchar(20)", nullable: false),
-					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "")
+					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "gen_random_uuid()")
 
 			},
 				constraints: table =>
@@ -74,7 +74,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 					m_id_weryfikujacego = table.Column<int>(type:"int4", nullable: true),
 					m_id_uprawnionego = table.Column<int>(type:"int4", nullable: true),
 					m_identyfikator = table.Column<string>(type:"varchar(20)", nullable: false),
-					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "")
+					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "gen_random_uuid()")
 
 			},
 				constraints: table =>
@@ -111,7 +111,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 					m_stempel_czasowy_nadania = table.Column<DateTime>(type:"timestamp", nullable: false).Annotation("Relational:ColumnType", "timestamp"),
 					m_stempel_czasowy_odebrania = table.Column<DateTime>(type:"timestamp", nullable: false).Annotation("Relational:ColumnType", "timestamp"),
 					m_jest_aktualne = table.Column<bool>(type:"bool", nullable: false).Annotation("Relational:ColumnType", "bool"),
-					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "").Annotation("Relational:ColumnType", "uuid")
+					wersja_rekordu = table.Column<Guid>(type:"uuid", rowVersion: true, nullable: false, defaultValueSql: "gen_random_uuid()").Annotation("Relational:ColumnType", "uuid")
 				},
 				constraints: table =>
 				{
