@@ -1265,7 +1265,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             b.ToTable("OkresMonitorowania", null, t =>
                       {
-                        t.HasCheckConstraint("CK_OkresMonitorowania_StatusWymaganychInformacji", "ck_statuswymaganychinformacji CHECK (\"StatusWymaganychInformacji\" IN (0,1,2))");
+                        t.HasCheckConstraint("CK_OkresMonitorowania_StatusWymaganychInformacji", "\"StatusWymaganychInformacji\" IN (0,1,2)");
                       });
           });
 
@@ -1710,7 +1710,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
           {
             b.HasOne("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", "Przesylka")
                       .WithMany("PrzesylkaZdarzenias")
-                      .HasForeignKey("Id")
+                      .HasForeignKey("PrzesylkaId")
                       .OnDelete(DeleteBehavior.Cascade)
                       .IsRequired();
 
@@ -1750,7 +1750,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
           {
             b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.OkresMonitorowania", null)
                       .WithMany("Raty")
-                      .HasForeignKey("Id")
+                      .HasForeignKey("OkresMonitorowaniaId")
                       .OnDelete(DeleteBehavior.Cascade);
           });
 
