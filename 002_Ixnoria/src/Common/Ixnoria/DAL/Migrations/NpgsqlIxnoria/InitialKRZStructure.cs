@@ -358,6 +358,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                             { 140, "Phrase 140", 29 }
                         });
 
+            // Move each seeded identity sequence past its highest seeded id, so generated ids
+            // continue after the seed rows.
+            migrationBuilder.Sql(
+                "SELECT setval(pg_get_serial_sequence('krz.\"FlightDutyReasons\"', 'id'), (SELECT MAX(id) FROM krz.\"FlightDutyReasons\"));" +
+                "SELECT setval(pg_get_serial_sequence('krz.\"FlagTicketes\"', 'id'), (SELECT MAX(id) FROM krz.\"FlagTicketes\"));" +
+                "SELECT setval(pg_get_serial_sequence('krz.\"SpecialAttentionPhrases\"', 'id'), (SELECT MAX(id) FROM krz.\"SpecialAttentionPhrases\"));");
+
             // The uniqueness rule is on the pair, not on either column alone. Email is nullable,
             // and PostgreSQL treats NULLs as distinct, so several rows may share a name when their
             // email is NULL. Two rows with the same name and the same non-null email are rejected.
