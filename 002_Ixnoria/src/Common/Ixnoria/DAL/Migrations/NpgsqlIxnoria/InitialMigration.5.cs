@@ -33,7 +33,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         name: "fk_dluznik_dluznik_dluznik_id",
                         column: x => x.DluznikId,
                         principalTable: "dluznik",
-                        principalColumn: "id",
+                        principalColumn: "Id",
                         principalSchema: "public",
                         onUpdate: ReferentialAction.NoAction,
                         onDelete: ReferentialAction.Cascade);
