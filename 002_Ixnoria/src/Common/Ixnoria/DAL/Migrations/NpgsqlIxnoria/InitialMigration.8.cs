@@ -4,6 +4,7 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 using System;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
@@ -26,7 +27,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                             columns: table => new
                             {
                                 SysId = table.Column<short>(type: "bigint", nullable: false)
-                                    .Annotation("Sqlite:Autoincrement", true),
+                                    .Annotation("Sqlite:Autoincrement", true)
+                                    .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
                                 Czas = table.Column<short>(type: "smallint", nullable: false),
                                 Wartosc = table.Column<string>(type: "money", nullable: false)
                             },
@@ -147,7 +149,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     SysId = table.Column<int>(type: "bigint", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
                     image = table.Column<short>(type: "bigint", nullable: false),
-                    name = table.Column<string>(type: "nvarchar(max)", nullable: false)
+                    name = table.Column<string>(type: "text", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -160,8 +162,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     SysId = table.Column<int>(type: "bigint", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Typ = table.Column<string>(type: "nvarchar(max)", nullable: false),
-                    Name = table.Column<string>(type: "nvarchar(max)", nullable: false)
+                    Typ = table.Column<string>(type: "text", nullable: false),
+                    Name = table.Column<string>(type: "text", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -212,8 +214,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_Typy_TypyDkSiebie", x => x.SysId);
                 });
 
-            // The primary key here is typ_PData_SysId, not SysId, and the constraint is named the
-            // same as the table. Any later change to this key must use that exact name.
+            // The primary key here is typ_PData_SysId, not SysId, and the constraint is named
+            // PK_Typy_TypPlace. Any later change to this key must use that exact name.
             migrationBuilder.CreateTable(
                 name: "Typy_TypPlace",
                 columns: table => new
@@ -228,7 +230,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("Typy_TypPlace", x => x.typ_PData_SysId);
+                    table.PrimaryKey("PK_Typy_TypPlace", x => x.typ_PData_SysId);
                 });
 
             // The employee type and pay type ids are stored as text limited to 256 characters.
@@ -239,8 +241,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     SysId = table.Column<int>(type: "bigint", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    TypePracSysId = table.Column<string>(type: "nvarchar(256)", nullable: false),
-                    TypePlaceSysId = table.Column<string>(type: "nvarchar(256)", nullable: false)
+                    TypePracSysId = table.Column<string>(type: "character varying(256)", nullable: false),
+                    TypePlaceSysId = table.Column<string>(type: "character varying(256)", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -329,7 +331,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.CreateIndex(
                 name: "IX_Typy_StalePrzychody_numberpracs",
                 table: "Typy_StalePrzychody",
-                column: "numerprac");
+                column: "numer_prac");
 
             migrationBuilder.CreateIndex(
                 name: "IX_Typy_TypPracownika_SysId",
