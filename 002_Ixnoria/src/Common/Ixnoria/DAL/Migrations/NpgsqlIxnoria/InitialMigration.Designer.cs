@@ -621,7 +621,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.HistoriaWiadomosci", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", "NumerTelefonu")
+                    b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", "NumerTelefonuNavigation")
                         .WithMany("HistoriaWiadomosci")
                         .HasForeignKey("NumerTelefonu")
                         .HasPrincipalKey("Numer")
@@ -632,7 +632,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .WithMany("HistoriaWiadomosci")
                         .HasForeignKey("SprawaId");
 
-                    b.Navigation("NumerTelefonu");
+                    b.Navigation("NumerTelefonuNavigation");
 
                     b.Navigation("Sprawa");
                 });
