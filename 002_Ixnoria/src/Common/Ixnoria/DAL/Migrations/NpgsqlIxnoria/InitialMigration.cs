@@ -181,8 +181,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_журнал_событий_группы", x => x.id);
                 });
 
-            // Records are created before the providers table because the providers' foreign key
-            // references this table's id.
+            // Records are created before the providers table.
             migrationBuilder.CreateTable(
                 name: "отчеты_по_проектам_записи",
                 schema: "компоненты",
@@ -217,16 +216,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_отчеты_по_проектам_поставщики", x => x.id);
-                    // Cascade means deleting a record removes all of its provider rows. The
-                    // foreign key sits on отчет_по_проекту_id, which points at the records table,
-                    // not at отчеты_по_проектам.
-                    table.ForeignKey(
-                        name: "FK_отчеты_по_проектам_поставщики_отчеты_по_проектам_отчет_по_пр~",
-                        column: x => x.отчет_по_проекту_id,
-                        principalSchema: "компоненты",
-                        principalTable: "отчеты_по_проектам_записи",
-                        principalColumn: "id",
-                        onDelete: ReferentialAction.Cascade);
                 });
 
             // Each address is split into four octet columns rather than held in one value.
@@ -272,6 +261,18 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         principalColumn: "id",
                         onDelete: ReferentialAction.Cascade);
                 });
+
+            // Cascade means deleting a report removes all of its provider rows. The foreign key is
+            // added here because отчеты_по_проектам is created after the providers table.
+            migrationBuilder.AddForeignKey(
+                name: "FK_отчеты_по_проектам_поставщики_отчеты_по_проектам_отчет_по_пр~",
+                schema: "компоненты",
+                table: "отчеты_по_проектам_поставщики",
+                column: "отчет_по_проекту_id",
+                principalSchema: "компоненты",
+                principalTable: "отчеты_по_проектам",
+                principalColumn: "id",
+                onDelete: ReferentialAction.Cascade);
 
             migrationBuilder.CreateTable(
                 name: "компоненты_архитектуры_продукта_действия_проверки_готовности",
@@ -396,7 +397,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 column: "source_id");
 
             // Postgres does not index foreign-key columns by itself. This index lets the cascade
-            // delete from the records table find provider rows without a full scan.
+            // delete from the reports table find provider rows without a full scan.
             migrationBuilder.CreateIndex(
                 name: "IX_отчеты_по_проектам_поставщики_отчет_по_проекту_id",
                 schema: "компоненты",
