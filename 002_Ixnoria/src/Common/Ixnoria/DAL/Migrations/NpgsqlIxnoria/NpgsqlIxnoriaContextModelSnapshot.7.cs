@@ -220,8 +220,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .IsRequired()
                         .HasColumnType("text");
 
-                    b.Property<Guid>("PlikId")
-                        .HasColumnType("uuid");
+                    b.Property<int>("PlikId")
+                        .HasColumnType("integer");
 
                     b.Property<Guid>("RozliczenieId")
                         .HasColumnType("uuid");
@@ -329,9 +329,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRozliczenie", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", "Rachunek")
-                        .WithMany("Rozliczenia")
-                        .HasForeignKey("RachunekId")
+                    b.HasMany("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", "Rachunki")
+                        .WithOne("Rozliczenie")
+                        .HasForeignKey("RozliczenieId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
                 });
