@@ -346,9 +346,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // Indexes are created only after all the tables exist, because each one names a table
             // and column created above.
             migrationBuilder.CreateIndex(
-                name: "IX_DiagnosticGroups_DiagnosticRequestId",
-                table: "DiagnosticGroups",
-                column: "DiagnosticRequestId");
+                name: "IX_DiagnosticSettings_DiagnosticGroupId",
+                table: "DiagnosticSettings",
+                column: "DiagnosticGroupId");
 
             // PostgreSQL does not index foreign-key columns on its own. This index keeps lookups
             // by dataset, and the cascade deletes from DiagnosticDatasets, from scanning all of
