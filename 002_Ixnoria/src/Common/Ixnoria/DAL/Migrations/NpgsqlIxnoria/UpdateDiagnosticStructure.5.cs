@@ -256,14 +256,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { 39, (short)39, "Aktualizacja oprogramowania ePro-Lab", "Wspólne - Aktualizacja oprogramowania ePro-Lab" }
                 });
 
-            // The unique index is created after the seed rows, so it is checked against the data
-            // already inserted at that point. Any closing action added later must use an
-            // InternalName not taken by another row.
+            // The index is created after the seed rows. Several seed rows share an InternalName,
+            // so the index does not enforce uniqueness.
             migrationBuilder.CreateIndex(
                 name: "IX_Diagnostic_Closing_Action_Internal_Name",
                 table: "DiagnosticClosingAction",
                 column: "InternalName",
-                unique: true);
+                unique: false);
 
             // Indexes on both foreign key columns support the cascade deletes above and lookups of
             // interventions by closing action or by session.
@@ -292,7 +291,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "DiagnosticIntervention");
 
             // This drop is only possible after DiagnosticIntervention is gone. Dropping the table
-            // also removes its unique index and seed rows.
+            // also removes its InternalName index and seed rows.
             migrationBuilder.DropTable(
                 name: "DiagnosticClosingAction");
 
