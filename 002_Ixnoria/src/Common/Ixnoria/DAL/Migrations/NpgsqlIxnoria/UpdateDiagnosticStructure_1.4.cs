@@ -113,11 +113,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 constraints: b =>
                 {
                     b.PrimaryKey(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-247495510 ^ 244390840 ^ -22707118) /* "PK_devices_new_data_descri..." */, x => x.Id);
-                    // A non-null data_description_id must match an existing datas_new id. A null
+                    // A non-null data_id must match an existing datas_new id. A null
                     // value skips the check, since the column is nullable.
                     b.ForeignKey(
                         name: SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(670689914 ^ 821803387 ^ -400710366) /* "FK_devices_new_data_descri..." */,
-                        column: x => x.DataDescriptionId,
+                        column: x => x.DataId,
                         principalTable: SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-1779448654 - 1088325553) ^ 563399119) /* "datas_new" */,
                         principalColumn: SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(voSniZsxygxyYce7ZF.vz53ILSIteK8At6OeA.fu3h9DFEZB(new byte [] { 176, 131, 85, 77, 12, 195, 132, 219, 192, 55, 252, 91, 46, 218, 8, 3 }, new byte[] { 224, 237, 50, 46, 121, 175, 224, 190, 174, 83, 158, 51, 88, 190, 109, 98 })) /* "Id" */);
                     // No two rows may share the same (data_id, data_source_id,
@@ -126,9 +126,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     // duplicates by this key.
                     b.UniqueConstraint(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked((-1976395833) ^ -1788993156) ^ -688138863) /* "AK_devices_new_data_descrip...      k
               ey" */, x => new { x.DataId, x.DataSourceId, x.DataDescriptionId });
-                    // The same data_description_id column is also checked against
+                    // The data_description_id column is checked against
                     // data_source_descriptions_new, so a non-null value must exist as an id in
-                    // both principal tables for an insert or update to succeed.
+                    // that table for an insert or update to succeed.
                     b.ForeignKey(
                         name: SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-151132219 >> 3 ^ -18891527) /* "FK_devices_new_data_descri..." */,
                         column: x => x.DataDescriptionId,
