@@ -59,7 +59,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtTable", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.History.ExtColumn", null)
+                    b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", null)
                         .WithMany("Tables")
                         .HasForeignKey("ExtDbVersionId");
 
