@@ -9,8 +9,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
     /// <inheritdoc />
-    [DbContext(typeof(NpgsqlIxnoriaContext))]
-    [Migration("20230711123741_UpdateDiagnosticStructure_2")]
     public partial class UpdateDiagnosticStructure_2 : Migration
     {
         /// <inheritdoc />
