@@ -18,9 +18,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             /// </summary>
             internal void ConfigureExtDbVersionAndTableRelations(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
             {
-                unchecked(b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", ProtectedStrings.Table.Get(-745362493 ^ -745334879)).WithMany(ProtectedStrings.Table.Get(-(465761626) ^ -465783242))
+                unchecked(b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", ProtectedStrings.Table.Get(-745362493 ^ -745334879)).WithMany(ProtectedStrings.Table.Get(-(465761626) ^ -465783242)))
                                                   .HasForeignKey(ProtectedStrings.Table.Get(-726989619 - 573191747 ^ -1300138040))
-                                                  .IsRequired());
+                                                  .IsRequired();
 
                 // The second required link of this entity points at ExtTable. Its navigation,
                 // collection and key names come from ProtectedStrings.Table, so keep each lookup
