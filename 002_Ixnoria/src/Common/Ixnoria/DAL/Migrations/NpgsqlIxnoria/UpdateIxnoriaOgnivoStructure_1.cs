@@ -49,7 +49,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "WyslanePismoOldNr",
                 schema: "ognivo",
                 table: "OgnivoWyslanePismo",
-                columns: new[] { "IdDocumentXXX", "NrPisma", "DataGenerowaniaPisma" },
+                columns: new[] { "IdDocument", "NrPisma", "DataGenerowaniaPisma" },
                 unique: true);
         }
 
