@@ -75,10 +75,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 },
                 constraints: table =>
                 {
-                    // The primary key takes the constraint name given here, not one built from
+                    // The primary key takes the constraint name given here, which is built from
                     // this table's name. A later migration that drops or renames this key has to
                     // use the same name.
-                    table.PrimaryKey("PK_Wierzyciele", x => x.Id);
+                    table.PrimaryKey("PK_OgnivoSprawdzoneOdpowiedzi", x => x.Id);
                 });
 
             // The key is re-created with SetNull. Deleting a sent letter now sets this column to
