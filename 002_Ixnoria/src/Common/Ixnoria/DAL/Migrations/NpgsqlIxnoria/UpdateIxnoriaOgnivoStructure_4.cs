@@ -818,7 +818,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
                     b.Property<bool>("Pole3");
 
-                    b.HasKey("Id");
+                    b.HasKey("AktualnaData");
 
                     b.ToTable("SmartSMS_ObsluzoneDni", (string)null);
                 });
