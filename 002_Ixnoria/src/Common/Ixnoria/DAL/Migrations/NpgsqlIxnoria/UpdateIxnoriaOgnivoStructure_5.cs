@@ -884,7 +884,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.ObsluzonyDzien", b =>
                 {
-                    // Day is declared without Id, while HasKey below refers to "Id"; the key and
+                    // Day is the key of this entity, and HasKey below refers to it; the key and
                     // column definitions here must agree with the model class for the snapshot to
                     // build.
                     b.Property<DateTime>("Day")
@@ -894,7 +894,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
                     b.Property<bool>("Pole3");
 
-                    b.HasKey("Id");
+                    b.HasKey("Day");
 
                     b.ToTable("ObsluzoneDnie");
                 });
