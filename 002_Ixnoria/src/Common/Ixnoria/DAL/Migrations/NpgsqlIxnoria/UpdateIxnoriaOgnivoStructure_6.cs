@@ -64,8 +64,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
         {
             migrationBuilder.AddColumn<string>(
                 name: "link",
-                schema: "ognivo",
-                table: "OgnivoWyslanePismo",
+                schema: "mie_monitor",
+                table: "monitor_step",
                 nullable: false,
                 defaultValue: "");
 
@@ -73,7 +73,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // Without defaultValue the ALTER would fail on any non-empty table.
             migrationBuilder.AddColumn<string>(
                 name: "link2",
-                schema: "ognivo",
+                schema: "mie_monitor",
                 table: "monitor_step",
                 nullable: false,
                 defaultValue: "");
