@@ -84,36 +84,45 @@ public partial class UpdateIxnoriaOgnivoStructure_7 : Migration
                 .HasColumnType("uuid");
 
             b.Property<string>("FCodDescriere")
-                .HasColumnType("character varying(50)");
+                .HasColumnType("character varying(50)")
+                .HasColumnName("F_Cod_Descriere");
 
             b.Property<string>("FCodFabric")
-                .HasColumnType("character varying(25)");
+                .HasColumnType("character varying(25)")
+                .HasColumnName("F_Cod_Fabric");
 
             b.Property<string>("FCodFabricant")
-                .HasColumnType("character varying(20)");
+                .HasColumnType("character varying(20)")
+                .HasColumnName("F_Cod_Fabricant");
 
             // Npgsql maps DateTimeOffset to timestamp with time zone. PostgreSQL stores the
             // instant in UTC, and the original offset is not kept.
             b.Property<DateTimeOffset>("FDataExport")
-                .HasColumnType("timestamp with time zone");
+                .HasColumnType("timestamp with time zone")
+                .HasColumnName("F_Data_Export");
 
             b.Property<string>("FDenComercialaFrontEnd")
-                .HasColumnType("character varying(50)");
+                .HasColumnType("character varying(50)")
+                .HasColumnName("F_Den_Comerciala_Front_End");
 
             b.Property<string>("FDenumireComerciala")
-                .HasColumnType("character varying(25)");
+                .HasColumnType("character varying(25)")
+                .HasColumnName("F_Denumire_Comerciala");
 
             b.Property<bool>("FEsteActiv")
                 .HasColumnType("boolean");
 
             b.Property<Guid>("FIdExportFabrikat")
-                .HasColumnType("uuid");
+                .HasColumnType("uuid")
+                .HasColumnName("F_Id_Export_Fabrikat");
 
             b.Property<Guid>("FIdImportDeviz")
-                .HasColumnType("uuid");
+                .HasColumnType("uuid")
+                .HasColumnName("F_Id_Import_Deviz");
 
             b.Property<string>("FIerarhieFabrikatPeSite")
-                .HasColumnType("character varying(100)");
+                .HasColumnType("character varying(100)")
+                .HasColumnName("F_Ierarhie_Fabrikat_Pe_Site");
 
             b.Property<string>("FObservatii")
                 .HasColumnType("character varying(50)");
