@@ -12,9 +12,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     /// Up is empty, so applying this only records its id in the migration history, while reverting
     /// it drops three tables and every row in them.
     /// </summary>
-    [DbContext(typeof(NpgsqlIxnoriaContext))]
-    [Migration("20231017123355_UpdateIxnoriaOgnivoStructure_7")]
-    public class UpdateIxnoriaOgnivoStructure_7 : Migration
+    public partial class UpdateIxnoriaOgnivoStructure_7 : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
