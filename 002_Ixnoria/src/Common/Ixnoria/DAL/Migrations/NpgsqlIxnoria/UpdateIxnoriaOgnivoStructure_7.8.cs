@@ -21,9 +21,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // nothing changes nothing.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 2, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // The target value is the same in every step, so the steps can run in any order. A row
@@ -31,310 +31,310 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // key value equals the target.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 3, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // All values use DateTimeKind.Utc at midnight, while the column is "timestamp without
             // time zone". Rows only match if the stored value equals the key with no time part.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 9, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // The key values are the dates that earlier runs of the model wrote into the table.
             // Rows stamped on any other day are left as they are.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 11, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 12, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 14, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 17, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 18, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 19, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 20, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // The rows are matched by date alone, so two seeded groups written on the same day
             // both move together here.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 22, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 26, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 27, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 28, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 29, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // Keys run through 2023-12 and into 2024-01, and each date appears once. Repeating a
             // date would only match rows that are already rewritten.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2023, 12, 31, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 39, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // The order of the 2024 keys does not matter, since each step touches a disjoint set
             // of rows.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 4, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 41, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 5, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 6, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 7, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 8, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 9, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 10, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 11, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 12, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 13, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 14, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 15, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 17, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 19, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 20, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 21, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 22, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 23, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 24, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 26, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 27, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 28, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 29, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // This key sits out of calendar order, but the result is the same wherever it runs,
             // because all steps write the same value.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 3, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
             // After this last step, every row stamped on one of the listed days carries
             // 2022-11-16, the date the snapshot below records for all seeded groups.
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
-                keyColumn: "RecordDate",
+                keyColumn: "record_date",
                 keyValue: new DateTime(2024, 1, 31, 0, 0, 0, 0, DateTimeKind.Utc),
-                column: "RecordDate",
+                column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
         }
 
