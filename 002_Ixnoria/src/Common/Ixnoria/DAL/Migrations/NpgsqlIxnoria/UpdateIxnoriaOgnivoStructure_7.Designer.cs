@@ -64,13 +64,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     b.Property<long>("ZatwierdzajacyId")
                         .HasColumnType("bigint");
 
-                    b.Property<DateTime>("ZatwierdzajacyNazwa")
+                    b.Property<string>("ZatwierdzajacyNazwa")
                         .HasMaxLength(65)
-                        .HasColumnType("timestamp with time zone");
+                        .HasColumnType("character varying(65)");
 
-                    b.Property<DateTime>("ZatwierdzajacyStanowisko")
+                    b.Property<string>("ZatwierdzajacyStanowisko")
                         .HasMaxLength(65)
-                        .HasColumnType("timestamp with time zone");
+                        .HasColumnType("character varying(65)");
 
                     b.Property<string>("Zatwierdzony")
                         .IsRequired()
@@ -112,13 +112,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     b.Property<long>("ZatwierdzajacyId")
                         .HasColumnType("bigint");
 
-                    b.Property<DateTime>("ZatwierdzajacyNazwa")
+                    b.Property<string>("ZatwierdzajacyNazwa")
                         .HasMaxLength(65)
-                        .HasColumnType("timestamp with time zone");
+                        .HasColumnType("character varying(65)");
 
-                    b.Property<DateTime>("ZatwierdzajacyStanowisko")
+                    b.Property<string>("ZatwierdzajacyStanowisko")
                         .HasMaxLength(65)
-                        .HasColumnType("timestamp with time zone");
+                        .HasColumnType("character varying(65)");
 
                     b.HasKey("Id");
 
