@@ -67,6 +67,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     Aplikacja_Id = table.Column<Guid>(nullable: false),
                     Status = table.Column<int>(nullable: false),
                     MessageType = table.Column<int>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Wiadomości", x => x.Id);
                 });
         }
 
