@@ -265,7 +265,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria;
                     b.HasIndex("IdWyslanePismo");
 
                     b.HasIndex("IdDebitor")
-                        .IsUnique();
+                        .IsUnique(false);
 
                     b.ToTable("OgnivoWyslanePismoDluznik", (string)null);
                 });
@@ -624,7 +624,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria;
                         .HasForeignKey("ExtTableId")
                         .IsRequired();
 
-                    b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", "RecordUpdate")
+                    b.HasOne("Ixnoria.Common.DAL.Models.History.RecordUpdate", "RecordUpdate")
                         .WithMany()
                         .HasForeignKey("RecordUpdateId")
                         .IsRequired();
