@@ -14,7 +14,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     /// <inheritdoc />
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230726181837_UpdateIxnoriaSmartSMSStructure_1")]
-    public class UpdateIxnoriaSmartSMSStructure_1 : Migration
+    public partial class UpdateIxnoriaSmartSMSStructure_1 : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
