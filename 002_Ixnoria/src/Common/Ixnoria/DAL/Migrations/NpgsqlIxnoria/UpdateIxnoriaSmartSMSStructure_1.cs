@@ -752,7 +752,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .HasColumnType("bigint")
                         .HasComment("Id pisma w SmartSMS");
 
-                    b.Property<string>("ZipContent")
+                    b.Property<byte[]>("ZipContent")
                         .HasColumnType("bytea")
                         .HasComment("Spakowane dane");
 
@@ -1040,11 +1040,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .HasColumnType("timestamp with time zone")
                         .HasComment("Ustawiona data zdarzenia");
 
-                    // PrzesylkaId here is integer, while Przesylka.Id is bigint. The foreign key
-                    // joins the two types, so package ids above int.MaxValue (2147483647) cannot
-                    // be referenced from events.
-                    b.Property<int>("PrzesylkaId")
-                        .HasColumnType("integer");
+                    // PrzesylkaId here is bigint, like Przesylka.Id, so the foreign key joins
+                    // columns of the same type and every package id can be referenced from events.
+                    b.Property<long>("PrzesylkaId")
+                        .HasColumnType("bigint");
 
                     b.Property<string>("Receiver")
                         .HasColumnType("text")
