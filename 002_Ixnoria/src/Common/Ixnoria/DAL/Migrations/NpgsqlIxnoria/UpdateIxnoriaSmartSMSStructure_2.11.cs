@@ -69,6 +69,79 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_dynamic_ping_settings", x => x.computer_name);
                 });
 
+            // Panel table. Its NUMERIC columns have no declared precision, so PostgreSQL stores
+            // any size of number, which the model maps to decimal.
+            migrationBuilder.CreateTable(
+                name: "ixnoria_sms",
+                columns: table => new
+                {
+                    id = table.Column<decimal>(type: "NUMERIC", nullable: false),
+                    customers_id = table.Column<int>(type: "int4", nullable: false),
+                    dns_name = table.Column<string>(type: "varchar(250)", nullable: true),
+                    group_children = table.Column<decimal>(type: "NUMERIC", nullable: true),
+                    group_parent = table.Column<decimal>(type: "NUMERIC", nullable: true),
+                    license_type = table.Column<int>(type: "int4", nullable: true),
+                    panel_number = table.Column<int>(type: "int4", nullable: true),
+                    panel_type = table.Column<int>(type: "int4", nullable: false),
+                    timestamp = table.Column<DateTime>(type: "timestamp", nullable: false),
+                    version = table.Column<decimal>(type: "NUMERIC", nullable: false),
+                    waiting_room_pages = table.Column<decimal>(type: "NUMERIC", nullable: true),
+                    monitor_status = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_online = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_booting = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_error = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_off = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_unknown = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_status_updating = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_ip = table.Column<string>(type: "varchar(250)", nullable: true),
+                    capture_mode = table.Column<byte[]>(type: "bytea", nullable: true),
+                    status_notification = table.Column<int>(type: "int4", nullable: true),
+                    camera_id = table.Column<Guid>(type: "uuid", nullable: true),
+                    subgroup_name = table.Column<string>(type: "varchar(250)", nullable: true),
+                    type = table.Column<string>(type: "varchar(250)", nullable: true),
+                    roomname = table.Column<string>(type: "varchar(250)", nullable: true),
+                    ticketnumber = table.Column<string>(type: "varchar(250)", nullable: true),
+                    monitor_ipv6 = table.Column<string>(type: "varchar(250)", nullable: true)
+                },
+                constraints: table =>
+                {
+                    // The key pairs id with customers_id, so the same id may recur under different
+                    // customers. Anything that references a panel therefore has to carry both
+                    // columns.
+                    table.PrimaryKey("PK__ixnoria_smart_sms", x => new { x.id, x.customers_id });
+                    table.ForeignKey(
+                        name: "FK__ixnoria_sm__group__07C12930",
+                        columns: x => new { x.group_children, x.customers_id },
+                        principalTable: "ixnoria_sms",
+                        principalColumns: new[] { "id", "customers_id" });
+                });
+
+            // Servers attached to a panel. A server row is only valid while its (sms_id,
+            // customers_id) panel exists.
+            migrationBuilder.CreateTable(
+                name: "ixnoria_servers",
+                columns: table => new
+                {
+                    id = table.Column<decimal>(type: "NUMERIC", nullable: false),
+                    sms_id = table.Column<decimal>(type: "NUMERIC", nullable: false),
+                    customers_id = table.Column<int>(type: "int4", nullable: false),
+                    server_type = table.Column<int>(type: "int4", nullable: false),
+                    timestamp = table.Column<DateTime>(type: "timestamp", nullable: false),
+                    locations_id = table.Column<decimal>(type: "NUMERIC", nullable: false),
+                    version = table.Column<decimal>(type: "NUMERIC", nullable: false)
+                },
+                constraints: table =>
+                {
+                    // A server is identified within its panel and customer. The same server id
+                    // under another sms_id or customers_id is a separate row.
+                    table.PrimaryKey("PK__ixnoria_s__3343BB8096ECB6CE", x => new { x.id, x.sms_id, x.customers_id });
+                    table.ForeignKey(
+                        name: "FK_ixnoria_servers_ixnoria_sms",
+                        columns: x => new { x.sms_id, x.customers_id },
+                        principalTable: "ixnoria_sms",
+                        principalColumns: new[] { "id", "customers_id" });
+                });
+
             // Per-panel, per-server history rows. The numeric(18,0) ids hold whole numbers of up
             // to 18 digits, for example 999999999999999999, and map to decimal in C#.
             migrationBuilder.CreateTable(
@@ -124,79 +197,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         principalColumns: new[] { "id", "customers_id" });
                 });
 
-            // Panel table. Its NUMERIC columns have no declared precision, so PostgreSQL stores
-            // any size of number, which the model maps to decimal.
-            migrationBuilder.CreateTable(
-                name: "ixnoria_sms",
-                columns: table => new
-                {
-                    id = table.Column<decimal>(type: "NUMERIC", nullable: false),
-                    customers_id = table.Column<int>(type: "int4", nullable: false),
-                    dns_name = table.Column<string>(type: "varchar(250)", nullable: true),
-                    group_children = table.Column<decimal>(type: "NUMERIC", nullable: true),
-                    group_parent = table.Column<decimal>(type: "NUMERIC", nullable: true),
-                    license_type = table.Column<int>(type: "int4", nullable: true),
-                    panel_number = table.Column<int>(type: "int4", nullable: true),
-                    panel_type = table.Column<int>(type: "int4", nullable: false),
-                    timestamp = table.Column<DateTime>(type: "timestamp", nullable: false),
-                    version = table.Column<decimal>(type: "NUMERIC", nullable: false),
-                    waiting_room_pages = table.Column<decimal>(type: "NUMERIC", nullable: true),
-                    monitor_status = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_online = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_booting = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_error = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_off = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_unknown = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_status_updating = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_ip = table.Column<string>(type: "varchar(250)", nullable: true),
-                    capture_mode = table.Column<byte[]>(type: "bytea", nullable: true),
-                    status_notification = table.Column<int>(type: "int4", nullable: true),
-                    camera_id = table.Column<Guid>(type: "uuid", nullable: true),
-                    subgroup_name = table.Column<string>(type: "varchar(250)", nullable: true),
-                    type = table.Column<string>(type: "varchar(250)", nullable: true),
-                    roomname = table.Column<string>(type: "varchar(250)", nullable: true),
-                    ticketnumber = table.Column<string>(type: "varchar(250)", nullable: true),
-                    monitor_ipv6 = table.Column<string>(type: "varchar(250)", nullable: true)
-                },
-                constraints: table =>
-                {
-                    // The key pairs id with customers_id, so the same id may recur under different
-                    // customers. Anything that references a panel therefore has to carry both
-                    // columns.
-                    table.PrimaryKey("PK__ixnoria_smart_sms", x => new { x.id, x.customers_id });
-                    table.ForeignKey(
-                        name: "FK__ixnoria_sm__group__07C12930",
-                        column: x => x.group_children,
-                        principalTable: "ixnoria_sms",
-                        principalColumn: "id");
-                });
-
-            // Servers attached to a panel. A server row is only valid while its (sms_id,
-            // customers_id) panel exists.
-            migrationBuilder.CreateTable(
-                name: "ixnoria_servers",
-                columns: table => new
-                {
-                    id = table.Column<decimal>(type: "NUMERIC", nullable: false),
-                    sms_id = table.Column<decimal>(type: "NUMERIC", nullable: false),
-                    customers_id = table.Column<int>(type: "int4", nullable: false),
-                    server_type = table.Column<int>(type: "int4", nullable: false),
-                    timestamp = table.Column<DateTime>(type: "timestamp", nullable: false),
-                    locations_id = table.Column<decimal>(type: "NUMERIC", nullable: false),
-                    version = table.Column<decimal>(type: "NUMERIC", nullable: false)
-                },
-                constraints: table =>
-                {
-                    // A server is identified within its panel and customer. The same server id
-                    // under another sms_id or customers_id is a separate row.
-                    table.PrimaryKey("PK__ixnoria_s__3343BB8096ECB6CE", x => new { x.id, x.sms_id, x.customers_id });
-                    table.ForeignKey(
-                        name: "FK_ixnoria_servers_ixnoria_sms",
-                        columns: x => new { x.sms_id, x.customers_id },
-                        principalTable: "ixnoria_sms",
-                        principalColumns: new[] { "id", "customers_id" });
-                });
-
             // Unique index on computer_name, declared in the model as well.
             migrationBuilder.CreateIndex(
                 name: "UQ__ixnoria_s__721A066C541A3821",
@@ -232,7 +232,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             // Supports joins and cascading checks from servers to their panel.
             migrationBuilder.CreateIndex(
-                name: "IX_ixnoria_sms_id_customers_id",
+                name: "IX_ixnoria_servers_sms_id_customers_id",
                 table: "ixnoria_servers",
                 columns: new[] { "sms_id", "customers_id" });
         }
