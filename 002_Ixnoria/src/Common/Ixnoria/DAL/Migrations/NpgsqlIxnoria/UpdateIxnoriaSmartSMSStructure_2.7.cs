@@ -51,7 +51,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     SMSType = table.Column<short>(type: "smallint", nullable: false),
                     SMSSentID = table.Column<Guid>(type: "uuid", nullable: false),
                     SMSMessageText = table.Column<string>(type: "text", nullable: true),
-                    CreatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: true)
+                    CreatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
+                    UpdatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
+                    SMSRecipient = table.Column<string>(type: "text", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -109,26 +111,32 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 // Nullable DateTime matches the nullable column, so a message with no delivery yet
                 // reads back as null.
                 b.Property<DateTime?>("SMSSent_DateDelivery")
-                    .HasColumnType("timestamp without time zone");
+                    .HasColumnType("timestamp without time zone")
+                    .HasColumnName("SMSSent.DateDelivery");
 
                 b.Property<int>("SMSSent_ParseSendStatus")
-                    .HasColumnType("int");
+                    .HasColumnType("int")
+                    .HasColumnName("SMSSent.ParseSendStatus");
 
                 b.Property<int>("SMSSent_TimeZoneMinutesOffset")
-                    .HasColumnType("int");
+                    .HasColumnType("int")
+                    .HasColumnName("SMSSent.TimeZoneMinutesOffset");
 
                 b.Property<int>("SMSSent_SessionSendCode")
-                    .HasColumnType("int");
+                    .HasColumnType("int")
+                    .HasColumnName("SMSSent.SessionSendCode");
 
                 // Required keeps the NOT NULL rule from the table on the model side, so null is
                 // rejected before the insert.
                 b.Property<string>("SMSSent_NumberTelephone")
                     .IsRequired()
-                    .HasColumnType("character varying(32)");
+                    .HasColumnType("character varying(32)")
+                    .HasColumnName("SMSSent.NumberTelephone");
 
                 b.Property<string>("SMSSent_SenderName")
                     .IsRequired()
-                    .HasColumnType("character varying(32)");
+                    .HasColumnType("character varying(32)")
+                    .HasColumnName("SMSSent.SenderName");
 
                 b.HasKey("SMSSentID");
 
@@ -143,14 +151,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     .ValueGeneratedOnAdd()
                     .HasColumnType("uuid");
 
-                // Here CreatedAt is a non-nullable DateTime, while Up creates the CreatedAt column
-                // as nullable.
-                b.Property<DateTime>("CreatedAt")
+                // Here CreatedAt is a nullable DateTime, matching the nullable CreatedAt column
+                // created in Up.
+                b.Property<DateTime?>("CreatedAt")
                     .HasColumnType("timestamp without time zone")
                     .HasColumnName("CreatedAt");
 
-                // UpdatedAt and SMSRecipient are configured here but Up creates no column for
-                // either.
+                // UpdatedAt and SMSRecipient are configured here and Up creates a column for
+                // each.
                 b.Property<DateTime>("UpdatedAt")
                     .HasColumnType("timestamp without time zone");
 
