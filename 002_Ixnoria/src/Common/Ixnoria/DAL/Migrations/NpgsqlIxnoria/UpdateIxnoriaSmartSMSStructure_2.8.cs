@@ -16,7 +16,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     /// </summary>
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230727085002_UpdateIxnoriaSmartSMSStructure_2")]
-    public class UpdateIxnoriaSmartSMSStructure_2 : Migration
+    public partial class UpdateIxnoriaSmartSMSStructure_2 : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
