@@ -11,7 +11,7 @@ using Xunit;
 namespace Ixnoria.Tests.Common
 {
 	/// <summary>
-	/// The tester asks the server for GetDate(), which the bailiff databases on PostgreSQL define; the test database does too.
+	/// The test database defines GetDate(), as the bailiff databases on PostgreSQL do.
 	/// </summary>
 	public class DbConnectionTests : IDisposable
 	{
@@ -52,6 +52,10 @@ namespace Ixnoria.Tests.Common
 			var result = ConnectionTester.DefaultNoLog.SmartTestConnection(ProgramForm(_database), null, false);
 			Assert.True(result.IsSuccessful);
 			Assert.Equal(EDBProvider.PostgreSQL, result.DBProvider);
+
+			// A PostgreSQL database without GetDate(), as the Ixnoria database is, answers the test too.
+			Execute(Server + ";Database=" + _database, "DROP FUNCTION getdate()");
+			Assert.True(ConnectionTester.DefaultNoLog.SimpleTestConnection(ProgramForm(_database), EDBProvider.PostgreSQL, false).IsSuccessful);
 		}
 
 		[Fact]
@@ -102,6 +106,11 @@ namespace Ixnoria.Tests.Common
 			var data = ConnectionStringReader.Default.GetConnectionStringData("Data Source=db01,1433;Initial Catalog=KK;Integrated Security=SSPI");
 			Assert.Equal(("db01", "1433", "KK", true, false, 30), (data.Server, data.Port, data.Database, data.TrustedConnection, data.IsPostgres, data.TimeoutSeconds));
 			Assert.StartsWith("Data Source=db01,1433;", ConnectionStringBuilder.GetConnectionString(data));
+
+			// A SQL login says no to integrated security, and its password is not printed with the data.
+			data = ConnectionStringReader.Default.GetConnectionStringData("Data Source=db01;Initial Catalog=KK;Integrated Security=False;User ID=kk;Password=tajne-haslo");
+			Assert.False(data.TrustedConnection);
+			Assert.DoesNotContain("tajne-haslo", data.ToString());
 		}
 
 		[Fact]
