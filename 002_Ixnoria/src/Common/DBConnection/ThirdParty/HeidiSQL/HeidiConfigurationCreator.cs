@@ -96,20 +96,15 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.HeidiSQL
 
                 var arguments = string.Empty;
 
-                arguments += $"-createsession -nettype{(databaseConfiguration.IsPostgres ? 8 : 4)}";
-                arguments = arguments + " -host " + QuoteArgument(databaseConfiguration.Server) + " -port ";
-                arguments = arguments
-                              + QuoteArgument(databaseConfiguration.IsPostgres
-                                     ? "5432"
-                                     : (string.IsNullOrWhiteSpace(databaseConfiguration.Port) ? "1433" : databaseConfiguration.Port))
-                          + " -user ";
-                arguments = arguments + QuoteArgument(databaseConfiguration.Login) + " -password ";
-                arguments = arguments + QuoteArgument(databaseConfiguration.Password) + " -showdberrors";
-
-
                 // PostgreSQL always uses 5432. SQL Server uses the configured port, or 1433 when
                 // none is set.
                 var port = databaseConfiguration.IsPostgres ? "5432" : (string.IsNullOrWhiteSpace(databaseConfiguration.Port) ? "1433" : databaseConfiguration.Port);
+
+                arguments += $"-createsession -nettype{(databaseConfiguration.IsPostgres ? 8 : 4)}";
+                arguments = arguments + " -host " + QuoteArgument(databaseConfiguration.Server) + " -port ";
+                arguments = arguments + QuoteArgument(port) + " -user ";
+                arguments = arguments + QuoteArgument(databaseConfiguration.Login) + " -password ";
+                arguments = arguments + QuoteArgument(databaseConfiguration.Password) + " -showdberrors";
 
                 arguments = arguments + " -port " + QuoteArgument(port) + " -wintauth";
 
