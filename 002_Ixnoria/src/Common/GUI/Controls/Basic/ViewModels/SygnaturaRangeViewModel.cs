@@ -30,11 +30,10 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels
 
         private IEnumerable<TinySprawa> GetSygnatury()
         {
-            // A case matches when it has the same type as both ends and either lies in the same
-            // year between the two numbers, or lies in a year strictly between the two years.
-            // Cases in the start year after the start number, or in the end year before the end
-            // number, are also matched when the years differ.
-            var sprawy = _sprawyTiny.Where(q => q.Sygnatura.TypSprawy == ZakresOd.Sygnatura?.TypSprawy && q.Sygnatura.TypSprawy == ZakresDo.Sygnatura?.TypSprawy && ((q.Sygnatura.NumerSprawy >= ZakresOd.Sygnatura?.NumerSprawy && q.Sygnatura.RokSprawy == ZakresOd.Sygnatura?.RokSprawy && q.Sygnatura.NumerSprawy <= ZakresDo.Sygnatura?.NumerSprawy && q.Sygnatura.RokSprawy == ZakresDo.Sygnatura?.RokSprawy) || (q.Sygnatura.NumerSprawy >= ZakresOd.Sygnatura?.NumerSprawy && q.Sygnatura.RokSprawy == ZakresOd.Sygnatura?.RokSprawy && q.Sygnatura.RokSprawy < ZakresDo.Sygnatura?.RokSprawy) || (q.Sygnatura.NumerSprawy <= ZakresDo.Sygnatura?.NumerSprawy && q.Sygnatura.RokSprawy == ZakresDo.Sygnatura?.RokSprawy && q.Sygnatura.RokSprawy > ZakresOd.Sygnatura?.RokSprawy) || (q.Sygnatura.RokSprawy > ZakresOd.Sygnatura?.RokSprawy && q.Sygnatura.RokSprawy < ZakresDo.Sygnatura?.RokSprawy)));
+            // A case matches when it has the same type as both ends and lies on or after the start
+            // (a later year, or the start year from the start number on) and on or before the end
+            // (an earlier year, or the end year up to the end number).
+            var sprawy = _sprawyTiny.Where(q => q.Sygnatura.TypSprawy == ZakresOd.Sygnatura?.TypSprawy && q.Sygnatura.TypSprawy == ZakresDo.Sygnatura?.TypSprawy && (q.Sygnatura.RokSprawy > ZakresOd.Sygnatura?.RokSprawy || (q.Sygnatura.RokSprawy == ZakresOd.Sygnatura?.RokSprawy && q.Sygnatura.NumerSprawy >= ZakresOd.Sygnatura?.NumerSprawy)) && (q.Sygnatura.RokSprawy < ZakresDo.Sygnatura?.RokSprawy || (q.Sygnatura.RokSprawy == ZakresDo.Sygnatura?.RokSprawy && q.Sygnatura.NumerSprawy <= ZakresDo.Sygnatura?.NumerSprawy)));
 
             return sprawy;
         }
