@@ -41,7 +41,8 @@ namespace Ixnoria.Tests.WebServers
 		}
 	}
 
-	[CollectionDefinition("WebServers")]
+	// Its tests change the process's working directory, which tests elsewhere read (a web host's content root): none runs beside them.
+	[CollectionDefinition("WebServers", DisableParallelization = true)]
 	public class WebServersCollection : ICollectionFixture<StandInServers>, ICollectionFixture<Launcher.InstalledKomornikSql>
 	{
 	}
