@@ -30,14 +30,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_balance", x => x.balance);
                 });
 
-            // Client-side uuid keys apply here as well, because the identity annotation has no
-            // effect on a uuid column.
+            // Client-side uuid keys apply here, because a uuid column cannot carry an identity
+            // annotation.
             migrationBuilder.CreateTable(
                 name: "contractual_data",
                 columns: table => new
                 {
-                    Id = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    Id = table.Column<Guid>(type: "uuid", nullable: false),
                     pesent_id = table.Column<string>(type: "text", nullable: false),
                     bic = table.Column<string>(type: "text", nullable: false),
                     guid_customer = table.Column<Guid>(type: "uuid", nullable: false),
@@ -55,8 +54,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "ClErrors",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     UserMessages = table.Column<string>(type: "text", nullable: false),
                     ERROR_CATEGORYID = table.Column<Guid>(type: "uuid", nullable: false),
                     created_at = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
@@ -75,8 +73,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "ErrorDefinition",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     PROVIDER_ERRORCODE = table.Column<string>(type: "text", nullable: false),
                     PROVIDER_IDENTIFIERCODE = table.Column<string>(type: "text", nullable: false),
                     INTERNAL_ERRORID = table.Column<Guid>(type: "uuid", nullable: false),
@@ -97,8 +94,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "error_message_info",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     FUNCTIONNAME = table.Column<string>(type: "text", nullable: false),
                     EXCEPTIONMESSAGE = table.Column<string>(type: "text", nullable: false),
                     ERRORMESSAGE = table.Column<string>(type: "text", nullable: false),
@@ -118,8 +114,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "transaction",
                 columns: table => new
                 {
-                    IdTransaction = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    IdTransaction = table.Column<Guid>(type: "uuid", nullable: false),
                     guid_customer = table.Column<Guid>(type: "uuid", nullable: false),
                     line_number = table.Column<string>(type: "text", nullable: false),
                     email = table.Column<string>(type: "text", nullable: false),
