@@ -31,7 +31,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // attempts in place.
             _ = migrationBuilder.CreateTable(name: "IxnoriaSMSMessageSendAttempt", columns: ok => new
             {
-                id = ok.Column<Guid>(type: "uuid", nullable: false), created_date = ok.Column<DateTime>(type: "timestamp without time zone", nullable: false), sms_message_id = ok.Column<short>(type: "smallint", nullable: false), send_sms_binder_response_id = ok.Column<Guid>(type: "uuid", nullable: false)
+                id = ok.Column<Guid>(type: "uuid", nullable: false), created_date = ok.Column<DateTime>(type: "timestamp without time zone", nullable: false), sms_message_id = ok.Column<Guid>(type: "uuid", nullable: false), send_sms_binder_response_id = ok.Column<Guid>(type: "uuid", nullable: false)
             }, constraints: ok =>
             {
                 _ = ok.PrimaryKey(name: "pk_ixnoria_sms_message_send_attempt", columns: ok2 => new { ok2.id });
