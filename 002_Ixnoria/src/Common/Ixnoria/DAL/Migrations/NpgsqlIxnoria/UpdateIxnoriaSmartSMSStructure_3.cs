@@ -45,18 +45,19 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 schema: "public",
                 unique: true);
 
-            // Uniqueness covers NextSendDateTime alone, so no two rows may share a send time.
+            // Uniqueness covers NextSendDateTime with NotificationPeriodInterval, so no two rows may
+            // share both a send time and a period interval.
             migrationBuilder.CreateIndex(
                 name: "IX_QuotaNotifications_NextSendDateTime_NotificationPeriodInterval",
                 table: "QuotaNotifications",
-                column: "NextSendDateTime",
+                columns: new[] { "NextSendDateTime", "NotificationPeriodInterval" },
                 schema: "public",
                 unique: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_QuotaNotifications_TerminalKind_ReceiverEmailAddress_Notific~",
                 table: "QuotaNotifications",
-                columns: new[] { "TerminalKind", "ReceiverEmailAddress" },
+                columns: new[] { "TerminalKind", "ReceiverEmailAddress", "NotificationPeriodInterval" },
                 schema: "public",
                 unique: true);
 
