@@ -44,8 +44,8 @@ public partial class UpdateIxnoriaSmartSMSStructure_4 : Migration
             type: Type.Int, nullable: false, oldClrType: typeof(int), oldType: Type.Int);
         
         // The old annotations record what the model held before this step: identity generation and
-        // a max length of 5 on an int column. Up removes both, and Down lists the same pair again
-        // as old annotations.
+        // a max length of 5 on an int column. Up removes both, and Down restores the same pair
+        // as annotations.
         migrationBuilder.AlterColumn<int>(name: TableName.SubscriberTopUp.TopUpNr,
             table: TableName.SubscriberTopUp.Name,
             type: Type.Int, nullable: false, oldClrType: typeof(int), oldType: Type.Int).OldAnnotation(Grps.Identity, nameof(NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)).OldAnnotation(Grps.MaxLength, 5);
@@ -127,7 +127,7 @@ public partial class UpdateIxnoriaSmartSMSStructure_4 : Migration
         
         migrationBuilder.AlterColumn<int>(name: TableName.SubscriberTopUp.TopUpNr,
             table: TableName.SubscriberTopUp.Name,
-            type: Type.Int, nullable: false, oldClrType: typeof(int), oldType: Type.Int).OldAnnotation(Grps.Identity, nameof(NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)).OldAnnotation(Grps.MaxLength, 5);
+            type: Type.Int, nullable: false, oldClrType: typeof(int), oldType: Type.Int).Annotation(Grps.Identity, nameof(NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)).Annotation(Grps.MaxLength, 5);
         
         migrationBuilder.AlterColumn<int>(name: TableName.Service.ReplicaNr,
             table: TableName.Service.Name,
@@ -150,7 +150,7 @@ public partial class UpdateIxnoriaSmartSMSStructure_4 : Migration
         // type.
         migrationBuilder.AlterColumn<string>(name: TableName.Service.ReplicaNr,
             table: TableName.Service.Name,
-            type: Type.Int, nullable: true, oldClrType: typeof(int), oldType: Type.Int, oldMaxLength: 5).Annotation(Grps.MaxLength, 5);
+            type: Type.Int, nullable: true, oldClrType: typeof(string), oldType: Type.Text, oldMaxLength: 5, oldNullable: true).Annotation(Grps.MaxLength, 5);
         
         migrationBuilder.AlterColumn<int>(name: TableName.Globals.GlobalNr,
             table: TableName.Globals.Name,
