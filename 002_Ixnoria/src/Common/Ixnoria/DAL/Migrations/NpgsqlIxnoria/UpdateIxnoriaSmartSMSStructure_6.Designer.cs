@@ -53,7 +53,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 _ = b.Property<string>("PhoneNumber").IsRequired(true).HasColumnType(@"character varying(20)");
                 _ = b.HasKey("Id");
                 _ = b.HasIndex("group_id");
-                _ = b.HasIndex("IdSmsNumber");
                 _ = b.ToTable(@"ixnoria_sms_numbers", (string)null);
             }
 
