@@ -12,7 +12,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230810121043_UpdateIxnoriaSmartSMSStructure_7")]
-    public class UpdateIxnoriaSmartSMSStructure_7 : Migration
+    public partial class UpdateIxnoriaSmartSMSStructure_7 : Migration
     {
         /// <inheritdoc />
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
