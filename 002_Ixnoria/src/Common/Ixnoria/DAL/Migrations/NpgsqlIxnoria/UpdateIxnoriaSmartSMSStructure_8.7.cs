@@ -43,9 +43,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .HasForeignKey("ExtColumnId")
                         .IsRequired();
 
-                    // The navigation is named RecordHistory, but the principal type given here is
-                    // RecordUpdate, so the foreign key RecordHistoryId targets RecordUpdate's key.
-                    b.HasOne("Ixnoria.Common.DAL.Models.History.RecordUpdate", "RecordHistory")
+                    // The navigation is named RecordHistory and its principal type is
+                    // RecordHistory, so the foreign key RecordHistoryId targets RecordHistory's key.
+                    b.HasOne("Ixnoria.Common.DAL.Models.History.RecordHistory", "RecordHistory")
                         .WithMany("RecordUpdate")
                         .HasForeignKey("RecordHistoryId")
                         .IsRequired();
