@@ -50,8 +50,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             name: "ixnoria_zusilla_jobs",
           columns: table => new
           {
-              id = table.Column<int>(nullable: false, defaultValue: true),
-              obj_id = table.Column<int>(nullable: false, defaultValue: true),
+              id = table.Column<int>(nullable: false),
+              obj_id = table.Column<int>(nullable: false),
+              odpowiedzid = table.Column<Guid>(nullable: false),
               deleted = table.Column<bool>(nullable: false, defaultValue: true),
               obj_name = table.Column<string>(nullable: true),
               ob_entry_seq = table.Column<string>(nullable: true),
@@ -85,7 +86,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         // while job rows still point to it.
                         _ = table.ForeignKey(
                             name: "fk_ixnoria_zusilla_jobs_ixnoria_zephyr_requests_odpowiedzid",
-                            column: x => x.id,
+                            column: x => x.odpowiedzid,
                             principalTable: "ixnoria_zephyr_requests",
                             principalColumn: "id",
                         onDelete: ReferentialAction.Restrict);
