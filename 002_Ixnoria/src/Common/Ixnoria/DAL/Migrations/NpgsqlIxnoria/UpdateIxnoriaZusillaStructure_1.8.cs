@@ -166,6 +166,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "Symbol_102", "Zniszczonych św.pożiko", true }
                 });
 
+            // Move the identity sequence past the seeded ids so later inserts without an Id succeed.
+            migrationBuilder.Sql(
+                $"SELECT setval(pg_get_serial_sequence('\"{nameof(Ixnoria.DAL.MetodyWyliczaniaOplatPaloetowychMasterTypes)}\"', 'Id'), " +
+                $"(SELECT MAX(\"Id\") FROM \"{nameof(Ixnoria.DAL.MetodyWyliczaniaOplatPaloetowychMasterTypes)}\"));");
+
             // UwarunkowaniaMetodyWyliczaniaOplatPaloetowychTypes
             migrationBuilder.CreateTable(
                 name: nameof(Ixnoria.DAL.UwarunkowaniaMetodyWyliczaniaOplatPaloetowychTypes),
