@@ -198,8 +198,8 @@ public partial class UpdateIxnoriaZusillaStructure_2 : Migration {
         migrationBuilder
           .DropPrimaryKey( "PK_AccessLevels", "AccessLevels" );
 
-        // OldAnnotation records that the column had identity-always generation in the state being
-        // reverted from, so the provider can emit the SQL that drops that generation.
+        // OldAnnotation records that the column had no value generation in the state being
+        // reverted from, so the provider emits no identity change for it.
         migrationBuilder
           .AlterColumn<Guid>(
                "Id",
@@ -211,7 +211,7 @@ public partial class UpdateIxnoriaZusillaStructure_2 : Migration {
               )
                .OldAnnotation(
                     "Npgsql:ValueGenerationStrategy",
-                    NpgsqlValueGenerationStrategy.IdentityAlwaysColumn
+                    NpgsqlValueGenerationStrategy.None
                 );
 
         migrationBuilder
@@ -225,7 +225,7 @@ public partial class UpdateIxnoriaZusillaStructure_2 : Migration {
               )
                .OldAnnotation(
                     "Npgsql:ValueGenerationStrategy",
-                    NpgsqlValueGenerationStrategy.IdentityAlwaysColumn
+                    NpgsqlValueGenerationStrategy.None
                 );
 
         migrationBuilder
@@ -239,7 +239,7 @@ public partial class UpdateIxnoriaZusillaStructure_2 : Migration {
               )
                .OldAnnotation(
                     "Npgsql:ValueGenerationStrategy",
-                    NpgsqlValueGenerationStrategy.IdentityAlwaysColumn
+                    NpgsqlValueGenerationStrategy.None
                 );
 
         // No value generation was recorded on the join columns, so these revert without
