@@ -32,8 +32,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 });
 
             // The seed rows give explicit ShipperId values 1 to 47 into an IDENTITY BY DEFAULT
-            // column. Supplying values this way does not advance the identity sequence, so a later
-            // insert that relies on generated ids can be given a value that is already taken. All
+            // column. Supplying values this way does not advance the identity sequence, so it is
+            // moved past the highest seeded id after the insert. All
             // rows share one fixed UTC UpdateDateTime. Active is set per row, so only some of the
             // shippers start out active.
             migrationBuilder.InsertData(
@@ -89,6 +89,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)46, "PETROWSPOLPL", false, "Petrow-Pol Sp. z o.o.", new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc) },
                     { (short)47, "SOGAZ", true, "Sieć Stacji Gazowych GAZ Sp. z o.o.", new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc) }
                 });
+
+            migrationBuilder.Sql(
+                "SELECT setval(pg_get_serial_sequence('\"Shipper\"', 'ShipperId'), (SELECT MAX(\"ShipperId\") FROM \"Shipper\"));");
 
             // Carrier's CLR properties Country and Name are mapped to the database columns "Kraj"
             // and "Nazwa". Raw SQL and any later migration have to use the database names. The key
