@@ -25,7 +25,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.AddColumn<string>(
                 name: "nazwa_rachunku_bankowego",
                 table: "rachunek_zusilla",
-                schema: "character varying",
+                type: "character varying",
                 nullable: true);
 
             // The number is held as a string, not a numeric type. This keeps any leading zeros and
@@ -33,7 +33,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.AddColumn<string>(
                 name: "numer_rachunku_bankowego",
                 table: "rachunek_zusilla",
-                schema: "character varying",
+                type: "character varying",
                 nullable: true);
         }
 
@@ -48,13 +48,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             // found.
             migrationBuilder.DropColumn(
                 name: "nazwa_rachunku_bankowego",
-                table: "rachunek_zusilla",
-                schema: "character varying");
+                table: "rachunek_zusilla");
 
             migrationBuilder.DropColumn(
                 name: "numer_rachunku_bankowego",
-                table: "rachunek_zusilla",
-                schema: "character varying");
+                table: "rachunek_zusilla");
         }
 
         /// <summary>
