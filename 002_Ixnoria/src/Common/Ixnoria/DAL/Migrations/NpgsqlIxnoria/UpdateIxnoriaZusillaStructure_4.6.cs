@@ -126,6 +126,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "147418_150623_Doświadczenie_Sowa_Piotr.pdf", "Sowa Piotr - załącznik nr 2", true }
                 });
 
+            migrationBuilder.Sql(@"SELECT setval(pg_get_serial_sequence('zr2escke6qwz29nmc3n', 'BHZGh7CY9oEUy6HTK2'), (SELECT MAX(""BHZGh7CY9oEUy6HTK2"") FROM zr2escke6qwz29nmc3n));");
+
             // A plain, non-unique index on one timestamp column of the first table, so several
             // rows may share the same value while lookups and ordering by that column avoid a full
             // scan. It is created after the seed data, but it does not depend on it, since it is
