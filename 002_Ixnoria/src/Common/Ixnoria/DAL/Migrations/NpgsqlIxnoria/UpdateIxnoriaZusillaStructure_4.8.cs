@@ -110,7 +110,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     last_failed_program_run_datetime = b.Column<DateTime?>(type: "timestamp without time zone", nullable: true),
                     zusilla_exe_mode_version = b.Column<string>(type: "character varying(50)", maxLength: 50, nullable: true),
                     program_run_datetime = b.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-                    komornik_seized_money = b.Column<decimal>(type: "numrange", nullable: false),
+                    komornik_seized_money = b.Column<decimal>(type: "numeric", nullable: false),
                     hours_not_used_in_this_month = b.Column<int>(type: "integer", nullable: false)
 },
                 constraints: table =>
@@ -350,10 +350,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     b.Property<DateTime>("ProgramRunDateTime")
                         .HasColumnType("timestamp without time zone");
 
-                    // Mapped to the PostgreSQL numrange type, so the stored value is a range
-                    // rather than a single number.
+                    // Mapped to the PostgreSQL numeric type, so the stored value is a single
+                    // number.
                     b.Property<decimal>("KomornikSeizedMoney")
-                        .HasColumnType("numrange");
+                        .HasColumnType("numeric");
 
                     b.Property<decimal>("HoursNotUsedInThisMonth")
                         .HasColumnType("integer");
