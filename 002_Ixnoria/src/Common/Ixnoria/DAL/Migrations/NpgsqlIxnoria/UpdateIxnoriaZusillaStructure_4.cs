@@ -205,9 +205,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
-            // The same serial-to-identity switch is applied here to a non-key smallint column of
-            // RaportPodmiot. The column type and NOT NULL stay as they were; only the generation
-            // annotation changes.
+            // Non-key smallint columns of RaportPodmiot drop the serial strategy and get no value
+            // generation. The column type, NOT NULL and stored values stay as they were; only the
+            // serial sequence and its column default are dropped.
             migrationBuilder.AlterColumn<short>(
                 name: string.Intern("KierunekWWW"),
                 table: string.Intern("RaportPodmiot"),
@@ -215,7 +215,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(short),
                 oldType: string.Intern("smallint"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<short>(
@@ -225,7 +224,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(short),
                 oldType: string.Intern("smallint"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<short>(
@@ -235,7 +233,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(short),
                 oldType: string.Intern("smallint"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<int>(
@@ -248,8 +245,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
-            // The same generation change is applied here to a non-key integer column of
-            // EntsogReports. The type stays integer and NOT NULL.
+            // Non-key integer columns of EntsogReports drop the serial strategy and get no value
+            // generation. The type stays integer and NOT NULL.
             migrationBuilder.AlterColumn<int>(
                 name: string.Intern("LivTargetValueMonthly"),
                 table: string.Intern("EntsogReports"),
@@ -257,7 +254,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(int),
                 oldType: string.Intern("integer"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<int>(
@@ -267,7 +263,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(int),
                 oldType: string.Intern("integer"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<int>(
@@ -277,7 +272,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(int),
                 oldType: string.Intern("integer"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<int>(
@@ -287,7 +281,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(int),
                 oldType: string.Intern("integer"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             migrationBuilder.AlterColumn<int>(
@@ -297,7 +290,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 nullable: false,
                 oldClrType: typeof(int),
                 oldType: string.Intern("integer"))
-                .Annotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
                 .OldAnnotation(string.Intern("Npgsql:ValueGenerationStrategy"), NpgsqlValueGenerationStrategy.SerialColumn);
 
             // RachunkiKosztowWProxyu must be created before its indexes and the foreign key that
