@@ -803,7 +803,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", "ZusillaOdpowiedz")
+                    b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", "ZusillaOdpowiedz")
                         .WithMany("Przesylka")
                         .HasForeignKey("ZusillaOdpowiedzId")
                         .OnDelete(DeleteBehavior.Cascade)
@@ -878,7 +878,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.Pismo", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "Wysylka")
+                    b.HasOne("Ixnoria.Common.DAL.Models.Sprawa", "Sprawa")
                         .WithMany("Pismo")
                         .HasForeignKey("SprawaId")
                         .OnDelete(DeleteBehavior.Cascade)
