@@ -22,7 +22,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.AddColumn<DateTime>(
                 name: "IntimatedDate",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "timestamp with time zone",
+                type: "timestamp with time zone",
                 nullable: false,
                 defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
 
@@ -31,25 +31,25 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.AddColumn<string>(
                 name: "Username",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text",
+                type: "text",
                 nullable: true);
 
             migrationBuilder.AddColumn<string>(
                 name: "ScopeBusinessId",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text",
+                type: "text",
                 nullable: true);
 
             migrationBuilder.AddColumn<string>(
                 name: "ScopeRegionId",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text",
+                type: "text",
                 nullable: true);
 
             migrationBuilder.AddColumn<string>(
                 name: "ScopeWarehouseNumber",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text",
+                type: "text",
                 nullable: true);
         }
 
@@ -62,27 +62,27 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.DropColumn(
                 name: "IntimatedDate",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "timestamp with time zone");
+                schema: null);
 
             migrationBuilder.DropColumn(
                 name: "Username",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text");
+                schema: null);
 
             migrationBuilder.DropColumn(
                 name: "ScopeBusinessId",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text");
+                schema: null);
 
             migrationBuilder.DropColumn(
                 name: "ScopeRegionId",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text");
+                schema: null);
 
             migrationBuilder.DropColumn(
                 name: "ScopeWarehouseNumber",
                 table: "IxnoriaZusillaIntimacy",
-                schema: "text");
+                schema: null);
         }
     }
 }
