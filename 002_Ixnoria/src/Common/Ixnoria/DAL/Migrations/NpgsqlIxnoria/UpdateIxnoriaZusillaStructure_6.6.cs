@@ -71,7 +71,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     last_synchronization TIMESTAMP,
                     item_ean VARCHAR NOT NULL,
                     updated_at TIMESTAMP,
-                    total_price_gross stock DECIMAL NOT NULL,
+                    total_price_gross DECIMAL NOT NULL,
                     CONSTRAINT pk_structure_items PRIMARY KEY (id)
                 );
             ");
