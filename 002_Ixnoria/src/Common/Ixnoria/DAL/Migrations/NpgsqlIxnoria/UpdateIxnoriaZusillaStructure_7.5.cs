@@ -13,7 +13,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     /// </summary>
     [DbContext(typeof(NpgsqlIxnoriaContext))]
     [Migration("20230729154040_UpdateIxnoriaZusillaStructure_7")]
-    public class UpdateIxnoriaZusillaStructure_7 : Migration
+    public partial class UpdateIxnoriaZusillaStructure_7 : Migration
     {
     }
 }
