@@ -84,7 +84,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 table: "tTables",
                 column: "IdDbVersion",
                 principalTable: "tDbVersions",
-                principalColumn: "IdDbVersion",
+                principalColumn: "IdExtDbVersion",
                 onDelete: ReferentialAction.Cascade);
         }
 
