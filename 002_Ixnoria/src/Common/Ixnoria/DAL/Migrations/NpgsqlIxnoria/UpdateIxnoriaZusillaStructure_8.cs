@@ -13,37 +13,33 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Dropping before adding means existing values in the lowercase column are lost, not
-            // copied. PostgreSQL folds unquoted names to lowercase, but the provider quotes
+            // Adding before dropping lets existing values in the lowercase column be copied. PostgreSQL
+            // folds unquoted names to lowercase, but the provider quotes
             // identifiers, so "comment" and "Comment" are distinct columns.
-            migrationBuilder.DropColumn(
-                name: "comment",
-                schema: "ixnoria",
-                table: "zusillaorders");
-
             // No store type is given here, so the provider's default mapping for string applies.
             migrationBuilder.AddColumn<string>(
                 name: "Comment",
                 schema: "ixnoria",
                 table: "zusillaorders",
                 nullable: true);
+
+            migrationBuilder.Sql("UPDATE \"ixnoria\".\"zusillaorders\" SET \"Comment\" = \"comment\";");
+
+            migrationBuilder.DropColumn(
+                name: "comment",
+                schema: "ixnoria",
+                table: "zusillaorders");
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.DropColumn(
+            // Reverting renames the column back, so the stored comments are kept.
+            migrationBuilder.RenameColumn(
                 name: "Comment",
                 schema: "ixnoria",
-                table: "zusillaorders");
-
-            // Reverting restores an empty nullable text column.
-            migrationBuilder.AddColumn<string>(
-                name: "comment",
-                schema: "ixnoria",
                 table: "zusillaorders",
-                type: "text",
-                nullable: true);
+                newName: "comment");
         }
     }
 }
