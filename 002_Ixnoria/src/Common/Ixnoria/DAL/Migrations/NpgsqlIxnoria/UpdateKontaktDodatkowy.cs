@@ -17,7 +17,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 columns: table => new
                 {
                     IdKontaktDodatkowy = table.Column<int>(type: "integer", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                        .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.None),
                     Informacja = table.Column<string>(type: "text", nullable: false),
                     OwnerId = table.Column<int>(type: "integer", maxLength: 20, nullable: false),
                     OwnerTyp = table.Column<string>(type: "text", nullable: false)
