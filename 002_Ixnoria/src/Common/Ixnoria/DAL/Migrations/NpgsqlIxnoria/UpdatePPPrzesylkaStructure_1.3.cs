@@ -124,6 +124,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "", (bool)true, "" }
                 });
 
+            // Moves the identity sequence past the explicitly seeded keys so generated keys do not
+            // collide with them.
+            migrationBuilder.Sql("SELECT setval(pg_get_serial_sequence('statusytransportowe', 'status'), (SELECT MAX(status) FROM statusytransportowe));");
+
             // Seeds the fixed set of transport type codes. is_group is true only for CAR among
             // these rows. Reapplying this step against existing rows fails on the primary key.
             migrationBuilder.InsertData(
@@ -161,7 +165,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     rok = table.Column<int>(type: "integer", nullable: false),
                     status_realizacji = table.Column<int>(type: "integer", nullable: false),
                     data_realizacji = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-                    typ_spedycji = table.Column<short>(type: "smallint", nullable: false),
+                    typ_spedycji = table.Column<string>(type: "character varying(10)", maxLength: 10, nullable: false),
                     id_status = table.Column<short>(name: "id_status", type: "smallint", nullable: false),
                     symbol_sped = table.Column<string>(type: "character varying(20)", maxLength: 20, nullable: false),
                     nazwa_sped = table.Column<string>(type: "text", nullable: false),
