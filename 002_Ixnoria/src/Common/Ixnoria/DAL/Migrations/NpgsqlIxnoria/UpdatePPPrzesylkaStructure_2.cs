@@ -1244,7 +1244,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordUpdate", b =>
                 {
-                    b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", "DbVersion")
+                    b.HasOne("Ixnoria.Common.DAL.Models.History.ExtColumn", "Column")
                         .WithMany("RecordUpdates")
                         .HasForeignKey("ColumnId");
 
