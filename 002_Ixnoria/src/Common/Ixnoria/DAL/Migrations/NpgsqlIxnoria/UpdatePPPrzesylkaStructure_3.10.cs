@@ -95,6 +95,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     // The column type is set explicitly to timestamp with time zone. The other
                     // DateTime columns take the provider's default mapping for DateTime.
+                    b.Property<int>("Id").ValueGeneratedOnAdd();
                     b.Property<DateTime>("DataModyfikacji").HasColumnType("timestamp with time zone");
                     // Wygasniecie and Wylogowano are non-nullable value types, so every session
                     // row must carry both values.
