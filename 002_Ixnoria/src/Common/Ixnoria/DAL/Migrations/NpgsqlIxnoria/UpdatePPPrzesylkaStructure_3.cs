@@ -134,9 +134,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 });
 
             // Explicit IDs are written into an identity-by-default column, so PostgreSQL's
-            // identity sequence is not advanced by this insert and still starts at 1. A later
-            // insert that leaves ID to the database will collide with seeded row 1 and fail on the
-            // primary key until the sequence is moved past 47.
+            // identity sequence is not advanced by this insert. The sequence is therefore moved
+            // to the highest seeded ID right after the insert, so later inserts that leave ID to
+            // the database get fresh keys.
             migrationBuilder.InsertData(
                 schema: "public",
                 table: "MI_MiejsceOdbioruPrzesylek",
@@ -191,6 +191,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)12, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "Kierowca 6", "Asfalt", true },
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "Płk. Łokietka", "Kierowca 10", true }
                 });
+
+            migrationBuilder.Sql(
+                @"SELECT setval(pg_get_serial_sequence('public.""MI_MiejsceOdbioruPrzesylek""', 'ID'), (SELECT MAX(""ID"") FROM public.""MI_MiejsceOdbioruPrzesylek""));");
 
             // Both indexes are non-unique and cover only PrzesylkaRealizacjaId. This lets lookups
             // by that column avoid a full table scan, and it still allows many rows to refer to
