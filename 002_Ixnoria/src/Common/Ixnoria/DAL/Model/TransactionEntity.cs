@@ -32,9 +32,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Model
             protected TransactionEntityDapperMapping()
             {
                 ToTable("transaction");
-                // Maps the key to id_transaction, while the migrations create the column as
-                // IdTransaction.
-                Map(f => f.IdTransaction).ToColumn("id_transaction");
+                // Maps the key to IdTransaction, the column name the migrations create.
+                Map(f => f.IdTransaction).ToColumn("IdTransaction");
                 Map(f => f.GuidCustomer).ToColumn("guid_customer");
                 Map(f => f.LineNumber).ToColumn("line_number");
                 Map(f => f.Email).ToColumn("email");
