@@ -29,6 +29,8 @@ public class IxnoriaContext : DbContext, IIxnoriaContext, ILauncherContext, IDbC
 {
     private ConnectionStringData? _connectionStringData;
 
+    private IDbConfiguration? _dbConfiguration;
+
     /// <summary>
     /// One static factory is shared by every context instance, so EF Core's internal service
     /// provider can be cached across contexts instead of being rebuilt for each new factory.
@@ -45,16 +47,47 @@ public class IxnoriaContext : DbContext, IIxnoriaContext, ILauncherContext, IDbC
     {
         _connectionStringData = new ConnectionStringData(dbConfiguration.DatabaseConfiguration);
 
-        // The handler captures this context, so the configuration object keeps it reachable for as
-        // long as the event source lives; the subscription is never removed.
-        dbConfiguration.DatabaseConfigurationChanged += () =>
+        // The handler captures this context, so the configuration object keeps it reachable until
+        // the subscription is removed when the context is disposed.
+        _dbConfiguration = dbConfiguration;
+        dbConfiguration.DatabaseConfigurationChanged += OnDatabaseConfigurationChanged;
+    }
+
+    private void OnDatabaseConfigurationChanged()
+    {
+        var dbConfiguration = _dbConfiguration;
+        if (dbConfiguration is null)
         {
-            _connectionStringData = new ConnectionStringData(dbConfiguration.DatabaseConfiguration);
-            // Calling OnConfiguring on a fresh builder only logs and builds a throwaway options
-            // object; the new settings take effect only if this context has not yet been
-            // configured, because EF Core reads OnConfiguring once per context instance.
-            OnConfiguring(new DbContextOptionsBuilder<IxnoriaContext>());
-        };
+            return;
+        }
+
+        _connectionStringData = new ConnectionStringData(dbConfiguration.DatabaseConfiguration);
+        // Calling OnConfiguring on a fresh builder only logs and builds a throwaway options
+        // object; the new settings take effect only if this context has not yet been
+        // configured, because EF Core reads OnConfiguring once per context instance.
+        OnConfiguring(new DbContextOptionsBuilder<IxnoriaContext>());
+    }
+
+    private void UnsubscribeConfigurationChanged()
+    {
+        var dbConfiguration = _dbConfiguration;
+        if (dbConfiguration is not null)
+        {
+            dbConfiguration.DatabaseConfigurationChanged -= OnDatabaseConfigurationChanged;
+            _dbConfiguration = null;
+        }
+    }
+
+    public override void Dispose()
+    {
+        UnsubscribeConfigurationChanged();
+        base.Dispose();
+    }
+
+    public override System.Threading.Tasks.ValueTask DisposeAsync()
+    {
+        UnsubscribeConfigurationChanged();
+        return base.DisposeAsync();
     }
 
     public IxnoriaContext(IConnectionStringData connectionStringData) : base()
