@@ -47,7 +47,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp
 					ActiveLogger.Instance.Log($"FtpPathsGetter: {address} (Endpoint passed)\r\nResponse: {responseDecrypted}");
 					return responseDecrypted;
 				}
-				catch (HttpRequestException ex)
+				catch (Exception ex)
 				{
 					ActiveLogger.Instance.LogError($"FtpPathsGetter: {address} (Endpoint passed)\r\nResponse: {responseString}\r\nException of", ex);
 				}
