@@ -37,14 +37,13 @@ namespace Ixnoria.Common.Ixnoria.Ftp
             {
                 var main = FtpPathsGetter.GetAppVersionsRoot();
                 // If the update root cannot be parsed as an SFTP address, a fixed server and the
-                // "/Ixnoria/main" root are used instead.
+                // "/Ixnoria/main/" root are used instead.
                 var parsingResult = SftpAddressParsingHelper.TryParse(main, out var mainAddress) ? mainAddress : null;
-                var rootAddress = parsingResult == null ? "/Ixnoria/main" : parsingResult.RelativeAddress;
+                var rootAddress = parsingResult == null ? "/Ixnoria/main/" : parsingResult.RelativeAddress;
 
                 serverAddress = parsingResult == null ? FtpData.H_OV_ZDA_VARIABLE : parsingResult.ServerAddress;
-                // No slash is inserted here, so the root is expected to end with one or the file
-                // lands next to it, e.g. "/Ixnoria/main" + "a.txt" gives "/Ixnoria/mainA.txt"
-                // style joins.
+                // No slash is inserted here, so the root is expected to end with one, as the
+                // fallback "/Ixnoria/main/" and the "/seafile/" root from /paths do.
                 fileAddress = rootAddress + relativeAddress;
             }
 
