@@ -65,7 +65,9 @@ namespace Ixnoria.Common.Log.Encryption
         public bool TryToRead(out List<string> results)
         {
             results = new List<string>();
-            _bytesLeftToRead = _stream.Length - _encryptedAesLength;
+            // The key header has already been consumed by the constructor, so whatever follows the
+            // current position is message data. This also holds for a nested reader started mid-stream.
+            _bytesLeftToRead = _stream.Length - _stream.Position;
 
             while (_bytesLeftToRead > _bytesInMessageLength)
             {
