@@ -31,7 +31,7 @@ namespace Ixnoria.Common.Log.Encryption
             {
                 // Only the modulus and exponent are written, so the output holds the public key
                 // alone.
-                RSAParameters rsaParameters = RSA.ExportParameters(true);
+                RSAParameters rsaParameters = RSA.ExportParameters(false);
 
                 WriteArray(binaryWriter, rsaParameters.Modulus);
                 WriteArray(binaryWriter, rsaParameters.Exponent);
