@@ -81,6 +81,8 @@ namespace Ixnoria.Common.Log
             else
                 zip = ZipFile.Open(CompressedLogsFilePath, ZipArchiveMode.Create);
 
+            try
+            {
             var filesWithExtensions = GetFilesWithExtensions();
             foreach (var (filePath, match) in filesWithExtensions)
             {
@@ -89,17 +91,20 @@ namespace Ixnoria.Common.Log
                     // Entries can only be read in Update mode; a newly created archive has nothing
                     // to replace.
                     if (zip.Mode != ZipArchiveMode.Create)
-                        zip.Entries.FirstOrDefault(w => w.Name == filePath.Replace(RootDirectoryPath, string.Empty))?.Delete(); // zastępuj istniejący plik w archiwum
+                        zip.Entries.FirstOrDefault(w => w.FullName == filePath.Replace(RootDirectoryPath, string.Empty))?.Delete(); // zastępuj istniejący plik w archiwum
 
                     zip.CreateEntryFromFile(filePath, filePath.Replace(RootDirectoryPath, string.Empty));
                     // Each source file is deleted right after its entry is added; if adding
-                    // throws, the archive is not disposed and already deleted files exist only in
-                    // unsaved entries.
+                    // throws, the archive is still disposed, so entries added so far are saved.
                     File.Delete(filePath);
                 }
             }
 
-            zip.Dispose();
+            }
+            finally
+            {
+                zip.Dispose();
+            }
         }
     }
 }
