@@ -103,7 +103,9 @@ public abstract class FileStreamWriterSupplierBase : IStreamWriterSupplier, IDis
         var path = _fileNameSupplier.GetFilePath();
         // Path.GetDirectoryName gives an empty string for a bare file name, and
         // Directory.CreateDirectory throws on that.
-        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        var directory = Path.GetDirectoryName(path);
+        if (!string.IsNullOrEmpty(directory))
+            Directory.CreateDirectory(directory);
         var attributes = _fileStreamAttributesSupplier.GetFileStreamAttributes();
         _fileStreamGetter = () => File.Open(path, attributes.FileMode, attributes.FileAccess, attributes.FileShare);
         // The time is stored even if no write follows, so the next time check compares against
