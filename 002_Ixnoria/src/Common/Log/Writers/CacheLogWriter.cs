@@ -63,7 +63,7 @@ namespace Ixnoria.Common.Log.Writers
             lock (_cachedLogs)
             {
                 // usuwa najstarszy dodany log jak nie ma miejsca na kolejny
-                if (_cachedLogs.Count >= _limitOfRecords)
+                if (_cachedLogs.Count > 0 && _cachedLogs.Count >= _limitOfRecords)
                     _cachedLogs.RemoveAt(0);
 
                 _cachedLogs.Add(message);
