@@ -47,7 +47,7 @@ namespace Ixnoria.Common.Log.Writers
         {
             // Falls back when there is no entry assembly, for example when called from unmanaged
             // code.
-            var path = Assembly.GetEntryAssembly()?.Location ?? GetIxnoriaDir();
+            var path = Assembly.GetEntryAssembly()?.Location ?? GetIxnoriaDir() + "\\";
             var lastIndex = path.LastIndexOf('\\');
             // Keeps the trailing backslash; for a path without one, lastIndex is -1 and the result
             // is empty.
