@@ -315,7 +315,7 @@ namespace Ixnoria.Common.Mail
                     var folder = _imapClient.GetFolder(personalRoot);
                     folder.Create(_imapConfiguration.SentCatalog, true);
                 }
-                var fld = _imapClient.GetFolder(_imapConfiguration.SentCatalog);
+                var fld = _imapClient.GetFolder(personalRoot).GetSubfolder(_imapConfiguration.SentCatalog);
                 if (fld == null)
                 {
                     this.LogWarning("Not Found Folder " + _imapConfiguration.SentCatalog, "Red", "Red", 346);
