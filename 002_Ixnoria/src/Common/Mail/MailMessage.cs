@@ -171,10 +171,10 @@ public class MailMessage : ILoggable
             {
                 builder.LinkedResources.Add(inlineImage);
                 // Every occurrence of the image's file name in the body is swapped for its cid
-                // reference; for "logo.png" the text "logo.png" becomes "cid: " followed by the
+                // reference; for "logo.png" the text "logo.png" becomes "cid:" followed by the
                 // Content-Id.
                 if (!string.IsNullOrEmpty(inlineImage.ContentDisposition?.FileName))
-                    _textPart = _textPart.Replace(Path.GetFileName(inlineImage.ContentDisposition.FileName), $"cid: {inlineImage.ContentId}");
+                    _textPart = _textPart.Replace(Path.GetFileName(inlineImage.ContentDisposition.FileName), $"cid:{inlineImage.ContentId}");
             }
         }
         builder.HtmlBody = _textPart;
