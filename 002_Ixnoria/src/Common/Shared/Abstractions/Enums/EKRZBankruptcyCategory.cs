@@ -49,10 +49,9 @@ public enum EKRZBankruptcySubcategory
     [KRZBankruptcyMetadata(EKRZBankruptcyCategory.WniosekOgloszenieUpadlosciZlozonyPrzezDluznika)]
     WpisDoRepertorium = 1,
     /// <summary>
-    /// A returned debtor's petition is mapped to FinalBankruptcy, the same status as a final
-    /// declaration.
+    /// A returned debtor's petition sets no debtor status, since no bankruptcy was declared.
     /// </summary>
-    [KRZBankruptcyMetadata(EKRZBankruptcyCategory.WniosekOgloszenieUpadlosciZlozonyPrzezDluznika, EKRZDebtorStatus.FinalBankruptcy)]
+    [KRZBankruptcyMetadata(EKRZBankruptcyCategory.WniosekOgloszenieUpadlosciZlozonyPrzezDluznika)]
     ZwrotWniosku = 2,
     [KRZBankruptcyMetadata(EKRZBankruptcyCategory.WniosekOgloszenieUpadlosciZlozonyPrzezDluznika)]
     OdrzucenieOddalenie = 3,
