@@ -98,13 +98,14 @@ public class StateManager<T> : IStateBroadcaster<T>, IAsyncStateBroadcaster<T>, 
             return;
         }
 
-        // Marked set before the equality check, so after a Flush, re-setting the old value is set
-        // again yet, when equal, sends no notification.
+        // Marked set before the equality check; the equality shortcut only applies when a value
+        // was already set, so a first set after a Flush always notifies.
+        var wasSet = _isSet;
         _isSet = true;
 
         // Equality uses the default comparer for T, so reference types without an Equals override
         // compare by reference.
-        if (CheckEqualityBeforeSwitchingState && EqualityComparer<T>.Default.Equals(_currentState, newState))
+        if (CheckEqualityBeforeSwitchingState && wasSet && EqualityComparer<T>.Default.Equals(_currentState, newState))
             return;
 
         if (toStringConverter != null)
