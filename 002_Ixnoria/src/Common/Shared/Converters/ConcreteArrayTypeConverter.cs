@@ -21,7 +21,7 @@ namespace Ixnoria.Common.Shared.Converters
         public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue,
             JsonSerializer serializer)
         {
-            return serializer.Deserialize<TConcrete[]>(reader).Cast<TInterface>().ToArray();
+            return serializer.Deserialize<TConcrete[]>(reader)?.Cast<TInterface>().ToArray();
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
