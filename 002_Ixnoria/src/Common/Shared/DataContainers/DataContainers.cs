@@ -60,14 +60,19 @@ namespace Ixnoria.Common.Shared.DataContainers
 					}
 				}
 
-				// This adds the prefix only when the text does not already start with "ul.", so it
-				// is never doubled. A street stored as "Długa 5" becomes "ul. Długa 5".
-				if (!string.IsNullOrWhiteSpace(ulicaWithSkrot) && !ulicaWithSkrot.StartsWith("ul."))
+				// This adds the prefix only to a bare street name that does not already start with
+				// "ul.", so it is never doubled. A street stored as "Długa 5" becomes "ul. Długa 5".
+				if (string.IsNullOrWhiteSpace(this.UlicaWithSkrot) && !string.IsNullOrWhiteSpace(ulicaWithSkrot) && !ulicaWithSkrot.StartsWith("ul."))
 				{
 					ulicaWithSkrot = "ul. " + ulicaWithSkrot;
 				}
 
 				// MIEJSCOWSOC POCZTA
+				if (!string.IsNullOrWhiteSpace(this.Miejscowosc))
+				{
+					miejscowoscPoczta = this.Miejscowosc;
+				}
+
 				if (!string.IsNullOrWhiteSpace(this.Miejscowosc) && !string.IsNullOrWhiteSpace(this.Poczta))
 				{
 					var equals = this.Miejscowosc.ToUpper() == this.Poczta.ToUpper();
@@ -234,7 +239,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 			{
 				// Null parts are treated as empty, so building the text never throws.
 				var temp = (FirstName ?? string.Empty) + " " + (LastName ?? string.Empty) + " (" + (Court ?? string.Empty);
-				var result = string.IsNullOrWhiteSpace(temp) ? string.Empty : temp;
+				var result = string.IsNullOrWhiteSpace(FirstName) && string.IsNullOrWhiteSpace(LastName) && string.IsNullOrWhiteSpace(Court) ? string.Empty : temp;
 				return result;
 			}
 		}
