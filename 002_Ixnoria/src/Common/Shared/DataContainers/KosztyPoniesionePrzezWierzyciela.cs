@@ -160,9 +160,10 @@ public class KosztyPoniesionePrzezWierzycielaDecorated : KosztyPoniesionePrzezWi
                      " - " + B_WydatkiSplaconePrzezDluznika.Kwota.ToString("N", nfi) +
                      " - " + C1_ZwrotZaliczkiWierzycielaNaWydatkiOplaconyPRzezDluznika.Kwota.ToString("N", nfi) +
                      " - " + C2_ZwrotZaliczkiWierzycielaNaOplatyOplaconyPRzezDluznika.Kwota.ToString("N", nfi) +
-                     " + " + D1_NiesplaconaOplataZaPoszukiwanieMajatku.Kwota.ToString("N", nfi);
-        // The comparison uses KwotaKosztow(), which includes D2. The terms printed above stop at
-        // D1, so the printed left side does not always add up to the compared amount.
+                     " + " + D1_NiesplaconaOplataZaPoszukiwanieMajatku.Kwota.ToString("N", nfi) +
+                     " + " + D2_NiesplaconaOplataZaOdnalezienieMajatku.Kwota.ToString("N", nfi);
+        // The comparison uses KwotaKosztow(), which includes D2. The terms printed above include
+        // D2 as well, so the printed left side adds up to the compared amount.
         if (KwotaKosztow() < F_ZaliczkaWierzycielaMinusZwrotOdKomornika.Kwota)
 
             wynik += " < " + F_ZaliczkaWierzycielaMinusZwrotOdKomornika.Kwota.ToString("N", nfi) +
