@@ -80,7 +80,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             KspRecord_SingleKosztEgzekucyjny clone = (KspRecord_SingleKosztEgzekucyjny)this.MemberwiseClone();
             // OeWgInfo is a reference, so it is cloned so that edits to the copy do not reach the
             // source entry.
-            clone.OeWgInfo = OeWgInfo.MakeClone();
+            clone.OeWgInfo = OeWgInfo?.MakeClone();
             return clone;
         }
 
