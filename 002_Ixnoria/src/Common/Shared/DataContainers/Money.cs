@@ -135,13 +135,13 @@ namespace Ixnoria.Common.Shared.DataContainers
 
         public string ToString(string intToStringFormatForZlotowki)
         {
-            var result = string.Format("{0}.{1}", this.Zl.ToString(intToStringFormatForZlotowki).Replace("BRAK", string.Empty), this.Gr);
+            var result = string.Format("{0}{1}.{2:00}", (this._totalGr < 0 && this.Zl == 0) ? "-" : string.Empty, this.Zl.ToString(intToStringFormatForZlotowki).Replace("BRAK", string.Empty), Math.Abs(this.Gr));
             return result;
         }
 
         public override string ToString()
         {
-            var result = this.ToString("N2");
+            var result = this.ToString("N0");
             return result;
         }
     }
