@@ -41,15 +41,15 @@ namespace Ixnoria.Common.Shared.DataContainers.OverlordPostProcessing
         /// Deducts the creditor's asset-search net share from the debtor's total: costs of 300 with
         /// a creditor share of 100 give 200.
         /// </summary>
-        public decimal Sum_N => AllKosztObjects?.Sum(x => x?.KwotaN_WithVat ?? decimal.Zero) - WierzycielPoszukiwanieMajatku?.Kwota53a_2N ?? decimal.Zero;
+        public decimal Sum_N => (AllKosztObjects?.Sum(x => x?.KwotaN_WithVat ?? decimal.Zero) ?? decimal.Zero) - (WierzycielPoszukiwanieMajatku?.Kwota53a_2N ?? decimal.Zero);
         /// <summary>
         /// Same deduction as Sum_N, using the creditor's gross share.
         /// </summary>
-        public decimal Sum_S => AllKosztObjects?.Sum(x => x?.KwotaS_Suma_WithVat ?? decimal.Zero) - WierzycielPoszukiwanieMajatku?.Kwota53a_2S ?? decimal.Zero;
+        public decimal Sum_S => (AllKosztObjects?.Sum(x => x?.KwotaS_Suma_WithVat ?? decimal.Zero) ?? decimal.Zero) - (WierzycielPoszukiwanieMajatku?.Kwota53a_2S ?? decimal.Zero);
         /// <summary>
         /// Same deduction as Sum_N, using the creditor's PZ share.
         /// </summary>
-        public decimal Sum_Pz => AllKosztObjects?.Sum(x => x?.KwotaPZ_WithVat ?? decimal.Zero) - WierzycielPoszukiwanieMajatku?.Kwota53a_2Pz ?? decimal.Zero;
+        public decimal Sum_Pz => (AllKosztObjects?.Sum(x => x?.KwotaPZ_WithVat ?? decimal.Zero) ?? decimal.Zero) - (WierzycielPoszukiwanieMajatku?.Kwota53a_2Pz ?? decimal.Zero);
 
         /// <summary>
         /// Optional. It holds the part of the asset-search cost that the creditor bears rather than
