@@ -44,6 +44,8 @@ namespace Ixnoria.Common.Shared.DataContainers
             { "Gkms", ETypSprawy.GKm },
             { "GKms", ETypSprawy.GKm },
             { "GKMS", ETypSprawy.GKm },
+            { "gkm", ETypSprawy.GKm },
+            { "gkms", ETypSprawy.GKm },
         };
         public ETypSprawy TypSprawy { get; private set; }
         public int NumerSprawy { get; private set; }
