@@ -54,7 +54,7 @@ namespace Ixnoria.Common.Shared.DataContainers
                 if (x is null && y is null) return true;
                 // Equality is by Sygnatura only; ID and dates are ignored.
                 return x != null && y != null
-                        ? x.Sygnatura.Equals(y.Sygnatura)
+                        ? object.Equals(x.Sygnatura, y.Sygnatura)
                         : false;
             }
 
@@ -64,7 +64,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             public int GetHashCode(TinySprawa obj)
             {
                 return obj != null
-                    ? obj.Sygnatura.GetHashCode()
+                    ? obj.Sygnatura?.GetHashCode() ?? 0
                     : HashCode.Combine<TinySprawa>(null);
             }
         }
