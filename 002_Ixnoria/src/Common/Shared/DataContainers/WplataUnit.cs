@@ -181,9 +181,8 @@ namespace Ixnoria.Common.Shared.DataContainers
         public IWplataUnit MakeClone()
         {
             // Argument order follows the constructor, which takes isUznanie before isPozaKsiega.
-            // RodzajWplatySubType and Id_tytul_wyknawczy are not passed, so the clone has NIEZNANY
-            // and null for them. UserData is passed as a single params element, so the clone's
-            // UserData holds this list as one entry rather than its items.
+            // RodzajWplatySubType and Id_tytul_wyknawczy are not constructor parameters, so they are
+            // copied after construction. UserData items are passed through CloneUserData.
             var thisClone = new WplataUnit(
                 Kwota,
                 Data,
@@ -195,8 +194,10 @@ namespace Ixnoria.Common.Shared.DataContainers
                 Id_ksiega_pieniezna,
                 IsUznanie_aka_UposledzonyWpis,
                 IsPozaKsiega_aka_UposledzonyWpis,
-                this.UserData
+                CloneUserData()!.Cast<object>().ToArray()
             );
+            thisClone.RodzajWplatySubType = RodzajWplatySubType;
+            thisClone.Id_tytul_wyknawczy = Id_tytul_wyknawczy;
             return thisClone;
         }
 
