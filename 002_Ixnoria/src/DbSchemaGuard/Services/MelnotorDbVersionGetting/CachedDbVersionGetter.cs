@@ -36,11 +36,12 @@ namespace Ixnoria.DbSchemaGuard.Services.MelnotorDbVersionGetting
             {
                 return _prviousResult;
             }
+            // Key fields are set after the await, so if the wrapped call throws, the next call
+            // with the same data repeats the lookup.
+            var result = await _melnotorDbVersionGetter.GetMelnotorDbVersionAsync(connData);
             _previousConnectionString = conn;
             _previousIsPostgres = connData.IsPostgres;
-            // Key fields are set before the await, so if the wrapped call throws, the next call
-            // with the same data returns the earlier stored result.
-            _prviousResult = await _melnotorDbVersionGetter.GetMelnotorDbVersionAsync(connData);
+            _prviousResult = result;
             return _prviousResult;
         }
     }
