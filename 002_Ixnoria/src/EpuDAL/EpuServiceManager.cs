@@ -35,13 +35,13 @@ namespace EpuDAL
                 {
                     this.Log($"Tworzenie połącznia z WCF: epuServiceClient ...", "EpuDAL.EpuServiceConnector.EpuServiceClient", "Create", 27);
                     _epuServiceClient = new EpuServiceClient();
+                    // Must run after the assignment above, because ConfigureEpuService changes
+                    // nothing while _epuServiceClient is still null, and before InnerChannel is read.
+                    ConfigureEpuService();
                     _epuServiceClient.InnerChannel.Faulted += epuServiceClient_Faulted;
                     _epuServiceClient.InnerChannel.UnknownMessageReceived += epuServiceClient_UnknownMessageReceived;
                     _epuServiceClient.InnerChannel.Opened += epuServiceClient_Opened;
                     _epuServiceClient.InnerChannel.Closed += epuServiceClient_Closed;
-                    // Must run after the assignment above, because ConfigureEpuService changes
-                    // nothing while _epuServiceClient is still null.
-                    ConfigureEpuService();
                 }
 
                 return _epuServiceClient;
@@ -86,7 +86,10 @@ namespace EpuDAL
             if (_epuServiceClient == null)
                 return;
 
-            _epuServiceClient.Close();
+            if (_epuServiceClient.State == CommunicationState.Faulted)
+                _epuServiceClient.Abort();
+            else
+                _epuServiceClient.Close();
             _epuServiceClient.Dispose();
         }
 
@@ -596,7 +599,8 @@ namespace EpuDAL
                 List<AdnotacjaPoco> listaAdnotacji = new List<AdnotacjaPoco>();
 
                 ListaAdnotacjiKomorniczychOutputData listaAdnotacjiKomorniczychOutputData = await PobierzListęAdnotacji(numerStrony, wielkoscStrony, idKlauzuli, typ);
-                listaAdnotacji.AddRange(listaAdnotacjiKomorniczychOutputData.listaAdnotacjiKomorniczych.Select(q => new AdnotacjaPoco(q.id, q.dokumentXml, q.czyaktual, q.idKancelarii)));
+                if (listaAdnotacjiKomorniczychOutputData?.listaAdnotacjiKomorniczych != null)
+                    listaAdnotacji.AddRange(listaAdnotacjiKomorniczychOutputData.listaAdnotacjiKomorniczych.Select(q => new AdnotacjaPoco(q.id, q.dokumentXml, q.czyaktual, q.idKancelarii)));
 
                 this.Log($"Pobrano [{listaAdnotacji.Count}] adnotacji.", "EpuDAL.EpuServiceButler", "ListaAdnotacjiKomorniczych", 770);
                 return listaAdnotacji;
