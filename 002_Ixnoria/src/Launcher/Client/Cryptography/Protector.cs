@@ -24,9 +24,9 @@ namespace Ixnoria.Launcher.Client.Cryptography
         public string Encrypt(string input)
         {
 
-            // Encrypt the data using DataProtectionScope.LocalMachine. The result can be decrypted
-            //  by any user on the same machine.
-            byte[] encrypted = ProtectedData.Protect(Encoding.Unicode.GetBytes(input), entropy, DataProtectionScope.LocalMachine);
+            // Encrypt the data using DataProtectionScope.CurrentUser. The result can be decrypted
+            //  only by the same user on the same machine.
+            byte[] encrypted = ProtectedData.Protect(Encoding.Unicode.GetBytes(input), entropy, DataProtectionScope.CurrentUser);
             // Base64 makes the binary ciphertext storable as text; Decrypt expects this exact
             // form.
             return Convert.ToBase64String(encrypted);
@@ -43,8 +43,18 @@ namespace Ixnoria.Launcher.Client.Cryptography
             // the catch and returns null rather than throwing.
             try
             {
-                //Decrypt the data using DataProtectionScope.LocalMachine.
-                byte[] decryptedData = ProtectedData.Unprotect(Convert.FromBase64String(encryptedData), entropy, DataProtectionScope.LocalMachine);
+                //Decrypt the data using DataProtectionScope.CurrentUser; data stored earlier with
+                // DataProtectionScope.LocalMachine is still read.
+                byte[] raw = Convert.FromBase64String(encryptedData);
+                byte[] decryptedData;
+                try
+                {
+                    decryptedData = ProtectedData.Unprotect(raw, entropy, DataProtectionScope.CurrentUser);
+                }
+                catch (CryptographicException)
+                {
+                    decryptedData = ProtectedData.Unprotect(raw, entropy, DataProtectionScope.LocalMachine);
+                }
 
                 // Must match the UTF-16 encoding used in Encrypt.
                 return Encoding.Unicode.GetString(decryptedData);
