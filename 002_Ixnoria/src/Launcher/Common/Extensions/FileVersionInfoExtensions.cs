@@ -13,13 +13,14 @@ namespace Ixnoria.Launcher.Common.Extensions
         {
             try
             {
-                if (!String.IsNullOrEmpty(fv.FileVersion))
+                Version parsed;
+                if (!String.IsNullOrEmpty(fv.FileVersion) && Version.TryParse(fv.FileVersion, out parsed))
                 {
-                    return new Version(fv.FileVersion);
+                    return parsed;
                 }
                 else
                 {
-                    // Used when the string is empty; the numeric parts are always present.
+                    // Used when the string is empty or not parseable; the numeric parts are always present.
                     return new Version(fv.FileMajorPart, fv.FileMinorPart, fv.FileBuildPart, fv.FilePrivatePart);
                 }
             }
@@ -37,9 +38,10 @@ namespace Ixnoria.Launcher.Common.Extensions
         {
             try
             {
-                if (!String.IsNullOrEmpty(fv.ProductVersion))
+                Version parsed;
+                if (!String.IsNullOrEmpty(fv.ProductVersion) && Version.TryParse(fv.ProductVersion, out parsed))
                 {
-                    return new Version(fv.ProductVersion);
+                    return parsed;
                 }
                 else
                 {
