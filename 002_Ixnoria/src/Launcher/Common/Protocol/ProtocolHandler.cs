@@ -73,6 +73,8 @@ namespace Ixnoria.Launcher.Common.Protocol
         /// </summary>
         private static string GenerateProtocolReg(string protocolName, string exeFullPath)
         {
+            exeFullPath = exeFullPath.Replace("\\", "\\\\").Replace("\"", "\\\"");
+
             return
 @"Windows Registry Editor Version 5.00
 [HKEY_CLASSES_ROOT\" + protocolName + @"]
@@ -87,7 +89,7 @@ namespace Ixnoria.Launcher.Common.Protocol
 [HKEY_CLASSES_ROOT\" + protocolName + @"\shell\open]
 
 [HKEY_CLASSES_ROOT\" + protocolName + @"\shell\open\command]
-@=""" + exeFullPath + @"  """ + @"%1""""";
+@=""" + exeFullPath + @"  \""" + @"%1\""""";
         }
     }
 }
