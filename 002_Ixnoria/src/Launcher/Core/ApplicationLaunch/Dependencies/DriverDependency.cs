@@ -139,14 +139,12 @@ internal class DriverDependency : DependencyBase, IDependency, ILoggable
                 return false;
             }
 
-            // Only lines beginning "Published" are kept, so this relies on pnputil printing
-            // English labels; on a localized system no line matches and the driver is reported
-            // missing.
-            var driverLines = output.Split(new[] { "\r\n" }, StringSplitOptions.None).Where(x=>x.StartsWith("Published"));
+            // Lines are matched by their ".inf" value rather than by label, so localized
+            // pnputil output is handled as well.
+            var driverLines = output.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(x => x.TrimEnd()).Where(x => x.EndsWith(".inf", StringComparison.OrdinalIgnoreCase));
             this.Log($"Got {driverLines.Count()} driver lines");
             result = driverLines
-                .Select(x => x.Split([": "], StringSplitOptions.None)[1])
-                .Select(x => x.Substring(x.LastIndexOf(' ') + 1))
+                .Select(x => x.Substring(x.LastIndexOfAny(new[] { ' ', ':', '\t' }) + 1))
                 .Contains(driverInfName);
 
             if (result)
