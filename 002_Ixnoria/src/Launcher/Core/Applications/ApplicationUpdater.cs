@@ -118,6 +118,9 @@ namespace Ixnoria.Launcher.Core.Applications
             catch (Exception e)
             {
                 this.LogError(e, "install or update", "Failed to install or update application", 127);
+                return application.LastUpdateOrInstallStatus = application.LastUpdateOrInstallStatus == UpdateStatusEnum.Downloading
+                    ? UpdateStatusEnum.FailedToDownload
+                    : UpdateStatusEnum.FailedToExtract;
             }
             finally
             {
