@@ -51,8 +51,9 @@ namespace Ixnoria.Tests.Launcher
 			configuration.Settings.LastOrganizationId = Guid.NewGuid();
 			configuration.Settings.LastUserId = Guid.NewGuid();
 			configuration.SaveConfigurationToFile();
-			// The key file that EncryptionKeyHandler keeps for the signed-in user, at the root of the drive.
-			_keyFile = "/" + configuration.Settings.LastOrganizationId + "_" + configuration.Settings.LastUserId + ".key";
+			// The key file that EncryptionKeyHandler keeps for the signed-in user, in the local application data folder.
+			_keyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+				configuration.Settings.LastOrganizationId + "_" + configuration.Settings.LastUserId + ".key");
 			using (var context = new NpgsqlIxnoriaContext(database.Data))
 				context.Database.Migrate();
 			_host = StartupChainTests.BuildHost();

@@ -133,8 +133,8 @@ namespace Ixnoria.Launcher.Core.Applications
 
         private string GetFilePath()
         {
-            // The file is named after the organization and user ids, for example "/5_12.key".
-            return "/" + GetLoggedUser() + ".key";
+            // The file is named after the organization and user ids, for example "5_12.key", and kept in the local application data folder.
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), GetLoggedUser() + ".key");
         }
 
         private string GetLoggedUser()
