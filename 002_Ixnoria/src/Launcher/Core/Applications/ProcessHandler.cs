@@ -53,6 +53,8 @@ namespace Ixnoria.Launcher.Core.Applications
                 .Get(x => x.LauncherId == _configuration.Settings.InstanceGUID &&
                 x.ProcessId == processId &&
                 x.ProcessName == processName && x.Deleted == null).FirstOrDefault();
+            if (processFromDb == null)
+                return;
 
             // Ending a process stamps Deleted in UTC instead of removing the row, keeping its
             // history.
