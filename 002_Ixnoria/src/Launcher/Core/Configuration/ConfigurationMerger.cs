@@ -55,7 +55,8 @@ namespace Ixnoria.Launcher.Core.Configuration
                 {
                     if(mainPoint.Element(el.Name) is null)
                     {
-                        (mainPoint.Elements().Last() as XNode)!.AddAfterSelf(el);
+                        if(mainPoint.Elements().LastOrDefault() is XNode last) last.AddAfterSelf(el);
+                        else mainPoint.Add(el);
                     }
                 }
             }
