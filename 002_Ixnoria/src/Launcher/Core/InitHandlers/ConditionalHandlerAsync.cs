@@ -23,12 +23,12 @@ namespace Ixnoria.Launcher.Core.InitHandlers
 		}
 
 		/// <summary>
-		/// async void returns to the caller at the first await, so the base class's task completes
-		/// before the condition does and a fault here is not observed by its continuation.
+		/// The condition is waited on here, so the base class's task completes only after the condition
+		/// does and a fault here is observed by its continuation.
 		/// </summary>
-		public override async void Handle(object data)
+		public override void Handle(object data)
 		{
-			if (await _condition(data))
+			if (_condition(data).GetAwaiter().GetResult())
 			{
 				OnSuccessHandler?.HandleWithAction();
 			}
