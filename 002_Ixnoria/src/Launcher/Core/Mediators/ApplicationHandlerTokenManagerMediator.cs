@@ -2,13 +2,15 @@ using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Core.Managers;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Common.Shared.Behaviours.Abstraction.Initialization;
+using Ixnoria.Common.Log;
 
+using System;
 using System.Linq;
 
 namespace Ixnoria.Launcher.Core.Mediators
 {
     public class ApplicationHandlerTokenManagerMediator :
-        ISimpleInitializable
+        ISimpleInitializable, ILoggable
     {
         private readonly ITokenManager _tokenManager;
         private readonly IApplicationHandler _applicationHandler;
@@ -24,8 +26,9 @@ namespace Ixnoria.Launcher.Core.Mediators
         }
 
         /// <summary>
-        /// Async void: exceptions from releasing a token are not caught here, and callers raising
-        /// the event do not wait for the releases.
+        /// Async void: the list is copied first, since it may change between releases, and exceptions
+        /// from releasing a token are logged per application here; callers raising the event do not
+        /// wait for the releases.
         /// </summary>
         private async void ApplicationHandler_FinishedHandlingApplications()
         {
@@ -33,11 +36,19 @@ namespace Ixnoria.Launcher.Core.Mediators
             // process is Closed give back their token. Releases run one after another.
             foreach (var application in _applicationHandler
                 .GetHandledAndVisibleApplications()
-                .Where(x => x.IsLicensed))
+                .Where(x => x.IsLicensed).ToList())
             {
                 if (application.ProcessState == ProcessStateEnum.Closed)
                 {
-                    await _tokenManager.ReleaseTokenForApplicationAsync(application);
+                    try
+                    {
+                        await _tokenManager.ReleaseTokenForApplicationAsync(application);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Keep releasing tokens for the remaining closed applications.
+                        this.LogError(ex);
+                    }
                 }
             }
         }
