@@ -80,10 +80,10 @@ internal class DatabaseCreator : DbBase
         DbDataReader? reader = null;
         try
         {
-            // The name is compared exactly here. CreateDatabasePostgres lower-cases the name, so a
-            // mixed-case setting finds no match after creation.
+            // The name is lower-cased here, as CreateDatabasePostgres does, so a mixed-case setting
+            // matches the created database.
             command.CommandText = "select datname from pg_database WHERE datname = @databaseName;";
-            AddDatabaseNameParameter(command, _ixnoriaDatabaseName);
+            AddDatabaseNameParameter(command, _ixnoriaDatabaseName?.ToLowerInvariant());
             reader = command.ExecuteReader();
 
             return reader.HasRows;
@@ -133,9 +133,12 @@ internal class DatabaseCreator : DbBase
     {
         try
         {
-            // Read-committed snapshot is turned on when the database is created, so no later ALTER
-            // has to wait for exclusive access.
-            command.CommandText = string.Format("CREATE DATABASE {0} SET READ_COMMITTED_SNAPSHOT ON;", QuoteMSSQLIdentifier(_ixnoriaDatabaseName));
+            // Read-committed snapshot is turned on right after the database is created, while no
+            // other connection holds it, so the ALTER need not wait for exclusive access.
+            command.CommandText = string.Format("CREATE DATABASE {0};", QuoteMSSQLIdentifier(_ixnoriaDatabaseName));
+            command.ExecuteNonQuery();
+
+            command.CommandText = string.Format("ALTER DATABASE {0} SET READ_COMMITTED_SNAPSHOT ON;", QuoteMSSQLIdentifier(_ixnoriaDatabaseName));
             command.ExecuteNonQuery();
 
             // Runs only if CREATE succeeded. If it fails, the database still exists but the method
