@@ -343,7 +343,7 @@ namespace Ixnoria.Launcher.DAL
                 // Privilege names are compared in upper case, so the case of the returned grant
                 // text does not matter.
                 var upperPrivileges = Privileges.Select(x => x.ToUpper()).ToList();
-                return upperPrivileges.Contains("SELECT") && upperPrivileges.Contains("UPDATE") && upperPrivileges.Contains("SELECT");
+                return upperPrivileges.Contains("SELECT") && upperPrivileges.Contains("UPDATE") && upperPrivileges.Contains("INSERT");
             }
 
             public TablePrivilege(string tableName)
