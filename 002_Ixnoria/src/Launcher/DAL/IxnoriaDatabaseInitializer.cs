@@ -369,9 +369,9 @@ class IxnoriaDatabaseInitializer : ILoggable, IIxnoriaDatabaseInitializer
             return InitializeDatabaseResult.Success;
         }
 
-        // The database already exists, so it is accepted only if the service user owns it. A
+        // The database already exists, so it is accepted only if the connecting login owns it. A
         // database left by another owner fails here instead of being migrated.
-        var dp = new DatabasePrivilegeChecker(new ConnectionStringData(connectionStringData) { Database = databaseName }, LauncherConstants.DatabaseUser, LauncherConstants.DatabaseUserPassword);
+        var dp = new DatabasePrivilegeChecker(new ConnectionStringData(connectionStringData) { Database = databaseName });
         if (!dp.IsDatabaseOwner())
         {
             this.LogError(LauncherResources.Msg_IxnoriaDatabaseInitializer_BadIxnoriaDatabaseOwner);
