@@ -77,7 +77,7 @@ internal class ServerPrivilegeChecker : Common.DAL.DbBase
 
         try
         {
-            command.CommandText = string.Format(Scripts.POSTGRESQL_SELECT_LOGIN_ROLES, _login);
+            command.CommandText = string.Format(Scripts.POSTGRESQL_SELECT_LOGIN_ROLES, _login.Replace("'", "''"));
             dataReader = command.ExecuteReader();
 
             while (dataReader.Read())
@@ -114,7 +114,7 @@ internal class ServerPrivilegeChecker : Common.DAL.DbBase
 
         try
         {
-            command.CommandText = string.Format(Scripts.SQL_SERVER_SELECT_LOGIN_SERVER_ROLES, _login);
+            command.CommandText = string.Format(Scripts.SQL_SERVER_SELECT_LOGIN_SERVER_ROLES, _login.Replace("'", "''"));
             dataReader = command.ExecuteReader();
 
             while (dataReader.Read())
