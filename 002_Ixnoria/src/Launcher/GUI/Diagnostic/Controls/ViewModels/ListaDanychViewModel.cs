@@ -52,7 +52,7 @@ internal class ListaDanychViewModel : ViewModelBase
 
     public ListaDanychViewModel(IEnumerable<DiagnosticData> diagnosticData)
     {
-        var elements = new ObservableCollection<ListaDanychElementViewModel>(diagnosticData.Select(e => new ListaDanychElementViewModel(e)).OrderByDescending(x => x.SendDate));
+        var elements = new ObservableCollection<ListaDanychElementViewModel>(diagnosticData.OrderByDescending(e => e?.CreationTime).Select(e => new ListaDanychElementViewModel(e)));
         ListaElementowCollectionView = CollectionViewSource.GetDefaultView(elements);
 
         // The default view is taken from a collection created here, so each new list gets its own
