@@ -45,7 +45,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
 
         private void GoToIxnoriaAction(object _)
         {
-            Process.Start("https://app-portal.example");
+            Process.Start(new ProcessStartInfo("https://app-portal.example") { UseShellExecute = true });
         }
 
         public async Task Init(string appName = null, Version version = null)
