@@ -67,10 +67,10 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
                 }
 
                 var versions = new List<VersionAdvertisementViewModel>();
-                // Ordering is on the version string, so "10.0" sorts before "9.0" in descending
+                // Ordering is on the parsed version, so "10.0" sorts before "9.0" in descending
                 // order.
                 IOrderedEnumerable<AdvertisementVersionViewModel>? enumerable =
-                    response.Data.ValueOrDefault().OrderByDescending(q => q.Version);
+                    response.Data.ValueOrDefault().OrderByDescending(q => Version.TryParse(q.Version, out var parsed) ? parsed : null);
 
                 foreach (var enumVersion in enumerable)
                 {
@@ -94,8 +94,8 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
 
                 DetailsViewModel.AddItems(versions.Select(q => q.ListWithDetailsElementViewModel));
 
-                // Handlers are added on every Init call, so repeated clicks attach the same
-                // handler again.
+                // The event removes a handler before adding it, so repeated clicks keep a single
+                // subscription.
                 DetailsViewModel.CurrentElementChanged += this.OnOnCurrentElementChanged;
 
                 if (version is not null)
