@@ -22,6 +22,9 @@ internal partial class VersionAdvertisementViewModel : InitViewModelBase, ILogga
     public AdvertisementContentViewModel DetailsViewModel { get; private set; }
     public ListWithDetailsElementViewModel ListWithDetailsElementViewModel { get; private set; }
 
+    private AdvertisementVersionViewModel _runButtonVersion;
+    private bool _runButtonSubscribed;
+
     public VersionAdvertisementViewModel(
         IAdvertisementHandler advertisementHandler,
         IPreviousVersionRunner previousVersionRunner,
@@ -81,7 +84,12 @@ internal partial class VersionAdvertisementViewModel : InitViewModelBase, ILogga
             DetailsViewModel.SetContent(content.ValueOr(string.Empty));
             DetailsViewModel.SetButtonContent($"{avvm.CreationTime}", isExecutable);
 
-            DetailsViewModel.ButtonClicked += async s => await _previousVersionRunner.RunApplicationAsync(avvm.Version);
+            _runButtonVersion = avvm;
+            if (!_runButtonSubscribed)
+            {
+                _runButtonSubscribed = true;
+                DetailsViewModel.ButtonClicked += async s => await _previousVersionRunner.RunApplicationAsync(_runButtonVersion.Version);
+            }
 
             // Marking the announcement as closed runs last, so it happens only after its content
             // was shown.
