@@ -388,7 +388,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
             }
 
             if (_currentApp != null)
-                GetAppEntityViewModelByName(_currentApp?.Name).CloseConfigurationAction();
+                GetAppEntityViewModelByName(_currentApp?.Name)?.CloseConfigurationAction();
 
             GetAppEntityViewModelByName(application.Name).ShowConfigurationAction();
             _currentApp = application;
