@@ -118,7 +118,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
                 // IsExecuting even when initialization faults, which re-enables the create
                 // command.
                 await Task.Run(async () => dbResult = await _ixnoriaDatabaseInitializer.InitializeDatabaseAsync(DbName))
-                          .ContinueWith((Task<InitDbResult> t) => IsExecuting = false);
+                          .ContinueWith((Task<InitDbResult> t) => { IsExecuting = false; t.GetAwaiter().GetResult(); });
 
                 // Unknown stays the result if the initializer never assigns one, and it falls
                 // through to the generic message in the switch below.
