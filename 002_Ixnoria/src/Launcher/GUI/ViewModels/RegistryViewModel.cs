@@ -55,10 +55,18 @@ namespace Ixnoria.Launcher.GUI.ViewModels
         {
             ExecuteWithProgressSafely(() =>
             {
-                _registryManager.ExecuteRegFiles();
-                // The flag is set to true right after ExecuteRegFiles returns without throwing. If
-                // ExecuteRegFiles throws, this line is never reached.
-                AddRegistryKeysFailed = true;
+                try
+                {
+                    _registryManager.ExecuteRegFiles();
+                    // The flag is cleared right after ExecuteRegFiles returns without throwing. If
+                    // ExecuteRegFiles throws, the flag is set and the exception is passed on.
+                    AddRegistryKeysFailed = false;
+                }
+                catch
+                {
+                    AddRegistryKeysFailed = true;
+                    throw;
+                }
             }, "Dodawanie kluczy rejestru");
         }
 
