@@ -206,15 +206,12 @@ namespace Ixnoria.Launcher.GUI.ViewModels
             var clockSpeedStr = cpuInfo.GetPropertyValue("MaxClockSpeed").ToString();
             var nameStr = cpuInfo.GetPropertyValue("Name").ToString();
             var coresStr = cpuInfo.GetPropertyValue("NumberOfLogicalProcessors").ToString();
-            // The value read from "Duration" becomes CpuSpeed; MaxClockSpeed is fetched and
-            // checked for whitespace but never parsed.
-            var durationStr = cpuInfo.GetPropertyValue("Duration").ToString();
+            // The value read from "MaxClockSpeed" becomes CpuSpeed.
 
             if (!string.IsNullOrWhiteSpace(nameStr.ToString()) 
                 && !string.IsNullOrWhiteSpace(clockSpeedStr.ToString())
                 && !string.IsNullOrWhiteSpace(coresStr.ToString())
-                && !string.IsNullOrWhiteSpace(durationStr.ToString())
-                && long.TryParse(coresStr, out long cores) && long.TryParse(durationStr, out long factorSpeed))
+                && long.TryParse(coresStr, out long cores) && long.TryParse(clockSpeedStr, out long factorSpeed))
             {
                 // Removes trademark marks and keeps the first three words of the name. Example:
                 // "Intel(R) Core(TM) i7-9700 CPU @ 3.00GHz" becomes "Intel Core i7-9700".
