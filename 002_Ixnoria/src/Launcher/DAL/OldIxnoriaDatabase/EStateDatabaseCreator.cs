@@ -1,7 +1,8 @@
 namespace Ixnoria.Launcher.DAL.OldIxnoriaDatabase;
 
 /// <summary>
-/// DatabaseExist is a separate result from Created, so existing databases can be told apart.
+/// ErrorDatabaseExists is a separate result from DatabaseExist (Success), so a database that
+/// already existed can be told apart from one just created.
 /// </summary>
 public enum EStateDatabaseCreator
 {
@@ -12,7 +13,7 @@ public enum EStateDatabaseCreator
 	ErrorSchemaCreated,
 	ErrorInsertTable,
 	ErrorTableCalendar,
+	ErrorDatabaseExists,
 	DatabaseCreated = Created,
-	ErrorDatabaseExists = DatabaseExist,
 	Success = DatabaseExist
 }

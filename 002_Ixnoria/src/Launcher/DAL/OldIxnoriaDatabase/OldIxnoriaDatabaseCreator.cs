@@ -58,7 +58,7 @@ public class OldIxnoriaDatabaseCreator : ILoggable
         if (new DatabaseCreator(connectionStringData, databaseNameToCreate).IsDatabaseCreated())
         {
             this.LogError($"Database {connectionStringData.Database} exist.");
-            return EStateDatabaseCreator.DatabaseExist;
+            return EStateDatabaseCreator.ErrorDatabaseExists;
         }
 
         this.Log($"Create Database {databaseNameToCreate}");

@@ -189,9 +189,9 @@ public class OldIxnoriaDatabaseSettingViewModel : SettingViewModelBase, ILoggabl
                 EStateDatabaseCreator eStateDatabaseCreator;
                 eStateDatabaseCreator = await new OldIxnoriaDatabaseCreator().CreateDatabase(GetConfiguration() as DatabaseConfiguration, (GetConfiguration() as DatabaseConfiguration).Database);
 
-                // Only these two creator states take the error branch. Every other state reloads
+                // Only this creator state takes the error branch. Every other state reloads
                 // the list, tests and saves the setting before adding the name.
-                if (eStateDatabaseCreator == EStateDatabaseCreator.ErrorDatabaseExists || eStateDatabaseCreator == EStateDatabaseCreator.DatabaseCreated)
+                if (eStateDatabaseCreator == EStateDatabaseCreator.ErrorDatabaseExists)
                 {
                     ErrorMessage = "Nie udało się utworzyc bazy danych " + SelectedDbName + ": " + eStateDatabaseCreator.Description("");
                     this.LogWarning(ErrorMessage);
@@ -336,7 +336,7 @@ public class OldIxnoriaDatabaseSettingViewModel : SettingViewModelBase, ILoggabl
             // database in the list.
             DatabaseState = CurrentDatabaseState.ExistsMultiple;
             string? name = _accessTokenAuthorizer.BailiffName.FirstName;
-            IEnumerable<string> list = DbNames.Where((string q) => q.Contains(name));
+            IEnumerable<string> list = DbNames.Where((string q) => name != null && q.Contains(name));
 
             if (list.Any())
             {
