@@ -101,7 +101,10 @@ namespace Ixnoria.Launcher.GUI.Views
 
             //Przywracanie popupa po aktywacji
             if (_parentWindow.Visibility == Visibility.Visible && _configPopupLastIsOpenState)
+            {
                 ConfigPopup.IsOpen = true;
+                _configPopupLastIsOpenState = false;
+            }
         }
 
         /// <summary>
@@ -125,6 +128,7 @@ namespace Ixnoria.Launcher.GUI.Views
             if (_parentWindow.WindowState == WindowState.Normal && _configPopupLastIsOpenState)
             {
                 ConfigPopup.IsOpen = true;
+                _configPopupLastIsOpenState = false;
                 CorrectBorder();
             }
         }
