@@ -98,8 +98,7 @@ internal class ReleaseNotesViewModel : ViewModelBase
 
     private void GoToIxnoriaAction(object? arg)
     {
-        // Passing a URL straight to Process.Start relies on the shell opening it, which .NET
-        // Framework does by default.
-        Process.Start("https://app.ixnoria.pl");
+        // A URL is opened through the shell, so shell execution is requested explicitly.
+        Process.Start(new ProcessStartInfo("https://app.ixnoria.pl") { UseShellExecute = true });
     }
 }
