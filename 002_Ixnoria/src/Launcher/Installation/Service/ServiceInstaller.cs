@@ -33,7 +33,7 @@ namespace Ixnoria.Launcher.Installation.Service
             {
                 WorkingDirectory = Path.Combine(_configuration.Settings.LauncherPath.Directory, "Installation"),
                 FileName = "Ixnoria.Launcher.InstallationSC.exe",
-                Arguments = $"{serviceName} {serviceExePath}",                
+                Arguments = $"{serviceName} \"{serviceExePath}\"",                
                 Verb = "runas",
                 UseShellExecute = true
             };
