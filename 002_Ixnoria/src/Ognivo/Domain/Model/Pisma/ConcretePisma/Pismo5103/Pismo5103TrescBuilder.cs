@@ -57,9 +57,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         /// sub-builder is handed back to the caller and only filled in after this method returns;
         /// invoking it early would capture an empty entry.
         /// </summary>
-        private System.Collections.Concurrent.ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-        private System.Collections.Concurrent.ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
-        private System.Collections.Concurrent.ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+        private System.Collections.Concurrent.ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+        private System.Collections.Concurrent.ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
+        private System.Collections.Concurrent.ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
         private NaleznosciKMSBuilder<Pismo5103TrescBuilder<TParentBuilder>> _naleznosciKMSBuilder;
         private ZakresZajmowanychRachunkowBuilder<Pismo5103TrescBuilder<TParentBuilder>> _zakresZajmowanychRachunkowBuilder;
         private RachunkiDoWplatPLNandWalutoweBuilder<Pismo5103TrescBuilder<TParentBuilder>> _rachunkiDoWplatBuilder;
@@ -79,9 +79,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         /// </summary>
         private Pismo5103TrescBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
         {
-            _wierzycieleBuilders = new System.Collections.Concurrent.ConcurrentBag<Func<WierzycielBase>>();
-            _dluznicyBuilders = new System.Collections.Concurrent.ConcurrentBag<Func<DluznikBase>>();
-            _tytulyWykonawcze = new System.Collections.Concurrent.ConcurrentBag<TytulWykonawczyBase>();
+            _wierzycieleBuilders = new System.Collections.Concurrent.ConcurrentQueue<Func<WierzycielBase>>();
+            _dluznicyBuilders = new System.Collections.Concurrent.ConcurrentQueue<Func<DluznikBase>>();
+            _tytulyWykonawcze = new System.Collections.Concurrent.ConcurrentQueue<TytulWykonawczyBase>();
             DaneNadawcyBuilderProvider =() => DaneKomornikaBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
             DaneAdresataBuilderProvider = () => DaneBankuBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
             NaleznosciKMSBuilderProvider = () => NaleznosciKMSBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
@@ -102,10 +102,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
             AddParameter(nameof(Pismo5103Tresc.DaneAdresata), new DaneAdresata<DaneBanku>(this._daneAdresataBuilder.Build()));
             // Select is lazy, so each creditor delegate runs when the sequence is enumerated, not
             // here; the parameter holds a query, and enumerating it twice would build the
-            // creditors twice. ConcurrentBag does not keep insertion order, so the listed order
-            // may differ from the order of the Add calls.
+            // creditors twice. ConcurrentQueue keeps insertion order, so the listed order
+            // matches the order of the Add calls.
             AddParameter(nameof(Pismo5103Tresc.Wierzyciele), this._wierzycieleBuilders.Select(x =>x.Invoke()));
-            // Same deferred, unordered enumeration as the creditors; with no debtor added the
+            // Same deferred, ordered enumeration as the creditors; with no debtor added the
             // sequence is empty rather than null.
             AddParameter(nameof(Pismo5103Tresc.Dluznicy), this._dluznicyBuilders.Select(x => x.Invoke()));
             AddParameter(nameof(Pismo5103Tresc.TytulyWykonawcze), this._tytulyWykonawcze);
@@ -153,28 +153,28 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
             var wierzycielOsobaBuilder = WierzycielOsobaBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
             // The method group binds to this specific builder instance, so later calls on the
             // returned builder are reflected when the delegate runs in Build.
-            _wierzycieleBuilders.Add(wierzycielOsobaBuilder.Build);
+            _wierzycieleBuilders.Enqueue(wierzycielOsobaBuilder.Build);
             return wierzycielOsobaBuilder;
         }
 
         public IWierzycielInstytucjaBuilder<IPismo5103TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielInstytucja()
         {
             var wierzycielInstytucjaBuilder = WierzycielInstytucjaBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _wierzycieleBuilders.Add(wierzycielInstytucjaBuilder.Build);
+            _wierzycieleBuilders.Enqueue(wierzycielInstytucjaBuilder.Build);
             return wierzycielInstytucjaBuilder;
         }
 
         public IDluznikOsobaBuilder<IPismo5103TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikOsoba()
         {
             var dluznikOsobaBuilder = DluznikOsobaBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(dluznikOsobaBuilder.Build);
+            _dluznicyBuilders.Enqueue(dluznikOsobaBuilder.Build);
             return dluznikOsobaBuilder;
         }
 
         public IDluznikInstytucjaBuilder<IPismo5103TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikInstytucja()
         {
             var dluznikInstytucjaBuilder = DluznikInstytucjaBuilder<Pismo5103TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(dluznikInstytucjaBuilder.Build);
+            _dluznicyBuilders.Enqueue(dluznikInstytucjaBuilder.Build);
             return dluznikInstytucjaBuilder;
         }
 
@@ -189,7 +189,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5103
         {
             // Only the name is required; date, case reference and enforceability-clause date stay
             // null when omitted.
-            _tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+            _tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
             return this;
         }
 
