@@ -43,8 +43,8 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
     /// These hold build delegates, not finished creditors. A creditor sub-builder can still be
     /// filled after it is registered, and its result is taken only when the letter is built.
     /// </summary>
-    private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-    private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+    private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+    private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
     private ParametryUchyleniaBuilder<Pismo5109TrescBuilder<TParentBuilder>> _parametryUchyleniaBuilder;
 
     private DaneKomornikaBuilder<Pismo5109TrescBuilder<TParentBuilder>> _daneNadawcyBuilder;
@@ -64,8 +64,8 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
 
     private Pismo5109TrescBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
     {
-        _wierzycieleBuilders = new ConcurrentBag<Func<WierzycielBase>>();
-        _tytulyWykonawcze = new ConcurrentBag<TytulWykonawczyBase>();
+        _wierzycieleBuilders = new ConcurrentQueue<Func<WierzycielBase>>();
+        _tytulyWykonawcze = new ConcurrentQueue<TytulWykonawczyBase>();
         this.DaneNadawcyBuilderProvider = () => DaneKomornikaBuilder<Pismo5109TrescBuilder<TParentBuilder>>.StartBuilding(this);
         this.DaneAdresataBuilderProvider = () => DaneBankuBuilder<Pismo5109TrescBuilder<TParentBuilder>>.StartBuilding(this);
     }
@@ -119,14 +119,14 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
         var result = WierzycielOsobaBuilder<Pismo5109TrescBuilder<TParentBuilder>>.StartBuilding(this);
         // Only the Build method is registered. The creditor is created at letter build time from
         // whatever has been set on this sub-builder by then.
-        _wierzycieleBuilders.Add(result.Build);
+        _wierzycieleBuilders.Enqueue(result.Build);
         return result;
     }
 
     public IWierzycielInstytucjaBuilder<IPismo5109TrescBuilderAfterWierzycieleBeforeTytulyWykonawcze<TParentBuilder>> AddWierzycielInstytucja()
     {
         var result = WierzycielInstytucjaBuilder<Pismo5109TrescBuilder<TParentBuilder>>.StartBuilding(this);
-        _wierzycieleBuilders.Add(result.Build);
+        _wierzycieleBuilders.Enqueue(result.Build);
         return result;
     }
 
@@ -136,7 +136,7 @@ internal sealed class Pismo5109TrescBuilder<TParentBuilder> : OgnivoEntityBuilde
     {
         // A title is complete at this point, so it is stored as a value. Date, case reference and
         // enforceability clause date are optional and may be null.
-        _tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+        _tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
 
         return this;
     }
