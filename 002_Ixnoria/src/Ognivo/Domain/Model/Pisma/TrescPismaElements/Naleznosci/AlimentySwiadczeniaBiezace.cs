@@ -40,11 +40,11 @@ public sealed class AlimentySwiadczeniaBiezace : OgnivoEntity
     /// currency breakdown. The ?? chain stops at RataBiezaca if it is set, so a zero instalment
     /// ignores the other amounts. Example: instalment absent, fee absent, combined KwotaPLN 100
     /// with CzescWPLN 20 gives 120, which is valid. If the combined amount has no breakdown, the
-    /// addition yields null and falls back to 0.
+    /// missing part counts as 0, so the combined KwotaPLN alone is used.
     /// </summary>
     public override bool IsValid()
         => (RataBiezaca?.KwotaPLN 
-            ?? OplataEgzekucyjnaOdRatyBiezacej?.KwotaPLN ?? LaczniaRataOplataEgzekucyjnaZawierajacaVAT?.KwotaPLN + LaczniaRataOplataEgzekucyjnaZawierajacaVAT?.RozbicieWalutowe.Value?.CzescWPLN ?? 0)
+            ?? OplataEgzekucyjnaOdRatyBiezacej?.KwotaPLN ?? LaczniaRataOplataEgzekucyjnaZawierajacaVAT?.KwotaPLN + (LaczniaRataOplataEgzekucyjnaZawierajacaVAT?.RozbicieWalutowe.Value?.CzescWPLN ?? 0) ?? 0)
            > 0.0m
            || (LaczniaRataOplataEgzekucyjnaZawierajacaVAT?.RozbicieWalutowe.Value?.IsValid() ?? false);
 }
