@@ -152,8 +152,8 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
 
         /// <summary>
         /// Valid only when at least one amount other than KosztPrzelewu is present, and either
-        /// SwiadczeniaZalegle or AlimentyBiezace is itself valid, or the summed amounts exceed
-        /// zero. SwiadczeniaBiezace counts towards presence but never towards the second condition.
+        /// SwiadczeniaZalegle, AlimentyBiezace or SwiadczeniaBiezace is itself valid, or the summed
+        /// amounts exceed zero. SwiadczeniaBiezace is not part of the sum.
         /// Each currency-split amount adds its KwotaPLN, its CzescWPLN and every CzescWWalucie
         /// entry as plain numbers, with no conversion. For example, AlimentyZalegle with KwotaPLN
         /// 0, CzescWPLN 0 and one foreign part of 10 gives a sum of 10, so it is valid. For
@@ -179,6 +179,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
              || DalszeOdsetki.HasValue)
             && (SwiadczeniaZalegle.Value?.IsValid() == true
                 || AlimentyBiezace.Value?.IsValid() == true
+                || SwiadczeniaBiezace.Value?.IsValid() == true
                 || (AlimentyZalegle.Value?.KwotaPLN ?? 0m)
                    + (AlimentyZalegle.Value?.RozbicieWalutowe.Value?.CzescWPLN ?? 0m)
                    + (AlimentyZalegle.Value?.RozbicieWalutowe.Value?.CzescWWalucie?.Sum(x => x.Kwota) ?? 0m)
