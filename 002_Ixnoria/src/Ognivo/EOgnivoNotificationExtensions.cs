@@ -7,9 +7,9 @@ namespace Ixnoria.Ognivo
     {
         public static int GetNotificationType(this EOgnivoNotification value)
         {
-            // Relies on member names being the numeric code wrapped in "nie_" and/or "_id"; any
+            // Relies on member names being the numeric code prefixed with "OK_" or "ERROR_"; any
             // other name makes int.Parse throw.
-            return int.Parse(value.ToString().Replace("nie_", string.Empty).Replace("_id", string.Empty));
+            return int.Parse(value.ToString().Replace("OK_", string.Empty).Replace("ERROR_", string.Empty));
         }
 
         public static EOgnivoNotification? GetNotificationType(this int value)
@@ -31,8 +31,8 @@ namespace Ixnoria.Ognivo
 
         public static bool IsOK(this EOgnivoNotification value)
         {
-            // Success is encoded purely by the "_id" suffix in the member name.
-            return value.ToString().Contains("_id");
+            // Success is encoded purely by the "OK_" prefix in the member name.
+            return value.ToString().StartsWith("OK_");
         }
     }
 }
