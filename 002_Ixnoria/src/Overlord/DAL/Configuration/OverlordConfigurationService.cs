@@ -162,10 +162,10 @@ namespace Ixnoria.Overlord.DAL.Configuration
                 || !thirdPartyType.IsSpecified()
             )
             {
-                // The failure message includes the tested connection string next to the two
+                // The failure message includes the two
                 // resolved values.
                 return FunctionResult<IOverlordConfiguration>
-                    .Failure($"{nameof(providerType)} - {providerType}, {nameof(thirdPartyType)} - {thirdPartyType}, {nameof(testMelnotorResult.ConnectionString)} - {testMelnotorResult.ConnectionString}");
+                    .Failure($"{nameof(providerType)} - {providerType}, {nameof(thirdPartyType)} - {thirdPartyType}");
             }
 
             // The first factory whose HandledSystemType matches is used; if there are duplicates,
