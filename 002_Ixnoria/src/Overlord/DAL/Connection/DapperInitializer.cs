@@ -75,8 +75,9 @@ namespace Ixnoria.Overlord.DAL.Connection {
                                        if (_executionLoggingConfig.UseDefaultLog)
                                          this.Log (log);
 
-                                       // Unlike the proxy path, a null CustomDbExecutionLogSinks
-                                       // throws here; null entries are skipped.
+                                       // As on the proxy path, a null CustomDbExecutionLogSinks
+                                       // means no sinks; null entries are skipped.
+                                       if (_executionLoggingConfig.CustomDbExecutionLogSinks != null)
                                        foreach (var sink in _executionLoggingConfig.CustomDbExecutionLogSinks) {
                                          sink?.Invoke (log);
                                        }
