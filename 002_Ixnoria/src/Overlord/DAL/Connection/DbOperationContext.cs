@@ -238,21 +238,20 @@ public class DbOperationContext
             return 0;
         }
 
-        var tableName = typeof(TEntity).GetCustomAttribute<TableNameAttribute>().TableName;
-        var firstPropertyColumnName = typeof(TEntity).GetProperties()
+        var tableName = AdjustQueryIfPostgres(typeof(TEntity).GetCustomAttribute<TableNameAttribute>().TableName);
+        var firstPropertyColumnName = AdjustQueryIfPostgres(typeof(TEntity).GetProperties()
             .First(x => x.GetCustomAttribute<PrimaryKeyAttribute>() is not null).GetCustomAttribute<ColumnNameAttribute>()
-            .ColumnName;
+            .ColumnName);
 
         var columnUpdateString = string.Join(
             ", ",
-            valuesToUpdate.Select(x => x.ColumnName + " = " + x.NewValue));
+            valuesToUpdate.Select(x => AdjustQueryIfPostgres(x.ColumnName) + " = " + x.NewValue));
 
         var sql = $"""
                    UPDATE {tableName} 
                    SET {columnUpdateString} 
                    WHERE {firstPropertyColumnName} = @id
                    """;
-        sql = AdjustQueryIfPostgres(sql);
 
         var res = await _connection.DbConnection.ExecuteAsync(
             sql,
