@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Ixnoria.Overlord.Core.Configuration.Data;
 using Ixnoria.Overlord.Core.SqlHelpers;
 
@@ -32,7 +33,7 @@ public abstract class DbParamConverterBase : IDbParamConverter
 
 		// Numeric types are listed by hand below; double, sbyte and unsigned types are not among
 		// them and are quoted as strings.
-		var result = string.Format("{0}", param);
+		var result = string.Format(CultureInfo.InvariantCulture, "{0}", param);
 
 		// Every type not listed here, including the bool "1"/"0" and formatted dates, is wrapped
 		// in single quotes with embedded quotes doubled, so O'Neil becomes 'O''Neil'.
@@ -41,8 +42,8 @@ public abstract class DbParamConverterBase : IDbParamConverter
 			result = "'" + result.Replace("'", "''") + "'";
 		}
 
-		// Spaces are stripped from int, long and decimal text, in case the current culture formats
-		// numbers with space separators.
+		// Spaces are stripped from int, long and decimal text, in case the formatted text contains
+		// space separators.
 		if (typeof(int) == paramType || typeof(long) == paramType || typeof(decimal) == paramType)
 		{
 			result = result.Replace(" ", string.Empty);
