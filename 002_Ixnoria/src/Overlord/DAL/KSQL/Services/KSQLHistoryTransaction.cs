@@ -157,7 +157,7 @@ internal class KSQLHistoryTransaction : IKSQLHistoryTransaction, IDisposable
                     OpisPo = changedColumn.NewValue,
                     Przyczyna = 2,
                     ZrodloModyfikacji = 0,
-                    DodatkowyOpis = string.Empty
+                    DodatkowyOpis = additionalDescription ?? string.Empty
                 };
                 modyfikacja.Ident = await _mainDbContext.InsertAsync(modyfikacja);
             }
