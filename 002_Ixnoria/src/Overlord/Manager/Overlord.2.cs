@@ -190,7 +190,7 @@ namespace Ixnoria.Overlord.Manager
 			var updateDluznikResult = await _overlordMediator.ExecuteTaskAsync(new UpdateDluznikInfoCommand(dataZgonu, idDluznika), cancellationToken);
 
 
-			if (updateDataZgonuInAllSprawyDluznika) {
+			if (updateDataZgonuInAllSprawyDluznika && updateDluznikResult.IsPositive) {
 
 				FunctionResult<IDluznikInfo> dluznikInfo;
 
@@ -416,8 +416,10 @@ namespace Ixnoria.Overlord.Manager
 		{
 			// 1) Sprawdzenie, czy wystąpił błąd przy dostarczaniu spraw:
 
-			if (sprawy.IsNegative)
+			if (sprawy.IsNegative) {
 				sprawy.GetPositiveResultOrThrow(throwIfNegativeResult);
+				return;
+			}
 
 
 
@@ -538,10 +540,10 @@ namespace Ixnoria.Overlord.Manager
 								getSmartTrzeciodluznik(trzeciodluznik);
 
 							if (getTrzeciLogikaResult.IsNegative) {
-								// This branch returns from the whole method, not just from this
-								// case, so cases later in the sequence are not post-processed.
-								sprawaDluznika.Trzeciodluznicy = default!;
-								return;
+								// A failed smart read keeps the stored entry as it is and moves
+								// on to the next third-party debtor of this case.
+								trzecidluzniciReadDataArrayOK.Add(trzeciodluznik);
+								continue;
 							}
 
 							var getTrzeciLogika = getTrzeciLogikaResult.Value;
