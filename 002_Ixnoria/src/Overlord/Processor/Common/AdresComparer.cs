@@ -69,7 +69,7 @@ namespace Ixnoria.Overlord.Processor.Common
 
             //Both structures contain data that is not present in the other one, therefore the data is not incremental
             if (im1 && im2)
-                throw new System.InvalidOperationException("Both addresses contain data not present in the other one");
+                return AdresComparisonResult.Conflict;
 
             // Only one side carried extra data here, so the more complete address wins.
             if (im1)
