@@ -127,11 +127,11 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             }
 
             // The match requires the name, PESEL and REGON to be equal. It compares against the
-            // raw input PESEL and REGON, not the cleaned values above.
+            // cleaned PESEL and REGON above.
             var trzeciodluznikOsoba = (uczestnicyTrzeciodluznikowInSprawa ?? Enumerable.Empty<Osoby>())
                 .FirstOrDefault(x => x.Nazwisko?.Equals(nazwa) == true &&
-                                    x.DodatkoweDaneOsob?.Pesel?.Equals(trzeciodluznik.Pesel) == true &&
-                                    x.DodatkoweDaneOsob?.Regon?.Equals(trzeciodluznik.Regon) == true);
+                                    string.Equals(x.DodatkoweDaneOsob?.Pesel, pesel) &&
+                                    string.Equals(x.DodatkoweDaneOsob?.Regon, regon));
 
 
             // The list starts with one null slot so that index 0 can be assigned when a person is
@@ -213,6 +213,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             {
                 addTrzeciodluznikToSprawa = true;
                 trzeciodluznikInSprawa = await CreateAndInsert3DluznikAsync(command.IdSprawy, command.IdDluznika, trzeciodluznikOsobaId, now, context, historyTransaction, historyOperationsList, mainDbVersion, sprawa, trzeciodluznik.Ubezpieczenie);
+                trzeciodluznikInSprawa.TypuTrzeciegoDluznika = typTrzeciodluznikaInt;
                 logger.Info($"Dodano nowy wpis w sprawie, doczepiając trzeciodluznika Id {trzeciodluznikOsobaId} do sprawy Id {command.IdSprawy} jako powiązanie z dłużnikiem Id {command.IdDluznika}");
             }
 
@@ -282,6 +283,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
             var idNumeruRachunku = DbybWiazany?.IdNr;
             var kontoInSprawa = context.Konta.FirstOrDefault(x => x.IdNr == idNumeruRachunku);
+            var numerRachunkuAdded = false;
 
             // The debtor already has a voluntary (type 5) account and this number is not yet in
             // the case. A separate standard account is then created for it.
@@ -299,6 +301,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                                                             context, historyTransaction, historyOperationsList, mainDbVersion, sprawa);
 
                         kontoInSprawa = konta;
+                        numerRachunkuAdded = true;
                     }
                 }
             }
@@ -311,6 +314,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 kontoInSprawa = idKonta;
 
                 idNumeruRachunku = IdNr.IdNr;
+                numerRachunkuAdded = true;
             }
 
             // This checks whether the number already hangs under a standard (type 1) account of
@@ -324,7 +328,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 .Any(x => x.nr.Nrkonta == cleanRachunek);
 
             
-            if (kontoAlreadyConductedLinked is false)
+            if (kontoAlreadyConductedLinked is false && numerRachunkuAdded is false)
             {
                 var kontoId = kontoInSprawa?.IdKonta;
                 // This looks for another type-1 account of the case debtor whose first account
@@ -572,15 +576,12 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             // Wierzytelnosci is added before the Trzeciodluznicy row, which copies its
             // IdWierzytelnosci and references it.
             await context.Wierzytelnosci.AddAsync(trzeciodluznik);
-            // The new link's TypuTrzeciegoDluznika is one more than the value on the row with the
-            // highest IdTrzeciodluznika. FirstAsync throws when the table has no rows at all.
-            var typ = await context.Trzeciodluznicy.OrderByDescending(x => x.IdTrzeciodluznika).FirstAsync();
+            // The caller sets the new link's TypuTrzeciegoDluznika.
             var trzeciodluznicy = new Trzeciodluznicy
             {
                 IdOsoby = idOsoby3Dluznika,
                 IdSprawy = idSprawy,
                 IdDluznika = idDluznika,
-                TypuTrzeciegoDluznika = typ.TypuTrzeciegoDluznika + 1,
                 IdWierzytelnosci = trzeciodluznik.IdWierzytelnosci,
                 KodUbezpieczenia = kodUbezpieczenia,
                 PoziomEgzekucji = 0x01,
