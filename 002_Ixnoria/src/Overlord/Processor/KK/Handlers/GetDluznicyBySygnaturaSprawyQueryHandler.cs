@@ -98,11 +98,11 @@ internal class GetDluznicyBySygnaturaSprawyQueryHandler :
             var sprawyIdResult = await context.QueryAsync(qplus, new { IdSprawy = sp.IdSprawy });
             var osobyPowiazane = sprawyIdResult.Select(d => new DluznikInfoTmp()
             {
-                Nazwa1 = (string)d.F_ONAZWA1,
-                Nazwa2 = (string)d.F_ONAZWA2,
+                Nazwa1 = (string)d.F_OSONAZW1,
+                Nazwa2 = (string)d.F_OSONAZW2,
                 IdOsoby = (int)d.F_OSOID2,
                 IdDluznika = (int)d.F_OSOID1,
-                IdSpraw = new[] { (int)d.F_OSOID1 }
+                IdSpraw = new[] { (int)sp.IdSprawy }
             });
             result.AddRange(osobyPowiazane);
         }
