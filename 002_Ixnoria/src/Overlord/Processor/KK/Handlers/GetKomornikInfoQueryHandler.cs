@@ -55,7 +55,7 @@ internal class GetKomornikInfoQueryHandler : KKQueryTaskHandlerBase<GetKomornikI
 			select x.IdAdres.Value).ToArray();
 		IEnumerable<Adresy> adresy = await dbOperationContext.QueryAsync<Adresy>("SELECT * FROM `adresy` WHERE idAdresy IN @ids", new { ids = adresIds });
 		(Konta, NumerRachunku, Adresy)[] kontaKomornika = konta.Join(numery, (Konta x) => x.IdRachunek, (NumerRachunku y) => (int?)y.IdNumerRachunku, (Konta x, NumerRachunku numer) => (Konta: x, NumerRachunku: numer))
-			.Join(adresy, d => d.NumerRachunku.IdAdres, (Adresy y) => (int?)y.IdAdresy, ((Konta Konta, NumerRachunku NumerRachunku) x, Adresy y) => (x.Konta, x.NumerRachunku, y)).ToArray();
+			.GroupJoin(adresy, d => d.NumerRachunku.IdAdres, (Adresy y) => (int?)y.IdAdresy, ((Konta Konta, NumerRachunku NumerRachunku) x, IEnumerable<Adresy> ys) => (x.Konta, x.NumerRachunku, ys.FirstOrDefault())).ToArray();
 		// The same joined name fills both the genitive and nominative full-name fields.
 		string fullNazwyKanceliaryRachunkuNadawczego = ClearSpacje(kom.Nazwa1) + " " + ClearSpacje(kom.Nazwa2) + " " + ClearSpacje(kom.Nazwa3);
 		return FunctionResult<IKomornik>.Success(new Ixnoria.Common.Shared.DataContainers.Komornik
@@ -117,7 +117,7 @@ internal class GetKomornikInfoQueryHandler : KKQueryTaskHandlerBase<GetKomornikI
 			else if (nrRachunkuFixed.Length == 8)
 			{
 				nrRozliczeniowyNullable = nrRachunkuFixed;
-				nrRachunkuFixed = "??" + nrRachunkuFixed + "??????????????????";
+				nrRachunkuFixed = "??" + nrRachunkuFixed + "????????????????";
 			}
 			return new RachunekBankowy
 			{
@@ -129,7 +129,7 @@ internal class GetKomornikInfoQueryHandler : KKQueryTaskHandlerBase<GetKomornikI
 				IsRachunekAktywny = konto.Konto.KontoAktywne == true,
 				IsKontoZwrotow = konto.Konto.KontoZwrotow == true,
 				BankNotFoundInIDB = false,
-				AdresBanku = _adresConverter.ConvertAdres(konto.Adres, ERodzajAdresu.AdresStaly, true),
+				AdresBanku = (konto.Adres == null) ? null : _adresConverter.ConvertAdres(konto.Adres, ERodzajAdresu.AdresStaly, true),
 				TypBanku = FindTypBanku(nrRozliczeniowyNullable, banki),
 				Ezajecia = null,
 				IdRachunku = konto.Nr.IdNumerRachunku,
