@@ -42,7 +42,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 
                 // Only integers are placed into the SQL text, so no string value from the query
                 // reaches it.
-                string sql1 = $@"SELECT id_sprawy, stan_sprawy FROM sprawy WHERE typ_sprawy = {typSprawyInt} AND nr_sprawy = {nrSprawy} AND rok_sprawy = {rokSprawy}";
+                string sql1 = $@"SELECT id_sprawy, stan_sprawy, typ_sprawy, nr_sprawy, rok_sprawy, postfix FROM sprawy WHERE typ_sprawy = {typSprawyInt} AND nr_sprawy = {nrSprawy} AND rok_sprawy = {rokSprawy}";
                 IEnumerable<dynamic> result1 = await dbOperationContext.QueryAsync(sql1).ConfigureAwait(false);
 
 
@@ -96,7 +96,11 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                                     nip,
                                     regon,
                                     email,
+                                    telefon,
                                     telefonkom,
+                                    czy_firma,
+                                    nazwisko,
+                                    imie,
                                     wizerunek
                                 FROM
                                     sprawa_uczestnik
