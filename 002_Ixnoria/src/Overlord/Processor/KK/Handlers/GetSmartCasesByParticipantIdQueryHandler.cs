@@ -33,21 +33,23 @@ internal class GetSmartCasesByParticipantIdQueryHandler
         // Jeżeli deklaruje ctx, to żeby ona istnieała, to ta referencja MUSI być w continuation. 
         using var ctx = await _dbOperationContextFactory.CreateContextAsync(cfg => cfg.GetConnectionStringToMainDatabase());
         var fun = query.IdUczestnika;
-        // Returns one row per participant of every case that the given participant takes part in,
+        // Returns one row per debtor (role 2) of every case that the given participant takes part in,
         // not only the given participant's own rows. Only role 2 is joined as the debtor. DISTINCT
         // removes only exact duplicate rows.
         var rows = await ctx.QueryAsync(@"  select DISTINCT smartcase.*,
 	uczest.ID AS IdOsobyUczestnika, uczest.Nazwa1, uczest.Nazwa2, uczest.PESEL, uczest.NIP, uczest.REGON, uczest.Email, uczest.Telefon1 AS PhoneNumber, uczest.Telefon2,
 	dluznik.ID AS IdDluznika, KK.Sprawy.Stan AS StanSprawy
 FROM KK.vw_SprawyDlASMS smartcase
-	INNER JOIN KK.vw_RolaUczestnikowSpraw sprawaUczestnik ON smartcase.ID = sprawaUczestnik.IDSprawy
+	INNER JOIN KK.vw_RolaUczestnikowSpraw sprawaUczestnik ON smartcase.ID = sprawaUczestnik.IDSprawy and sprawaUczestnik.RolaUczestnika = 2
+	INNER JOIN KK.Sprawy ON KK.Sprawy.ID = smartcase.ID
 	LEFT	 JOIN KK.vw_UczestnicyPostepowania uczest on sprawaUczestnik.IDUczestnika = uczest.ID_Part
-	LEFT JOIN KK.vw_RolaUczestnikowSpraw dluznikstw on smartcase.ID = dluznikstw.IDSprawy and dluznikstw.RolaUczestnika = 2
+	LEFT JOIN KK.vw_RolaUczestnikowSpraw dluznikstw on smartcase.ID = dluznikstw.IDSprawy and dluznikstw.RolaUczestnika = 2 and dluznikstw.IDUczestnika = sprawaUczestnik.IDUczestnika
 	LEFT	 JOIN KK.vw_UczestnicyPostepowania dluznik on dluznikstw.IDUczestnika = dluznik.ID_Part
 where smartcase.ID in (SELECT ROLEU.IDSprawy
   FROM KK.vw_RolaUczestnikowSpraw ROLEU
   WHERE ROLEU.IDUczestnika = @IdUczestnika)", new { IdUczestnika = fun });
         var res = new List<SmartCase>();
+        var debtorsByCase = new Dictionary<int, List<SmartDebtor>>();
         foreach (dynamic u in rows)
         {
             var status = new StatusSprawy()
@@ -58,9 +60,9 @@ where smartcase.ID in (SELECT ROLEU.IDSprawy
             };
             EStanSprawy state = status.StanAktualnySprawy_FromDB;
             SygnaturaSprawy localCase = GetKKSygnatura((int)u.ID, (short)u.TypSprawy, (int)u.NumerSprawy, (short)u.RokSprawy, u.Postfix);
-            // The contact and name fields come from the participant row (uczest); only IdDluznika
-            // comes from the role-2 join. Because both joins are LEFT joins, a null IdDluznika or
-            // IdOsobyUczestnika makes the int cast throw at run time.
+            // The ids and the contact and name fields all come from the same role-2 participant;
+            // the LEFT joins to vw_UczestnicyPostepowania leave the ids null, and the int casts
+            // throw, only when that view has no row for the participant.
             var debtor = new SmartDebtor()
             {
                 IdDluznika = (int)u.IdDluznika,
@@ -85,17 +87,23 @@ where smartcase.ID in (SELECT ROLEU.IDSprawy
                 debtor.Nazwa1 = (string)u.Imie;
                 debtor.Nazwa2 = (string)u.Nazwisko;
             }
-            // Each row becomes its own SmartCase holding a single debtor. A case with three
-            // participants therefore appears three times in the result.
+            // Rows of the same case are merged into one SmartCase holding all of its debtors.
+            if (debtorsByCase.TryGetValue(localCase.IdSprawy, out List<SmartDebtor> caseDebtors))
+            {
+                caseDebtors.Add(debtor);
+                continue;
+            }
+            caseDebtors = new List<SmartDebtor>()
+            {
+                debtor
+            };
+            debtorsByCase.Add(localCase.IdSprawy, caseDebtors);
             res.Add(new SmartCase()
             {
                 Id = localCase.IdSprawy,
                 SygnaturaSprawy = localCase.ToSygnaturaSprawy(),
                 State = state,
-                Debtors = new List<SmartDebtor>()
-                {
-                    debtor
-                }
+                Debtors = caseDebtors
             });
         }
         // An empty query result still returns Success, with an empty list.
