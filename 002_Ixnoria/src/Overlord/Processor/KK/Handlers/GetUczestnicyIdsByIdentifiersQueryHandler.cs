@@ -29,10 +29,10 @@ internal class GetUczestnicyIdsByIdentifiersQueryHandler : KKQueryTaskHandlerBas
     {
         using IDbOperationContext connection = await _dbOperationContextFactory.CreateContextAsync(cfg => cfg.GetConnectionStringToMainDatabase());
 
-        // Parameters are matched with "=", not LIKE, so the "%" wrapping below makes phone and
-        // name matches literal; a blank input becomes "_NULL_", and the row matches only if that
-        // column literally holds "_NULL_".
-        string sql = "SELECT id AS Value FROM v2.zi_ue WHERE (ue_numer = @FirmId) OR (ue_tel = @PhoneNumber) OR (ue_email = @Email) OR UPPER(ue_nazwa) = @FullName";
+        // Phone and name are matched with LIKE, so the "%" wrapping below makes them substring
+        // matches; a blank input becomes "_NULL_", and the row matches only if that
+        // column holds a value like "_NULL_".
+        string sql = "SELECT id AS Value FROM v2.zi_ue WHERE (ue_numer = @FirmId) OR (ue_tel LIKE @PhoneNumber) OR (ue_email = @Email) OR UPPER(ue_nazwa) LIKE @FullName";
 
         var identificator = SecureIdentifier(query.Identificator);
         var phoneNumber = SecureIdentifier(query.PhoneNumber);
