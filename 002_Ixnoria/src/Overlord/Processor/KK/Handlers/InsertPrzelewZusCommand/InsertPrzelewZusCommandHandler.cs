@@ -107,9 +107,8 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 
 
 			int idSprawa = sprawa.IdSprawy;
-			// RokSprawy.Value throws if the case has no year. The case year is also used as the
-			// cash-book year for numbering.
-			short rokKsiegi = sprawa.RokSprawy.Value;
+			// The cash-book year is taken from the booking date and is used for numbering.
+			short rokKsiegi = (short)command.DataKsiegowania.Year;
 
 			// The next number is read as MAX + 1 inside the open transaction. Two concurrent runs
 			// for the same year can read the same maximum.
