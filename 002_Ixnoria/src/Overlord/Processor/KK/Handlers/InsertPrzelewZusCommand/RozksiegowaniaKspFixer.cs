@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Ixnoria.Overlord.DAL.KK.Models.DomainEntities;
 
 namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
@@ -84,7 +85,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 				var numerKsiegiPart = year.Substring(2);
 
 				// An entry with no number is matched as if its number were -11111.
-				if (rozksiegowanie.Ksp.TrescOperacji.Contains((kspRecordBeingChecked.Ksp.NumerKsiegi ?? -11111).ToString()))
+				if (Regex.IsMatch(rozksiegowanie.Ksp.TrescOperacji, @"(?<!\d)" + Regex.Escape((kspRecordBeingChecked.Ksp.NumerKsiegi ?? -11111).ToString()) + @"(?!\d)"))
 				{
 					if (rozksiegowanie.Ksp.TrescOperacji.Contains("/" + year) || rozksiegowanie.Ksp.TrescOperacji.Contains("/" + numerKsiegiPart))
 					{
