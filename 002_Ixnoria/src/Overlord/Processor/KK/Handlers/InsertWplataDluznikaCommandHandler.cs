@@ -151,6 +151,11 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             // identity that the insert returned.
             var newRecordWyplataWierzycielowi = await CreateAndInsertWyplataWierzycielowi(mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, (double)kwotaWplacona, dataKsiegowania, idDluznika, newRecordKsp.IdKsiegaPieniezna);
 
+            foreach (var addHistoryAction in addHistoryActions)
+            {
+                await addHistoryAction();
+            }
+
 
             // This is the only commit point. The main-database inserts become permanent only here,
             // together with the history transaction. The early returns above leave the scope's
