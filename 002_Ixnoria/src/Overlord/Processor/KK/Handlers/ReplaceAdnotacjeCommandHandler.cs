@@ -48,7 +48,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             });
 
 
-            var context = _dbOperationContextFactory.CreateScope();
+            using var context = _dbOperationContextFactory.CreateScope();
             var connection = await context.CreateContextWithOpenTransactionAsync(connStr => connStr.GetConnectionStringToMainDatabase());
             var contextHist = await context.CreateContextWithOpenTransactionAsync(connStr => connStr.GetConnectionStringToHistoryDatabase());
             // Passing true registers the history commit with the scope, so history records are
