@@ -126,7 +126,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 var nrBazy = 0;
 
                 // Wstawianie nowych skanów tytułowych
-                var contextSkanyNew = await scope.CreateContextAsync(cfg => cfg.GetConnectionStringToSkanyDatabase(dataBazyTytulowe.Year, (i) => { nrBazy = i.GetValueOrDefault(); }));
+                var contextSkanyNew = await scope.CreateContextWithOpenTransactionAsync(cfg => cfg.GetConnectionStringToSkanyDatabase(dataBazyTytulowe.Year, (i) => { nrBazy = i.GetValueOrDefault(); }));
 
                 var skanyTytuluToInsert = command.SkanyToInsert;
 
