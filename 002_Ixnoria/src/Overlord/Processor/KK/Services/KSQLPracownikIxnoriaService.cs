@@ -4,6 +4,7 @@ using Ixnoria.Overlord.DAL.KSQL.Models.UtilsEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
 using System;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
 using Ixnoria.Utils;
 
@@ -53,7 +54,7 @@ namespace Ixnoria.Overlord.Processor.KK.Services
                         TypPracownika = "2",
                         Imie = "Ixnoria",
                         Nazwisko = "Ixnoria",
-                        Haslo = "12345",
+                        Haslo = Convert.ToBase64String(RandomNumberGenerator.GetBytes(12)),
                         Zablokowany = 0,
                         Skrot = "ADD",
                         Hash = 1,
