@@ -53,12 +53,12 @@ namespace Ixnoria.Overlord.Processor.KSQL.Converters
                 REVERSED_TYPY_TYTULOW_WYKONAWCZYCH_DIC.TryGetValue(typTytuluWykonawczego.Value, out Int32 value) ? value : 3;
 
         /// <summary>
-        /// Null gives Inne, but an unknown code gives WyrokNakazowy, so the two fallbacks differ.
-        /// For example, code 99 reads as WyrokNakazowy and is written back as 14, not 3.
+        /// Null and an unknown code both give Inne, so the two fallbacks match.
+        /// For example, code 99 reads as Inne and is written back as 3.
         /// </summary>
         public static ETypTytuluWykonawczego Convert(Int32? typTytuluWykonawczego) => 
             typTytuluWykonawczego is null ?
                 ETypTytuluWykonawczego.Inne :
-                TYPY_TYTULOW_WYKONAWCZYCH_DIC.TryGetValue(typTytuluWykonawczego.Value, out ETypTytuluWykonawczego value) ? value : ETypTytuluWykonawczego.WyrokNakazowy;
+                TYPY_TYTULOW_WYKONAWCZYCH_DIC.TryGetValue(typTytuluWykonawczego.Value, out ETypTytuluWykonawczego value) ? value : ETypTytuluWykonawczego.Inne;
     }
 }
