@@ -48,17 +48,21 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
         {
             var (uczestnik, adres, adresComparisonResult) = await this.GetTrzeciodluznikUczestnikFromDhbAsync(trzeciodluznik);
 
-            int idUczestnika = uczestnik != null ? uczestnik.Ident : (await this.TryInsertUczestnikAsync(
+            bool isNewUczestnik = uczestnik == null;
+            if (isNewUczestnik)
+            {
+                uczestnik = await this.TryInsertUczestnikAsync(
                 trzeciodluznik.Imie,
                 trzeciodluznik.Nazwisko,
                 trzeciodluznik.TypOuOuSs,
                 OUConfig.GetValue(OUConfigKey.WerUczD),
                 trzeciodluznik.TypKo,
                 context, adres, mainDbVersion, trzeciodluznik.Identifiers,
-                historyTransaction, historyOperationsList)).Ident;
-            // A freshly inserted participant leaves uczestnik null here, so the method returns
-            // null and idUczestnika is not passed back to the caller.
-            if (uczestnik == null || adresComparisonResult == AdresComparisonResult.Equal)
+                historyTransaction, historyOperationsList);
+            }
+            int idUczestnika = uczestnik.Ident;
+            // A freshly inserted participant is returned as is, with no address comparison.
+            if (isNewUczestnik || adresComparisonResult == AdresComparisonResult.Equal)
             {
                 return uczestnik;
             }
@@ -201,9 +205,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                     uczestnikTrzeciodluznik.KontaBankoweLink += uczestnikTrzeciodluznik.KontaBankoweLink.Length > 0 ? "," : "";
                     uczestnikTrzeciodluznik.KontaBankoweLink += konto.Ident;
 
-                    // This line assumes KontaBankowe is not null. The null check above covers only
-                    // the lookup, not this Add.
-                    uczestnikTrzeciodluznik.KontaBankowe.Add(konto);
+                    // The account is added to KontaBankowe only when that collection is loaded.
+                    uczestnikTrzeciodluznik.KontaBankowe?.Add(konto);
                     await context.UpdateAsync(uczestnikTrzeciodluznik);
                 }
             }
