@@ -51,11 +51,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 				var (existingTrzeciodluznicyArr, existingRachunekBankowyArr) = await GetExistingTrzeciodluznicyAsync(command.IdSprawy, context, reportBuilder);
 
 				reportBuilder.AppendLine($"Pobieranie pierwszego współuczestnika o ID = {command.IdDluznika}.", ExampleLines.Step, 85);
-				// First() throws when the query returns no row, which stops the task before any
-				// entry is handled.
-				var dluznik = (await context.QueryAsync<Uczestnik>(
-					$@"select * from `{command.IdDluznika.ToString().Replace("`", "``")}` limit 1"))
-					.First();
+				// The debtor is loaded by its ID before any entry is handled.
+				var dluznik = await context.GetAsync<Uczestnik>(command.IdDluznika);
 				var result = new CompleteTrzeciodluznicyResult();
 
 				foreach (var trzeciodluznik in command.Trzeciodluznicy)
