@@ -101,7 +101,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
             reportBuilder.AppendLine("Dokonuję walidacji adresów znalezionych uczestników pod kątem tolerancji wynikającej z przypadnych sfomułowań");
             
             var compareResults = finalUczestnicy
-                .Select(u=> (u, u.OsobaOrPodmiot?.OsobaAdres ?? u.OsobaOrPodmiot?.JednostkaWojskowaRegon?.JednostkaAdres?.Adres, u.OsobaOrPodmiot?.JednostkaWojskowaRegon?.AdresZOdpis.CompareAddress(trzeciodluznik.Adres))).ToArray();
+                .Select(u=> (u, u.OsobaOrPodmiot?.OsobaAdres ?? u.OsobaOrPodmiot?.JednostkaWojskowaRegon?.JednostkaAdres?.Adres))
+                .Select(t=> (t.u, t.Item2, t.Item2?.CompareAddress(trzeciodluznik.Adres))).ToArray();
             // Matches are grouped by address tolerance. The branches below prefer an exact match,
             // then a simplified one, then one with reordered parts. Within each group the first
             // one wins.
