@@ -182,10 +182,9 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 // PESEL/REGON/NIP, because the null check is inside the predicate.
                 var fallback = uczestnicyTrzeciodluznikowInSprawa.FirstOrDefault(u => trzeciodluznik.Peselregonnip is not null && (u.Pesel == trzeciodluznik.Peselregonnip || u.Regon == trzeciodluznik.Peselregonnip || u.Nip == trzeciodluznik.Peselregonnip)); //na koniec dla pewności - porównanie numerów pesel/nip/regon
                 // A new participant is created only when no third party already in the case
-                // matched the address in any way and none shares the PESEL/REGON/NIP. Whenever the
-                // case has at least one third party, the else branch is taken, because that
-                // participant lands in one of the comparison sets.
-                if (equalWithStreetAndNoNr.Length is 0 && notEqual.Length is 0 && equalPersonal.Length is 0 && fallback is null)
+                // matched the address and none shares the PESEL/REGON/NIP. A third party whose
+                // address is not equal does not count as a match.
+                if (equalWithStreetAndNoNr.Length is 0 && equalPersonal.Length is 0 && fallback is null)
                 {
                     var isFizyczna = trzeciodluznik.TrzeciodluznikType == EUczestnikType.Osoba;
 
@@ -210,10 +209,9 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 else
                 {
                     // An existing third party is chosen in this order: a personal address match, a
-                    // match on street with no number, an identifier match, and then the first
-                    // participant whose address is not equal. Once any of the four sets is
-                    // non-empty, an existing participant is reused and no new one is created.
-                    uczestnikTrzeciodluznika = (equalPersonal.Length > 0 ? equalPersonal.First() : null) ?? (equalWithStreetAndNoNr.Length > 0 ? equalWithStreetAndNoNr.First() : null) ?? fallback ?? notEqual.First();
+                    // match on street with no number, and then an identifier match. Once any of the
+                    // three is found, an existing participant is reused and no new one is created.
+                    uczestnikTrzeciodluznika = (equalPersonal.Length > 0 ? equalPersonal.First() : null) ?? (equalWithStreetAndNoNr.Length > 0 ? equalWithStreetAndNoNr.First() : null) ?? fallback!;
 
                     await UpdateUczestnikAsync(
                         mainDbVersion,
@@ -404,7 +402,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
             var oslaInvalids = uczestnicyInSprawy
                 .Where(uces => uces.UczestnikSprawies.Any(u => u.SygnaturaSprawyId == idSprawy && userOslaTypeNames.Any(t => ((EOslaType)t)._tokenValue == ((EOslaType)u.UczestnikSprawyRolis.First().TokenValue)._tokenValue)))
                 .Where(uczestnik => uczestnik.IsOtherTrzeciodluznik == false && uczestnik.IsTrzeciodluznik == true)
-                .Where(uczestnik => userOslaTypeNames.Any(o => ((EOslaType)o)._tokenValue != ((EOslaType)uczestnik.UczestnikSprawies.First(u => u.SygnaturaSprawyId == idSprawy).UczestnikSprawyRolis.First().TokenValue)._tokenValue));
+                .Where(uczestnik => userOslaTypeNames.All(o => ((EOslaType)o)._tokenValue != ((EOslaType)uczestnik.UczestnikSprawies.First(u => u.SygnaturaSprawyId == idSprawy).UczestnikSprawyRolis.First().TokenValue)._tokenValue));
             if (oslaInvalids.Any())
             {
                 var nazwyOslaInvalids = oslaInvalids.Select(uczestnik => new
@@ -413,7 +411,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                     ,
                     Osla = uczestnik.UczestnikSprawies.Where(u => u.SygnaturaSprawyId == idSprawy).Select(r => r.UczestnikSprawyRolis.First().TokenValue).First()
                 });
-                var naruszoneTrzeciodluznicy = string.Join(", ", nazwyOslaInvalids.Select(ele => $"{ele.Nazwa} ({Enum.GetName(typeof(EOslaType), ele.Osla)})"));
+                var naruszoneTrzeciodluznicy = string.Join(", ", nazwyOslaInvalids.Select(ele => $"{ele.Nazwa} ({ele.Osla})"));
                 throw new IxnoriaNonCriticalException($"Znaleziono Trzecidłużników o nieprawidłowych rolach: {naruszoneTrzeciodluznicy}.\nPozbądź się tych rol lub usuń tych uczestników.");
             }
 
