@@ -69,7 +69,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                     dl.nazwa_2 AS Nazwa2,
                     dl.nazwa_3 AS Nazwa3,
                     us.ident_osoby AS IdOsoby,
-                    ident_dluznika AS IdDluznika
+                    ident_dluznika AS IdDluznika,
+                    us.ident_sprawy AS IdSprawy
                 FROM dluznik AS dl
                 JOIN uczestnik AS us ON dl.ident_uczestnika = us.ident_uczestnika
                 WHERE us.ident_sprawy = @identSprawy";
