@@ -66,8 +66,7 @@ internal class GetDluznicyForKRZByDateQueryHandler
             "JOIN zdarzenie_w ON zdarzenie_w.id_sprawy = s.id " +
             "WHERE date(zdarzenie_w.data_wplywu) = '" + dataWplywu + "' " +
             "AND s.dodatkowy_stan NOT LIKE '%" + _sprawyZDodatkowymStanem + "%' " +
-            "AND s.stan LIKE '%" + _sprawyCzynne + "%' " +
-            "AND s.stan NOT LIKE '%" + _sprawyCzynne + "%')";
+            "AND s.stan LIKE '%" + _sprawyCzynne + "%')";
         
         var result = await context.QueryAsync(sql);
 
