@@ -88,10 +88,10 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
                 // Nominative form of the office name: court, first name, surname, then the title.
                 // Missing parts become empty strings, so the result can hold extra spaces.
-                string fnkm = $"{ClearSpacje(kkk.NazwaSr)} {ClearSpacje(kkk.Imie)} {ClearSpacje(kkk.Nazwisko)} Komornik Sądowy przy {ClearSpacje(kkk.Imie)}";
+                string fnkm = $"{ClearSpacje(kkk.NazwaSr)} {ClearSpacje(kkk.Imie)} {ClearSpacje(kkk.Nazwisko)} Komornik Sądowy przy {ClearSpacje(kkk.NazwaSr)}";
                 // Genitive form of the office name, built from the same parts as the nominative
                 // form but without the surname.
-                string fnkd = $"{ClearSpacje(kkk.NazwaSr)} {ClearSpacje(kkk.Imie)} Komornika Sądowego przy {ClearSpacje(kkk.Imie)}";
+                string fnkd = $"{ClearSpacje(kkk.NazwaSr)} {ClearSpacje(kkk.Imie)} Komornika Sądowego przy {ClearSpacje(kkk.NazwaSr)}";
 
                 Komornik k = new Komornik
                 {
