@@ -169,8 +169,8 @@ internal class InsertPrzelewZusCommandHandler : KSQLCommandTaskHandlerBase<Inser
             this.Log();//warunki spelnione
         }
 
-        // This amount is only used in the activity text. The cash-book entry itself is always
-        // built from the transfer plus the fee, whatever nieKsiegujOplaty says.
+        // This amount is only used in the activity text. The cash-book entry leaves out the fee
+        // when nieKsiegujOplaty is set.
         var amountToWithdraw = nieKsiegujOplaty ? kwoty.KwotaPrzelewu : kwoty.KwotaRazem;
 
         var pendingHistoryRecordsTaskList = new List<Func<Task>>();
@@ -186,7 +186,7 @@ internal class InsertPrzelewZusCommandHandler : KSQLCommandTaskHandlerBase<Inser
 
         int newLp = await GetHighestNumerKsp(command, contextMain);
         this.Log();
-        var ksp = await CreateAndInsertKsp(command, czynnoscId, mainDbVersion, contextMain, historyTransaction, now, kwoty, sprawa, pendingHistoryRecordsTaskList, ixnoriaPracownik, newLp);
+        var ksp = await CreateAndInsertKsp(command, czynnoscId, mainDbVersion, contextMain, historyTransaction, now, nieKsiegujOplaty ? new KwotyPrzelewuData(kwoty.KwotaPrzelewu, null) : kwoty, sprawa, pendingHistoryRecordsTaskList, ixnoriaPracownik, newLp);
 
         this.Log();
         var przelew = await CreateAndInsertPrzelew(command, mainDbVersion, contextMain, historyTransaction, now, sprawa, pendingHistoryRecordsTaskList, ixnoriaPracownik, ksp);
