@@ -36,7 +36,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
             // same values CreateKsp writes, so each new entry is seen by the next numbering. The
             // left join adds no filter; any duplicate rows it yields do not change the maximum.
             var sql = @"
-select k.lp_ in
+select k.lp_
     from ksp k
         left join ksp_wplacajacy kw
             on kw.id_ksp_ = k.id_ksp_
@@ -142,6 +142,8 @@ select k.lp_ in
 
             // Both inserts are committed together in one step, so a failure in either leaves no
             // half-written entry. The earlier returns exit before this point and commit nothing.
+            foreach (var historyAddTask in historyAddTasks)
+                await historyAddTask();
             await scope.CommitAllTransactionsAsync();
 
             return FunctionResult<IInsertWplataDluznikaCommandResult>.Success(
