@@ -202,7 +202,7 @@ internal class AdresConverter : IAdresConverter
 
             if (ulica.StartsWith("UL"))
             {
-                ulica = ulica.Replace("UL", string.Empty);
+                ulica = ulica.Substring(2);
             }
             else if (ulica.StartsWith("ul. "))
             {
