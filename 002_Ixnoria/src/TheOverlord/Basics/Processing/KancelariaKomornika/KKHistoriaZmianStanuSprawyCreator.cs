@@ -52,9 +52,8 @@ namespace Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika
                     ID = -1,
                     NewStanSprawy = EStanSprawy.Nie_zamknieta_AKA_zalozona,
                 };
-                // The start entry is appended at the end, not inserted at the front, so after this
-                // the list is no longer strictly ordered by date.
-                history.Add(startStatus);
+                // The start entry is inserted at the front, so the history opens with it.
+                history.Insert(0, startStatus);
             }
                 
             return history;
