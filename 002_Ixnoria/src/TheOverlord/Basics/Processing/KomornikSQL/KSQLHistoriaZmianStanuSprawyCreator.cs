@@ -51,7 +51,7 @@ internal class KSQLHistoriaZmianStanuSprawyCreator : IKSQLHistoriaZmianStanuSpra
                 NewStanSprawy = EStanSprawy.Nie_zamknieta_AKA_zalozona
             };
 
-            zmiany.Add(first);
+            zmiany.Insert(0, first);
         }
 
         return zmiany;
