@@ -36,7 +36,7 @@ namespace Ixnoria.TheOverlord.Basics.Processing.KomornikSQL
 
                 HistoriaZmianStanuSprawy = zmianyStan,
 
-                DataPrawomocnosci = zmianyStatusu.Where(x => x.DataPrawomocnosci != null).Select(x => x.DataPrawomocnosci).FirstOrDefault()
+                DataPrawomocnosci = zmianyStatusu?.Where(x => x.DataPrawomocnosci != null).Select(x => x.DataPrawomocnosci).FirstOrDefault()
             };
 
             return result;
