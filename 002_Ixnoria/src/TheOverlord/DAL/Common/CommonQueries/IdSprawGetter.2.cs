@@ -33,11 +33,12 @@ public class IdSprawGetter
         // Each matched entry is mutated in place, so the returned sequence is the same objects as
         // the input. A lazy pairs sequence that creates new objects when enumerated again would
         // lose these changes.
-        foreach (PersonalIdentification personalIdentification in joined.Select(x => x.peselNipPair))
+        foreach (var match in joined)
         {
-            // Looks up by the entry's own IdDdoUcz, not the matched row's, so it must already be
+            PersonalIdentification personalIdentification = match.peselNipPair;
+            // Looks up by the matched row's IdDdoUcz, so the entry's own value need not be
             // filled in.
-            IEnumerable<SprawaIDDdoLubUczIdPair> sprawaIdDdoLubUczen = sprawaIdDdoLubUczens.Where(x => x.IdDdoUcz == personalIdentification.IdDdoUcz);
+            IEnumerable<SprawaIDDdoLubUczIdPair> sprawaIdDdoLubUczen = sprawaIdDdoLubUczens.Where(x => x.IdDdoUcz == match.sprawaIdDdo.IdDdoUcz);
 
             personalIdentification.SprawaID = sprawaIdDdoLubUczen.Select(x => x.SprawaID).Distinct().ToArray();
         }
