@@ -203,12 +203,12 @@ namespace Ixnoria.TheOverlord.DAL.Common.DatabaseNames
             if (database.DatabaseType == EDatabaseType.Skany)
             {
                 // Takes the first four-digit run plus an optional letter and digit and drops its
-                // first character, e.g. "Skany20213" matches "20213" and gives 213. A match of
+                // first character and any letter, e.g. "Skany20213" matches "20213" and gives 213. A match of
                 // four digits alone yields a three-digit number.
                 var matchDbNumber = Regex.Match(database.Name, @"(?:\d{4})(?:[A-Za-z])?\d?", RegexOptions.IgnoreCase);
                 if (matchDbNumber.Success)
                 {
-                    database.DbNumber = int.Parse(matchDbNumber.Value.Remove(0, 1));
+                    database.DbNumber = int.Parse(Regex.Replace(matchDbNumber.Value.Remove(0, 1), @"[A-Za-z]", string.Empty));
                 }
                 else
                 {
