@@ -11,14 +11,14 @@ new_table.name as name
 , new_table.database_id
 , isnull(new_table.create_date, new_table.odate) as create_date
 from (
-select master_files.name
-, master_files.database_id
-, coalesce (crdate, Create_date) as odate
+select sys_databases.name
+, sys_databases.database_id
+, coalesce (sys_databases.crdate, sys_databases.create_date) as odate
 , create_date
 from ( 
-    select sys_databases.name
-    , master_files.database_id
-    , CONVERT(VARCHAR, create_date,20) as create_date
+    select sys.databases.name
+    , sys.databases.database_id
+    , CONVERT(VARCHAR, master_files.create_date,20) as create_date
     , sysdatabases.crdate
     from sys.databases
     cross apply(select  min(create_date) as create_date
