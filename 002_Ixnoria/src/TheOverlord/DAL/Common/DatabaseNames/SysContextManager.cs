@@ -28,7 +28,7 @@ public class SysContextManager
             IEnumerable<DbColumn> q = db.GetAllColumns();
 
             if (tablesToCheck is not null)
-                q = q.Where(column => tablesToCheck.Select(x => x.ToLower()).Contains(column.TableName.ToLower()));
+                q = q.Where(column => tablesToCheck.Select(x => x.ToLower()).Contains(column.TableName?.ToLower()));
 
             if (columnsToCheck is not null)
                 q = q.Where(column => columnsToCheck.Select(x => x.ToLower()).Contains(column.ColumnName.ToLower()));
