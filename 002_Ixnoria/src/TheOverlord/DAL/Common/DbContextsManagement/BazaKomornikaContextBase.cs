@@ -206,8 +206,10 @@ public abstract class BazaKomornikaContextBase : DbContext, IDbContextEF, ILogga
         if (!optionsBuilder.IsConfigured)
         {
             optionsBuilder.UseLoggerFactory(EFLoggerFactory.GetLoggerFactory());
-            // Parameter values can end up in the log output through the shared logger factory.
+            // In debug builds, parameter values can end up in the log output through the shared logger factory.
+#if DEBUG
             optionsBuilder.EnableSensitiveDataLogging();
+#endif
             if (_disableTracking)
             {
                 // With tracking off, queried entities are not change tracked, so changing them and
