@@ -140,7 +140,9 @@ public abstract class SingleTableManagerBase<T_Config> : RepositoryDependentUnit
     /// </summary>
     protected int GetMaxRoundNumber() =>
         _dependencies!
-            .Max(x => x.Round);
+            .Select(x => x.Round)
+            .DefaultIfEmpty(1)
+            .Max();
 
     #endregion
 
