@@ -51,9 +51,9 @@ public class SingleTableData<T> : SingleTableData where T : IDbEntity
 
     public SingleTableData<T> Merge(params SingleTableData<T>[] data)
     {
-        // This instance is not checked here: if none of the inputs is included, the result is
-        // excluded even when this one is included.
-        var areAnyThere = data.Any(x => x.IsIncluded);
+        // This instance counts too: the result is excluded only when neither it nor any of the
+        // inputs is included.
+        var areAnyThere = IsIncluded || data.Any(x => x.IsIncluded);
 
         if (areAnyThere == false)
             return new SingleTableData<T>(null, false);
