@@ -9,8 +9,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
     internal class KKDbAdnotacjeManager : IDbAdnotacjeManager
     {
         /// <summary>
-        /// Highest annotation batch number. Max on an empty table with a non-nullable Paczka throws
-        /// instead of returning zero.
+        /// Highest annotation batch number. Returns zero when the table is empty.
         /// </summary>
         public int GetMaxNumerPaczkiAdnotacji()
         {
@@ -18,7 +17,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
 
             using (KKContext context = ContextFactory.CreateContext<KKContext>(true))
             {
-                result = context.Adnotacje.Max(x => x.Paczka);
+                result = context.Adnotacje.Max(x => (int?)x.Paczka) ?? 0;
             }
 
             return result;
