@@ -14,9 +14,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
         public int GetMaxNumerKsiegi(int rokKsiegi)
         {
             using var context = ContextFactory.CreateContext<KKContext>();
-            // NumerKsiegi nulls count as 0 in the maximum. If the year has no rows, Max over a
-            // non-nullable int throws instead of returning 0.
-            return context.KsiegaPieniezna.Where(e => e.RokKsiegi == rokKsiegi).Max(e => e.NumerKsiegi.GetValueOrDefault());
+            // NumerKsiegi nulls count as 0 in the maximum. If the year has no rows, the result is 0.
+            return context.KsiegaPieniezna.Where(e => e.RokKsiegi == rokKsiegi).Max(e => (int?)e.NumerKsiegi.GetValueOrDefault()) ?? 0;
         }
         /// <summary>
         /// Runs the synchronous query on a thread-pool thread, so each call opens and disposes its
