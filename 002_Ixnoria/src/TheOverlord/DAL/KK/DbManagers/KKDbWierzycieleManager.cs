@@ -239,18 +239,17 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
         {
             using (KKContext ctx = ContextFactory.CreateContext<KKContext>(true))
             {
-                // The name lines are read through the Dluznicy set and its OsobyNavigation, so the
-                // id is matched against Dluznicy.ID.
+                // The name lines are read through the Wierzyciele set joined with Osoby, so the
+                // id is matched against Wierzyciele.ID.
                 var name = ctx
-                    .Dluznicy
-                    .Include(x => x.OsobyNavigation)
-                    .Where(x => x.ID == id)
-                    .Select(x => new { Nazwa1 = x.OsobyNavigation.Nazwa1, Nazwa2 = x.OsobyNavigation.Nazwa2 })
+                    .Wierzyciele
+                    .Join(ctx.Osoby, w => w.IdOsoba, o => o.ID, (wierz, osoba) => new { wierz, osoba })
+                    .Where(x => x.wierz.ID == id)
+                    .Select(x => new { Nazwa1 = x.osoba.Nazwa1, Nazwa2 = x.osoba.Nazwa2 })
                     .FirstOrDefault();
 
-                // FirstOrDefault yields null when no row has this ID, so reading Nazwa1 here
-                // throws instead of returning empty names.
-                return (name.Nazwa1, name.Nazwa2);
+                // FirstOrDefault yields null when no row has this ID, so empty names are returned.
+                return (name?.Nazwa1, name?.Nazwa2);
             }
         }
 
