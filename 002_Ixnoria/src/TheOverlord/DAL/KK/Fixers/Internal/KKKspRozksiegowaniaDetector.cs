@@ -111,9 +111,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Internal
 
                     if (numerPozKasowejPRaspl[1] != null && numerPozKasowejPRaspl[1].Length >= 2)
                     {
-                        // Only the first two digits after the slash are kept, so "2023" yields 20
+                        // Only the last two digits after the slash are kept, so "2023" yields 23
                         // and "23" yields 23.
-                        var dwieCyfryRokuStr = numerPozKasowejPRaspl[1].Substring(0, 2);
+                        var dwieCyfryRokuStr = numerPozKasowejPRaspl[1].Substring(numerPozKasowejPRaspl[1].Length - 2, 2);
                         // A failed parse leaves 0.
                         int.TryParse(dwieCyfryRokuStr, out dwieCyfryRoku);
                     }
