@@ -88,14 +88,15 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
             int dlugoscTypuOsoby = 0;
             int indexTypuZmiany = 0;
 
-            // No break, so when several roles match the start of the record, the last one in Osoby
-            // wins.
+            // When several roles match the start of the record, the first one in Osoby wins, so
+            // longer roles are listed before their shorter prefixes.
             foreach (string a in Osoby)
             {
                 if (podzial2[0].Trim().StartsWith(a))
                 {
                     typOsoby = a;
                     dlugoscTypuOsoby = typOsoby.Length;
+                    break;
                 }
             }
 
@@ -158,9 +159,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
         private void NowaOsoba(string opis)
         {
             ChangeType = EChangeType.WstaniewienieNowejOsoby;
-            // The expected shape is "Wstawiono nową osobę <role> - <name>". Only the segment right
-            // after the first '-' becomes the name.
-            var podzial = opis.Split('-');
+            // The expected shape is "Wstawiono nową osobę <role> - <name>". Everything after the
+            // first '-' becomes the name.
+            var podzial = opis.Split(new char[] { '-' }, 2);
             string osoba = podzial[0].Replace(WstawionoNowaOsobe, string.Empty).Trim();
             ImieNazwiskoLubNazwa = podzial[1].Trim();
             ProcessTypOsoby(osoba);
@@ -180,7 +181,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
         private void UsunietoOsobe(string opis)
         {
             ChangeType = EChangeType.UsuniecieOsoby;
-            var podzial = opis.Split('-');
+            var podzial = opis.Split(new char[] { '-' }, 2);
             if (podzial.Length > 1)
             {
                 ImieNazwiskoLubNazwa = podzial[1].Trim();
@@ -220,7 +221,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
             // as "trzeciodluznik/podmiotodpowiedzialny".
             typOsoby = typOsoby.ToLower();
             typOsoby = typOsoby?.RemoveWhitespaces();
-            if (typOsoby.Contains("pelnomocnik"))
+            if (typOsoby.Contains("pelnomocnik") || typOsoby.Contains("pełnomocnik"))
             {
                 OsobaType = KtoWplacaKKType.Pelnomocnik;
             }
@@ -228,11 +229,11 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
             {
                 OsobaType = KtoWplacaKKType.Wierzyciel;
             }
-            else if (typOsoby.Contains("trzeciodluznik/podmiotodpowiedzialny"))
+            else if (typOsoby.Contains("trzeciodluznik/podmiotodpowiedzialny") || typOsoby.Contains("trzeciodłużnik"))
             {
                 OsobaType = KtoWplacaKKType.Trzeciodluznik;
             }
-            else if (typOsoby.Contains("dluznik"))
+            else if (typOsoby.Contains("dluznik") || typOsoby.Contains("dłużnik"))
             {
                 OsobaType = KtoWplacaKKType.Dluznik;
             }
