@@ -104,7 +104,8 @@ namespace Ixnoria.TheOverlord.DAL.KK.Fixers.Public
                 ksp.IdOsobaWplacajaca = issue.NewIdOsoby;
             }
 
-            var joinedPortaIssues = sprawa.PortaNavigation.Join(portaIssues, porta => porta.ID, issue => issue.ID, (porta, issue) => (porta, issue));
+            var joinedPortaIssues = sprawa.PortaNavigation?.Join(portaIssues, porta => porta.ID, issue => issue.ID, (porta, issue) => (porta, issue));
+            if (joinedPortaIssues != null)
             foreach (var (porta, issue) in joinedPortaIssues)
             {
                 if (issue.Status == FixerResult.EStatus.NiezidentyfikowanyWpis)
