@@ -20,8 +20,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.BindingsManagers
             // Only accounts with IdOsoba -1 are taken as the bailiff's own.
             var konta = kontaData.GetEmptyArrayIfNull().Where(x => x.IdOsoba == -1).ToArray();
 
-            // Expects exactly one bailiff row, and SingleOrDefault throws when there are several.
-            komornik!.KontaKomornika = konta;
+            // Expects at most one bailiff row, and SingleOrDefault throws when there are several.
+            if (komornik == null) return;
+            komornik.KontaKomornika = konta;
 
         }
     }
