@@ -13,9 +13,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
         {
             using (KSQLContext context = ContextFactory.CreateContext<KSQLContext>(true))
             {
-                // If no book exists for the year, Max over a non-nullable int throws
-                // InvalidOperationException instead of returning zero.
-                var lp = context.Ksp.Where(ks => ks.Rok == rokKsiegi).Max(ks => ks.Lp);
+                // If no book exists for the year, Max over a nullable int yields null,
+                // which is returned as zero.
+                var lp = context.Ksp.Where(ks => ks.Rok == rokKsiegi).Max(ks => (int?)ks.Lp) ?? 0;
                 return lp;
             }
         }
