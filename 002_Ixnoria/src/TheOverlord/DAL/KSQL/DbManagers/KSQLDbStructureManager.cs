@@ -13,9 +13,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
             // The context is disposed once the version is read.
             using (var context = ContextFactory.CreateContext<KSQLContextKp>(true))
             {
-                // Null when the table has no rows; the "last" row follows query order, with no
-                // explicit ordering applied here.
-                return context.Wersja.LastOrDefault()?.Numer;
+                // Null when the table has no rows; otherwise the row with the highest
+                // version number is used.
+                return context.Wersja.OrderByDescending(w => w.Numer).FirstOrDefault()?.Numer;
             }
         }
     }
