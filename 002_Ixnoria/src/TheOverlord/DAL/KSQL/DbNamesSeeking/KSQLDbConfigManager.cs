@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.Utils.Serialization;
@@ -60,16 +61,33 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbNamesSeeking
 				// uwaga, to nie jest bug, domyślna wartość dla stringa
 				if(dbInfo.Name == null || dbInfo.Name == string.Empty)
 					return null;
-				// Replaces every occurrence of the original database name. For example,
+				// Replaces the database name given by the connection string's database key. For example,
 				// "Server=s;Database=Main" with the name "Skany2" becomes
 				// "Server=s;Database=Skany2".
-				dbInfo.ConnectionString = _connectionString.Replace(_nameOfDbInConnectionString, dbInfo.Name);
+				dbInfo.ConnectionString = ReplaceDatabaseName(dbInfo.Name);
 				dbInfo.IsFirstPick = true;
 				return dbInfo;
 			}
 			else 
 				return null;
 
+		}
+
+		private string ReplaceDatabaseName(string name)
+		{
+			var builder = new DbConnectionStringBuilder { ConnectionString = _connectionString };
+			var found = false;
+			foreach (var key in new[] { "Database", "Initial Catalog" })
+			{
+				if (builder.ContainsKey(key))
+				{
+					builder[key] = name;
+					found = true;
+				}
+			}
+			if (!found)
+				builder["Database"] = name;
+			return builder.ConnectionString;
 		}
 
 		
