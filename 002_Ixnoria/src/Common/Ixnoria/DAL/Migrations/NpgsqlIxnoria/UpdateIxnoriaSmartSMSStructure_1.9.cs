@@ -31,14 +31,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_balance", x => x.balance);
                 });
 
-            // The uuid key carries an identity annotation, but only integer types take a database
-            // identity, so key values for this table come from the client side.
+            // Client-side uuid keys apply here, because a uuid column cannot carry an identity
+            // annotation.
             migrationBuilder.CreateTable(
                 name: "contractual_data",
                 columns: table => new
                 {
-                    Id = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    Id = table.Column<Guid>(type: "uuid", nullable: false),
                     pesent_id = table.Column<string>(type: "text", nullable: false),
                     bic = table.Column<string>(type: "text", nullable: false),
                     guid_customer = table.Column<Guid>(type: "uuid", nullable: false),
@@ -56,8 +55,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "ClErrors",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     UserMessages = table.Column<string>(type: "text", nullable: false),
                     ERROR_CATEGORYID = table.Column<Guid>(type: "uuid", nullable: false),
                     created_at = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
@@ -76,8 +74,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "ErrorDefinition",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     PROVIDER_ERRORCODE = table.Column<string>(type: "text", nullable: false),
                     PROVIDER_IDENTIFIERCODE = table.Column<string>(type: "text", nullable: false),
                     INTERNAL_ERRORID = table.Column<Guid>(type: "uuid", nullable: false),
@@ -98,8 +95,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "error_message_info",
                 columns: table => new
                 {
-                    ID = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    ID = table.Column<Guid>(type: "uuid", nullable: false),
                     FUNCTIONNAME = table.Column<string>(type: "text", nullable: false),
                     EXCEPTIONMESSAGE = table.Column<string>(type: "text", nullable: false),
                     ERRORMESSAGE = table.Column<string>(type: "text", nullable: false),
@@ -119,8 +115,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "transaction",
                 columns: table => new
                 {
-                    IdTransaction = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    IdTransaction = table.Column<Guid>(type: "uuid", nullable: false),
                     guid_customary = table.Column<Guid>(type: "uuid", nullable: false),
                     line_number = table.Column<string>(type: "text", nullable: false),
                     email = table.Column<string>(type: "text", nullable: false),

@@ -128,8 +128,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_employees_credit_card_types",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     name = table.Column<string>(type: "text", nullable: true),
                     card_number_pattern = table.Column<string>(type: "text", nullable: true),
                     expiration_date_pattern = table.Column<string>(type: "text", nullable: true),
@@ -146,8 +145,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_operations_header",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     document_no = table.Column<string>(type: "text", nullable: false),
                     date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false, defaultValueSql: "CURRENT_TIMESTAMP"),
@@ -205,8 +203,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "area_types_styles_templates",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     name = table.Column<string>(type: "text", nullable: true),
                     value = table.Column<string>(type: "text", nullable: true),
                     user_id = table.Column<int>(type: "integer", nullable: true),
@@ -231,8 +228,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_logins",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     deep_import_type = table.Column<int>(type: "integer", nullable: false),
                     web_service_uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     web_service_url = table.Column<string>(type: "text", nullable: false),
@@ -263,8 +259,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_operations_header_details",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     external_credit_card_payment = table.Column<bool>(type: "boolean", nullable: false),
                     value = table.Column<string>(type: "text", nullable: false),
@@ -292,8 +287,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_transactions_headers",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     transaction_uuid = table.Column<Guid>(type: "uuid", nullable: true),
                     transaction_no = table.Column<Guid>(type: "uuid", nullable: false),
@@ -331,8 +325,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_operations_transactions",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     operation_id = table.Column<int>(type: "integer", nullable: false),
                     type = table.Column<string>(type: "text", nullable: false),
@@ -374,8 +367,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_transactions_items",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     transaction_headerno = table.Column<Guid>(type: "uuid", nullable: false),
                     register_no = table.Column<int>(type: "integer", nullable: false),
                     item_stock_no = table.Column<int>(type: "integer", nullable: true),
@@ -414,8 +406,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_transactions_items_money_values",
                 columns: table => new
                 {
-                    item_no = table.Column<Guid>(type: "uuid", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     payment_method = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     manual_destination_value = table.Column<decimal>(type: "numeric", nullable: false),
