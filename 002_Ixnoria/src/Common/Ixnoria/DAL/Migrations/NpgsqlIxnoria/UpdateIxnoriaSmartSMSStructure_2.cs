@@ -131,8 +131,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 },
                 constraints: table =>
                 {
-                    // The key column keeps the name IdTransaction, while the Dapper mapping reads
-                    // id_transaction.
+                    // The key column keeps the name IdTransaction, which the Dapper mapping reads.
                     table.PrimaryKey("PK_transaction", x => x.IdTransaction);
                 });
 
