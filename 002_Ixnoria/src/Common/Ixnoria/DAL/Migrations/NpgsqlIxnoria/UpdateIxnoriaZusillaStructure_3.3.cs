@@ -99,6 +99,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)47, true, "report_include_payroll_report_in_email", new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "" }
                 });
 
+            migrationBuilder.Sql(
+                "SELECT setval(pg_get_serial_sequence('settings', 'id'), (SELECT MAX(id) FROM settings));");
+
             // crm_cycles stores a guid as text of up to 40 characters, not as a uuid type, so any
             // string within that length is accepted.
             migrationBuilder.CreateTable(

@@ -62,9 +62,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 });
 
             // The identity column is IdentityByDefault, so these explicit lID values are accepted,
-            // but the column's identity sequence is not advanced by them; a later insert that
-            // omits lID can start at 1 and collide with these 47 rows unless the sequence is moved
-            // past 47.
+            // but the column's identity sequence is not advanced by them; it is moved past them
+            // right after the insert, so a later insert that omits lID gets a fresh key.
             migrationBuilder.InsertData(
                 table: "tblIxnoriaTypTransakcji",
                 columns: new[] { "lID", "dtWersjaOd", "szID", "szOpis", "bAktywny" },
@@ -118,6 +117,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)46, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "Dictionary", "Słownik", false },
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "Set", "Ustaw", true }
                 });
+
+            migrationBuilder.Sql("SELECT setval(pg_get_serial_sequence('\"tblIxnoriaTypTransakcji\"', 'lID'), (SELECT MAX(\"lID\") FROM \"tblIxnoriaTypTransakcji\"));");
         }
 
         /// <summary>

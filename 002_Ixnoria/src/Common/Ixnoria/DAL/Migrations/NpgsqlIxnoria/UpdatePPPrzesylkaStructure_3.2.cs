@@ -229,6 +229,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     { (short)47, new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc), "PERCENTAGE", "", true }
                 });
 
+            // Moves the identity sequence past the seeded Ids, so later inserts that leave Id to
+            // the database do not collide with them.
+            migrationBuilder.Sql("SELECT setval(pg_get_serial_sequence('\"PostawalnaPriceCountry\"', 'Id'), (SELECT MAX(\"Id\") FROM \"PostawalnaPriceCountry\"));");
+
             // This index covers DeliveryChannelId only and is not unique, so many rules may share
             // one channel. It is created after the table, because CreateIndex needs the table to
             // exist.
