@@ -63,7 +63,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         /// </summary>
         [IxnoriaIgnore]
         [JsonIgnore]
-        public virtual List<object?>? UserData { get; } = new List<object?>();
+        public virtual List<object?>? UserData { get; protected set; } = new List<object?>();
 
         private string _odKogoPieniadzeNazwaRazem = string.Empty;
 

@@ -61,10 +61,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers
             // until they are replaced below.
             var clone = (WplataUnitExtended)this.MemberwiseClone();
 
-            // User data is cloned and loaded into the clone so tag changes on either copy do not
-            // affect the other.
-            List<object> clonedTags = this.CloneUserData();
-            clone.UserData.LoadNewSetOfElements<List<object?>, object?>(clonedTags);
+            // MemberwiseClone shares the UserData list, so the clone gets a new list of cloned
+            // items and tag changes on either copy do not affect the other.
+            clone.UserData = this.CloneUserData();
 
             // Nested repayment and cost objects are cloned only when present; null stays null.
             if (this.SplataRoszczenia != null)
