@@ -73,7 +73,10 @@ namespace Ixnoria.Launcher.Core.InitHandlers
                 await UpdateConnectionOnServer();
         }
 
-        public override async void Handle(object data)
+        // The check is waited on, so a fault reaches HandleWithAction's continuation (UnhandledException).
+        public override void Handle(object data) => HandleAsync(data).GetAwaiter().GetResult();
+
+        private async Task HandleAsync(object data)
         {
             var databaseConfiguration = _dbConfiguration.DatabaseConfiguration;
 
