@@ -71,6 +71,9 @@ class IxnoriaDatabaseInitializer : ILoggable, IIxnoriaDatabaseInitializer
 
     public async Task<InitDbResult> InitializeDatabaseAsync(IConnectionStringData connectionStringData, string ixnoriaDatabaseName)
     {
+        // PostgreSQL creates the database under the lower-cased name (DatabaseCreator), so the owner
+        // check and the connection below use that name too.
+        if (connectionStringData.IsPostgres) ixnoriaDatabaseName = ixnoriaDatabaseName?.ToLowerInvariant();
         InitializeDatabaseResult initializeDbResult = InitializeDatabaseResult.Unknown;
         // With the "sa" login, this password and SQL authentication, no service login is created
         // and no privileges are granted. The database is created and migrated under the given
