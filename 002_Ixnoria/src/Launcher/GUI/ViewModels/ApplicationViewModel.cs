@@ -409,7 +409,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
         /// </summary>
         private void OnCloseConfiguration(ApplicationData application)
         {
-            GetAppEntityViewModelByName(application.Name).CloseConfigurationAction();
+            GetAppEntityViewModelByName(application.Name)?.CloseConfigurationAction();
             IsConfigurationOpen = false;
             _currentApp = null;
         }
