@@ -79,7 +79,7 @@ namespace Ixnoria.Launcher.Core.Applications
             {
                 // A null application or site falls back to the shop address; a failure to start
                 // the browser is only logged.
-                Process.Start(applicationData?.ApplicationSite ?? "http://shop.example/");
+                Process.Start(new ProcessStartInfo(applicationData?.ApplicationSite ?? "http://shop.example/") { UseShellExecute = true });
             }
             catch (Exception error)
             {

@@ -147,7 +147,7 @@ internal partial class LoginViewModel : InitViewModelBase, ILoggable
 
     private void GoToIxnoriaLicenseAction(object o)
     {
-        Process.Start("https://www.product.example/registration/form");
+        Process.Start(new ProcessStartInfo("https://www.product.example/registration/form") { UseShellExecute = true });
     }
 
     public void GoToRegisterViewAction(object o)

@@ -41,7 +41,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
         /// Process.Start with a URL opens the manual in the system's default browser.
         /// </summary>
         private void GoToManualAction(object o)
-            => System.Diagnostics.Process.Start(@"https://elbevan-ixnoria.ixnoria.cloud/uzytkownik/instrukcje/instrukcja");
+            => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(@"https://elbevan-ixnoria.ixnoria.cloud/uzytkownik/instrukcje/instrukcja") { UseShellExecute = true });
 
         /// <summary>
         /// Both choices hand control to the mediator, which decides the next screen.

@@ -178,17 +178,17 @@ namespace Ixnoria.Common.GUI.Controls.About
 
         private void GoToIxnoriaLicenseAction(object o)
         {
-            Process.Start(@"https://code.example/projects/ixnoria/blob/main/LICENSE");
+            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria/blob/main/LICENSE") { UseShellExecute = true });
         }
 
         private void GoToIxnoriaDocsAction(object o)
         {
-            Process.Start(@"https://code.example/projects/ixnoria-ccm/blob/main/Docs/vdi_ixnoria_documentation.pdf");
+            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria-ccm/blob/main/Docs/vdi_ixnoria_documentation.pdf") { UseShellExecute = true });
         }
 
         private void GoToIxnoriaAction(object o)
         {
-            Process.Start(@"https://code.example/projects/ixnoria");
+            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria") { UseShellExecute = true });
         }
 
         private void ButtonCloseAction(object obj)
@@ -203,7 +203,7 @@ namespace Ixnoria.Common.GUI.Controls.About
 
             try
             {
-                Process.Start(link);
+                Process.Start(new ProcessStartInfo(link) { UseShellExecute = true });
             }
             catch (Exception)
             {

@@ -226,7 +226,7 @@ namespace Ixnoria.Launcher.GUI.Controls.ApplicationEntity
             if (Uri.TryCreate(target, UriKind.Absolute, out var uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process.Start(target);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(target) { UseShellExecute = true });
             }
         }
 

@@ -70,6 +70,6 @@ internal partial class DiagnosticViewModel : ViewModelBase
 
     private void GoToIxnoriaAction(object arg)
     {
-        Process.Start("https://vendor-portal.example");
+        Process.Start(new ProcessStartInfo("https://vendor-portal.example") { UseShellExecute = true });
     }
 }
