@@ -21,7 +21,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
 	{
 		public override async Task<FunctionResult<int>> ExecuteTaskAsync(InsertAdnotacjeCommand command, string mainDbVersion, CancellationToken cancellationToken = default)
 		{
-			var context = _dbOperationContextFactory.CreateScope();
+			using var context = _dbOperationContextFactory.CreateScope();
 			var connection = await context.CreateContextWithOpenTransactionAsync(connStr => connStr.GetConnectionStringToMainDatabase());
 			var contextHist = await context.CreateContextWithOpenTransactionAsync(connStr => connStr.GetConnectionStringToHistoryDatabase());
 			var histTrans = await context.AddScopedMemberAsync(() => _historyService.BeginHistoryTransactionAsync(contextHist), trans => trans.CommitHistoryRecordsAsync(), true);
