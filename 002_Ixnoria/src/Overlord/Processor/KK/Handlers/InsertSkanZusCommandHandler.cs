@@ -41,7 +41,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             // The callback fills nrBazy while the connection string for this year's scan database
             // is resolved, so nrBazy is only meaningful after this call. A null number is stored
             // as zero.
-            IDbOperationContext contextSkany = await scopedFactory.CreateContextAsync(cfg => cfg.GetConnectionStringToSkanyDatabase(dataBazy.Year, value => nrBazy = value.GetValueOrDefault()));
+            IDbOperationContext contextSkany = await scopedFactory.CreateContextWithOpenTransactionAsync(cfg => cfg.GetConnectionStringToSkanyDatabase(dataBazy.Year, value => nrBazy = value.GetValueOrDefault()));
             var skan = new Skan()
             {
                 IdSprawa = command.IdSprawy,
