@@ -151,11 +151,11 @@ internal class AdresConverter(IKodPocztowyValidator kodPocztowyValidator) : IAdr
 		else if (ulicaLower.StartsWith("pl.")) { ulica = ulica.Substring(3); }
 		else if (ulicaLower.StartsWith("gen.")) { ulica = ulica.Substring(5); }
 		else if (ulicaLower.StartsWith("ks.")) { ulica = ulica.Substring(3); }
-		else if (ulicaLower.StartsWith("płk.")) { ulica = ulica.Substring(3); }
+		else if (ulicaLower.StartsWith("płk.")) { ulica = ulica.Substring(4); }
 		else if (ulicaLower.StartsWith("prof.")) { ulica = ulica.Substring(6); }
 		else if (ulicaLower.StartsWith("dr.")) { ulica = ulica.Substring(3); }
-		else if (ulicaLower.StartsWith("prac.")) { ulica = ulica.Substring(3); }
-		else if (ulicaLower.StartsWith("hum.")) { ulica = ulica.Substring(3); }
+		else if (ulicaLower.StartsWith("prac.")) { ulica = ulica.Substring(5); }
+		else if (ulicaLower.StartsWith("hum.")) { ulica = ulica.Substring(4); }
 		else if (ulicaLower.StartsWith("inż.")) { ulica = ulica.Substring(4); }
 		return ulica;
 	}
