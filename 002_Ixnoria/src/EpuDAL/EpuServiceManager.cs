@@ -562,7 +562,7 @@ namespace EpuDAL
 
                 ListaAdnotacjiKomorniczychOutputData listaAdnotacjiKomorniczychOutputData = await PobierzListęAdnotacji(1, 100, idKlauzuli, typ);
 
-                Int32 iloscStron = listaAdnotacjiKomorniczychOutputData.iloscStron;
+                Int32 iloscStron = listaAdnotacjiKomorniczychOutputData?.iloscStron ?? 0;
                 if (iloscStron == 1)
                 {
                     listaAdnotacji.AddRange(listaAdnotacjiKomorniczychOutputData.listaAdnotacjiKomorniczych.Select(q => new AdnotacjaPoco(q.id, q.dokumentXml, q.czyaktual, q.idKancelarii)));
@@ -572,7 +572,8 @@ namespace EpuDAL
                     for (Int32 i = 1; i <= iloscStron; i++)
                     {
                         listaAdnotacjiKomorniczychOutputData = await PobierzListęAdnotacji(i, 100, idKlauzuli, typ);
-                        listaAdnotacji.AddRange(listaAdnotacjiKomorniczychOutputData.listaAdnotacjiKomorniczych.Select(q => new AdnotacjaPoco(q.id, q.dokumentXml, q.czyaktual, q.idKancelarii)));
+                        if (listaAdnotacjiKomorniczychOutputData?.listaAdnotacjiKomorniczych != null)
+                            listaAdnotacji.AddRange(listaAdnotacjiKomorniczychOutputData.listaAdnotacjiKomorniczych.Select(q => new AdnotacjaPoco(q.id, q.dokumentXml, q.czyaktual, q.idKancelarii)));
                     }
                 }
 
