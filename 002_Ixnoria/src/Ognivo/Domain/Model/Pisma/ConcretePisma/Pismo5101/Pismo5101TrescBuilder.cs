@@ -45,16 +45,15 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 		/// <summary>
 		/// Each creditor builder's Build method is stored as a delegate when the creditor is added
 		/// and invoked only at final Build, so the details the caller fills in after adding it are
-		/// still included. Order is not kept, because ConcurrentBag does not preserve insertion
-		/// order.
+		/// still included. ConcurrentQueue keeps the order in which they were added.
 		/// </summary>
-		private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-		private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
+		private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+		private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
 		/// <summary>
 		/// Enforcement titles are complete when added, so they are stored as finished objects
 		/// rather than deferred builders.
 		/// </summary>
-		private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+		private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
 		private NaleznosciKMBuilder<Pismo5101TrescBuilder<TParentBuilder>> _naleznosciKMBuilder;
 		private ZakresZajmowanychRachunkowBuilder<Pismo5101TrescBuilder<TParentBuilder>> _zakresZajmowanychRachunkowBuilder;
 		private RachunkiDoWplatPLNandWalutoweBuilder<Pismo5101TrescBuilder<TParentBuilder>> _rachunkiDoWplatBuilder;
@@ -70,9 +69,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 		public Func<RachunkiDoWplatPLNandWalutoweBuilder<Pismo5101TrescBuilder<TParentBuilder>>> RachunkiDoWplatBuilderProvider { get; set; }
 		private Pismo5101TrescBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
 		{
-			_wierzycieleBuilders = new ConcurrentBag<Func<WierzycielBase>>();
-			_dluznicyBuilders = new ConcurrentBag<Func<DluznikBase>>();
-			_tytulyWykonawcze = new ConcurrentBag<TytulWykonawczyBase>();
+			_wierzycieleBuilders = new ConcurrentQueue<Func<WierzycielBase>>();
+			_dluznicyBuilders = new ConcurrentQueue<Func<DluznikBase>>();
+			_tytulyWykonawcze = new ConcurrentQueue<TytulWykonawczyBase>();
 			// Each default factory passes this builder as the parent, so finishing a child builder
 			// returns the caller to the next step here.
 			DaneNadawcyBuilderProvider = () => DaneKomornikaBuilder<Pismo5101TrescBuilder<TParentBuilder>>.StartBuilding(this);
@@ -127,30 +126,30 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5101
 			var builder = WierzycielOsobaBuilder<Pismo5101TrescBuilder<TParentBuilder>>.StartBuilding(this);
 			// Only the method group is stored, which captures this builder instance, and no
 			// creditor is built yet.
-			_wierzycieleBuilders.Add(builder.Build);
+			_wierzycieleBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IWierzycielInstytucjaBuilder<IPismo5101TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielInstytucja()
 		{
 			var builder = WierzycielInstytucjaBuilder<Pismo5101TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_wierzycieleBuilders.Add(builder.Build);
+			_wierzycieleBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IDluznikOsobaBuilder<IPismo5101TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikOsoba()
 		{
 			var builder = DluznikOsobaBuilder<Pismo5101TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_dluznicyBuilders.Add(builder.Build);
+			_dluznicyBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IDluznikInstytucjaBuilder<IPismo5101TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikInstytucja()
 		{
 			var builder = DluznikInstytucjaBuilder<Pismo5101TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_dluznicyBuilders.Add(builder.Build);
+			_dluznicyBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IPismo5101TrescBuilderAfterTytulyWykonawczeBeforeNaleznosciKM<TParentBuilder> AddTytulWykonawczy(string nazwaTytulu, DateTime? dataTytulu = null, string sygnaturaAktTytulu = null, DateTime? dataKlauzuliWykonalnosci = null)
 		{
-			_tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+			_tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
 			return this;
 		}
 		public INaleznosciKMBuilder<IPismo5101TrescBuilderAfterNaleznosciKMBeforeZakresZajmowanychRachunkow<TParentBuilder>> AddNaleznosciKM()

@@ -47,12 +47,12 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
         /// Creditors and debtors are kept as deferred Build delegates, not as built objects, so
         /// details set on a child builder after its Add call still land in the letter.
         /// </summary>
-        private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-        private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
+        private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+        private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
         /// <summary>
         /// Titles are built at once in AddTytulWykonawczy, since they take only plain arguments.
         /// </summary>
-        private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+        private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
         private NaleznosciKMBuilder<Pismo5102TrescBuilder<TParentBuilder>> _naleznosciKMBuilder;
 
         /// <summary>
@@ -97,9 +97,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
         /// </summary>
         private Pismo5102TrescBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
         {
-            _wierzycieleBuilders = new ConcurrentBag<Func<WierzycielBase>>();
-            _dluznicyBuilders = new ConcurrentBag<Func<DluznikBase>>();
-            _tytulyWykonawcze = new ConcurrentBag<TytulWykonawczyBase>();
+            _wierzycieleBuilders = new ConcurrentQueue<Func<WierzycielBase>>();
+            _dluznicyBuilders = new ConcurrentQueue<Func<DluznikBase>>();
+            _tytulyWykonawcze = new ConcurrentQueue<TytulWykonawczyBase>();
 
             // Each default provider passes this builder as the parent, so the sub-builder's chain
             // returns here when it finishes.
@@ -120,11 +120,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
             AddParameter(nameof(Pismo5102Tresc.DaneNadawcy), new DaneNadawcy<DaneKomornika>(_daneNadawcyBuilder.Build()));
             AddParameter(nameof(Pismo5102Tresc.DaneAdresata), new DaneAdresata<DaneBanku>(_daneAdresataBuilder.Build()));
             // The Select is lazy: each Build delegate runs when the sequence is enumerated, not
-            // here. A ConcurrentBag gives no set order, so creditors may come out in a different
-            // order from the one in which they were added.
+            // here. A ConcurrentQueue keeps the order in which the creditors were added.
             AddParameter(nameof(Pismo5102Tresc.Wierzyciele), _wierzycieleBuilders.Select(x => x.Invoke()));
             AddParameter(nameof(Pismo5102Tresc.Dluznicy), _dluznicyBuilders.Select(x => x.Invoke()));
-            // The bag itself is passed, not a copy, so titles added after Build would still show
+            // The queue itself is passed, not a copy, so titles added after Build would still show
             // up in it.
             AddParameter(nameof(Pismo5102Tresc.TytulyWykonawcze), _tytulyWykonawcze);
             AddParameter(nameof(Pismo5102Tresc.NaleznosciKM), _naleznosciKMBuilder.Build());
@@ -166,28 +165,28 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
             var builder = WierzycielOsobaBuilder<Pismo5102TrescBuilder<TParentBuilder>>.StartBuilding(this);
             // Only the method group is stored. The builder is built when Build is called, so the
             // same builder object must not be reused for another creditor.
-            _wierzycieleBuilders.Add(builder.Build);
+            _wierzycieleBuilders.Enqueue(builder.Build);
             return builder;
         }
 
         public IWierzycielInstytucjaBuilder<IPismo5102TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielInstytucja()
         {
             var builder = WierzycielInstytucjaBuilder<Pismo5102TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _wierzycieleBuilders.Add(builder.Build);
+            _wierzycieleBuilders.Enqueue(builder.Build);
             return builder;
         }
 
         public IDluznikOsobaBuilder<IPismo5102TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikOsoba()
         {
             var builder = DluznikOsobaBuilder<Pismo5102TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(builder.Build);
+            _dluznicyBuilders.Enqueue(builder.Build);
             return builder;
         }
 
         public IDluznikInstytucjaBuilder<IPismo5102TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikInstytucja()
         {
             var builder = DluznikInstytucjaBuilder<Pismo5102TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(builder.Build);
+            _dluznicyBuilders.Enqueue(builder.Build);
             return builder;
         }
 
@@ -197,7 +196,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5102
             string sygnaturaAktTytulu = null,
             DateTime? dataKlauzuliWykonalnosci = null)
         {
-            _tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+            _tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
             return this;
         }
 

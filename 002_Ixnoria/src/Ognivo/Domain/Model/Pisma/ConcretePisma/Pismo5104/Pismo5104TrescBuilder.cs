@@ -42,13 +42,13 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         /// Creditors and debtors are stored as deferred Build delegates, because each sub-builder
         /// is still being filled in by the caller after the Add method returns.
         /// </summary>
-        private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-        private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
+        private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+        private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
         /// <summary>
-        /// ConcurrentBag keeps no insertion order, so creditors, debtors and titles may come out in
-        /// a different order than they were added.
+        /// ConcurrentQueue keeps insertion order, so creditors, debtors and titles come out in the
+        /// order they were added.
         /// </summary>
-        private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+        private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
         private NaleznosciKMSBuilder<Pismo5104TrescBuilder<TParentBuilder>> _naleznosciKMSBuilder;
 
         /// <summary>
@@ -64,9 +64,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         private Pismo5104TrescBuilder(TParentBuilder parentBuilder)
             : base(parentBuilder)
         {
-            _wierzycieleBuilders = new ConcurrentBag<Func<WierzycielBase>>();
-            _dluznicyBuilders = new ConcurrentBag<Func<DluznikBase>>();
-            _tytulyWykonawcze = new ConcurrentBag<TytulWykonawczyBase>();
+            _wierzycieleBuilders = new ConcurrentQueue<Func<WierzycielBase>>();
+            _dluznicyBuilders = new ConcurrentQueue<Func<DluznikBase>>();
+            _tytulyWykonawcze = new ConcurrentQueue<TytulWykonawczyBase>();
 
             DaneNadawcyBuilderProvider = () => DaneKomornikaBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
             DaneAdresataBuilderProvider = () => DaneBankuBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
@@ -88,7 +88,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             // not at this point, and they may run again on each enumeration.
             AddParameter(nameof(Pismo5104Tresc.Wierzyciele), _wierzycieleBuilders.Select(x => x()));
             AddParameter(nameof(Pismo5104Tresc.Dluznicy), _dluznicyBuilders.Select(x => x()));
-            // The bag itself is passed rather than a copy, so titles added after Build still show
+            // The queue itself is passed rather than a copy, so titles added after Build still show
             // up through this parameter.
             AddParameter(nameof(Pismo5104Tresc.TytulyWykonawcze), _tytulyWykonawcze);
             AddParameter(nameof(Pismo5104Tresc.NaleznosciKMS), _naleznosciKMSBuilder.Build());
@@ -135,7 +135,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             var wierzycielOsobaBuilder = WierzycielOsobaBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
             // Only the method group is stored; the person builder is built when the letter is
             // built, after the caller has finished setting its fields.
-            _wierzycieleBuilders.Add(wierzycielOsobaBuilder.Build);
+            _wierzycieleBuilders.Enqueue(wierzycielOsobaBuilder.Build);
 
             return wierzycielOsobaBuilder;
         }
@@ -144,7 +144,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             AddWierzycielInstytucja()
         {
             var wierzycielInstytucjaBuilder = WierzycielInstytucjaBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _wierzycieleBuilders.Add(wierzycielInstytucjaBuilder.Build);
+            _wierzycieleBuilders.Enqueue(wierzycielInstytucjaBuilder.Build);
 
             return wierzycielInstytucjaBuilder;
         }
@@ -153,7 +153,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             AddDluznikOsoba()
         {
             var dluznikOsobaBuilder = DluznikOsobaBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(dluznikOsobaBuilder.Build);
+            _dluznicyBuilders.Enqueue(dluznikOsobaBuilder.Build);
 
             return dluznikOsobaBuilder;
         }
@@ -162,7 +162,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
             AddDluznikInstytucja()
         {
             var dluznikInstytucjaBuilder = DluznikInstytucjaBuilder<Pismo5104TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(dluznikInstytucjaBuilder.Build);
+            _dluznicyBuilders.Enqueue(dluznikInstytucjaBuilder.Build);
 
             return dluznikInstytucjaBuilder;
         }
@@ -173,7 +173,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5104
         {
             // Each call adds one more title. Date, case reference and enforceability clause date
             // are optional and are passed on as null when omitted.
-            _tytulyWykonawcze.Add(new TytulWykonawczy1(
+            _tytulyWykonawcze.Enqueue(new TytulWykonawczy1(
                 nazwaTytulu,
                 dataTytulu,
                 sygnaturaAktTytulu,

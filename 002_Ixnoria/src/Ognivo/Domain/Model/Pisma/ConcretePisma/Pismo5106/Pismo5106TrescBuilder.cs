@@ -51,14 +51,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         /// child builder is returned to the caller and filled in after it is registered, so
         /// building must wait until Build runs here.
         /// </summary>
-        private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-        private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
+        private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+        private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
 
         /// <summary>
-        /// ConcurrentBag does not keep insertion order, so titles, creditors and debtors can come
-        /// out in a different order than they were added.
+        /// ConcurrentQueue keeps insertion order, so titles, creditors and debtors come out in the
+        /// order they were added.
         /// </summary>
-        private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+        private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
 
         private NaleznosciKMPBuilder<Pismo5106TrescBuilder<TParentBuilder>>? _naleznosciKMPBuilder;
 
@@ -158,7 +158,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
             WierzycielOsobaBuilder<Pismo5106TrescBuilder<TParentBuilder>> builder = WierzycielOsobaBuilder<Pismo5106TrescBuilder<TParentBuilder>>.StartBuilding(this);
             // The method group captures this builder's Build, and it runs once for each
             // enumeration of the parameter sequence.
-            _wierzycieleBuilders.Add(builder.Build);
+            _wierzycieleBuilders.Enqueue(builder.Build);
 
             return builder;
         }
@@ -166,7 +166,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         public IWierzycielInstytucjaBuilder<IPismo5106TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielInstytucja()
         {
             WierzycielInstytucjaBuilder<Pismo5106TrescBuilder<TParentBuilder>> builder = WierzycielInstytucjaBuilder<Pismo5106TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _wierzycieleBuilders.Add(builder.Build);
+            _wierzycieleBuilders.Enqueue(builder.Build);
 
             return builder;
         }
@@ -176,7 +176,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         public IDluznikOsobaBuilder<IPismo5106TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikOsoba()
         {
             DluznikOsobaBuilder<Pismo5106TrescBuilder<TParentBuilder>> builder = DluznikOsobaBuilder<Pismo5106TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(builder.Build);
+            _dluznicyBuilders.Enqueue(builder.Build);
 
             return builder;
         }
@@ -184,7 +184,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         public IDluznikInstytucjaBuilder<IPismo5106TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikInstytucja()
         {
             DluznikInstytucjaBuilder<Pismo5106TrescBuilder<TParentBuilder>> builder = DluznikInstytucjaBuilder<Pismo5106TrescBuilder<TParentBuilder>>.StartBuilding(this);
-            _dluznicyBuilders.Add(builder.Build);
+            _dluznicyBuilders.Enqueue(builder.Build);
 
             return builder;
         }
@@ -195,7 +195,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5106
         {
             // Titles are stored as finished values right away, unlike creditors and debtors.
             // Calling this again adds one more title to the letter.
-            _tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+            _tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
             return this;
         }
 

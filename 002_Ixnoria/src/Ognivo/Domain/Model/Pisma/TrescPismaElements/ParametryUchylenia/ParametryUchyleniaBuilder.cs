@@ -15,11 +15,11 @@ public sealed class ParametryUchyleniaBuilder<TParentBuilder> : OgnivoEntityBuil
     /// Stores the Build delegates of child builders, so debtors configured after being added are
     /// still picked up.
     /// </summary>
-    private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
+    private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
 
     private ParametryUchyleniaBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
     {
-        _dluznicyBuilders = new ConcurrentBag<Func<DluznikBase>>();
+        _dluznicyBuilders = new ConcurrentQueue<Func<DluznikBase>>();
     }
 
     public static ParametryUchyleniaBuilder<TParentBuilder> StartBuilding(TParentBuilder parentBuilder)
@@ -29,22 +29,22 @@ public sealed class ParametryUchyleniaBuilder<TParentBuilder> : OgnivoEntityBuil
     {
         // The child builder receives this builder as its parent, so chained calls can return here.
         var instytucjaBuilder = DluznikInstytucjaBuilder<IParametryUchyleniaBuilder<TParentBuilder>>.StartBuilding(this);
-        _dluznicyBuilders.Add(instytucjaBuilder.Build);
+        _dluznicyBuilders.Enqueue(instytucjaBuilder.Build);
         return instytucjaBuilder;
     }
 
     public Abstractions.Builders.DluznikOsobaBuilder.IDluznikOsobaBuilder<IParametryUchyleniaBuilder<TParentBuilder>> AddDluznikOsoba()
     {
         var osobaBuilder = DluznikOsobaBuilder<IParametryUchyleniaBuilder<TParentBuilder>>.StartBuilding(this);
-        _dluznicyBuilders.Add(osobaBuilder.Build);
+        _dluznicyBuilders.Enqueue(osobaBuilder.Build);
         return osobaBuilder;
     }
 
     public override ParametryUchylenia Build()
     {
         // The Select is lazy, so each debtor is built only when the sequence is enumerated after
-        // base.Build. A ConcurrentBag does not keep insertion order, so debtors may come out in a
-        // different order from how they were added.
+        // base.Build. A ConcurrentQueue keeps insertion order, so debtors come out in the order
+        // they were added.
         AddParameter("wskazaniDluznicy", _dluznicyBuilders.Select(x => x()));
         return base.Build();
     }

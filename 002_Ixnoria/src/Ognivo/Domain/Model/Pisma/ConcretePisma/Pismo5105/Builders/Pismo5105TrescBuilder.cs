@@ -40,9 +40,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5105.Builders
 	{
 		private DaneKomornikaBuilder<Pismo5105TrescBuilder<TParentBuilder>> _daneNadawcyBuilder;
 		private DaneBankuBuilder<Pismo5105TrescBuilder<TParentBuilder>> _daneAdresataBuilder;
-		private ConcurrentBag<Func<WierzycielBase>> _wierzycieleBuilders;
-		private ConcurrentBag<Func<DluznikBase>> _dluznicyBuilders;
-		private ConcurrentBag<TytulWykonawczyBase> _tytulyWykonawcze;
+		private ConcurrentQueue<Func<WierzycielBase>> _wierzycieleBuilders;
+		private ConcurrentQueue<Func<DluznikBase>> _dluznicyBuilders;
+		private ConcurrentQueue<TytulWykonawczyBase> _tytulyWykonawcze;
 		private NaleznosciKMPBuilder<Pismo5105TrescBuilder<TParentBuilder>> _naleznosciKMPBuilder;
 		private ZakresZajmowanychRachunkowBuilder<Pismo5105TrescBuilder<TParentBuilder>> _zakresZajmowanychRachunkowBuilder;
 		private RachunkiDoWplatPLNandWalutoweBuilder<Pismo5105TrescBuilder<TParentBuilder>> _rachunkiDoWplatBuilder;
@@ -53,9 +53,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5105.Builders
 		public Func<RachunkiDoWplatPLNandWalutoweBuilder<Pismo5105TrescBuilder<TParentBuilder>>> RachunkiDoWplatBuilderProvider { get; set; }
 		private Pismo5105TrescBuilder(TParentBuilder parentBuilder) : base(parentBuilder)
 		{
-			_wierzycieleBuilders = new ConcurrentBag<Func<WierzycielBase>>();
-			_dluznicyBuilders = new ConcurrentBag<Func<DluznikBase>>();
-			_tytulyWykonawcze = new ConcurrentBag<TytulWykonawczyBase>();
+			_wierzycieleBuilders = new ConcurrentQueue<Func<WierzycielBase>>();
+			_dluznicyBuilders = new ConcurrentQueue<Func<DluznikBase>>();
+			_tytulyWykonawcze = new ConcurrentQueue<TytulWykonawczyBase>();
 			DaneNadawcyBuilderProvider = () => DaneKomornikaBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
 			DaneAdresataBuilderProvider = () => DaneBankuBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
 			NaleznosciKMPBuilderProvider = () => new NaleznosciKMPBuilder<Pismo5105TrescBuilder<TParentBuilder>>(this);
@@ -100,30 +100,30 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.ConcretePisma.Pismo5105.Builders
 		public IWierzycielOsobaBuilder<IPismo5105TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielOsoba()
 		{
 			var builder = WierzycielOsobaBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_wierzycieleBuilders.Add(builder.Build);
+			_wierzycieleBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IWierzycielInstytucjaBuilder<IPismo5105TrescBuilderAfterWierzycieleBeforeDluznicy<TParentBuilder>> AddWierzycielInstytucja()
 		{
 			var builder = WierzycielInstytucjaBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_wierzycieleBuilders.Add(builder.Build);
+			_wierzycieleBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IDluznikOsobaBuilder<IPismo5105TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikOsoba()
 		{
 			var builder = DluznikOsobaBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_dluznicyBuilders.Add(builder.Build);
+			_dluznicyBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IDluznikInstytucjaBuilder<IPismo5105TrescBuilderAfterDluznicyBeforeTytulyWykonawcze<TParentBuilder>> AddDluznikInstytucja()
 		{
 			var builder = DluznikInstytucjaBuilder<Pismo5105TrescBuilder<TParentBuilder>>.StartBuilding(this);
-			_dluznicyBuilders.Add(builder.Build);
+			_dluznicyBuilders.Enqueue(builder.Build);
 			return builder;
 		}
 		public IPismo5105TrescBuilderAfterTytulyWykonawczeBeforeNaleznosciKMP<TParentBuilder> AddTytulWykonawczy(string nazwaTytulu, DateTime? dataTytulu = null, string sygnaturaAktTytulu = null, DateTime? dataKlauzuliWykonalnosci = null)
 		{
-			_tytulyWykonawcze.Add(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
+			_tytulyWykonawcze.Enqueue(new TytulWykonawczy1(nazwaTytulu, dataTytulu, sygnaturaAktTytulu, dataKlauzuliWykonalnosci));
 			return this;
 		}
 		public INaleznosciKMPBuilder<IPismo5105TrescBuilderAfterNaleznosciKMPBeforeZakresZajmowanychRachunkow<TParentBuilder>> AddNaleznosciKMP()
