@@ -3,6 +3,7 @@ using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
 using Ixnoria.TheOverlord.DAL.Common.Interfaces;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -133,11 +134,12 @@ namespace Ixnoria.TheOverlord.DAL.Common.DatabaseNames
                     AssignUsingRegex(database, regexDictionary);
                 }
 
-                // Derives the connection string by textual replace of the main name, so every
-                // occurrence is swapped, e.g. "Database=main;User=main" becomes
-                // "Database=x;User=x". This also overwrites any string set from the user
-                // dictionary.
-                database.ConnectionString = _connectionString.Replace(_mainDatabaseName, database.Name);
+                // Derives the connection string by setting its database key to the database's
+                // name, so "Database=main;User=main" becomes "Database=x;User=main". This also
+                // overwrites any string set from the user dictionary.
+                var builder = new DbConnectionStringBuilder { ConnectionString = _connectionString };
+                builder[builder.ContainsKey("Initial Catalog") ? "Initial Catalog" : "Database"] = database.Name;
+                database.ConnectionString = builder.ConnectionString;
             }
         }
 
