@@ -155,9 +155,9 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
                     })
                     .FirstOrDefault();
 
-                // FirstOrDefault gives null when no debtor has this id, and dereferencing it then
-                // throws NullReferenceException.
-                return (dluznik.Nazwa1, dluznik.Nazwa2);
+                // FirstOrDefault gives null when no debtor has this id, and then both names are
+                // null.
+                return (dluznik?.Nazwa1, dluznik?.Nazwa2);
             }
         }
 
