@@ -18,6 +18,8 @@ internal class KSQLDataZawieszeniaSprawyProcessor : IKSQLDataZawieszeniaSprawyPr
 
     public DateTime? GetDate(IEnumerable<KSQLZmianaStanuSprawy> zmianyStatusow)
     {
+        if (zmianyStatusow is null) return null;
+
         // The query is deferred, so Any and Max each run the filter and call GetStanSprawy again
         // for every change.
         var onlyRelevantStatusesOfSprawa = zmianyStatusow.Where(status => _sprawyStatusConverter.GetStanSprawy(status.StanSprawy) == EStanSprawy.Zawieszona);
