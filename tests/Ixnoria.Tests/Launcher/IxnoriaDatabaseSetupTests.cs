@@ -52,8 +52,10 @@ namespace Ixnoria.Tests.Launcher
 			command.ExecuteNonQuery();
 		}
 
-		[Fact]
-		public async Task The_database_is_created_and_migrated_with_the_servers_script()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public async Task The_database_is_created_and_migrated_with_the_servers_script(bool inCapitals)
 		{
 			// The server's script: the model's migrations, and GetDate(), which the launcher's connection
 			// test asks a PostgreSQL server for (the bailiff databases define it the same way).
@@ -65,7 +67,8 @@ namespace Ixnoria.Tests.Launcher
 			var initializer = new IxnoriaDatabaseInitializer(databaseParams, new LauncherConfiguration(),
 				_servers.Request<GetMigrationByDbProviderRequest>(), new AlertSender());
 
-			var result = await initializer.InitializeDatabaseAsync(_server, _databaseName);
+			// The database screens name it in capitals ("IXNORIA…", "BAILIFF_…"); PostgreSQL keeps it lower-cased.
+			var result = await initializer.InitializeDatabaseAsync(_server, inCapitals ? _databaseName.ToUpperInvariant() : _databaseName);
 
 			Assert.Equal(InitializeDatabaseResult.Success, result.InitializeDatabaseResult);
 			var created = new ConnectionStringData(_server) { Database = _databaseName };

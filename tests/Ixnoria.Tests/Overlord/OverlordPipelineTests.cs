@@ -97,6 +97,7 @@ namespace Ixnoria.Tests.Overlord
 
 			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand.EInsertWplataDluznikaCommandResult.Success, wplata.Result);
 			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
+			Assert.Equal(1L, _db.Scalar<long>("uds_" + _db.Kk, "SELECT count(*) FROM historia_modyfikacji_pozycji WHERE opis LIKE 'New KSP Numer:%'"));
 		}
 
 		[Fact]

@@ -142,6 +142,7 @@ namespace Ixnoria.Tests.Services
 		{
 			using var manager = Manager();
 			Assert.Empty(await manager.ListaAdnotacjiKomorniczych(IdKlauzuli));
+			Assert.Empty(await manager.ListaAdnotacjiKomorniczych(1, 100, IdKlauzuli));
 
 			var podpisana = (await manager.ZlozCzynnosciEgzekucyjne(Czynnosci((IdKlauzuli, Kancelaria, Date))))[0].Id;
 			var niepodpisana = (await manager.ZlozCzynnosciEgzekucyjne(Czynnosci((IdKlauzuli, Kancelaria, Date)), podpisane: false))[0].Id;

@@ -275,6 +275,33 @@ namespace Ixnoria.Tests.Services
 		}
 
 		/// <summary>
+		/// KMP dues of current benefits alone, or of a current instalment given only as its combined
+		/// amount with the fee (no currency split), are dues: the letter is built and sent.
+		/// </summary>
+		[Fact]
+		public async Task KmpDuesOfCurrentBenefitsOrOfACombinedInstalmentAreSent()
+		{
+			var results = new[]
+			{
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5106Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMP 4/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Wyrok").AddNaleznosciKMP().SetSwiadczeniaBiezace().SetRataBiezaca(800m).Submit().Submit()
+					.AddStopka("Komornik Sądowy", "Jan Komornik").AddOtherInfo(false).Submit().Submit().BuildAndSendAsync(),
+				await Dluznik(Banku(Komornik((await _manager.CreatePismo5106Async())
+						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
+						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMP 5/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
+						.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit().AddDluznikOsoba())
+					.AddTytulWykonawczy("Wyrok").AddNaleznosciKMP().SetAlimentyBiezace().SetLaczniaRataOplataEgzekucyjnaZawierajacaVAT(800m).AddRequiredKwotaPLN(800m).Submit().Submit().Submit()
+					.AddStopka("Komornik Sądowy", "Jan Komornik").AddOtherInfo(false).Submit().Submit().BuildAndSendAsync(),
+			};
+
+			Assert.All(results, x => Assert.True(x.IsOK, x.Exception.HasValue ? x.Exception.Value.ToString() : null));
+			Assert.Equal(2, _server.Sent.Count);
+		}
+
+		/// <summary>
 		/// A sent letter's notification is found among the user's; an unknown letter's is not found.
 		/// </summary>
 		[Fact]
@@ -287,6 +314,7 @@ namespace Ixnoria.Tests.Services
 
 			Assert.True(notification.IsOK);
 			Assert.Equal(OgnivoStandIn.Accepted, notification.Data.Value.RawNotificationType);
+			Assert.True(notification.Data.Value.IsOK);
 			Assert.Contains(sent.Data.Value.IdPisma.ToString(), notification.Data.Value.Details);
 			Assert.Equal(EOgnivoError.ConnectedService_GetNotificationService_NotificationNotFound, unknown.Exception.Value.Error);
 		}
