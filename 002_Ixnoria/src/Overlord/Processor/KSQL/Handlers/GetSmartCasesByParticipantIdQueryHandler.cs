@@ -70,9 +70,10 @@ WHERE uczest_sprawy.id_os = {idParticipant};";
             var result = await dbOperationContext.QueryAsync(idParticipantsDbQuery, null);
 
             var list = new List<SmartCase>();
+            var debtorsByCase = new Dictionary<int, List<SmartDebtor>>();
 
-            // Rows are not grouped by case. If the person appears under two participant ids in one
-            // case, that case is returned twice, each time with one debtor.
+            // Rows of the same case are merged: if the person appears under two participant ids in
+            // one case, that case is returned once with both debtors.
             foreach (dynamic smartCase in result)
             {
                 // Both the main and the additional status go through the same converter. The
@@ -105,13 +106,18 @@ WHERE uczest_sprawy.id_os = {idParticipant};";
                     PhoneNumber            = (string)smartCase.PhoneNumber,
                 };
 
-                // Each row becomes its own SmartCase with exactly one debtor, the queried person.
+                if (debtorsByCase.TryGetValue(casePerfectDto.Ident, out var caseDebtors))
+                {
+                    caseDebtors.Add(debtor);
+                    continue;
+                }
+                debtorsByCase.Add(casePerfectDto.Ident, caseDebtors = new List<SmartDebtor> { debtor });
                 list.Add(new SmartCase
                 {
                     Id                            = casePerfectDto.Ident,
                     SygnaturaSprawy               = casePerfectDto.ToSygnaturaSprawy(),
                     State                         = stanySprawy.StanAktualnySprawy_FromDB,
-                    Debtors                       = new List<SmartDebtor> { debtor }
+                    Debtors                       = caseDebtors
                 });
             };
 
