@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.Core.Applications
 {
@@ -79,7 +80,7 @@ namespace Ixnoria.Launcher.Core.Applications
             {
                 // A null application or site falls back to the shop address; a failure to start
                 // the browser is only logged.
-                Process.Start(new ProcessStartInfo(applicationData?.ApplicationSite ?? "http://shop.example/") { UseShellExecute = true });
+                UriProcessStarter.StartProcess(applicationData?.ApplicationSite ?? "http://shop.example/");
             }
             catch (Exception error)
             {

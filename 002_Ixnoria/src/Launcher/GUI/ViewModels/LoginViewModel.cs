@@ -17,6 +17,7 @@ using Ixnoria.WebServers.Client;
 using Ixnoria.WebServers.Client.Interfaces;
 using Optional.Unsafe;
 using Windows.Security.Credentials;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.ViewModels;
 
@@ -147,7 +148,7 @@ internal partial class LoginViewModel : InitViewModelBase, ILoggable
 
     private void GoToIxnoriaLicenseAction(object o)
     {
-        Process.Start(new ProcessStartInfo("https://www.product.example/registration/form") { UseShellExecute = true });
+        UriProcessStarter.StartProcess("https://www.product.example/registration/form");
     }
 
     public void GoToRegisterViewAction(object o)

@@ -288,7 +288,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
         {
             await PopupManager.AddPopup("Zmiana licencji na kwiecień",
                 $"Od {_configuration.Settings.LastLicenseChangeDate!.Value.ToLocalTime().ToShortDateString()} Użytkownik posiada licencję niekomercyjną. Więcej informacji znajdziesz w Ogłoszeniach/Informacjach",
-                () => Process.Start(new ProcessStartInfo("https://www.ixnoria.example/licencja") { UseShellExecute = true }), null, 0);
+                () => UriProcessStarter.StartProcess("https://www.ixnoria.example/licencja"), null, 0);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
 
         private void GoToIxnoriaAction(object? o)
         {
-            Process.Start(new ProcessStartInfo("https://www.ixnoria.example/") { UseShellExecute = true });
+            UriProcessStarter.StartProcess("https://www.ixnoria.example/");
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using Ixnoria.Common.Shared.Behaviours.ViewModels;
 using Ixnoria.Launcher.Core.Mediators;
 using System;
 using System.Windows;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.ViewModels
 {
@@ -41,7 +42,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels
         /// Process.Start with a URL opens the manual in the system's default browser.
         /// </summary>
         private void GoToManualAction(object o)
-            => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(@"https://elbevan-ixnoria.ixnoria.cloud/uzytkownik/instrukcje/instrukcja") { UseShellExecute = true });
+            => UriProcessStarter.StartProcess(@"https://elbevan-ixnoria.ixnoria.cloud/uzytkownik/instrukcje/instrukcja");
 
         /// <summary>
         /// Both choices hand control to the mediator, which decides the next screen.

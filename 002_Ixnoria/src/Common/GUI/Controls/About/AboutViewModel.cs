@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Input;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Common.GUI.Controls.About
 {
@@ -178,17 +179,17 @@ namespace Ixnoria.Common.GUI.Controls.About
 
         private void GoToIxnoriaLicenseAction(object o)
         {
-            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria/blob/main/LICENSE") { UseShellExecute = true });
+            UriProcessStarter.StartProcess(@"https://code.example/projects/ixnoria/blob/main/LICENSE");
         }
 
         private void GoToIxnoriaDocsAction(object o)
         {
-            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria-ccm/blob/main/Docs/vdi_ixnoria_documentation.pdf") { UseShellExecute = true });
+            UriProcessStarter.StartProcess(@"https://code.example/projects/ixnoria-ccm/blob/main/Docs/vdi_ixnoria_documentation.pdf");
         }
 
         private void GoToIxnoriaAction(object o)
         {
-            Process.Start(new ProcessStartInfo(@"https://code.example/projects/ixnoria") { UseShellExecute = true });
+            UriProcessStarter.StartProcess(@"https://code.example/projects/ixnoria");
         }
 
         private void ButtonCloseAction(object obj)
@@ -203,7 +204,7 @@ namespace Ixnoria.Common.GUI.Controls.About
 
             try
             {
-                Process.Start(new ProcessStartInfo(link) { UseShellExecute = true });
+                UriProcessStarter.StartProcess(link);
             }
             catch (Exception)
             {

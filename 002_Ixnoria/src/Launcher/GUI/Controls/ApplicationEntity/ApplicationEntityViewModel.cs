@@ -15,6 +15,7 @@ using Ixnoria.Launcher.Core.Applications;
 using Ixnoria.Launcher.Models;
 using Ixnoria.Utils;
 using Ixnoria.WebServers.Client.APIManagers.Interfaces;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.Controls.ApplicationEntity
 {
@@ -226,7 +227,7 @@ namespace Ixnoria.Launcher.GUI.Controls.ApplicationEntity
             if (Uri.TryCreate(target, UriKind.Absolute, out var uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(target) { UseShellExecute = true });
+                UriProcessStarter.StartProcess(target);
             }
         }
 

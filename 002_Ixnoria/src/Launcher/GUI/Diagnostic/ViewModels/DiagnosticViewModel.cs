@@ -7,6 +7,7 @@ using Ixnoria.Launcher.GUI.Diagnostic.Controls.ViewModels;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.Diagnostic.ViewModels;
 
@@ -70,6 +71,6 @@ internal partial class DiagnosticViewModel : ViewModelBase
 
     private void GoToIxnoriaAction(object arg)
     {
-        Process.Start(new ProcessStartInfo("https://vendor-portal.example") { UseShellExecute = true });
+        UriProcessStarter.StartProcess("https://vendor-portal.example");
     }
 }

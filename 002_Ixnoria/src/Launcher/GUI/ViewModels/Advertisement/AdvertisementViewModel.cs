@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
 {
@@ -45,7 +46,7 @@ namespace Ixnoria.Launcher.GUI.ViewModels.Advertisement
 
         private void GoToIxnoriaAction(object _)
         {
-            Process.Start(new ProcessStartInfo("https://app-portal.example") { UseShellExecute = true });
+            UriProcessStarter.StartProcess("https://app-portal.example");
         }
 
         public async Task Init(string appName = null, Version version = null)

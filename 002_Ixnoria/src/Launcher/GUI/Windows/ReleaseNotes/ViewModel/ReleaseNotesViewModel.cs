@@ -6,6 +6,7 @@ using Ixnoria.WebServers.Models.ApplicationServer;
 using System;
 using System.Threading.Tasks;
 using System.Diagnostics;
+using Ixnoria.Launcher.Client;
 
 namespace Ixnoria.Launcher.GUI.Windows.ReleaseNotes.ViewModel;
 
@@ -99,6 +100,6 @@ internal class ReleaseNotesViewModel : ViewModelBase
     private void GoToIxnoriaAction(object? arg)
     {
         // A URL is opened through the shell, so shell execution is requested explicitly.
-        Process.Start(new ProcessStartInfo("https://app.ixnoria.pl") { UseShellExecute = true });
+        UriProcessStarter.StartProcess("https://app.ixnoria.pl");
     }
 }
