@@ -23,7 +23,6 @@ internal partial class VersionAdvertisementViewModel : InitViewModelBase, ILogga
     public ListWithDetailsElementViewModel ListWithDetailsElementViewModel { get; private set; }
 
     private AdvertisementVersionViewModel _runButtonVersion;
-    private bool _runButtonSubscribed;
 
     public VersionAdvertisementViewModel(
         IAdvertisementHandler advertisementHandler,
@@ -84,12 +83,11 @@ internal partial class VersionAdvertisementViewModel : InitViewModelBase, ILogga
             DetailsViewModel.SetContent(content.ValueOr(string.Empty));
             DetailsViewModel.SetButtonContent($"{avvm.CreationTime}", isExecutable);
 
-            _runButtonVersion = avvm;
-            if (!_runButtonSubscribed)
-            {
-                _runButtonSubscribed = true;
+            // The button is subscribed once, on the first version shown; the handler reads the
+            // version shown last.
+            if (_runButtonVersion is null)
                 DetailsViewModel.ButtonClicked += async s => await _previousVersionRunner.RunApplicationAsync(_runButtonVersion.Version);
-            }
+            _runButtonVersion = avvm;
 
             // Marking the announcement as closed runs last, so it happens only after its content
             // was shown.
