@@ -75,14 +75,8 @@ namespace Ixnoria.Common.Log
 
         public void CompressAll()
         {
-            ZipArchive zip;
-            if (File.Exists(CompressedLogsFilePath))
-                zip = ZipFile.Open(CompressedLogsFilePath, ZipArchiveMode.Update);
-            else
-                zip = ZipFile.Open(CompressedLogsFilePath, ZipArchiveMode.Create);
+            using ZipArchive zip = ZipFile.Open(CompressedLogsFilePath, File.Exists(CompressedLogsFilePath) ? ZipArchiveMode.Update : ZipArchiveMode.Create);
 
-            try
-            {
             var filesWithExtensions = GetFilesWithExtensions();
             foreach (var (filePath, match) in filesWithExtensions)
             {
@@ -98,12 +92,6 @@ namespace Ixnoria.Common.Log
                     // throws, the archive is still disposed, so entries added so far are saved.
                     File.Delete(filePath);
                 }
-            }
-
-            }
-            finally
-            {
-                zip.Dispose();
             }
         }
     }

@@ -60,13 +60,6 @@ namespace Ixnoria.Common.Shared.DataContainers
 					}
 				}
 
-				// This adds the prefix only to a bare street name that does not already start with
-				// "ul.", so it is never doubled. A street stored as "Długa 5" becomes "ul. Długa 5".
-				if (string.IsNullOrWhiteSpace(this.UlicaWithSkrot) && !string.IsNullOrWhiteSpace(ulicaWithSkrot) && !ulicaWithSkrot.StartsWith("ul."))
-				{
-					ulicaWithSkrot = "ul. " + ulicaWithSkrot;
-				}
-
 				// MIEJSCOWSOC POCZTA
 				if (!string.IsNullOrWhiteSpace(this.Miejscowosc))
 				{
