@@ -137,10 +137,29 @@ namespace Ixnoria.TheOverlord.DAL.Common.DatabaseNames
                 // Derives the connection string by setting its database key to the database's
                 // name, so "Database=main;User=main" becomes "Database=x;User=main". This also
                 // overwrites any string set from the user dictionary.
-                var builder = new DbConnectionStringBuilder { ConnectionString = _connectionString };
-                builder[builder.ContainsKey("Initial Catalog") ? "Initial Catalog" : "Database"] = database.Name;
-                database.ConnectionString = builder.ConnectionString;
+                database.ConnectionString = ReplaceDatabaseName(_connectionString, database.Name);
             }
+        }
+
+        /// <summary>
+        /// Sets the connection string's database key ("Database" and "Initial Catalog", whichever it
+        /// has, else "Database") to the given name; the other keys stay as they are.
+        /// </summary>
+        internal static string ReplaceDatabaseName(string connectionString, string name)
+        {
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            var found = false;
+            foreach (var key in new[] { "Database", "Initial Catalog" })
+            {
+                if (builder.ContainsKey(key))
+                {
+                    builder[key] = name;
+                    found = true;
+                }
+            }
+            if (!found)
+                builder["Database"] = name;
+            return builder.ConnectionString;
         }
 
         private bool TryToAssignUsingUserProvidedDictionary(DatabaseInfo database)

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using Ixnoria.Common.Shared.Abstractions.Enums.DbInitialization;
 using Ixnoria.TheOverlord.DAL.Common.Data;
+using Ixnoria.TheOverlord.DAL.Common.DatabaseNames;
 using Ixnoria.Utils.Serialization;
-using Ixnoria.Common.DBConnection;
 
 namespace Ixnoria.TheOverlord.DAL.KSQL.DbNamesSeeking
 {
@@ -17,7 +16,6 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbNamesSeeking
 		private KSQLDbConfig _config;
 		private Dictionary<EDatabaseType, Func<string>> _propertyDic;
 		private string _connectionString;
-		private string _nameOfDbInConnectionString;
 
 		/// <summary>
 		/// Klasa przeznaczona do pobierania informacji o bazach danych z konfiguracji
@@ -28,7 +26,6 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbNamesSeeking
 		{
 			_config = config;
 			_connectionString = connectionString;
-			_nameOfDbInConnectionString = ConnectionStringReader.Default.GetDatabaseName(_connectionString);
 			InitDictionary();
 		}
 
@@ -64,30 +61,13 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbNamesSeeking
 				// Replaces the database name given by the connection string's database key. For example,
 				// "Server=s;Database=Main" with the name "Skany2" becomes
 				// "Server=s;Database=Skany2".
-				dbInfo.ConnectionString = ReplaceDatabaseName(dbInfo.Name);
+				dbInfo.ConnectionString = DatabaseNameSeeker.ReplaceDatabaseName(_connectionString, dbInfo.Name);
 				dbInfo.IsFirstPick = true;
 				return dbInfo;
 			}
 			else 
 				return null;
 
-		}
-
-		private string ReplaceDatabaseName(string name)
-		{
-			var builder = new DbConnectionStringBuilder { ConnectionString = _connectionString };
-			var found = false;
-			foreach (var key in new[] { "Database", "Initial Catalog" })
-			{
-				if (builder.ContainsKey(key))
-				{
-					builder[key] = name;
-					found = true;
-				}
-			}
-			if (!found)
-				builder["Database"] = name;
-			return builder.ConnectionString;
 		}
 
 		
