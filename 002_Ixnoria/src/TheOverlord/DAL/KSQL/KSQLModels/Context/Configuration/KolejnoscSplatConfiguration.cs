@@ -22,7 +22,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
             // it unset.
             entityBuilder.Property(e => e.ID)
                 .HasColumnName("id")
-                .HasDefaultValueSql("nextval('\"PUBLIC\".kolejnsc_splat_sequnece'");
+                .HasDefaultValueSql("nextval('\"PUBLIC\".kolejnsc_splat_sequnece')");
 
             // Each case owns many repayment-order rows. No delete rule is set here, so Entity
             // Framework's default applies.
