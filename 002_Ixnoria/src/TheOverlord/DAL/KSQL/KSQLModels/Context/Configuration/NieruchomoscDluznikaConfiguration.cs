@@ -9,7 +9,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
 		public void Configure(EntityTypeBuilder<NieruchomoscDluznika> entityBuilder)
 		{
 			entityBuilder.HasKey(x => (int)x.ID).HasName("PK_NieruchomoscDluznika");
-			entityBuilder.ToTable("NieruhomoscDluznika");
+			entityBuilder.ToTable("NieruchomoscDluznika");
 			// The database assigns ID from the Generator sequence on insert, so new links leave ID
 			// unset and read it back after saving.
 			entityBuilder.Property(x => x.ID).HasColumnName("ID").HasDefaultValueSql("(NEXT VALUE FOR [dbo].[Generator])");
