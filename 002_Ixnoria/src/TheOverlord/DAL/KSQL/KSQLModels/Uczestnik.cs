@@ -37,6 +37,8 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels
             this.WierzytelnoscUczestnika = new HashSet<WierzytelnoscUczestnika>();
             this.WynagrodzenieIdPobierajacegoNavigation = new HashSet<Wynagrodzenie>();
             this.WynagrodzenieIdWyplacajacegoNavigation = new HashSet<Wynagrodzenie>();
+            this.SprawyKtorePrzekazanoDoUczestnikaNavigation = new HashSet<Sprawa>();
+            this.SprawyKtorePrzekazanoOdUczestnikaNavigation = new HashSet<Sprawa>();
         }
 
         /// <summary>
