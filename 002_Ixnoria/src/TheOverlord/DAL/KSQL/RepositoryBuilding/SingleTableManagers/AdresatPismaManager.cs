@@ -31,7 +31,7 @@ internal class AdresatPismaManager(
         return res;
     }
     /// <summary>
-    /// Declares PismoManager as a dependency so the letters exist before Download reads them.
+    /// Declares the Pismo entity as a dependency so the letters exist before Download reads them.
     /// </summary>
-    protected override Type[] GetDependencies() => [typeof(PismoManager)];
+    protected override Type[] GetDependencies() => [typeof(Pismo)];
 }
