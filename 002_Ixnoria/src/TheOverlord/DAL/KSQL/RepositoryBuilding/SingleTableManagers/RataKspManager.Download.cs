@@ -34,7 +34,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
         /// </summary>
         protected override Type[] GetDependencies()
         {
-            return new Type[] { typeof(KspManager), typeof(RataManager), typeof(StanRatyManager) };
+            return new Type[] { typeof(Ksp), typeof(Rata), typeof(StanRaty) };
         }
     }
 }
