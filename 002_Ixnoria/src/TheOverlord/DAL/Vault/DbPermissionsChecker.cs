@@ -111,11 +111,11 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 					{
 						deniedDbNames.Add(deniedDbNameResult.ErrorMessage);
 					}
-					else if (invalidObjectNameResult.ErrorSpecified)
+					else if (invalidObjectNameResult.ErrorSpecified && currentEntity != null)
 					{
-						// currentEntity is null here if the failure happened outside an entity
-						// probe.
-						currentDbErrors.Add((currentEntity!, invalidObjectNameResult.ErrorMessage));
+						// currentEntity is reset after every probe, so an error raised outside a
+						// probe has no entity and is kept in errs below.
+						currentDbErrors.Add((currentEntity, invalidObjectNameResult.ErrorMessage));
 					}
 					else
 					{
