@@ -19,7 +19,7 @@ namespace Ixnoria.TheOverlord.DAL.Vault
             try
             {
                 string preSignal1 = "cannot init debt-base database on";
-                string preSignal2 = "cannot init debt base database on";
+                string preSignal2 = "cannot init debt-base database on";
                 // Lowercasing and stripping whitespace lets the markers match regardless of
                 // casing, spacing or line breaks in the server message.
                 var message = ex.Message.ToLower().RemoveWhitespaces().Replace(Environment.NewLine, string.Empty);
