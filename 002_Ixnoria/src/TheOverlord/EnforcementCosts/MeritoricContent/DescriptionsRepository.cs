@@ -171,7 +171,7 @@ internal class DescriptionsRepository : IDescriptionsRepository {
         // input, not the order of the dictionary. Input values that have no entry in DIC are
         // dropped rather than returned as null. The result can therefore be shorter than the
         // input, and empty when nothing matches.
-        KosztDescription[] rt = arVal.Join(DIC, x => x, x => x.Key, (_, ele) => ele.Value).ToArray();
+        KosztDescription[] rt = arVal.Join(DIC, x => x, x => x.Key, (_, ele) => ele.Value.MakeClone()).ToArray();
         return rt;
     }
 
