@@ -94,6 +94,11 @@ namespace Ixnoria.TheOverlord.Log
             // leaked when cases follow one another.
             FinishSprawa();
 
+            if (!_isActive)
+            {
+                return;
+            }
+
             // The encrypted writer is always created. Its presence is what OnLogProduced uses to
             // pick per-case output over general output.
             _sprawaWriter_Enc = _sprawaHandlerFactory.GetSprawaWriter(id, sygnatura, _appendLogsForSprawy, true, _certificate);
