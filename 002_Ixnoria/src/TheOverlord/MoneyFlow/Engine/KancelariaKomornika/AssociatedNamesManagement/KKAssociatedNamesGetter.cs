@@ -80,9 +80,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.AssociatedNam
             if (matchingPorts.Length == 1)
             {
                 var unit = matchingPorts.First();
-                // The single-match branch joins nazwa2 before nazwa1, the reverse of the
-                // multi-match branch below; Id_osoba must have a value here or Value throws.
-                var nazwa = reduceStr(unit.Odbiorca_nazwa2, unit.Odbiorca_nazwa1);
+                // The single-match branch joins nazwa1 before nazwa2, as the
+                // multi-match branch below does; Id_osoba must have a value here or Value throws.
+                var nazwa = reduceStr(unit.Odbiorca_nazwa1, unit.Odbiorca_nazwa2);
 
                 return new KKOsoba
                 {
