@@ -86,14 +86,13 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
             }
 
             // First() throws when there are no claims, so this method needs at least one.
-            var dataPierwszegoRoszczenia = context.Roszczenia.OrderBy(x => x.Data_roszczenia).Select(x => x.TerminRoszczenia).First();
+            var dataPierwszegoRoszczenia = context.Roszczenia.OrderBy(x => x.TerminRoszczenia).Select(x => x.TerminRoszczenia).First();
 
             progi.AddRange(context.Roszczenia.Select(x => x.TerminRoszczenia));
             progi.AddRange(context.SplataRoszczen.Select(x => x.Data.AddDays(1)));
             progi.AddRange(context.Oprocentowanie.Where(oproc => oproc.Od_daty < context.DataPracy && oproc.Od_daty > progi.Min()).Select(oproc => oproc.Od_daty));
             progi.AddRange(context.Indywidualne.Where(oproc => oproc.Od_daty < context.DataPracy && oproc.Od_daty > progi.Min()).Select(oproc => oproc.Od_daty.GetValueOrDefault()));
-            // The lower bound is the due date of the claim with the earliest Data_roszczenia. That
-            // is not necessarily the earliest due date.
+            // The lower bound is the earliest due date among the claims.
             progi = progi.Distinct().Where(x => x <= context.DataPracy.AddDays(1) && x >= dataPierwszegoRoszczenia).OrderBy(x => x).ToList();
 
             progi.Add(context.DataPracy.AddDays(1));
