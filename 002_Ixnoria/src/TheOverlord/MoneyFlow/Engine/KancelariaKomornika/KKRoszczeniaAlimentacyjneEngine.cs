@@ -152,6 +152,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
 
             foreach (var roszczenie in roszczenia)
             {
+                _piewrwszeRoszczenie = true;
                 int year = roszczenie.Data_roszczenia.Value.Year;
                 int month = roszczenie.Data_roszczenia.Value.Month;
                 bool maTermin = roszczenie.Termin_wymagalnosci > 0;
@@ -192,9 +193,8 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
                     var nextDebt = roszczenia.Where(x => x.Data_roszczenia.Value.Trim(EDateTimeTrim.Months) == _dataRoszczenia.Trim(EDateTimeTrim.Months))
                         .Select(x => x.Data_roszczenia.Value).FirstOrDefault();
 
-                    // The first month of each interval is prorated from the claim date. The caller
-                    // resets _piewrwszeRoszczenie before every interval, so each interval starts
-                    // with a partial month.
+                    // The first month of each claim is prorated from the claim date; the flag is
+                    // reset for every claim at the top of the loop.
                     if (_piewrwszeRoszczenie)
                     {
                         _kwota = WyliczPierwszeOstatnieRoszczenie(roszczenie.Kwota.Value, roszczenie.Data_roszczenia.Value);
@@ -294,8 +294,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
 
             var list = repo.DecyzjeUww.Where(x => x.Typ == typ && x.Kwota > 0).ToList();
             // Overlaps are checked only between neighbours in input order. A later decision
-            // starting inside the current one is moved one month on when it ends later, or removed
-            // when it lies fully inside. After a removal, i+1 already points to the next element.
+            // starting inside the current one is moved to the month after the current one ends
+            // when it ends later, or removed when it lies fully inside. After a removal, i is held
+            // so the next element is checked against the same decision.
             if (list.Count > 1)
             {
                 for (int i = 0; i < list.Count - 1; i++)
@@ -313,12 +314,13 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
                     {
                         if (decyzjaKoniec < decyzjaKoniec_1)
                         {
-                            if (list[i + 1].Miesiac == 12) { list[i + 1].Miesiac = 1; list[i + 1].Rok = list[i + 1].Rok + 1; }
-                            else { list[i + 1].Miesiac = list[i + 1].Miesiac + 1; }
+                            var poKoncu = decyzjaKoniec.AddMonths(1);
+                            list[i + 1].Miesiac = poKoncu.Month; list[i + 1].Rok = poKoncu.Year;
                         }
                         else
                         {
                             list.Remove(list[i + 1]);
+                            i--;
                         }
                     }
                 }
