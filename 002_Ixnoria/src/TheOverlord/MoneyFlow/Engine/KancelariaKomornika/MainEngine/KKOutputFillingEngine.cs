@@ -74,7 +74,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
             context.OutputData.Koszty_Poprzedniej_Egzekucji_Pz = context.OutputData.Koszty_Poprzedniej_Egzekucji_N - context.SplaconeKosztyPoprzdniejEgzekucji;
             _logManager.Log($"Koszty_Poprzedniej_Egzekucji_Pz: {context.OutputData.Koszty_Poprzedniej_Egzekucji_Pz}", "KKOutputFilling");
             // Grzywna
-            context.OutputData.Grzywna_Pz = context.OutputData.Naleznosc_Glowna_Grzywna_N - context.OutputData.Grzywna_S;
+            context.OutputData.Grzywna_Pz = context.OutputData.Naleznosc_Glowna_Grzywna_N - (decimal)context.SplaconeGrzywne;
             _logManager.Log($"Grzywna_Pz: {context.OutputData.Grzywna_Pz}", "KKOutputFilling");
 
             // SPLATY ONLY
