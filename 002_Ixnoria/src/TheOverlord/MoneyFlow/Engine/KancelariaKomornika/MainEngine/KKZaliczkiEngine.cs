@@ -131,7 +131,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
                 }
                 else
                 {
-                    context.KwotaNadplatySad = (double)context.InputData.SplatySad.Sum(x => x.Kwota);
+                    context.KwotaNadplatySad = (double)context.InputData.SplatySad.Where(x => x.Data <= context.DataPracy && (x.Typ_wyplaty == 0 || x.Typ_wyplaty == 2 || x.Typ_wyplaty == 3)).Sum(x => x.Kwota);
                 }
             }
         }
