@@ -228,7 +228,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
                     else
                     {
                         KKPobranyKosztEgzekucjiData kosztData =
-                            day.KosztyEgzekucji.First(x => x.Available);
+                            day.KosztyEgzekucji.FirstOrDefault(x => x.Available);
 
                         if (kosztData != null)
                         {
