@@ -102,7 +102,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 
                 }
                 //if wplata nie pokrywa rekordu
-                else if (rozwazanyRekord.Kwota > 0 || rozwazanyRekord.OdsetkiRoszczenia != decimal.Zero)
+                else if (splataDluznika.Kwota > 0 && (rozwazanyRekord.Kwota > 0 || rozwazanyRekord.OdsetkiRoszczenia != decimal.Zero))
                 {
                     _logManager.Log($@"WplataBezGJ - Splata[{splataDluznika.Kwota}] nie pokryta w calosci przez oplata", nameof(HandleSplataINTERNAL), nameof(KKAutoSplataHandlerNieoprocentowane));
 
