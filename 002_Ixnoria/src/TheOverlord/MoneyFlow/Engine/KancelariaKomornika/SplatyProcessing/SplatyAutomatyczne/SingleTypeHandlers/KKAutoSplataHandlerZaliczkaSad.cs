@@ -39,8 +39,10 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                 {
                     _logManager.Log($"xyz XYZ. Splata KK - Zaliczka do sądu: {kosztWierzyciela.KwotaTemp}. xyz UpixelHejt - splata w całości");
 
-                    // Unlike the creditor-advance handler there is no check that KwotaTemp is
-                    // positive, so an already cleared advance still gets a zero-amount entry here.
+                    // An advance already cleared by an earlier payment is skipped, so it gets no
+                    // zero-amount entry here.
+                    if (kosztWierzyciela.KwotaTemp == 0)
+                        continue;
                     splataDluznika.Kwota = splataDluznika.Kwota - kosztWierzyciela.KwotaTemp;
 
                     // Codes 25 and 28 together with isSad select which record parts mark a
