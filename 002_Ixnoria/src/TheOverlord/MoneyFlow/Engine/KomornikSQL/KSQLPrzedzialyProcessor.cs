@@ -74,10 +74,10 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                 {
                     _logManager.Log(@"if (context.SplataRoszczenKmp[i].DataWplaty == dataStart)", $"[KSQLPrzedzialyProcessor]", $"AppEngineVersion: {FullVersion.Version}", pLineNumber: 68);
                     _rozliczSplateKmpProcessor.Processing(context.SplataRoszczenKmp[i], context);
-                    // Each matching payment overwrites the field, so the last payment on dataStart
-                    // decides it. If that payment is not for ordinary maintenance, the field goes
-                    // back to null and no fund instalment is moved.
-                    _dataSplatyRoszczenia = context.SplataRoszczenKmp[i].TypSplacanejRaty == ERodzajRoszczeniaKmp.AlimentyZwykle ? context.SplataRoszczenKmp[i].DataWplaty : default(DateTime?);
+                    // Each matching ordinary maintenance payment overwrites the field, so the last
+                    // such payment on dataStart decides it. Payments of other kinds leave the
+                    // field as it is.
+                    _dataSplatyRoszczenia = context.SplataRoszczenKmp[i].TypSplacanejRaty == ERodzajRoszczeniaKmp.AlimentyZwykle ? context.SplataRoszczenKmp[i].DataWplaty : _dataSplatyRoszczenia;
                 }
             }
 
