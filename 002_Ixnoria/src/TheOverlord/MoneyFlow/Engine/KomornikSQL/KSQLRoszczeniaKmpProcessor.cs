@@ -94,18 +94,16 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                 _logManager.Log("Rata sprawy Id: " + item.Id, "Processing", "zakończenie", 67);
             }
 
-            // Only a claim falling in the same year and month as dataPracy counts as current. If
+            // Only claims falling in the same year and month as dataPracy count as current. If
             // none does, that kind adds zero.
             KSQLRoszczeniaKmp ratFAL = _ratyFAL?.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).FirstOrDefault();
-            decimal wartoscKwotyFAL = ratFAL != null ? ratFAL.Kwota : Decimal.Zero;
+            decimal wartoscKwotyFAL = _ratyFAL.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).Sum(x => x.Kwota);
             _logManager.Log($"wartoscKwotyFAL: {wartoscKwotyFAL}", "Processing", "-", 73);
             _logManager.Log($"w _ratyFAL o wielkości: {_ratyFAL.Count}", "Processing", "-", 74);
 
-            KSQLRoszczeniaKmp ratZUS = _ratyZUS?.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).FirstOrDefault();
-            decimal wartoscKwotyZUS = ratZUS != null ? ratZUS.Kwota : Decimal.Zero;
+            decimal wartoscKwotyZUS = _ratyZUS.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).Sum(x => x.Kwota);
             _logManager.Log($"wartoscKwotyZUS: {wartoscKwotyZUS}", "Processing", "-", 78);
-            KSQLRoszczeniaKmp ratUWW = _ratyUWW.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).FirstOrDefault();
-            decimal wartoscKwotyUWW = ratUWW != null ? ratUWW.Kwota : Decimal.Zero;
+            decimal wartoscKwotyUWW = _ratyUWW.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).Sum(x => x.Kwota);
             KSQLRoszczeniaKmp ratyAlimentyZwykleItem = _ratyAlimentyZwykle?.Where(x => PorownajRokIMiesiac(x.TerminPlatnosciRaty)).FirstOrDefault();
             _logManager.Log($"w _ratyAlimentyZwykle o wielkości: {_ratyAlimentyZwykle.Count}", "Processing", "-", 84);
             if (ratyAlimentyZwykleItem != null)
