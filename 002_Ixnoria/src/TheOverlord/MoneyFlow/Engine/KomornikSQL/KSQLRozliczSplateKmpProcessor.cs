@@ -150,7 +150,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
             {
                 _logManager.Log("MoneyFlow.Engine.KomornikSQL.KSQLRozliczSplateKmpProcessor.Processing", "remainingAmount", "line of logic", 101);
 
-                if (context.RoszczeniaKmp.Count < 0)
+                if (context.RoszczeniaKmp.Count > 0)
                 {
                     _logManager.Log("MoneyFlow.Engine.KomornikSQL.KSQLRozliczSplateKmpProcessor.Processing", "rozliczanaLastRataKmp", "line of logic", 104);
 
@@ -161,7 +161,15 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
 
                     _logManager.Log("MoneyFlow.Engine.KomornikSQL.KSQLRozliczSplateKmpProcessor.Processing_LastRoszczenieKmpFAL", "data recived", "line of logic", 108);
 
-                    RozliczPozostaKwote(splataRoszczenKmp, lastRoszczeniaKmpFAL);
+                    if (lastRoszczeniaKmpFAL != null)
+                    {
+                        RozliczPozostaKwote(splataRoszczenKmp, lastRoszczeniaKmpFAL);
+                    }
+                    else
+                    {
+                        context.KwotaNadplatyFal += splataRoszczenKmp.Kwota;
+                        splataRoszczenKmp.Kwota = 0;
+                    }
                 }
                 else
                 {
