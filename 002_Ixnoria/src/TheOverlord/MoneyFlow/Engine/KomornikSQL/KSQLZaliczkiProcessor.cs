@@ -39,7 +39,8 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
         var pienWplacajacy = kspppien
     .Join(kspWplacajacy, w => w.Ident, wp => wp.IdKsp, (kspppien, kspwpl) => new { kspppien, kspwpl })
     .Where(a => a.kspwpl.Typ == 1)
-    .Select(a => a.kspppien);
+    .Select(a => a.kspppien)
+    .Distinct();
 
         //Wyszukanie wpłat należności
         var kspNaleznosciWplata = kspNaleznosci
