@@ -40,7 +40,7 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
                 ? null
                 : new KKRachunek
                 {
-                    Adres = _adresConverter.Convert(konto.IdRachunekNavigation.IdAdresNavigation),
+                    Adres = _adresConverter.Convert(konto.IdRachunekNavigation?.IdAdresNavigation),
                     IsActive = konto.KontoAktywne ?? false,
                     IsKontoZwrotow = konto.KontoZwrotow ?? false,
                     NazwaBankuInDataBase = konto.IdRachunekNavigation?.Nazwa ?? string.Empty,
