@@ -30,7 +30,7 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
                 return null;
             }
 
-            if (dbModel.IdDluznik <= 0)
+            if (dbModel.IdDluznik == null || dbModel.IdDluznik <= 0)
             {
                 return null;
             }
