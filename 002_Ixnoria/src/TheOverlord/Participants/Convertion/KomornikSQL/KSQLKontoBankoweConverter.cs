@@ -49,7 +49,7 @@ internal class KSQLKontoBankoweConverter : IKSQLKontoBankoweConverter
 		{
 			Adres = _adresConverter.Convert(uczestnik),
 			IdBanku = konto.IdBanku,
-			NazwaBankuInDataBase = konto.NazwaBanku2 + " (" + konto.NazwaBanku2,
+			NazwaBankuInDataBase = konto.IdBankuNavigation.NazwaBanku1 + " (" + konto.NazwaBanku2 + ")",
 			NumerRachunku = konto.NrKontaBankowego,
 			EZajecia = _ezajecieConverter.Convert(konto.PismoZajecieNavigation),
 			IdRachunku = konto.ID,
