@@ -3,6 +3,7 @@ using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.DAL.KK.Conversion;
 using Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Interfaces;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Creating
 {
@@ -73,8 +74,8 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Creati
             }
 
             // Advocate indicators are tested before counsel ones, so a name holding both counts as
-            // an advocate. Matching is case-sensitive substring search, and the first matching
-            // entry in array order wins.
+            // an advocate. Matching is case-sensitive substring search (the abbreviation "RP" only
+            // as a whole word), and the first matching entry in array order wins.
             var adwIndicator = ADWOKAT_INDICATORS.FirstOrDefault(x => nazwa.Contains(x));
             if (!string.IsNullOrWhiteSpace(adwIndicator))
             {
@@ -88,10 +89,10 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Creati
                 };
             }
 
-            var radcaIndicator = RADCA_INDICATORS.FirstOrDefault(x => nazwa.Contains(x));
+            var radcaIndicator = RADCA_INDICATORS.FirstOrDefault(x => Regex.IsMatch(nazwa, RadcaPattern(x)));
             if (!string.IsNullOrWhiteSpace(radcaIndicator))
             {
-                nazwa = nazwa.Replace(radcaIndicator, string.Empty).Trim();
+                nazwa = Regex.Replace(nazwa, RadcaPattern(radcaIndicator), string.Empty).Trim();
                 return new NazwaTyp
                 {
                     Nazwa = nazwa,
@@ -104,6 +105,11 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Creati
                 Nazwa = nazwa,
                 Typ = default,
             };
+        }
+
+        private static string RadcaPattern(string indicator)
+        {
+            return indicator == "RP" ? @"(?<!\w)RP(?!\w)" : Regex.Escape(indicator);
         }
 
     }
