@@ -58,8 +58,8 @@ internal class KSQLDluznikCreator : IKSQLDluznikCreator
         dluznik.Trzeciodluznicy = ProcessTrzeciodluznicy(ksqlDluznik, dluznik, allBanki, isLocalDbActive);
 
         // Debtor addresses precede participant addresses in the source passed to the filler. Both
-        // collections and Uczestnik are dereferenced without null checks here.
-        KSQLAdres[] addressesSource = ksqlDluznik.AdresyDluznika.Concat(ksqlDluznik.Uczestnik.AdresyUczestnika).ToArray();
+        // collections and Uczestnik may be missing, in which case they count as empty.
+        KSQLAdres[] addressesSource = (ksqlDluznik.AdresyDluznika ?? Enumerable.Empty<KSQLAdres>()).Concat(ksqlDluznik.Uczestnik?.AdresyUczestnika ?? Enumerable.Empty<KSQLAdres>()).ToArray();
         dluznik = (Dluznik) _uczestnikFiller.FillUczestnik(dluznik, ksqlDluznik.Uczestnik, addressesSource, allBanki, true, isLocalDbActive);
         dluznik = (Dluznik) _uczestnikZPelnomocnikamiFiller.FillUczestnikZPelnomocnikami(dluznik, ksqlDluznik.Pelnomocnicy, dateTime, allBanki, isLocalDbActive);
 
