@@ -58,7 +58,6 @@ internal class KSQLRachunkiBankoweCreator(IKSQLAdresyCreator adresyProcessor,
         resultRachunkuObject.IdKonta = konto.IdRachunku;
         resultRachunkuObject.DataKoncowa = konto.DataKoncowa;
         resultRachunkuObject.Fuzja = string.Empty;
-        resultRachunkuObject.Ezajecia = _eZajecieCreator.CreateEzajecia(konto.EZajecia, resultRachunkuObject);
 
         this.Log("Rachunek bankowy Obiekt z bazy " + identBanku);
         this.Log("Bank " + (bank == null ? "<NIE ZNALEZ,IONY NIE ZNALEZIONY NIE ZNALEZIONY>" : "OK"));
@@ -80,6 +79,10 @@ internal class KSQLRachunkiBankoweCreator(IKSQLAdresyCreator adresyProcessor,
         {
             resultRachunkuObject.NazwaBankuFromDatabase = bankNazwaFull;
             this.Log("Nazwa banku " + resultRachunkuObject.NazwaBankuFromDatabase);
+        }
+        if (includeEzajecia)
+        {
+            resultRachunkuObject.Ezajecia = _eZajecieCreator.CreateEzajecia(konto.EZajecia, resultRachunkuObject);
         }
         return resultRachunkuObject;
     }
