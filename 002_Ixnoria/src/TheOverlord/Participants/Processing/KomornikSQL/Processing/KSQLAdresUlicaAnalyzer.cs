@@ -48,17 +48,13 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Processing
                 }
                 else if (ulica.StartsWith("UL."))
                 {
+                    ulica = ulica.Replace("UL.", string.Empty);
                     skrot = ESkrotLokacji.Ulica;
                 }
                 else if (ulica.StartsWith("UL "))
                 {
                     ulica = ulica.Replace("UL ", string.Empty);
-                    skrot = ESkrotLokacji.Plac;
-                }
-                else if (ulica.StartsWith("UL."))
-                {
-                    ulica = ulica.Replace("UL.", string.Empty);
-                    skrot = ESkrotLokacji.Plac;
+                    skrot = ESkrotLokacji.Ulica;
                 }
                 else if (ulica.StartsWith("PL "))
                 {
@@ -68,12 +64,12 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Processing
                 else if (ulica.StartsWith("PL."))
                 {
                     ulica = ulica.Replace("PL.", string.Empty);
-                    skrot = ESkrotLokacji.Aleja;
+                    skrot = ESkrotLokacji.Plac;
                 }
                 else if (ulica.StartsWith("PLAC"))
                 {
                     ulica = ulica.Replace("PLAC", string.Empty);
-                    skrot = ESkrotLokacji.Aleja;
+                    skrot = ESkrotLokacji.Plac;
                 }
                 else if (ulica.StartsWith("AL."))
                 {
@@ -88,7 +84,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KomornikSQL.Processing
                 else if (ulica.StartsWith("ALEJA"))
                 {
                     ulica = ulica.Replace("ALEJA", string.Empty);
-                    skrot = ESkrotLokacji.Osiedle;
+                    skrot = ESkrotLokacji.Aleja;
                 }
                 else if (ulica.StartsWith("OS."))
                 {
