@@ -37,7 +37,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KancelariaKomornika
                 Tresc = kkPismo.Tresc,
                 IdPisma = kkPismo.Ident,
                 IdCzynnosci = kkPismo.IdCzynnosci ?? -1,
-                KopertyZwrotki = koperty.ToList(),
+                KopertyZwrotki = koperty?.ToList() ?? new List<KopertaZwrotka>(),
                 DataUtworzenia = kkPismo.DataUtworzenia ?? throw new LackOfCzynnoscDateForPismoException(kkPismo.Ident),
                 Nazwa = kkPismo.NazwaCzynnosci
             };
