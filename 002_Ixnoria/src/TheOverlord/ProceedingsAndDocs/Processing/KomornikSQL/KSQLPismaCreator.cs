@@ -39,8 +39,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KomornikSQL
 			var tresc = ksqlpismo.Tresc is null ? null :
 				Deflate.DecompressDataZLib(ksqlpismo.Tresc);
 
-			// A null KopertyZwrotki collection makes this return null, and the ToList call below
-			// then throws.
+			// A null KopertyZwrotki collection makes this return null, which becomes an empty list below.
 			var kopertyZwrotki = _kopertaZwrotkaCreator.CreateKopertyZwrotki(ksqlpismo.KopertyZwrotki);
 			// A missing activity id becomes -1, and a missing template gives an empty short title,
 			// never null.
@@ -49,7 +48,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KomornikSQL
 				Tresc = tresc,
 				IdPisma = ksqlpismo.Ident,
 				IdCzynnosci = ksqlpismo.IdCzynnosci ?? -1,
-				KopertyZwrotki = kopertyZwrotki.ToList(),
+				KopertyZwrotki = kopertyZwrotki?.ToList() ?? new List<KopertaZwrotka>(),
 				DataUtworzenia = ksqlpismo.DataUtworzenia ?? throw new LackOfCzynnoscDateForPismoException(ksqlpismo.Ident),
 				Nazwa = ksqlpismo.NazwaCzynnosci,
 				SkroconyTytulPisma = ksqlpismo.SzablonPisma?.SkroconyTytulPisma ?? String.Empty
