@@ -122,7 +122,7 @@ internal class SynergyManager : ISynergyManager
 
             foreach (var kz in kopertozwrotki)
             {
-                (Uczestnik? uczestnik, Adres? adres) = azipl.FirstOrDefault(x => x.Item1.IdUczestnika == kz.IdOdbiorca);
+                (Uczestnik? uczestnik, Adres? adres) = azipl.FirstOrDefault(x => x.Item1 != null && x.Item1.IdUczestnika == kz.IdOdbiorca);
                 kz.Adresat = uczestnik;
                 kz.Adres = adres;
             }
