@@ -85,7 +85,7 @@ namespace Ixnoria.Utils.AssemblyManagement
                 WriteLog(args.Name + " is requested by " + args.RequestingAssembly?.FullName);
 
 
-                // Repeats of the same name count up; past five in a row the request is refused,
+                // Failing repeats of the same name count up; past five in a row the request is refused,
                 // which stops an endless resolve loop. For example the seventh consecutive request
                 // returns null.
                 if (_lastDll == args.Name)
@@ -132,7 +132,11 @@ namespace Ixnoria.Utils.AssemblyManagement
 
                 // Loading from bytes leaves the file unlocked on disk, but the library gets no
                 // load location, and a second request loads a second copy.
-                return Assembly.Load(File.ReadAllBytes(requestedLibraryPath));
+                var loadedAssembly = Assembly.Load(File.ReadAllBytes(requestedLibraryPath));
+
+                _lastDllCounter = 0;
+
+                return loadedAssembly;
             }
             catch (Exception e)
             {
