@@ -15,8 +15,8 @@ namespace Ixnoria.Utils.CrossprocessCommunication;
 public static class TempDirCommunication
 {
     /// <summary>
-    /// The dictionary has no lock of its own, so calls from several threads at once can race on
-    /// ContainsKey/Add.
+    /// Access to the dictionary is guarded by locking on it, so calls from several threads at once
+    /// do not race on ContainsKey/Add.
     /// </summary>
     private static readonly Dictionary<Guid, Mutex> _mutexes = new Dictionary<Guid, Mutex>();
     public static int MutexTimeoutMiliseconds { get; set; } = 60000;
@@ -45,7 +45,15 @@ public static class TempDirCommunication
             ActiveLogger.Instance.LogInfo($"Serializowano tekst dla [{identifier}]");
             // A mutex abandoned by a process that died without releasing it makes WaitOne throw
             // AbandonedMutexException instead of returning false.
-            hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+            try
+            {
+                hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+            }
+            catch (AbandonedMutexException)
+            {
+                // Ownership is granted even though the previous owner died.
+                hasHandle = true;
+            }
             if (hasHandle == false)
             {
                 ActiveLogger.Instance.LogError($"Nie osiągnięto lock dla:[{identifier}] po timeout {MutexTimeoutMiliseconds}");
@@ -168,13 +176,16 @@ public static class TempDirCommunication
 
     private static Mutex EnsureMutexExistsAndReturnIt(Guid identifier)
     {
-        if (_mutexes.ContainsKey(identifier) == false)
+        lock (_mutexes)
         {
-            // initiallyOwned is false, so the lock is only ever taken through WaitOne.
-            _mutexes.Add(identifier, new Mutex(false, identifier.ToString()));
+            if (_mutexes.ContainsKey(identifier) == false)
+            {
+                // initiallyOwned is false, so the lock is only ever taken through WaitOne.
+                _mutexes.Add(identifier, new Mutex(false, identifier.ToString()));
+            }
+            Mutex tmp = _mutexes[identifier];
+            return tmp;
         }
-        Mutex tmp = _mutexes[identifier];
-        return tmp;
     } 
 
     private static string GetFilePathEnsureIxnoriaDirExists(Guid identifier)
