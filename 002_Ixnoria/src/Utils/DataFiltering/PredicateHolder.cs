@@ -89,11 +89,11 @@ namespace Ixnoria.Utils.DataFiltering
                     return false;
                 }
 
-                // Exact type equality: an instance of a subclass of T counts as a mismatch and is
-                // rejected or throws, even though the cast would succeed.
+                // Assignability check: an instance of a subclass or implementation of T is accepted,
+                // just as the cast would accept it.
                 Type typeOfObj = obj.GetType();
                 Type typeOfConcretePredicateAcceps = typeof(T);
-                if (typeOfObj != typeOfConcretePredicateAcceps)
+                if (!typeOfConcretePredicateAcceps.IsAssignableFrom(typeOfObj))
                 {
                     if (mismatchedTypeBehaviour == EGenericPredicateEgdeCaseBehviour.ThrowException)
                     {
