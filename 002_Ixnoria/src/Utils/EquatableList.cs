@@ -52,18 +52,21 @@ public class EquatableList<T> :  List<T>
     public override bool Equals(object obj) => Equals(obj as EquatableList<T>);
     
     /// <summary>
-    /// Mixes in the base object hash and each item's own hash, not the comparer's, in list order.
+    /// Mixes in the count and the comparer's hash of each distinct item, independent of list order.
     /// </summary>
     public override int GetHashCode()
     {
         HashCode hash = new HashCode();
 
-        hash.Add(base.GetHashCode());
+        hash.Add(Count);
 
-        foreach (var item in this)
+        var comparer = EqualityComparerInUse ?? EqualityComparer<T>.Default;
+        int itemsHash = 0;
+        foreach (var item in this.Distinct(comparer))
         {
-            hash.Add(item.GetHashCode());
+            itemsHash ^= item is null ? 0 : comparer.GetHashCode(item);
         }
+        hash.Add(itemsHash);
 
         return hash.ToHashCode();
     }
