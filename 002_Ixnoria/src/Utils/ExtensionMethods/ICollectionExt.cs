@@ -49,10 +49,11 @@ namespace Ixnoria.Utils.ExtensionMethods
 
         public static ICollection<T> RemoveFirst<T>(this ICollection<T> collection, Func<T, bool> predicate)
         {
-            // With no match, FirstOrDefault returns default(T), and Remove of that value may
-            // remove a stored null or zero-like item.
+            // With no match, FirstOrDefault returns default(T), so Remove runs only when a
+            // match exists.
             T item = collection.FirstOrDefault(predicate);
-            collection.Remove(item);
+            if (collection.Any(predicate))
+                collection.Remove(item);
             return collection;
         }
 
@@ -60,7 +61,8 @@ namespace Ixnoria.Utils.ExtensionMethods
         {
             // SingleOrDefault throws InvalidOperationException when more than one element matches.
             T item = collection.SingleOrDefault(predicate);
-            collection.Remove(item);
+            if (collection.Any(predicate))
+                collection.Remove(item);
             return collection;
         }
 
