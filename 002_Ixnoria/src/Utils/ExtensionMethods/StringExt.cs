@@ -171,8 +171,8 @@ namespace Ixnoria.Utils.ExtensionMethods
 
             StringBuilder stringBuilder = new StringBuilder();
 
-            // GetLetters holds only lowercase ASCII plus a few uppercase Polish letters, so
-            // uppercase ASCII and most lowercase Polish letters are dropped here.
+            // GetLetters holds ASCII and Polish letters in both cases, so all of them are kept
+            // here.
             var letters = GetLetters();
 
             foreach (char c in s)
@@ -682,8 +682,8 @@ namespace Ixnoria.Utils.ExtensionMethods
 
             if (cleanWeirdChars)
             {
-                // Cleaning runs after ToLower, so the GetLetters set keeps ASCII letters but drops
-                // lowercase Polish letters.
+                // Cleaning runs after ToLower; the GetLetters set keeps both ASCII and Polish
+                // lowercase letters.
                 s1 = s1.MakeOnlyDigitsAndLetters();
                 s2 = s2.MakeOnlyDigitsAndLetters();
             }
@@ -825,9 +825,9 @@ namespace Ixnoria.Utils.ExtensionMethods
 
         private static string GetLetters()
         {
-            // Letter set used by the MakeOnly filters; membership is case-sensitive and 'Ą'
-            // appears twice.
-            var result = "qwertyuiopasdfghjklzxcvbnmĄŚĘÓĄŻŹ";
+            // Letter set used by the MakeOnly filters; membership is case-sensitive, so both
+            // cases are listed.
+            var result = "qwertyuiopasdfghjklzxcvbnmQWERTYUIOPASDFGHJKLZXCVBNMąćęłńóśźżĄĆĘŁŃÓŚŹŻ";
             return result;
         }
         public static string ReplaceSomeCharsWithNonbreakableSubstitutes(this string s)
