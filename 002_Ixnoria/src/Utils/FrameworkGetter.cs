@@ -79,9 +79,9 @@ public static class FrameworkGetter
                 return (EFramework.UNKNOWN, null);
             }
 
-            // Matching is on the lowercased attribute text, and the order of checks decides ties:
+            // Matching is on the lowercased framework name argument, and the order of checks decides ties:
             // text containing both "framework" and "core" counts as DotNetFramework.
-            var str = attribute.ToString().ToLower();
+            var str = (attribute.ConstructorArguments.FirstOrDefault().Value?.ToString() ?? string.Empty).ToLower();
 
             if (str.Contains("framework"))
             {
