@@ -72,8 +72,8 @@ public struct Maybe<T>
 
         if (this.HasValue && other.HasValue)
         {
-            // Throws when both hold a null value stored with someEvenIfNull.
-            return this.Value.Equals(other.Value);
+            // Null values stored with someEvenIfNull are compared without being dereferenced.
+            return EqualityComparer<T>.Default.Equals(this.Value, other.Value);
         }
 
         return false;
@@ -83,7 +83,7 @@ public struct Maybe<T>
     {
         if (this.HasValue)
         {
-            return this.Value.GetHashCode();
+            return EqualityComparer<T>.Default.GetHashCode(this.Value);
         }
         
         return typeof(T).GetHashCode();
