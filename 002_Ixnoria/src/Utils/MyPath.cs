@@ -224,8 +224,9 @@ namespace Ixnoria.Utils
                 // Szuka, dopóki otrzyma ścieżkę, która nie wskazuje na jakikolwiek istniejący Mutex.
                 do
                 {
-                    // The random name is chosen once before the loop, so a name whose mutex is
-                    // taken is retried unchanged.
+                    // A fresh random suffix is drawn on each pass, so a name whose mutex is
+                    // taken is not retried.
+                    rndDirName = rndDirName.Substring(0, rndDirName.LastIndexOf('-') + 1) + Path.GetRandomFileName().Replace(".", String.Empty);
                     dccTempPath = Path.GetFullPath(Path.Combine(rootPath, rndDirName));
                 }
                 while (_mutexManager.CreateMutex(dccTempPath, true) != EMutexCreatedStatus.Created); // Jeśli na ścieżce jest mutex, szuka jeszcze raz, inaczej zwraca ścieżkę tymczasową
