@@ -64,7 +64,7 @@ namespace Ixnoria.Utils
 
         public override string ToString()
         {
-            return this.Password;
+            return String.IsNullOrEmpty(this.PasswordEncrypted) ? String.Empty : "********";
         }
 
         public PasswordHolder Copy()
