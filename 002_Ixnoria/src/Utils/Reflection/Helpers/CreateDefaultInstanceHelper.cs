@@ -20,6 +20,9 @@ internal static class CreateDefaultInstanceHelper
 		if (typ.IsAbstract)
 			throw new ArgumentException("Cannot create instace - this is abstract type ! " + typ.FullName);
 
+		if (typ.IsValueType || typ.GetConstructor(Type.EmptyTypes) != null)
+			return (T?)Activator.CreateInstance(typ);
+
 		// Takes the first public constructor as reflection lists it; value-type parameters get
 		// their default (0, false) and reference parameters get null. A type with no public
 		// constructor throws here.
