@@ -13,6 +13,7 @@ namespace Ixnoria.Utils
         private Func<T> _valueInitializer;
         private T _value;
         private bool _isInitialized;
+        private volatile Tuple<T> _snapshot;
 
         public ResetableLazy(Func<T> valueInitializer)
         {
@@ -66,6 +67,7 @@ namespace Ixnoria.Utils
 
         private void ResetCore()
         {
+            _snapshot = null;
             _isInitialized = false;
             _value = default;
         }
@@ -76,9 +78,10 @@ namespace Ixnoria.Utils
         /// </summary>
         private T GetValue()
         {
-            if (_isInitialized)
+            var snapshot = _snapshot;
+            if (snapshot != null)
             {
-                return _value;
+                return snapshot.Item1;
             }
 
             lock (_locker)
@@ -91,9 +94,10 @@ namespace Ixnoria.Utils
                 // If the initializer throws, the flag stays false and the next read calls it
                 // again.
                 _value = _valueInitializer();
-                // Set after the value is stored, so a lock-free reader that sees true also finds
-                // the value assigned.
+                // The snapshot carries the value and is published in one write, so a lock-free
+                // reader that sees it also finds the value assigned.
                 _isInitialized = true;
+                _snapshot = Tuple.Create(_value);
                 return _value;
             }
         }
