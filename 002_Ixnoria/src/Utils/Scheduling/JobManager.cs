@@ -12,6 +12,7 @@ public class JobManager : ILoggable, IJobManager, IDisposable
 
     private Timer _scheduler;
     protected List<IJob> _jobs;
+    private readonly object _jobsLock = new object();
 
     #endregion
 
@@ -30,31 +31,40 @@ public class JobManager : ILoggable, IJobManager, IDisposable
     {
         // Id 0 means unassigned. New ids are one above the current maximum, so ids of removed jobs
         // can be reused; a caller-supplied nonzero id is not checked for duplicates.
-        if (job.Id == 0)
+        lock (_jobsLock)
         {
-            var id = _jobs.Count == 0 ? 1: _jobs.Max(j => j.Id) + 1;
-            job.Id = id;
+            if (job.Id == 0)
+            {
+                var id = _jobs.Count == 0 ? 1: _jobs.Max(j => j.Id) + 1;
+                job.Id = id;
+            }
+            _jobs.Add(job);
+            return job.Id;
         }
-        _jobs.Add(job);
-        return job.Id;
     }
 
     public bool TryChangeJobScheduledTime(EJobType jobType, DateTime newScheduledTime)
     {
-        var jobsWithSameType = _jobs.Where(j => j.Type == jobType);
-        // Succeeds only when exactly one job has this type; with none or several, nothing is
-        // changed.
-        if (jobsWithSameType.Count() > 1 || jobsWithSameType.Count() == 0)
-            return false;
-        ChangeJobScheduledTime(jobsWithSameType.First().Id, newScheduledTime);
-        return true;
+        lock (_jobsLock)
+        {
+            var jobsWithSameType = _jobs.Where(j => j.Type == jobType);
+            // Succeeds only when exactly one job has this type; with none or several, nothing is
+            // changed.
+            if (jobsWithSameType.Count() > 1 || jobsWithSameType.Count() == 0)
+                return false;
+            ChangeJobScheduledTime(jobsWithSameType.First().Id, newScheduledTime);
+            return true;
+        }
     }
 
     public void ChangeJobScheduledTime(int jobId, DateTime newScheduledTime)
     {
-        var job = _jobs.FirstOrDefault(j => j.Id == jobId);
-        if (job != null)
-            job.ScheduledTime = newScheduledTime;
+        lock (_jobsLock)
+        {
+            var job = _jobs.FirstOrDefault(j => j.Id == jobId);
+            if (job != null)
+                job.ScheduledTime = newScheduledTime;
+        }
     }
 
     public void StartJobScheduler(TimeSpan checkInterval)
@@ -72,17 +82,20 @@ public class JobManager : ILoggable, IJobManager, IDisposable
 
     private void CheckJobs(object state)
     {
-        var currentTime = DateTime.Now;
-        // Copied to a list because StartJob can remove jobs from _jobs while iterating.
-        var jobsToRun = _jobs.Where(job => job.ScheduledTime <= currentTime).ToList();
+        lock (_jobsLock)
+        {
+            var currentTime = DateTime.Now;
+            // Copied to a list because StartJob can remove jobs from _jobs while iterating.
+            var jobsToRun = _jobs.Where(job => job.ScheduledTime <= currentTime).ToList();
 
-        foreach (var job in jobsToRun)
-            StartJob(job);
+            foreach (var job in jobsToRun)
+                StartJob(job);
 
-        // Runs after the start pass, so every remaining job, started or not, gets a further
-        // reschedule with wasRun false.
-        foreach (var job in _jobs)
-            job.RescheduleAsync(wasRun: false);
+            // Runs after the start pass, so every remaining job, started or not, gets a further
+            // reschedule with wasRun false.
+            foreach (var job in _jobs)
+                job.RescheduleAsync(wasRun: false);
+        }
     }
 
     protected void StartJob(IJob job)
