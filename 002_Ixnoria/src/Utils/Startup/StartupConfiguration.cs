@@ -88,7 +88,7 @@ namespace Ixnoria.Utils.Startup
             {
                 StandaloneStartup = true,
                 NamesOfMockAssembliesWithServiceCollectionConfiguration =
-                new string[] { "Ixnoria.Database.MockData", "Ixnoria.Assets.Demo" },
+                new string[] { "Ixnoria.Database.MockData.dll", "Ixnoria.Assets.Demo.dll" },
             };
             var serialized = Serialization.JsonSerialization.Default.Serialize(configuration);
             File.WriteAllText(StartupConfigurationFilePath, serialized);
@@ -136,9 +136,19 @@ namespace Ixnoria.Utils.Startup
                     continue;
                 }
 
-                // GetTypes can throw here outside the try, for instance when a dependency of the
+                // GetTypes can throw here, for instance when a dependency of the
                 // loaded assembly cannot be found.
-                var types = ass.GetTypes();
+                Type[] types;
+                try
+                {
+                    types = ass.GetTypes();
+                }
+                catch (Exception ex)
+                {
+                    Ixnoria.Common.Log.ActiveLogger.Instance.LogError(error, ex, nameof(ConfigureServiceCollection), nameof(StartupConfigurator), 94);
+                    errors.Add(error);
+                    continue;
+                }
                 var methods = types.SelectMany(x => x.GetMethods().Where(m => m.IsStatic && m.IsPublic));
                 var method = methods
                     .Where(x =>
