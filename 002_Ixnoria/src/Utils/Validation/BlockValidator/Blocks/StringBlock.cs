@@ -39,7 +39,7 @@ namespace Ixnoria.Utils.Validation.BlockValidator.Blocks
             }
 
             _stringComparision = stringComparison;
-            _possibleValues = possibleValues;
+            _possibleValues = possibleValues.Select(w => w ?? string.Empty).ToArray();
             // An empty or null entry among the allowed texts makes the block optional, because the
             // empty value then matches.
             _isRequired = !_possibleValues.Any(string.IsNullOrEmpty);
