@@ -223,7 +223,10 @@ namespace Ixnoria.WebServers.Client
             try
             {
                 result = await this.RefreshAccessTokenAsync();
-                _tokenStore.Token = result?.TokenResponse;
+                if (result?.IsFailure == false)
+                {
+                    _tokenStore.Token = result.TokenResponse;
+                }
             }
             catch (Exception ex)
             {
