@@ -158,10 +158,9 @@ namespace Ixnoria.WebServers.Client.Diagnostic
                 this.LogError($"Not send diagnostic data to server");
             }
 
-            // Runs whether or not the send succeeded, so after this step IsSentToServer is true
-            // for every stored record, even one whose send failed; it marks that the send was
-            // attempted.
-            if (saveInLocalDb)
+            // Runs only when the send succeeded, so IsSentToServer is true only for records that
+            // reached the server.
+            if (saveInLocalDb && addedDiagnosticDataToServer)
             {
                 var updated = await UpdateDiagnosticDataInLocalDbAsync(data);
                 if (!updated)
