@@ -21,7 +21,7 @@ public class ApplicationViewModel
 
     public string? ExeFileName { get; set; }
     [JsonIgnore]
-    public string? ExeFullPath => Path.Combine(DefaultHomeDirectory, ExeFileName);
+    public string? ExeFullPath => DefaultHomeDirectory is null || ExeFileName is null ? null : Path.Combine(DefaultHomeDirectory, ExeFileName);
     public DateTime? IconModifiedDate { get; set; }
     [JsonIgnore]
     public bool IsLicensed => StateOptions.HasFlagFast(StateOptions.Licensed);
