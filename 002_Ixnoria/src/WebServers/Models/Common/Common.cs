@@ -291,7 +291,7 @@ namespace Ixnoria.WebServers.Models.Common
             int? newID = null;
             if (!string.IsNullOrWhiteSpace(id))
             {
-                if (id.Contains("|"))
+                if (id.Contains(";"))
                 {
                     // Each of the two parts may hold either form. It is tried as a GUID first,
                     // then as an integer. If both parts give the same kind, the second overwrites
@@ -429,15 +429,9 @@ namespace Ixnoria.WebServers.Models.Common
         /// <inheritdoc/>
         public override int GetHashCode()
         {
-            // The hash uses the same precedence as Equals: the integer when it is positive,
-            // otherwise the GUID, otherwise both raw fields.
-            if (HasNewIDInteger())
-                return NewID.GetHashCode();
-            else if (HasOldIDGuid())
-                return OldID.GetHashCode();
-            // This is reached only for empty IDs. They all compare equal, but different
-            // placeholder integers (-1, 0 or any negative) give different hashes here.
-            return HashCode.Combine(NewID, OldID);
+            // Equals links every non-empty ID to every other through shared parts, and all empty
+            // IDs equal each other, so each group shares one hash.
+            return IsNotEmpty() ? 1 : 0;
         }
 
         /// <inheritdoc/>
