@@ -56,9 +56,9 @@ namespace Ixnoria.WebServers.Models.LicenseServer.AuthenticationModels
 
 			public AccessTokenValidationResultException(AccessTokenValidationResult result) => Result = result;
 			/// <summary>
-			/// The message embeds the raw token, so logging it writes the token to the log.
+			/// The message leaves out the raw token, so logging it does not write the token to the log.
 			/// </summary>
-			public override string Message => $"Authentication failed for new security user, not found in database. Token: {Result.Token}";
+			public override string Message => "Authentication failed for new security user, not found in database.";
 		}
 	}
 }
