@@ -111,6 +111,11 @@ namespace Ixnoria.Zusilla.Http.Services.Actions
                 return getObszarResult.ResponseResult;
             }
             
+            if (getObszarResult.ResponseData == null)
+            {
+                return EResponseResult.Failed;
+            }
+
             var getObszarData = getObszarResult.ResponseData!;
             // The verification header from the area page has to be set before PostCurrencyParams,
             // so that request and later ones carry it.
