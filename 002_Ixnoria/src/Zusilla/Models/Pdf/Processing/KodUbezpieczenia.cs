@@ -71,7 +71,8 @@ namespace Ixnoria.Zusilla.Models.Pdf.Processing
         private static bool IsValid(string kodUbezpieczenia, out int kod1, out int kod2, out int kod3)
         {
             var kod = kodUbezpieczenia?.Split(' ') ?? Array.Empty<string>();
-            if (kod.Length != 3 || kod[0].Length < 3 || kod[0].Length > 4 || kod[1].Length != 1 || kod[2].Length != 1)
+            if (kod.Length != 3 || kod[0].Length < 3 || kod[0].Length > 4 || kod[1].Length != 1 || kod[2].Length != 1
+                || !kod.All(e => int.TryParse(e, out _)))
             {
                 kod1 = -1; kod2 = -1; kod3 = -1;
                 return false;
@@ -231,14 +232,14 @@ namespace Ixnoria.Zusilla.Models.Pdf.Processing
         {
             // Compares only the code and ignores Info, so two entries with different details but
             // the same code are equal.
-            if (obj is KodUbezpieczeniaData data) return Kod.ToString().Equals(data.Kod?.ToString());
-            if (obj is KodUbezpieczenia kod) return Kod.ToString().Equals(kod.ToString());
-            if (obj is string str) return Kod.ToString().Equals(str);
+            if (obj is KodUbezpieczeniaData data) return string.Equals(Kod?.ToString(), data.Kod?.ToString());
+            if (obj is KodUbezpieczenia kod) return string.Equals(Kod?.ToString(), kod.ToString());
+            if (obj is string str) return string.Equals(Kod?.ToString(), str);
             return false;
         }
 
         public override int GetHashCode()
-            => Kod.GetHashCode();
+            => Kod?.GetHashCode() ?? 0;
 
         int IComparable<KodUbezpieczeniaData>.CompareTo(KodUbezpieczeniaData other)
             => ((IComparable)this).CompareTo(other);
