@@ -71,21 +71,15 @@ internal class KKSplatyNFALProcessor : IKKSplatyNFALProcessor
 
                         roszczenieZOdsetkami.OdsetkiRoszczenia = 0;
                     }
-                    else
+                    else if (splata.Kwota > 0)
                     {
                         _logManager.Log("------------------------------ Pozostało do splaty" + splata.Kwota + "-----------------------------------------");
                         context.KwotaOdsetek = _helper.CeilingAfterPoint(roszczenieZOdsetkami.OdsetkiRoszczenia);
                         context.SplaconeOdsetkiNFAL += splata.Kwota;
                         context.KwotaOdsetek -= splata.Kwota;
 
-                        if (splata.Kwota > 0)
-                        {
-                            WplataUnit wplata = GetWplataUnit(splata, splata.Kwota, odKogoPieniadzeNazwaRazem, dlaKogoPieniadzeNazwaRazem, id_odbiorca_pieniedzy, Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiNFAL);
-                            context.WplataUnits.Add(wplata);
-                        }
-                        // Once the money runs out, every later claim also lands here with zero; no
-                        // entry is written, but its interest is rewritten to the rounded value
-                        // from line 70.
+                        WplataUnit wplata = GetWplataUnit(splata, splata.Kwota, odKogoPieniadzeNazwaRazem, dlaKogoPieniadzeNazwaRazem, id_odbiorca_pieniedzy, Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty.OdsetkiNFAL);
+                        context.WplataUnits.Add(wplata);
                         splata.Kwota = 0;
                         roszczenieZOdsetkami.OdsetkiRoszczenia = context.KwotaOdsetek;
                     }

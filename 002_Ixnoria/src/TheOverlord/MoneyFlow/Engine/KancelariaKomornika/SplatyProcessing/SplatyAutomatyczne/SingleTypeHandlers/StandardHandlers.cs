@@ -139,10 +139,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 				}
 				else if (item2.Kwota > 0.0 || item2.OdsetkiRoszczenia != 0m)
 				{
-					// Outside Kmp cases this branch runs even when the payment is already zero,
-					// recording a zero-amount unit; Kmp cases require a positive remainder before
-					// recording anything.
-					if (context.InputData.TypSprawy != ETypSprawy.Kmp)
+					// Both branches require a positive remainder before recording anything, so a
+					// used-up payment leaves later claims' interest untouched.
+					if (context.InputData.TypSprawy != ETypSprawy.Kmp && _splataDluznika.Kwota > 0m)
 					{
 						_logManager.Log($"widac za malo odsetek roszczenia: {_splataDluznika.Kwota}", nameof(HandleSplataINTERNAL), ClassName, 87);
 						// The remaining claim interest is the rounded interest minus the payment,
