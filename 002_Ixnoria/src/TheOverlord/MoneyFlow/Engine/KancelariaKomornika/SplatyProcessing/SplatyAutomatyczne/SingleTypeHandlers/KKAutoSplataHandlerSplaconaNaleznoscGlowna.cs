@@ -151,6 +151,8 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                 if (splataDluznika.Kwota > rozwazanyRekord.KwotaTemp)
                 {
                     _logManager.Log($@"              ***--- Wplata przypadajaca na Oplate_Wierzyciela ---*** ({rozwazanyRekord.KwotaTemp})", nameof(HandleSplataINTERNAL), nameof(KKAutoSplataHandlerOplataWierzyciela));
+                    if (rozwazanyRekord.KwotaTemp == 0)
+                        continue;
                     splataDluznika.Kwota -= rozwazanyRekord.KwotaTemp;
 
                     // Selected KSP records are booked as a refund of an advance by the bailiff
@@ -258,6 +260,8 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                 if (splataDluznika.Kwota > rozwazanyRekord.KwotaTemp)
                 {
                     _logManager.Log($@"              ***--- Wplata przypadajaca na Oplaty Sadu ---*** ({rozwazanyRekord.KwotaTemp})", nameof(HandleSplataINTERNAL), nameof(KKAutoSplataHandlerOplataWierzyciela));
+                    if (rozwazanyRekord.KwotaTemp == 0)
+                        continue;
                     splataDluznika.Kwota -= rozwazanyRekord.KwotaTemp;
 
                     // The detector flag is true here and its numeric arguments differ from the
