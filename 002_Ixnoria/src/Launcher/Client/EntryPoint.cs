@@ -240,7 +240,18 @@ namespace Ixnoria.Launcher.Client
             _mutex = new Mutex(false, mutexName, out var createdNew);
             this.Log($"Created mutex: {createdNew}");
 
-            if (!_mutex.WaitOne(1000))
+            bool acquired;
+            try
+            {
+                acquired = _mutex.WaitOne(1000);
+            }
+            catch (AbandonedMutexException)
+            {
+                // An instance that died holding the mutex leaves it abandoned; this start owns it now.
+                acquired = true;
+            }
+
+            if (!acquired)
             {
                 this.LogError($"Failed to acquire mutex: {mutexName}");
                 return false;

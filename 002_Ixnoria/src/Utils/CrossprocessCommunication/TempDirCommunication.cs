@@ -81,7 +81,14 @@ public static class TempDirCommunication
             try
             {
                 ActiveLogger.Instance.LogInfo($"Blokowanie mutexa dla obiektu:[{identifier}]");
-                hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+                try
+                {
+                    hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+                }
+                catch (AbandonedMutexException)
+                {
+                    hasHandle = true;
+                }
                 ActiveLogger.Instance.LogInfo($"Lock osiągnięto dla:[{identifier}]");
                 if (hasHandle == false)
                 {
@@ -132,7 +139,14 @@ public static class TempDirCommunication
         try
         {
             ActiveLogger.Instance.LogInfo($"Blokowanie mutexa dla obiektu:[{identifier}]");
-            hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+            try
+            {
+                hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
+            }
+            catch (AbandonedMutexException)
+            {
+                hasHandle = true;
+            }
             if (hasHandle == false)
             {
                 ActiveLogger.Instance.LogError($"Timeout odczytuu pliku dla obiektu:[{identifier}] po timeout {MutexTimeoutMiliseconds}");
