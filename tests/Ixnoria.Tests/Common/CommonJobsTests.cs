@@ -101,6 +101,14 @@ namespace Ixnoria.Tests.Common
 			using (TempDirCommunication.CreateFile(new[] { "token" }, id))
 				Assert.Equal(new[] { "token" }, TempDirCommunication.ReadFile<string[]>(id));
 			Assert.Null(TempDirCommunication.ReadFile(id));
+
+			// A holder that dies without releasing the lock leaves it abandoned; the next caller takes it over.
+			var abandoned = Guid.NewGuid();
+			var holder = new System.Threading.Thread(() => new System.Threading.Mutex(false, abandoned.ToString()).WaitOne());
+			holder.Start();
+			holder.Join();
+			using (TempDirCommunication.CreateFile(new[] { "token" }, abandoned))
+				Assert.Equal(new[] { "token" }, TempDirCommunication.ReadFile<string[]>(abandoned));
 		}
 
 		[Theory]

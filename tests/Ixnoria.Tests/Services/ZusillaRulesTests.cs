@@ -25,6 +25,7 @@ namespace Ixnoria.Tests.Services
 			Assert.Equal("0110 2 3", kod.ToString());
 			Assert.True(kod == new KodUbezpieczenia(110, 2, 3));
 			Assert.False(KodUbezpieczenia.IsValid("01 2 3"));
+			Assert.False(KodUbezpieczenia.IsValid("O110 2 3"));
 			Assert.Throws<ArgumentException>(() => new KodUbezpieczenia("0110  2 3"));
 			Assert.False(KodUbezpieczenia.IsValid(null));
 			Assert.Equal("2510 0 0", new KodUbezpieczenia(2510, 0, 0).ToString());
@@ -41,7 +42,9 @@ namespace Ixnoria.Tests.Services
 			Assert.Contains("\"Kod\":\"0110 2 3\"", json);
 			Assert.Equal(new KodUbezpieczenia(110, 2, 3), JsonConvert.DeserializeObject<KodUbezpieczeniaData>(json).Kod);
 			Assert.Equal("\"0110 2 3\"", JsonConvert.SerializeObject(new KodUbezpieczenia(110, 2, 3)));
-			Assert.Null(JsonConvert.DeserializeObject<KodUbezpieczeniaData>("{\"Kod\":\" \"}").Kod);
+			var blank = JsonConvert.DeserializeObject<KodUbezpieczeniaData>("{\"Kod\":\" \"}");
+			Assert.Null(blank.Kod);
+			Assert.False(blank.Equals(new KodUbezpieczeniaData("0110 2 3")));
 		}
 
 		[Fact]
