@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.Logging;
@@ -137,37 +136,22 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
 					context.WplataUnits.Add(wplata3);
 					item2.OdsetkiRoszczenia = 0m;
 				}
-				else if (item2.Kwota > 0.0 || item2.OdsetkiRoszczenia != 0m)
+				else if (_splataDluznika.Kwota > 0m && (item2.Kwota > 0.0 || item2.OdsetkiRoszczenia != 0m))
 				{
-					// Both branches require a positive remainder before recording anything, so a
-					// used-up payment leaves later claims' interest untouched.
-					if (context.InputData.TypSprawy != ETypSprawy.Kmp && _splataDluznika.Kwota > 0m)
-					{
-						_logManager.Log($"widac za malo odsetek roszczenia: {_splataDluznika.Kwota}", nameof(HandleSplataINTERNAL), ClassName, 87);
-						// The remaining claim interest is the rounded interest minus the payment,
-						// e.g. 12.3456 becomes 12.35, and a 5.00 payment leaves 7.35, which is
-						// written back to the claim.
-						context.KwotaOdsetek = _helper.CeilingAfterPoint(_helper.TruncateDecimal(item2.OdsetkiRoszczenia, 4), 2);
-						context.KwotaOdsetek -= _splataDluznika.Kwota;
-						context.SplaconeOdsetki += _splataDluznika.Kwota;
-						_logManager.Log($"SplaconeOdsetki 4: {context.SplaconeOdsetki}", nameof(HandleSplataINTERNAL), ClassName, 91);
-						WplataUnit? wplata4 = GetWplata(context, _splataDluznika, _splataDluznika.Kwota, dlaKogoHajs, odKogoHajsNazwaRazem);
-						context.WplataUnits.Add(wplata4);
-						_splataDluznika.Kwota = 0m;
-						item2.OdsetkiRoszczenia = context.KwotaOdsetek;
-					}
-					else if (context.InputData.TypSprawy == ETypSprawy.Kmp && _splataDluznika.Kwota > 0m)
-					{
-						_logManager.Log($"widac za malo odsetek roszczenia: {_splataDluznika.Kwota}", nameof(HandleSplataINTERNAL), ClassName, 99);
-						context.KwotaOdsetek = _helper.CeilingAfterPoint(_helper.TruncateDecimal(item2.OdsetkiRoszczenia, 4), 2);
-						context.KwotaOdsetek -= _splataDluznika.Kwota;
-						context.SplaconeOdsetki += _splataDluznika.Kwota;
-						_logManager.Log($"SplaconeOdsetki 5: {context.SplaconeOdsetki}", nameof(HandleSplataINTERNAL), ClassName, 103);
-						WplataUnit? wplata5 = GetWplata(context, _splataDluznika, _splataDluznika.Kwota, dlaKogoHajs, odKogoHajsNazwaRazem);
-						context.WplataUnits.Add(wplata5);
-						_splataDluznika.Kwota = 0m;
-						item2.OdsetkiRoszczenia = context.KwotaOdsetek;
-					}
+					// Only money left books anything, so a used-up payment leaves later claims'
+					// interest untouched, in Kmp cases and others.
+					_logManager.Log($"widac za malo odsetek roszczenia: {_splataDluznika.Kwota}", nameof(HandleSplataINTERNAL), ClassName, 87);
+					// The remaining claim interest is the rounded interest minus the payment,
+					// e.g. 12.3456 becomes 12.35, and a 5.00 payment leaves 7.35, which is
+					// written back to the claim.
+					context.KwotaOdsetek = _helper.CeilingAfterPoint(_helper.TruncateDecimal(item2.OdsetkiRoszczenia, 4), 2);
+					context.KwotaOdsetek -= _splataDluznika.Kwota;
+					context.SplaconeOdsetki += _splataDluznika.Kwota;
+					_logManager.Log($"SplaconeOdsetki 4: {context.SplaconeOdsetki}", nameof(HandleSplataINTERNAL), ClassName, 91);
+					WplataUnit? wplata4 = GetWplata(context, _splataDluznika, _splataDluznika.Kwota, dlaKogoHajs, odKogoHajsNazwaRazem);
+					context.WplataUnits.Add(wplata4);
+					_splataDluznika.Kwota = 0m;
+					item2.OdsetkiRoszczenia = context.KwotaOdsetek;
 				}
 			}
 
