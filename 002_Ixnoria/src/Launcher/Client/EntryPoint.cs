@@ -240,18 +240,8 @@ namespace Ixnoria.Launcher.Client
             _mutex = new Mutex(false, mutexName, out var createdNew);
             this.Log($"Created mutex: {createdNew}");
 
-            bool acquired;
-            try
-            {
-                acquired = _mutex.WaitOne(1000);
-            }
-            catch (AbandonedMutexException)
-            {
-                // An instance that died holding the mutex leaves it abandoned; this start owns it now.
-                acquired = true;
-            }
-
-            if (!acquired)
+            // An instance that died holding the mutex leaves it abandoned; this start takes it over.
+            if (!MutexManager.WaitOneTakingOverAbandoned(_mutex, 1000))
             {
                 this.LogError($"Failed to acquire mutex: {mutexName}");
                 return false;

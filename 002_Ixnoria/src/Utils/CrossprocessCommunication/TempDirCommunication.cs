@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Ixnoria.Common.Log;
 using System.Threading;
 using Ixnoria.Utils.Encryption;
+using Ixnoria.Utils.MutexMethods;
 using Ixnoria.Utils.Serialization;
 
 namespace Ixnoria.Utils.CrossprocessCommunication;
@@ -43,17 +44,8 @@ public static class TempDirCommunication
             // write.
             string serialized = AesEncryptor.Default.Encrypt(dataToStore);
             ActiveLogger.Instance.LogInfo($"Serializowano tekst dla [{identifier}]");
-            // A mutex abandoned by a process that died without releasing it makes WaitOne throw
-            // AbandonedMutexException instead of returning false.
-            try
-            {
-                hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
-            }
-            catch (AbandonedMutexException)
-            {
-                // Ownership is granted even though the previous owner died.
-                hasHandle = true;
-            }
+            // A mutex abandoned by a process that died without releasing it is taken over.
+            hasHandle = MutexManager.WaitOneTakingOverAbandoned(mutex, MutexTimeoutMiliseconds);
             if (hasHandle == false)
             {
                 ActiveLogger.Instance.LogError($"Nie osiągnięto lock dla:[{identifier}] po timeout {MutexTimeoutMiliseconds}");
@@ -81,14 +73,7 @@ public static class TempDirCommunication
             try
             {
                 ActiveLogger.Instance.LogInfo($"Blokowanie mutexa dla obiektu:[{identifier}]");
-                try
-                {
-                    hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
-                }
-                catch (AbandonedMutexException)
-                {
-                    hasHandle = true;
-                }
+                hasHandle = MutexManager.WaitOneTakingOverAbandoned(mutex, MutexTimeoutMiliseconds);
                 ActiveLogger.Instance.LogInfo($"Lock osiągnięto dla:[{identifier}]");
                 if (hasHandle == false)
                 {
@@ -139,14 +124,7 @@ public static class TempDirCommunication
         try
         {
             ActiveLogger.Instance.LogInfo($"Blokowanie mutexa dla obiektu:[{identifier}]");
-            try
-            {
-                hasHandle = mutex.WaitOne(MutexTimeoutMiliseconds);
-            }
-            catch (AbandonedMutexException)
-            {
-                hasHandle = true;
-            }
+            hasHandle = MutexManager.WaitOneTakingOverAbandoned(mutex, MutexTimeoutMiliseconds);
             if (hasHandle == false)
             {
                 ActiveLogger.Instance.LogError($"Timeout odczytuu pliku dla obiektu:[{identifier}] po timeout {MutexTimeoutMiliseconds}");

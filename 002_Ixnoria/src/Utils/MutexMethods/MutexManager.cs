@@ -61,17 +61,7 @@ public class MutexManager : IDisposable
 
             using (mutex)
             {
-                bool acquired;
-                try
-                {
-                    acquired = mutex.WaitOne(0);
-                }
-                catch (AbandonedMutexException)
-                {
-                    acquired = true;
-                }
-
-                if (!acquired)
+                if (!WaitOneTakingOverAbandoned(mutex, 0))
                     return EMutexStatus.Set;
 
                 mutex.ReleaseMutex();
@@ -81,6 +71,22 @@ public class MutexManager : IDisposable
         catch (UnauthorizedAccessException)
         {
             return EMutexStatus.Occupied;
+        }
+    }
+
+    /// <summary>
+    /// Waits for the mutex like WaitOne. A mutex abandoned by an owner that died holding it counts
+    /// as acquired, since the wait hands its ownership over, where WaitOne throws.
+    /// </summary>
+    public static bool WaitOneTakingOverAbandoned(Mutex mutex, int millisecondsTimeout)
+    {
+        try
+        {
+            return mutex.WaitOne(millisecondsTimeout);
+        }
+        catch (AbandonedMutexException)
+        {
+            return true;
         }
     }
 
