@@ -114,6 +114,7 @@ namespace Ixnoria.Utils.Startup
             foreach (var name in configuration.NamesOfMockAssembliesWithServiceCollectionConfiguration ?? Array.Empty<string>())
             {
                 Assembly? ass = null;
+                Type[] types;
                 var error = $"Failed to configure service collection from assembly '{name}'.";
 
                 try
@@ -128,19 +129,9 @@ namespace Ixnoria.Utils.Startup
                         errors.Add(error);
                         continue;
                     }
-                }
-                catch (Exception ex)
-                {
-                    Ixnoria.Common.Log.ActiveLogger.Instance.LogError(error, ex, nameof(ConfigureServiceCollection), nameof(StartupConfigurator), 94);
-                    errors.Add(error);
-                    continue;
-                }
 
-                // GetTypes can throw here, for instance when a dependency of the
-                // loaded assembly cannot be found.
-                Type[] types;
-                try
-                {
+                    // GetTypes can throw too, for instance when a dependency of the loaded
+                    // assembly cannot be found.
                     types = ass.GetTypes();
                 }
                 catch (Exception ex)
