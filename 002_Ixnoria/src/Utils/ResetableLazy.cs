@@ -11,8 +11,8 @@ namespace Ixnoria.Utils
     {
         private readonly object _locker;
         private Func<T> _valueInitializer;
-        private T _value;
-        private bool _isInitialized;
+        // The value travels in an immutable box published in one write, so a lock-free reader
+        // that sees the box also sees the value; null means no value yet.
         private volatile Tuple<T> _snapshot;
 
         public ResetableLazy(Func<T> valueInitializer)
@@ -68,8 +68,6 @@ namespace Ixnoria.Utils
         private void ResetCore()
         {
             _snapshot = null;
-            _isInitialized = false;
-            _value = default;
         }
 
         /// <summary>
@@ -86,19 +84,17 @@ namespace Ixnoria.Utils
 
             lock (_locker)
             {
-                if (_isInitialized)
+                snapshot = _snapshot;
+                if (snapshot != null)
                 {
-                    return _value;
+                    return snapshot.Item1;
                 }
 
-                // If the initializer throws, the flag stays false and the next read calls it
+                // If the initializer throws, no snapshot is stored and the next read calls it
                 // again.
-                _value = _valueInitializer();
-                // The snapshot carries the value and is published in one write, so a lock-free
-                // reader that sees it also finds the value assigned.
-                _isInitialized = true;
-                _snapshot = Tuple.Create(_value);
-                return _value;
+                snapshot = Tuple.Create(_valueInitializer());
+                _snapshot = snapshot;
+                return snapshot.Item1;
             }
         }
     }
