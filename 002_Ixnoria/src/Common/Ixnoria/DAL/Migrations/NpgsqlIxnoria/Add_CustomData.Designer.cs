@@ -1,165 +1,269 @@
-using System;
-using Ixnoria.Common.Ixnoria.DAL.Contexts;
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria;
+
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
-#nullable disable
-
-namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
+partial class Add_CustomData
 {
-    public partial class Add_CustomData : Migration
+    /// <inheritdoc />
+    protected override void BuildTargetModel(ModelBuilder modelBuilder)
     {
-        [Serializable]
-        private sealed partial class EntityBuilders
-        {
-            internal void BuildDataDirectoryProviders(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+#pragma warning disable 612, 618
+        modelBuilder
+            .HasAnnotation("ProductVersion", "6.0.12")
+            .HasAnnotation("Relational:MaxIdentifierLength", 63);
+
+        NpgsqlModelBuilderExtensions.UseIdentityByDefaultColumns(modelBuilder);
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtColumnData", b =>
             {
-                b.Property<int>("CustomDataDirectoryProviderId1").HasColumnType("integer");
+                b.HasOne("Ixnoria.Common.DAL.Models.History.ExtDbVersion", "Source")
+                    .WithMany("ExtColumnData")
+                    .HasForeignKey("ExtDbVersionId")
+                    .IsRequired();
 
-                b.Property<int>("DataDirectoryProviderId").HasColumnType("integer")
-                    .HasColumnName("DataDirectoryProviderId");
+                b.HasOne("Ixnoria.Common.DAL.Models.History.ExtTable", null)
+                    .WithMany("ExtColumnData")
+                    .HasForeignKey("ExtTableId")
+                    .IsRequired();
+            });
 
-                b.Property<string>("DirectoryName").IsRequired().HasColumnType("text")
-                    .HasColumnName("DirectoryName");
-
-                b.HasKey("CustomDataDirectoryProviderId1");
-
-                b.HasIndex("DataDirectoryProviderId");
-
-                b.ToTable("DataDirectoryProviders", (string)null);
-            }
-
-            internal void BuildCustomMedias(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtIndex", b =>
             {
-                b.Property<Guid>("CustomMediaUid").ValueGeneratedOnAdd().HasColumnType("uuid");
+                b.HasOne("Ixnoria.Common.DAL.Models.History.ExtColumn", "ExtColumn")
+                    .WithMany("ExtIndexes")
+                    .HasForeignKey("ExtColumnId")
+                    .IsRequired();
 
-                b.Property<DateTime?>("CreateDate").HasColumnType("timestamp without time zone")
-                    .HasColumnName("CreateDate");
+                b.HasOne("Ixnoria.Common.DAL.Models.History.RecordUpdate", "RecordUpdate")
+                    .WithMany("ExtIndexes")
+                    .HasForeignKey("RecordUpdateId")
+                    .IsRequired();
+            });
 
-                b.Property<DateTime?>("EditDate").HasColumnType("timestamp without time zone")
-                    .HasColumnName("EditDate");
-
-                b.Property<int>("MediaTypeItemId").HasColumnType("integer").HasColumnName("MediaTypeItemId");
-
-                b.Property<int>("MediaId").HasColumnType("integer").HasColumnName("MediaId");
-
-                b.Property<DateTime?>("CustomData_UserTime").HasColumnType("timestamp without time zone")
-                    .HasColumnName("CustomData_UserTime");
-
-                b.Property<int>("RowVersion").ValueGeneratedOnAdd().HasColumnType("integer").HasColumnName("RowVersion")
-                    .HasDefaultValue(0);
-
-                b.Property<int>("VersionNo").ValueGeneratedOnAdd().HasColumnType("integer").HasColumnName("VersionNo")
-                    .HasDefaultValue(0);
-
-                b.HasKey("CustomMediaUid");
-
-                b.HasIndex("MediaId", "MediaTypeItemId").IsUnique();
-
-                b.ToTable("CustomMedias", (string)null);
-            }
-
-            internal void BuildCustomMediaReviews(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.Announcement", b =>
             {
-                b.Property<int>("CustomMediaReviewId2").HasColumnType("integer");
+                b.HasOne("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", null)
+                    .WithMany()
+                    .HasForeignKey("AnnouncementSubcategoryId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
 
-                b.Property<string>("Review").IsRequired().HasColumnType("text").HasColumnName("Review");
+                b.HasOne("Ixnoria.Common.DAL.Models.KRZ.Debtor", null)
+                    .WithMany("Pism")
+                    .HasForeignKey("DebtorId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.HasKey("CustomMediaReviewId2");
-
-                b.ToTable("CustomMediaReviews", (string)null);
-            }
-
-            internal void BuildDataDirectoryProvidersCopy(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", b =>
             {
-                b.Property<int>("DataDirectoryProviderId1").HasColumnType("integer");
+                b.HasOne("Ixnoria.Common.DAL.Models.KRZ.AnnouncementCategory", "Category")
+                    .WithMany("Subcategory")
+                    .HasForeignKey("CategoryId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.Property<string>("DirectoryName").IsRequired().HasColumnType("text").HasColumnName("DirectoryName");
-
-                b.HasKey("DataDirectoryProviderId1");
-
-                b.ToTable("DataDirectoryProviderss", (string)null);
-            }
-
-            internal void BuildMedias(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismoData", b =>
             {
-                b.Property<int>("MediaId1").HasColumnType("integer");
-                b.Property<string>("Url").IsRequired().HasColumnType("text").HasColumnName("Url");
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "Pismo")
+                    .WithMany("Data")
+                    .HasForeignKey("PismoId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.HasKey("MediaId1");
-
-                b.ToTable("Medias", (string)null);
-            }
-
-            internal void BuildCustomMediasCopy(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismoDluznik", b =>
             {
-                b.Property<Guid>("CustomMediaUid").ValueGeneratedOnAdd().HasColumnType("uuid");
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", "Dlug")
+                    .WithMany()
+                    .HasForeignKey("DlugId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
 
-                b.Property<int?>("CustomDataDirectoryProviderId1").HasColumnType("integer")
-                    .HasColumnName("CustomDataDirectoryProviderId1");
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", "Rachunek")
+                    .WithMany()
+                    .HasForeignKey("RachunekId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.Property<string>("DirectoryName").HasColumnType("text")
-                    .HasColumnName("DirectoryName");
-
-                b.Property<DateTime?>("BbbBbbbBbbbbb").HasColumnType("timestamp without time zone")
-                    .HasColumnName("BbbBbbbBbbbbb");
-
-                b.Property<DateTime>("CreateDate").HasColumnType("timestamp without time zone")
-                    .HasColumnName("CreateDate");
-
-                b.Property<int>("DataDirectoryProviderId").HasColumnType("integer")
-                    .HasColumnName("DataDirectoryProviderId");
-
-                b.Property<DateTime>("DefaultDate").HasColumnType("timestamp without time zone")
-                    .HasColumnName("DefaultDate");
-
-                b.Property<int?>("MediaTypeItemId").HasColumnType("integer").HasColumnName("MediaTypeItemId");
-                b.Property<int>("RowVersion").HasColumnType("integer").HasColumnName("RowVersion");
-
-                b.Property<int>("DefaultInt").HasColumnType("integer").HasColumnName("DefaultInt");
-
-                b.Property<int>("VersionNo").HasColumnType("integer").HasColumnName("VersionNo");
-
-                b.Property<bool>("BbbbbB").HasColumnType("boolean").HasColumnName("BbbbbB");
-
-                b.HasKey("CustomMediaUid");
-
-                b.ToTable("CustomMedias", (string)null);
-            }
-
-            internal void BuildDataDirectoryProvidersSecondCopy(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismoOgnivo", b =>
             {
-                b.Property<int>("DataDirectoryProviderId2").ValueGeneratedOnAdd()
-                    .HasAnnotation("Npgsql:ValueGenerationStrategy",
-                        NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
-                    .HasColumnType("integer");
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "Pismo")
+                    .WithMany("Ognivo")
+                    .HasForeignKey("PismoId");
+            });
 
-                b.Property<DateTime>("DefaultDate").HasColumnType("timestamp without time zone")
-                    .HasColumnName("DefaultDate");
-
-                b.Property<int>("DefaultInt").HasColumnType("integer").HasColumnName("DefaultInt");
-                b.Property<int>("RowVersion").HasColumnType("integer").HasColumnName("RowVersion");
-
-                b.HasKey("DataDirectoryProviderId2");
-
-                b.ToTable("DataDirectoryProvidersss", (string)null);
-            }
-
-            internal void BuildMediasCopy(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder b)
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismoWierzyciel", b =>
             {
-                b.Property<int>("MediaId2").ValueGeneratedOnAdd()
-                    .HasAnnotation("Npgsql:ValueGenerationStrategy",
-                        NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
-                    .HasColumnType("integer");
-                b.Property<Guid>("MediaGuid").HasColumnType("uuid");
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "Pismo")
+                    .WithMany("Wierzyciel")
+                    .HasForeignKey("PismoId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.HasKey("MediaId2");
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismoZalacznik", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "Pismo")
+                    .WithMany("Zalaczniki")
+                    .HasForeignKey("PismoId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
 
-                b.ToTable("Mediaass", (string)null);
-            }
-        }
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoPismo_Rachunek", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", "Rachunek")
+                    .WithMany("Pisma")
+                    .HasForeignKey("RachunekId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+
+                b.HasOne("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", "Pismo")
+                    .WithMany("Rachunki")
+                    .HasForeignKey("PismoId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.TrackingInfo", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", "Przesylka")
+                    .WithMany("Event")
+                    .HasForeignKey("PrzesylkaPismoId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.TrackingInfoEvent", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", "Przesylka")
+                    .WithMany("Zdarzenia")
+                    .HasForeignKey("PrzesylkaId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Numery_Telefonow", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", "NumerTelefonu")
+                    .WithMany()
+                    .HasForeignKey("NumerTelefonuId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Rata", "Rata")
+                    .WithMany("Numery_Telefonow")
+                    .HasForeignKey("RataId")
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Posiedzenie", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", "Uczestnik")
+                    .WithMany()
+                    .HasForeignKey("UczestnikId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Raty", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Rata", "Rata")
+                    .WithMany("Raty")
+                    .HasForeignKey("RataId")
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.RatyHistoria", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Rata", "Rata")
+                    .WithMany("Historia")
+                    .HasForeignKey("RataId")
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.RatyRatujacy", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", "Ratujacy")
+                    .WithMany()
+                    .HasForeignKey("RatujacyId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Sesja", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.SmartSMS.Sprawa", "Sprawa")
+                    .WithMany()
+                    .HasForeignKey("SprawaId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaEnvelope", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "Plik")
+                    .WithMany()
+                    .HasForeignKey("PlikId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaLinia", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "Pliki")
+                    .WithMany("Linia")
+                    .HasForeignKey("PlikId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPlatnosc", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", "Odpowiedz")
+                    .WithMany("Platnosc")
+                    .HasForeignKey("OdpowiedzId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPogrupowaneOds", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "Pliki")
+                    .WithMany("PogrupowaneOds1")
+                    .HasForeignKey("ZusillaPlikiId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPrzelew", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", "Odpowiedz")
+                    .WithMany("Przelewy")
+                    .HasForeignKey("OdpowiedzId");
+
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", "Plik")
+                    .WithMany("Przelewy")
+                    .HasForeignKey("PlikId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+
+        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", b =>
+            {
+                b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", null)
+                    .WithMany("ZusillaRachunki")
+                    .HasForeignKey("ZusillaRachunekId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+            });
+#pragma warning restore 612, 618
     }
 }
