@@ -1,12 +1,7 @@
+using System;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
-using Ixnoria.Common.Ixnoria.DAL.Entities;
-using Ixnoria.Common.Ixnoria.DAL.Migrations.SqlExtensions;
-using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
-using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
@@ -14,132 +9,83 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
     [Migration("20220615094013_RecreateEPUStructure")]
     public partial class RecreateEPUStructure : Migration
     {
+        /// <summary>
+        /// Creates the device configuration table and the district printing settings table. Each is
+        /// keyed only by its generated id, so duplicates of other columns are allowed.
+        /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // BY DEFAULT identity lets inserts give explicit ids, for example when seeding. Those
-            // inserts do not advance the sequence, so a later generated id can collide with them.
             migrationBuilder.CreateTable(
-                "epu_command",
+                name: "device",
                 columns: table => new
                 {
-                    epu_command_id = table.Column<int>("integer", nullable: false)
-                        .Annotation("PostgreSQL:Identity",
-                            "BY DEFAULT AS IDENTITY (INCREMENT BY 1, START WITH 1, MINVALUE 1, NO MAXVALUE, NO CYCLE)"),
-                    code = table.Column<byte>("smallint", nullable: false)
-                        .ExtTable("epu_command", "code"),
-                    name = table.Column<string>(nullable: false)
-                        .ExtTable("epu_command", "name")
-                },
-                constraints: table => { table.PrimaryKey("PK_gateway_command", x => x.epu_command_id); });
-
-            migrationBuilder.CreateTable(
-                "epu_type",
-                columns: table => new
-                {
-                    epu_type_id = table.Column<int>("integer", nullable: false)
-                        .Annotation("PostgreSQL:Identity",
-                            "BY DEFAULT AS IDENTITY (INCREMENT BY 1, START WITH 1, MINVALUE 1, NO MAXVALUE, NO CYCLE)"),
-                    name = table.Column<string>(nullable: false)
-                        .ExtTable("epu_type", "name"),
-                    code = table.Column<int>(nullable: false)
-                        .ExtTable("epu_type", "code")
-                },
-                constraints: table => { table.PrimaryKey("PK_epu_type", x => x.epu_type_id); });
-
-            // Routing rows are not unique: the same gateway, source and destination may repeat,
-            // and none of these ids is checked against another table.
-            migrationBuilder.CreateTable(
-                "routing",
-                columns: table => new
-                {
-                    routing_id = table.Column<int>("integer", nullable: false)
-                        .Annotation("PostgreSQL:Identity",
-                            "BY DEFAULT AS IDENTITY (INCREMENT BY 1, START WITH 1, MINVALUE 1, NO MAXVALUE, NO CYCLE)"),
-                    gateway_id = table.Column<int>(nullable: false),
-                    source_device_id = table.Column<int>(nullable: false),
-                    destination_device_id = table.Column<int>(nullable: false)
-                },
-                constraints: table => { table.PrimaryKey("PK_routing", x => x.routing_id); });
-
-            // Link table between types and commands; its ids are plain integers with no foreign
-            // keys, so the database does not check that referenced rows exist.
-            migrationBuilder.CreateTable(
-                "epu_type_command",
-                columns: table => new
-                {
-                    epu_type_command_id = table.Column<int>("integer", nullable: false)
-                        .Annotation("PostgreSQL:Identity",
-                            "BY DEFAULT AS IDENTITY (INCREMENT BY 1, START WITH 1, MINVALUE 1, NO MAXVALUE, NO CYCLE)"),
-                    epu_type_id = table.Column<int>("integer", nullable: false),
-                    epu_command_id = table.Column<int>("integer", nullable: false)
+                    id = table.Column<int>(nullable: false)
+                        .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.SerialColumn),
+                    district_id = table.Column<int>(nullable: false),
+                    external_id = table.Column<string>(maxLength: 20, nullable: true),
+                    distributor_serial_number = table.Column<string>(maxLength: 20, nullable: true),
+                    serial_number = table.Column<string>(maxLength: 20, nullable: false),
+                    operator_serial_number = table.Column<string>(maxLength: 20, nullable: false),
+                    temporary_driver_address = table.Column<string>(nullable: false),
+                    startup_delay_seconds = table.Column<int>(nullable: false),
+                    test_mode = table.Column<bool>(nullable: false),
+                    is_production = table.Column<bool>(nullable: false),
+                    open_session_on_no_connection = table.Column<bool>(nullable: false),
+                    training_mode = table.Column<bool>(nullable: false),
+                    save_backup = table.Column<bool>(nullable: false),
+                    disable_autostart = table.Column<bool>(nullable: false),
+                    temporary_driver_name = table.Column<string>(nullable: true),
+                    temporary_driver_password = table.Column<string>(nullable: true),
+                    receipt_printing_delay_milliseconds = table.Column<long>(nullable: false),
+                    recreated_at = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_epu_type_command", x => x.epu_type_command_id);
+                    table.PrimaryKey("PK_device", x => x.id);
                 });
 
-            // Command codes must be unique; inserting a second row with the same code fails.
-            migrationBuilder.CreateIndex(
-                "IX_epu_command_code",
-                "epu_command",
-                "code",
-                unique: true);
-
-            // Type codes are unique in the same way as command codes.
-            migrationBuilder.CreateIndex(
-                "IX_epu_type_code",
-                "epu_type",
-                "code",
-                unique: true);
-
-            // Each routing column gets its own non-unique index so lookups by any one of them
-            // avoid a full scan.
-            migrationBuilder.CreateIndex(
-                "IX_routing_destination_device_id",
-                "routing",
-                "destination_device_id");
-
-            migrationBuilder.CreateIndex(
-                "IX_routing_gateway_id",
-                "routing",
-                "gateway_id");
-
-            migrationBuilder.CreateIndex(
-                "IX_routing_source_device_id",
-                "routing",
-                "source_device_id");
-
-            // The composite index leads with epu_type_id and cannot serve lookups by command
-            // alone, so the command column needs its own index.
-            migrationBuilder.CreateIndex(
-                "IX_epu_type_command_epu_command_id",
-                "epu_type_command",
-                "epu_command_id");
-
-            // A type may list each command only once; epu_type_id leads, so this index also serves
-            // lookups by type alone.
-            migrationBuilder.CreateIndex(
-                "IX_epu_type_command_epu_type_id_epu_command_id",
-                "epu_type_command",
-                new[] { "epu_type_id", "epu_command_id" },
-                unique: true);
+            // This table declares explicit PostgreSQL column types and an identity-by-default key.
+            // The device table relies on provider defaults and a serial key, so the two ids are
+            // generated differently.
+            migrationBuilder.CreateTable(
+                name: "district_printing_settings",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "integer", nullable: false)
+                        .Annotation("Npgsql:ValueGenerationStrategy", Npgsql.EntityFrameworkCore.PostgreSQL.Metadata.NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    distrcit_id = table.Column<int>(type: "integer", nullable: false),
+                    double_print_movements = table.Column<bool>(type: "boolean", nullable: false),
+                    manual_printing = table.Column<bool>(type: "boolean", nullable: false),
+                    encode_line = table.Column<bool>(type: "boolean", nullable: false),
+                    empty_line = table.Column<bool>(type: "boolean", nullable: false),
+                    select_printed_products = table.Column<bool>(type: "boolean", nullable: false),
+                    print_order_on_to_prepare_printing = table.Column<bool>(type: "boolean", nullable: false),
+                    printing_buffer_size = table.Column<int>(type: "integer", nullable: false),
+                    printer_software_version = table.Column<int>(type: "integer", nullable: false),
+                    look_for_price_warning = table.Column<bool>(type: "boolean", nullable: false),
+                    take_the_waiter_for_the_fiscal_receipt_and_the_internal_receipt_per_print = table.Column<bool>(type: "boolean", nullable: false),
+                    serial_reporting_per_print = table.Column<bool>(type: "boolean", nullable: false),
+                    gastro_receipt_per_print = table.Column<bool>(type: "boolean", nullable: false),
+                    slimmer_font_size_per_print = table.Column<bool>(type: "boolean", nullable: false),
+                    protocol_per_print = table.Column<bool>(type: "boolean", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_district_printing_settings", x => x.id);
+                });
         }
 
+        /// <summary>
+        /// Rolling back drops both tables with all their rows. Neither table references the other,
+        /// so the drop order carries no dependency.
+        /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // No foreign keys are declared between these tables, so the drop order does not matter
-            // and each table drops independently.
             migrationBuilder.DropTable(
-                "epu_command");
+                name: "device");
 
             migrationBuilder.DropTable(
-                "epu_type");
-
-            migrationBuilder.DropTable(
-                "routing");
-
-            migrationBuilder.DropTable(
-                "epu_type_command");
+                name: "district_printing_settings");
         }
     }
 }
