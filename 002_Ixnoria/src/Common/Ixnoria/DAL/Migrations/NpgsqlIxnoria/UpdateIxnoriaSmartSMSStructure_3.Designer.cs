@@ -1,126 +1,460 @@
+using System;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 #nullable disable
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
-    [DbContext(typeof(NpgsqlIxnoriaContext))]
-    [Migration("20230801072959_UpdateIxnoriaSmartSMSStructure_3")]
-    public partial class UpdateIxnoriaSmartSMSStructure_3 : Migration
+    partial class UpdateIxnoriaSmartSMSStructure_3
     {
         /// <inheritdoc />
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
+#pragma warning disable 612, 618
             modelBuilder
                 .HasAnnotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn)
-                .HasAnnotation("UNREADABLE_ANNOTATION_NAME", "UNREADABLE_ANNOTATION_VALUE")
+                .HasAnnotation("ProductVersion", "6.0.25")
                 .HasAnnotation("Relational:MaxIdentifierLength", 63);
 
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Diagnostic.DiagnosticData", BuildDiagnosticData);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.Adnotacje", BuildEpuAdnotacje);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.KodyKlauzul", BuildEpuKodyKlauzul);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.SprawyBlokowane", BuildEpuSprawyBlokowane);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.Wierzyciele", BuildEpuWierzyciele);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.DataType", BuildHistoryDataType);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtColumn", BuildHistoryExtColumn);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtDbVersion", BuildHistoryExtDbVersion);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtTable", BuildHistoryExtTable);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordInsert", BuildHistoryRecordInsert);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordUpdate", BuildHistoryRecordUpdate);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ValueUpdate", BuildHistoryValueUpdate);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.Announcement", BuildKrzAnnouncement);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.AnnouncementCategory", BuildKrzAnnouncementCategory);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", BuildKrzAnnouncementSubcategory);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.Debtor", BuildKrzDebtor);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.DebtorLastCheckStatus", BuildKrzDebtorLastCheckStatus);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.DebtorStatus", BuildKrzDebtorStatus);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.DecisionType", BuildKrzDecisionType);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.Report", BuildKrzReport);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.ConfigurationState", BuildLauncherConfigurationState);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.EncryptionKey", BuildLauncherEncryptionKey);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Icon", BuildLauncherIcon);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Process", BuildLauncherProcess);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Token", BuildLauncherToken);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoNotification", BuildOgnivoNotification);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", BuildOgnivoRachunekBankowy);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowyDluznika", BuildOgnivoRachunekBankowyDluznika);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoResponse", BuildOgnivoResponse);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoSprawdzoneOdpowiedzi", BuildOgnivoSprawdzoneOdpowiedzi);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", BuildOgnivoWyslanePismo);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", BuildOgnivoWyslanePismoDluznik);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoTresc", BuildOgnivoWyslanePismoTresc);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoZajetyRachunek", BuildOgnivoZajetyRachunek);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", BuildPocztaPolskaPrzesylka);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", BuildPocztaPolskaPrzesylkaPismo);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaZdarzenia", BuildPocztaPolskaPrzesylkaZdarzenia);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.RodzajeZdarzenPrzesylki", BuildPocztaPolskaRodzajeZdarzenPrzesylki);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Shared.Configuration", BuildSharedConfiguration);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Shared.CustomData", BuildSharedCustomData);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Shared.ThirdPartyIdentifier", BuildSharedThirdPartyIdentifier);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.HistoriaWiadomosci", BuildSmartSmsHistoriaWiadomosci);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", BuildSmartSmsNumerTelefonu);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.ObsluzonyDzien", BuildSmartSmsObsluzonyDzien);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresMonitorowania", BuildSmartSmsOkresMonitorowania);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresPozaMonitorowaniem", BuildSmartSmsOkresPozaMonitorowaniem);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Rata", BuildSmartSmsRata);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Sprawa", BuildSmartSmsSprawa);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", BuildSmartSmsUczestnik);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Case", BuildSmartSms2Case);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Debtor", BuildSmartSms2Debtor);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.EmailAddress", BuildSmartSms2EmailAddress);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.HandledDate", BuildSmartSms2HandledDate);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Installment", BuildSmartSms2Installment);
-            modelBuilder.Entity("UNREADABLE_ENTITY_NAME", BuildSmartSms2UnnamedEntity);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Message", BuildSmartSms2Message);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.MonitoringPeriod", BuildSmartSms2MonitoringPeriod);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.PhoneNumber", BuildSmartSms2PhoneNumber);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.UnmonitoringPeriod", BuildSmartSms2UnmonitoringPeriod);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaNierozpoznanyPlik", BuildZusillaNierozpoznanyPlik);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", BuildZusillaOdpowiedz);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedzOsobaZglaszajaca", BuildZusillaOdpowiedzOsobaZglaszajaca);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPlikNiebedacyOdpowiedzia", BuildZusillaPlikNiebedacyOdpowiedzia);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", BuildZusillaPliki);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", BuildZusillaRachunek);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunekDluznik", BuildZusillaRachunekDluznik);
+            NpgsqlModelBuilderExtensions.UseIdentityByDefaultColumns(modelBuilder);
 
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtColumn", BuildHistoryExtColumnRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordInsert", BuildHistoryRecordInsertRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordUpdate", BuildHistoryRecordUpdateRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ValueUpdate", BuildHistoryValueUpdateRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.Announcement", BuildKrzAnnouncementRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.KRZ.AnnouncementSubcategory", BuildKrzAnnouncementSubcategoryRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoNotification", BuildOgnivoNotificationRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowyDluznika", BuildOgnivoRachunekBankowyDluznikaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoResponse", BuildOgnivoResponseRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", BuildOgnivoWyslanePismoDluznikRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoTresc", BuildOgnivoWyslanePismoTrescRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoZajetyRachunek", BuildOgnivoZajetyRachunekRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", BuildPocztaPolskaPrzesylkaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaZdarzenia", BuildPocztaPolskaPrzesylkaZdarzeniaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.HistoriaWiadomosci", BuildSmartSmsHistoriaWiadomosciRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", BuildSmartSmsNumerTelefonuRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresMonitorowania", BuildSmartSmsOkresMonitorowaniaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresPozaMonitorowaniem", BuildSmartSmsOkresPozaMonitorowaniemRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Rata", BuildSmartSmsRataRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", BuildSmartSmsUczestnikRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Debtor", BuildSmartSms2DebtorRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.EmailAddress", BuildSmartSms2EmailAddressRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Installment", BuildSmartSms2InstallmentRelations);
-            modelBuilder.Entity("UNREADABLE_ENTITY_NAME", BuildSmartSms2UnnamedEntityRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.Message", BuildSmartSms2MessageRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.MonitoringPeriod", BuildSmartSms2MonitoringPeriodRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.PhoneNumber", BuildSmartSms2PhoneNumberRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS2.UnmonitoringPeriod", BuildSmartSms2UnmonitoringPeriodRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaNierozpoznanyPlik", BuildZusillaNierozpoznanyPlikRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", BuildZusillaOdpowiedzRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedzOsobaZglaszajaca", BuildZusillaOdpowiedzOsobaZglaszajacaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPlikNiebedacyOdpowiedzia", BuildZusillaPlikNiebedacyOdpowiedziaRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", BuildZusillaRachunekRelations);
-            modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunekDluznik", BuildZusillaRachunekDluznikRelations);
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.Languages", b =>
+                {
+                    b.Property<short>("LanguageId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("smallint")
+                        .HasAnnotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn);
+
+                    b.Property<DateTime>("CreateDate")
+                        .HasColumnType("timestamp with time zone")
+                        .HasColumnName("CreateDate");
+
+                    b.Property<string>("Description")
+                        .IsRequired()
+                        .HasColumnType("text");
+
+                    b.Property<string>("LanguageCode")
+                        .IsRequired()
+                        .HasColumnType("text");
+
+                    b.Property<bool>("Selectable")
+                        .HasColumnType("boolean");
+
+                    b.HasKey("LanguageId");
+
+                    b.ToTable("Languages", (string)null);
+
+                    b.HasData(
+                        new
+                        {
+                            LanguageId = (short)1,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Afrikaans",
+                            LanguageCode = "AFK",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)2,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Albanian",
+                            LanguageCode = "SQI",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)3,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Amharic",
+                            LanguageCode = "AMH",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)4,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Arabic",
+                            LanguageCode = "ARA",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)5,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Armenian",
+                            LanguageCode = "HYE",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)6,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Chinese",
+                            LanguageCode = "ZHO",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)7,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Croatian",
+                            LanguageCode = "HRV",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)8,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Czech",
+                            LanguageCode = "CES",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)9,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "English",
+                            LanguageCode = "ENG",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)10,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Chechen",
+                            LanguageCode = "CHC",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)11,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Dutch",
+                            LanguageCode = "NLD",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)12,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Finnish",
+                            LanguageCode = "FIN",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)13,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "French",
+                            LanguageCode = "FRA",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)14,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Galician",
+                            LanguageCode = "GLE",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)15,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Georgian",
+                            LanguageCode = "KAT",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)16,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "German",
+                            LanguageCode = "DEU",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)17,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Greek",
+                            LanguageCode = "GRE",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)18,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Gujarati",
+                            LanguageCode = "GUJ",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)19,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Hinduism",
+                            LanguageCode = "MRI",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)20,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Hungarian",
+                            LanguageCode = "HUN",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)21,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Indonesian",
+                            LanguageCode = "IND",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)22,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Italian",
+                            LanguageCode = "ITA",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)23,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Japanese",
+                            LanguageCode = "JAP",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)24,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Korean",
+                            LanguageCode = "KOR",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)25,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Khmer",
+                            LanguageCode = "KHM",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)26,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Kurdish",
+                            LanguageCode = "PER",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)27,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Lingala",
+                            LanguageCode = "LIN",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)28,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Lithuanian",
+                            LanguageCode = "LIT",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)29,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Malay",
+                            LanguageCode = "MAY",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)30,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Marathi",
+                            LanguageCode = "MAR",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)31,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Montenegrin",
+                            LanguageCode = "MNE",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)32,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Nepali",
+                            LanguageCode = "NEP",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)33,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Norwegian",
+                            LanguageCode = "NOR",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)34,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Norwegian",
+                            LanguageCode = "NOB",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)35,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Nynorsk",
+                            LanguageCode = "NNO",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)36,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Oromo",
+                            LanguageCode = "ORM",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)37,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Persian",
+                            LanguageCode = "FAS",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)38,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Polish",
+                            LanguageCode = "POL",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)39,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Portugese",
+                            LanguageCode = "POR",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)40,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Romanian",
+                            LanguageCode = "RON",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)41,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Russian",
+                            LanguageCode = "RUS",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)42,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Rwandan",
+                            LanguageCode = "RWA",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)43,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Scottish",
+                            LanguageCode = "GLA",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)44,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Serbian",
+                            LanguageCode = "SRP",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)45,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Shona",
+                            LanguageCode = "SNA",
+                            Selectable = true
+                        },
+                        new
+                        {
+                            LanguageId = (short)46,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Slovak",
+                            LanguageCode = "SLK",
+                            Selectable = false
+                        },
+                        new
+                        {
+                            LanguageId = (short)47,
+                            CreateDate = new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc),
+                            Description = "Slovenian",
+                            LanguageCode = "SLV",
+                            Selectable = true
+                        });
+                });
+
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.Timezone", b =>
+                {
+                    b.Property<int>("TimezoneId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("integer")
+                        .HasAnnotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn);
+
+                    NpgsqlPropertyBuilderExtensions.UseIdentityByDefaultColumn(b.Property<int>("TimezoneId"));
+
+                    b.Property<string>("Description")
+                        .IsRequired()
+                        .HasColumnType("text")
+                        .HasColumnName("TimezoneDescription");
+
+                    b.Property<string>("TimezoneName")
+                        .IsRequired()
+                        .HasColumnType("text");
+
+                    b.Property<string>("TimezoneUtc")
+                        .IsRequired()
+                        .HasColumnType("text");
+
+                    b.HasKey("TimezoneId");
+
+                    b.ToTable("Timezones", (string)null);
+                });
+#pragma warning restore 612, 618
         }
     }
 }

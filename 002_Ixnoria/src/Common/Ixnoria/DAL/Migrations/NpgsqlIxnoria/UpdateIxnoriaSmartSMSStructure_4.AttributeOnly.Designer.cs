@@ -2,6 +2,7 @@ using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 #nullable disable
@@ -9,8 +10,8 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 {
     [DbContext(typeof(NpgsqlIxnoriaContext))]
-    [Migration("20230801072959_UpdateIxnoriaSmartSMSStructure_3")]
-    public partial class UpdateIxnoriaSmartSMSStructure_3 : Migration
+    [Migration("20230802075708_UpdateIxnoriaSmartSMSStructure_4")]
+    public partial class UpdateIxnoriaSmartSMSStructure_4 : Migration
     {
     }
 }
