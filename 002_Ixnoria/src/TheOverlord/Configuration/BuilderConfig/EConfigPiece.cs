@@ -1,48 +1,64 @@
-using Ixnoria.Utils.ExtensionMethods;
-using System;
-using System.Linq;
-
 namespace Ixnoria.TheOverlord.Configuration.BuilderConfig
 {
-  public class EModuleAttribute : Attribute
-  {
-    #region Internal data.
-    public EModuleAttribute(EModule module)
-    {
-      Value = module;
-    }
-    #endregion
-
-    public EModule Value { get; }
-  }
-
-
-  public static class EConfigPieceTypeAttributeExt
-  {
-    #region Methods.
-
     /// <summary>
-    /// Pieces without an EModule attribute report EModule.NIEZNANY.
+    /// Single switches that the builder turns on. The EModule attribute ties each one to the module
+    /// that loads it.
     /// </summary>
-    public static EModule GetModule(this EConfigPiece param)
+    public enum EConfigPiece
     {
-      var ret = ReflectionHelpers.GetAttributeValue<EModuleAttribute, EModule>(param, x => x.Value, EModule.NIEZNANY);
-      return ret;
-    }
+        [EModule(EModule.Module1SprawaTytuly)]
+        Tytuly,
+        [EModule(EModule.Module1SprawaTytuly)]
+        RoszczeniaTytuly,
 
-    /// <summary>
-    /// Scans every EConfigPiece value by reflection on each call; for NIEZNANY this returns all
-    /// pieces without the attribute.
-    /// </summary>
-    public static EConfigPiece[] GetAllPiecesForModule(this EModule module)
-    {
-      var ret = typeof(EConfigPiece).GetEnumValues()
-        .Cast<EConfigPiece>()
-        .Where(x => x.GetModule() == module)
-        .ToArray();
-      return ret;
-    }
 
-    #endregion
-  }
+
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyDluznicy,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyWierzyciele,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyTrzeciodluznicy,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyPelnomocnicy,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyRachunkiBankowe,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyKomornikKlient,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyOrgan_DO_KtoregoPrzekazanaSprawa,
+        [EModule(EModule.Module2Uczestnicy)]
+        UczestnicyOrgan_OD_KtoregoPrzekazanaSprawa,
+
+
+
+        [EModule(EModule.Module3KosztyEgzekucyjne)]
+        KosztyEgzekucyjne,
+
+
+
+        [EModule(EModule.Module4MoneyFlow)]
+        SwiadczeniaZaliczki,
+        [EModule(EModule.Module4MoneyFlow)]
+        SwiadczeniaAllData,
+        [EModule(EModule.Module4MoneyFlow)]
+        SwiadczeniaSaldoDluznikaFixing,
+
+
+
+        /// <summary>
+        /// Every Info/Content pair separates metadata from file content, so content loads only when
+        /// asked for.
+        /// </summary>
+        [EModule(EModule.Module5CzynnosciPismaKoperty)]
+        Czynnosci,
+        [EModule(EModule.Module5CzynnosciPismaKoperty)]
+        DokumentySkanowaneInfo,
+        [EModule(EModule.Module5CzynnosciPismaKoperty)]
+        DokumentySkanowaneContent,
+        [EModule(EModule.Module5CzynnosciPismaKoperty)]
+        PismaInfo,
+        [EModule(EModule.Module5CzynnosciPismaKoperty)]
+        PismaContent,
+    }
 }
