@@ -1,7 +1,9 @@
+using System;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.SqlServer.Metadata.Internal;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
@@ -11,51 +13,61 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // The only column is an identity key with seed 1 and step 1, so the first row gets Id
-            // 1 and the next gets Id 2.
+            // Id is an identity column, so SQL Server assigns it on insert and callers must not
+            // supply it; MerytorykaId is required but has no foreign key here.
             migrationBuilder.CreateTable(
-                name: "WersjaBazy",
+                name: "SprawyMssql",
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1")
+                            .Annotation(SqlServerAnnotationNames.ValueGenerationStrategy, SqlServerValueGenerationStrategy.IdentityColumn),
+                    Status = table.Column<short>(nullable: false),
+                    MerytorykaId = table.Column<int>(nullable: false),
+                    KomentarzMerytoryczny = table.Column<string>(nullable: true),
+                    KomentarzUstaleniaWyplaty = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_WersjaBazy", x => x.Id);
+                    table.PrimaryKey("PK_SprawyMssql", x => x.Id);
                 });
 
-            // This table must be created after WersjaBazy, because its foreign key refers to
-            // WersjaBazy.Id and SQL Server rejects a reference to a table that does not exist yet.
+            // This table must be created after SprawyMssql because its foreign key needs the
+            // referenced table to exist already.
             migrationBuilder.CreateTable(
-                name: "WersjaBazyLog",
+                name: "KosztySprawyMssql",
                 columns: table => new
                 {
                     Id = table.Column<int>(nullable: false)
-                        .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
-                    WersjaBazyId = table.Column<int>(nullable: false),
-                    CzyIndywidualna = table.Column<int>(nullable: true),
-                    WersjaPozio = table.Column<short>(nullable: false),
-                    WersjaIteracja = table.Column<short>(nullable: false),
-                    CzyCiagla = table.Column<bool>(nullable: false),
-                    WersjaTop = table.Column<string>(nullable: false),
-                    DataCrt = table.Column<System.DateTime>(nullable: false),
-                    TabelaId = table.Column<int>(nullable: true),
-                    OpisZmian = table.Column<string>(type: "nvarchar(500)", nullable: true)
+                            .Annotation(SqlServerAnnotationNames.ValueGenerationStrategy, SqlServerValueGenerationStrategy.IdentityColumn),
+                    Type = table.Column<short>(nullable: false),
+                    SprawaId = table.Column<int>(nullable: false),
+                    ErrorMessage = table.Column<string>(nullable: true),
+                    AdditionalInfo = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_WersjaBazyLog", x => x.Id);
-                    // Deleting a WersjaBazy row also deletes every WersjaBazyLog row that points
-                    // to it. TabelaId gets no foreign key here, so it is not checked against any
-                    // table.
+                    table.PrimaryKey("PK_KosztySprawyMssql", x => x.Id);
+                    // Cascade delete means deleting a row in SprawyMssql also removes every cost
+                    // row whose SprawaId points at it, so no orphaned costs remain.
                     table.ForeignKey(
-                        name: "FK_WersjaBazyLog_WersjaBazy_WersjaBazyId",
-                        column: x => x.WersjaBazyId,
-                        principalTable: "WersjaBazy",
+                        name: "FK_KosztySprawyMssql_SprawyMssql_SprawaId",
+                        column: x => x.SprawaId,
+                        principalTable: "SprawyMssql",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Cascade);
                 });
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "KosztySprawyMssql");
+
+            // Drop the parent table only after the child table: the foreign key from
+            // KosztySprawyMssql still references SprawyMssql, so reversing these two calls would
+            // make SQL Server refuse the drop.
+            migrationBuilder.DropTable(
+                name: "SprawyMssql");
         }
     }
 }
