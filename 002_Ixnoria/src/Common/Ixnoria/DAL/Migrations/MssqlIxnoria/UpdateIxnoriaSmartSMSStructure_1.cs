@@ -1,27 +1,28 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
-
-#nullable disable
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
-    public partial class UpdateIxnoriaSmartSMSStructure_1 : Migration
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    [Migration("20230726181608_UpdateIxnoriaSmartSMSStructure_1")]
+    public class UpdateIxnoriaSmartSMSStructure_1 : Migration
     {
-        /// <inheritdoc />
+        /// <summary>
+        /// Up is empty, so applying this migration changes no schema and only adds its id to the
+        /// migrations history table.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        /// <summary>
+        /// Down is empty too, so reverting only removes that history row.
+        /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-			// Undoes this migration by dropping its tables in the "cat" schema. SQL Server refuses
-			// to drop a table that a foreign key still references, so referencing tables must be
-			// dropped first.
-			migrationBuilder.DropTable("FRK_KOD", "cat");
-			migrationBuilder.DropTable("FRK_GALAZ", "cat");
-			migrationBuilder.DropTable("FRK_ST9", "cat");
-			migrationBuilder.DropTable("FRK_OZK", "cat");
-			migrationBuilder.DropTable("FRK_ZT9", "cat");
-			migrationBuilder.DropTable("FRK_AD1", "cat");
-			migrationBuilder.DropTable("FRK_ST1", "cat");
-			migrationBuilder.DropTable("FRK_ST2", "cat");
-			migrationBuilder.DropTable("FRK_ZT1", "cat");
         }
     }
 }
