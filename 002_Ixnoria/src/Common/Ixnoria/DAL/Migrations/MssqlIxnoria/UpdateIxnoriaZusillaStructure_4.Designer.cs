@@ -1,95 +1,435 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
-    public partial class UpdateIxnoriaZusillaStructure_4 : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class UpdateIxnoriaZusillaStructure_4 : Migration
     {
-        static UpdateIxnoriaZusillaStructure_4()
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
-            SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.TrhALsn43();
-        }
+#pragma warning disable 612, 618
+            // This snapshot is what the migration tooling compares against to derive the next
+            // migration, so a hand edit here changes what later migrations add or drop rather than
+            // the database itself.
+            modelBuilder
+               .HasAnnotation("ProductVersion", "8.0.6");
 
-        public UpdateIxnoriaZusillaStructure_4()
-        {
-            SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.rQ19jmJab();
-            j3AmrhgkCleVTGdEwA.TKW1L3mlUyvXmg29jA.CVpgKlBacj();
-        }
-    protected override void BuildTargetModel(global::Microsoft.EntityFrameworkCore.ModelBuilder modelBuilder)
-    {
-        unchecked
-        {
-            modelBuilder.HasAnnotation(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-2132688470 + -46072334 ^ 2116173966), SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(~-2110678725 ^ 2110737212)).HasAnnotation(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-(106236264) ^ -106296840), 128).HasAnnotation(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-(1695640817) ^ -1695598281), global::Microsoft.EntityFrameworkCore.Metadata.SqlServerValueGenerationStrategy.IdentityColumn);
-        }
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.FailedStockExchangeOrder", b =>
+                {
+                    // Guid keys with ValueGeneratedOnAdd get their value from EF Core on the
+                    // client when the property is Guid.Empty, not from an identity column.
+                    b.Property<Guid>("Id")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("uniqueidentifier");
 
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Diagnostic.DiagnosticData", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureDiagnosticData(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.Adnotacje", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureAdnotacje(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.KodyKlauzul", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureKodyKlauzul(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.SprawyBlokowane", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureSprawyBlokowane(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.EPU.Wierzyciele", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureWierzyciele(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.DataType", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureDataType(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtColumn", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureExtColumn(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtDbVersion", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureExtDbVersion(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtTable", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureExtTable(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordInsert", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRecordInsert(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordUpdate", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRecordUpdate(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ValueUpdate", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureValueUpdate(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.ConfigurationState", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureConfigurationState(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.EncryptionKey", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureEncryptionKey(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Icon", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureIcon(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Process", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureProcess(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Launcher.Token", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureToken(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoNotification", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoNotification(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowy", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoRachunekBankowy(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowyDluznika", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoRachunekBankowyDluznika(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoResponse", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoResponse(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoSprawdzoneOdpowiedzi", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoSprawdzoneOdpowiedzi(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismo", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoWyslanePismo(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoWyslanePismoDluznik(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoTresc", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoWyslanePismoTresc(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoZajetyRachunek", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoZajetyRachunek(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigurePrzesylka(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaPismo", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigurePrzesylkaPismo(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaZdarzenia", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigurePrzesylkaZdarzenia(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.RodzajeZdarzenPrzesylki", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRodzajeZdarzenPrzesylki(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Shared.Configuration", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureConfiguration(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Shared.ThirdPartyIdentifier", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureThirdPartyIdentifier(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.HistoriaWiadomosci", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureHistoriaWiadomosci(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureNumerTelefonu(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.ObsluzonyDzien", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureObsluzonyDzien(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresMonitorowania", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOkresMonitorowania(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresPozaMonitorowaniem", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOkresPozaMonitorowaniem(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Rata", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRata(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Sprawa", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureSprawa(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureUczestnik(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaNierozpoznanyPlik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaNierozpoznanyPlik(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaOdpowiedz(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedzOsobaZglaszajaca", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaOdpowiedzOsobaZglaszajaca(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPlikNiebedacyOdpowiedzia", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaPlikNiebedacyOdpowiedzia(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPliki", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaPliki(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaRachunek(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunekDluznik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaRachunekDluznik(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ExtColumn", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureExtColumnRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordInsert", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRecordInsertRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.RecordUpdate", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRecordUpdateRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.History.ValueUpdate", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureValueUpdateRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoNotification", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoNotificationRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRachunekBankowyDluznika", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoRachunekBankowyDluznikaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoResponse", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoResponseRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoDluznik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoWyslanePismoDluznikRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoWyslanePismoTresc", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoWyslanePismoTrescRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoZajetyRachunek", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOgnivoZajetyRachunekRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.Przesylka", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigurePrzesylkaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.PocztaPolska.PrzesylkaZdarzenia", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigurePrzesylkaZdarzeniaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.HistoriaWiadomosci", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureHistoriaWiadomosciRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.NumerTelefonu", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureNumerTelefonuRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresMonitorowania", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOkresMonitorowaniaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.OkresPozaMonitorowaniem", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureOkresPozaMonitorowaniemRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Rata", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureRataRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.SmartSMS.Uczestnik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureUczestnikRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaNierozpoznanyPlik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaNierozpoznanyPlikRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedz", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaOdpowiedzRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaOdpowiedzOsobaZglaszajaca", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaOdpowiedzOsobaZglaszajacaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaPlikNiebedacyOdpowiedzia", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaPlikNiebedacyOdpowiedziaRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaRachunekRelations(x)));
-        modelBuilder.Entity("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunekDluznik", (global::System.Action<global::Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder>)(x => ConfigureZusillaRachunekDluznikRelations(x)));
+                    b.Property<string>("ErrorCode")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("ErrorMessage")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("Exception")
+                       .HasColumnType("ntext");
+
+                    // datetimeoffset keeps the offset of the failure time, while the other tables
+                    // store datetime2 without an offset.
+                    b.Property<DateTimeOffset>("FailDateTime")
+                       .HasColumnType("datetimeoffset");
+
+                    b.Property<string>("JsonDTO")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("JsonOrderLinesDTO")
+                       .HasColumnType("ntext");
+
+                    b.Property<bool>("Retry")
+                       .HasColumnType("bit");
+
+                    b.Property<Guid>("StockExchangeId")
+                       .HasColumnType("uniqueidentifier");
+
+                    b.Property<Guid>("TenantId")
+                       .HasColumnType("uniqueidentifier");
+
+                    b.Property<string>("UserLogin")
+                       .HasColumnType("ntext");
+
+                    // FailedStockExchangeOrders has no index besides the key, so lookups by
+                    // TenantId or StockExchangeId scan the table.
+                    b.HasKey("Id");
+
+                    // A null schema passed to ToTable uses the default schema of the connection.
+                    b.ToTable("FailedStockExchangeOrders", (string)null);
+                });
+
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.Order", b =>
+                {
+                    b.Property<Guid>("Id")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("uniqueidentifier");
+
+                    b.Property<string>("BuyerAdditionalInformation")
+                       .HasColumnType("ntext");
+
+                    // IsRequired makes the column NOT NULL; the other ntext columns without it
+                    // accept null.
+                    b.Property<string>("BuyerEmail")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("BuyerIdentityTaxCode")
+                       .HasColumnType("ntext");
+
+                    b.Property<bool>("BuyerWantsAnInvoice")
+                       .HasColumnType("bit");
+
+                    // tinyint is unsigned 0 to 255, matching the C# byte range exactly.
+                    b.Property<byte>("ConfirmationStatus")
+                       .HasColumnType("tinyint");
+
+                    b.Property<string>("Country")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<DateTime>("DateAdd")
+                       .HasColumnType("datetime2");
+
+                    b.Property<long>("DocumentNumber")
+                       .HasColumnType("bigint");
+
+                    // Nullable, unlike ConfirmationStatus and TypeCustomer, so an order may have
+                    // no document type.
+                    b.Property<byte?>("DocumentType")
+                       .HasColumnType("tinyint");
+
+                    b.Property<string>("Ean")
+                       .HasColumnType("ntext");
+
+                    b.Property<bool>("IsPayed")
+                       .HasColumnType("bit");
+
+                    b.Property<string>("IsVisibleForUser")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("Notices")
+                       .HasColumnType("ntext");
+
+                    b.Property<DateTime?>("PayedAt")
+                       .HasColumnType("datetime2");
+
+                    b.Property<string>("PromotionCodes")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("RefPayedOrderNumber")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("RefReceivedOrderNumber")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("RegisterPlaceCode")
+                       .HasColumnType("ntext");
+
+                    // Not nullable, so an order that has not shipped still carries a date value
+                    // here, unlike PayedAt which may be null.
+                    b.Property<DateTime>("ShippedAt")
+                       .HasColumnType("datetime2");
+
+                    b.Property<string>("ShippingPickupPointName")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("ShippingType")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("ShopName")
+                       .HasColumnType("ntext");
+
+                    // HasMaxLength(20) on an int column has no effect on the column type, which
+                    // stays int.
+                    b.Property<int>("State")
+                       .HasMaxLength(20)
+                       .HasColumnType("int");
+
+                    // HasMaxLength is carried on ntext columns here; ntext has no length facet, so
+                    // the column stays unbounded in SQL Server and the 20 only reaches model
+                    // metadata and validation that reads it.
+                    b.Property<string>("StockExchangeShopName")
+                       .HasMaxLength(20)
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("StockExchangeShopOrderCode")
+                       .HasMaxLength(20)
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("StockExchangeShopOrderNumber")
+                       .HasMaxLength(20)
+                       .HasColumnType("ntext");
+
+                    b.Property<bool>("Sync1C")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("Sync360Learning")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncCodeBackup")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncCourseOrder")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncMipsol")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncProductKey")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncProductKeyCd")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncProfitowiAccount")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncProfitowiLocalServer")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncStateToStockExchange")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncUserEmail")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("SyncUserEmailAnyCrmTool")
+                       .HasColumnType("bit");
+
+                    // bigint holds the total as a whole number, so any fractional amount has to be
+                    // scaled into integer units before it is stored.
+                    b.Property<long>("TotalAmount")
+                       .HasColumnType("bigint");
+
+                    b.Property<byte>("TypeCustomer")
+                       .HasColumnType("tinyint");
+
+                    b.Property<string>("ZipCode")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.HasKey("Id");
+
+                    // ntext cannot be used as an index key column in SQL Server, so creating these
+                    // indexes from this model fails unless the column type is changed.
+                    b.HasIndex("BuyerEmail");
+
+                    b.HasIndex("DocumentNumber");
+
+                    b.ToTable("Orders", (string)null);
+                });
+
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.OrderLine", b =>
+                {
+                    // Identity column: the database assigns Id on insert, and an explicit nonzero
+                    // Id on insert would need IDENTITY_INSERT enabled.
+                    b.Property<int>("Id")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("int")
+                       .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("DateStart")
+                       .HasColumnType("datetime2");
+
+                    b.Property<DateTime>("DateValidity")
+                       .HasColumnType("datetime2");
+
+                    b.Property<DateTime>("DateAdd")
+                       .HasColumnType("datetime2");
+
+                    b.Property<int>("ExxCode")
+                       .HasColumnType("int");
+
+                    b.Property<string>("StockExchangeShopOrderNumber")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    // decimal(4, 2) holds values from -99.99 to 99.99; a Margin of 100 or more
+                    // overflows on save, and a third decimal place is rounded, e.g. 12.345 is
+                    // stored as 12.35.
+                    b.Property<decimal>("Margin")
+                       .HasColumnType("decimal(4, 2)");
+
+                    b.Property<string>("ProductName")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<int>("ProductTypeZusilla")
+                       .HasColumnType("int");
+
+                    b.Property<int>("Qty")
+                       .HasColumnType("int");
+
+                    b.Property<int>("TypeInvoice")
+                       .HasColumnType("int");
+
+                    b.Property<string>("ProductCatalogNumber")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<int>("ValidityMonths")
+                       .HasColumnType("int");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ExxCode");
+
+                    // The same ntext limit applies to this index on StockExchangeShopOrderNumber.
+                    b.HasIndex("StockExchangeShopOrderNumber");
+
+                    b.ToTable("OrderLines", (string)null);
+                });
+
+            modelBuilder.Entity("Ixnoria.Common.Ixnoria.DAL.Entities.User", b =>
+                {
+                    // Same identity strategy as OrderLines; Id is read back from the database
+                    // after SaveChanges.
+                    b.Property<int>("Id")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("int")
+                       .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    // With a store default of true, EF Core omits this column on insert when the
+                    // property holds the CLR default false, so a new user saved with IsAdmin =
+                    // false is stored as true; the value must be set after the insert to keep it
+                    // false.
+                    b.Property<bool>("IsAdmin")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("bit")
+                       .HasDefaultValue(true);
+
+                    // The default false equals the CLR default, so an insert without an explicit
+                    // value and one with false both store false.
+                    b.Property<bool>("IsDeleted")
+                       .ValueGeneratedOnAdd()
+                       .HasColumnType("bit")
+                       .HasDefaultValue(false);
+
+                    // Not nullable, so users that are not deleted still store a DeleteDate;
+                    // IsDeleted, not this date, tells the two apart.
+                    b.Property<DateTime>("DeleteDate")
+                       .HasColumnType("datetime2");
+
+                    b.Property<DateTime?>("LastActivityDate")
+                       .HasColumnType("datetime2");
+
+                    b.Property<DateTime?>("LastDeliveryErrorDate")
+                       .HasColumnType("datetime2");
+
+                    b.Property<DateTime>("ProlongationDate")
+                       .HasColumnType("datetime2");
+
+                    b.Property<string>("Login")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("LoginShopLetters")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("MyIp")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("Nip")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("NoticeNew")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("NoticeNews")
+                       .HasColumnType("ntext");
+
+                    b.Property<int>("ExxCode")
+                       .HasColumnType("int");
+
+                    b.Property<bool>("SendEmailAnySystemAlert")
+                       .HasColumnType("bit");
+
+                    // As with the order columns, the ntext type governs storage, so a value longer
+                    // than 20 characters is not cut off by the column.
+                    b.Property<string>("AddressIpTeam")
+                       .HasColumnType("ntext")
+                       .HasMaxLength(20);
+
+                    b.Property<string>("ApiKey")
+                       .HasColumnType("ntext")
+                       .HasMaxLength(20);
+
+                    b.Property<string>("ShopZoho")
+                       .HasColumnType("ntext")
+                       .HasMaxLength(20);
+
+                    b.Property<string>("StockExchangeToken")
+                       .HasColumnType("ntext")
+                       .HasMaxLength(20);
+
+                    b.Property<bool>("StockExchangeBlockAccount")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("StockExchangeBlockAllCharges")
+                       .HasColumnType("bit");
+
+                    b.Property<string>("UserFtp")
+                       .HasColumnType("ntext");
+
+                    b.Property<bool>("StockExchangeDiscountIncrease")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("StockExchangeHideMarcingSubscription")
+                       .HasColumnType("bit");
+
+                    b.Property<bool>("StockExchangeShowOnlyNews")
+                       .HasColumnType("bit");
+
+                    b.Property<long>("DeleteCode")
+                       .HasColumnType("bigint");
+
+                    b.Property<long>("AppsCount")
+                       .HasColumnType("bigint");
+
+                    b.Property<string>("UserIpsFirewall")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("UserNetworkRegion")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("NoticeOutdate")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("PaymentDetails")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("Boss")
+                       .IsRequired()
+                       .HasColumnType("ntext");
+
+                    b.Property<int>("UserOdesOrderView")
+                       .HasColumnType("int");
+
+                    b.Property<string>("AllowGetFilesZam")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("CrmBrandName")
+                       .HasColumnType("ntext");
+
+                    b.Property<string>("CrmBrandUrl")
+                       .HasColumnType("ntext");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ExxCode");
+
+                    b.ToTable("Users", (string)null);
+                });
+#pragma warning restore 612, 618
         }
     }
 }

@@ -1,3 +1,4 @@
+#nullable disable
 using System;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -5,214 +6,219 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 {
-    /// <inheritdoc />
-    [DbContext(typeof(MssqlIxnoriaContext))]
     [Migration("20230710104246_UpdateIxnoriaZusillaStructure_4")]
+    [DbContext(typeof(MssqlIxnoriaContext))]
     public partial class UpdateIxnoriaZusillaStructure_4 : Migration
     {
-        /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // The renames only change column names, so the stored data stays as it is. The mapped
-            // entity and any raw SQL must use the CL_ names from this point on. Each rename fails
-            // if its old column name no longer exists.
-            migrationBuilder.RenameColumn(
-                name: "MachineDefinedImportURL",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_MachineDefinedImportURL");
-
-            migrationBuilder.RenameColumn(
-                name: "AmazonNodeName",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_AmazonNodeName");
-
-            migrationBuilder.RenameColumn(
-                name: "Priority",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_Priority");
-
-            migrationBuilder.RenameColumn(
-                name: "SchemaVersion",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_SchemaVersion");
-
-            migrationBuilder.RenameColumn(
-                name: "Lang",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_Lang");
-
-            migrationBuilder.RenameColumn(
-                name: "ShippingMethodId",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_ShippingMethodId");
-
-            migrationBuilder.RenameColumn(
-                name: "AmazonStatus",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_AmazonStatus");
-
-            migrationBuilder.RenameColumn(
-                name: "PurchaseDate",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_PurchaseDate");
-
-            migrationBuilder.RenameColumn(
-                name: "SchemaURL",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_SchemaURL");
-
-            migrationBuilder.RenameColumn(
-                name: "OrdersList_Id",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_OrdersList_Id");
-
-            migrationBuilder.RenameColumn(
-                name: "MerchantOrderId",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_MerchantOrderId");
-
-            migrationBuilder.RenameColumn(
-                name: "CustomerId",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_CustomerId");
-
-            migrationBuilder.RenameColumn(
-                name: "EarliestEstimatedDeliveryDate",
-                table: "IxnoriaPremiumOrderLists",
-                newName: "CL_EarliestEstimatedDeliveryDate");
-
-            migrationBuilder.AddColumn<int>(
-                name: "OL_ListPrice",
-                table: "IxnoriaPremiumOrderLists",
-                nullable: true);
-
-            // The false default fills the existing rows, because a non-nullable column cannot be
-            // added to a table that already has data unless it has a default. The same applies to
-            // RequiresIdentityProof, IsOrderOnHold and IncompleteOrder.
-            migrationBuilder.AddColumn<bool>(
-                name: "IsPremium",
-                table: "IxnoriaPremiumOrderLists",
+            // Existing rows receive 0001-01-01 because the column is non-nullable. datetime2 can
+            // store that value, while the older datetime type cannot.
+            migrationBuilder.AddColumn<DateTime>(
+                name: "ModificationDate",
+                table: "Zadania",
+                type: "datetime2",
                 nullable: false,
-                defaultValue: false);
+                defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
 
-            // This flag is stored as a nullable string, not a bool. Readers must handle null and
-            // whatever text values the mapping writes.
-            migrationBuilder.AddColumn<string>(
-                name: "IsBusinessOrder",
-                table: "IxnoriaPremiumOrderLists",
-                nullable: true);
-
-            // FK_OrdersList_Id is a new Guid column. It sits beside the renamed CL_OrdersList_Id,
-            // which keeps its old values. This migration copies no data into the new column, so
-            // every existing row starts with null.
+            // Existing rows receive the default Guid value. No foreign key is declared on
+            // Zadania.RachunekId here, so that value is accepted without a matching Formularze
+            // row.
             migrationBuilder.AddColumn<Guid>(
-                name: "FK_OrdersList_Id",
-                table: "IxnoriaPremiumOrderLists",
+                name: "RachunekId",
+                table: "Zadania",
+                type: "uniqueidentifier",
+                nullable: false,
+                defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
+
+            // Existing forms receive 0 so the non-nullable column can be added to a populated
+            // table.
+            migrationBuilder.AddColumn<int>(
+                name: "Pakiet",
+                table: "Formularze",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+
+            // Existing forms receive 0, the same as Pakiet.
+            migrationBuilder.AddColumn<int>(
+                name: "StatusNa",
+                table: "Formularze",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+
+            // This and the following DaneFormularzy columns are nullable, so existing rows simply
+            // hold NULL and need no default.
+            migrationBuilder.AddColumn<string>(
+                name: "KsiegaPrzychodu",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
                 nullable: true);
 
-            migrationBuilder.AddColumn<bool>(
-                name: "RequiresIdentityProof",
-                table: "IxnoriaPremiumOrderLists",
-                nullable: false,
-                defaultValue: false);
+            migrationBuilder.AddColumn<string>(
+                name: "ObrotyIRozrachunki",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
+                nullable: true);
 
-            migrationBuilder.AddColumn<bool>(
-                name: "IsOrderOnHold",
-                table: "IxnoriaPremiumOrderLists",
-                nullable: false,
-                defaultValue: false);
+            migrationBuilder.AddColumn<string>(
+                name: "PlanyIRaportyHandlowe",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
+                nullable: true);
 
-            migrationBuilder.AddColumn<bool>(
-                name: "IncompleteOrder",
-                table: "IxnoriaPremiumOrderLists",
-                nullable: false,
-                defaultValue: false);
-            
-            // RefNr is nvarchar(450) and not max, because SQL Server cannot use an nvarchar(max)
-            // column as an index key. 450 characters take 900 bytes, which is the clustered key
-            // limit. Shortening or widening it changes whether the column can be indexed later.
+            migrationBuilder.AddColumn<string>(
+                name: "PodpisUchwały",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "PodpisyRachunki",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "StatuetkaIStatyw",
+                table: "DaneFormularzy",
+                type: "nvarchar(max)",
+                nullable: true);
+
+            // This table declares no foreign keys, so its rows are independent of forms and tasks
+            // and are not removed by any cascade.
             migrationBuilder.CreateTable(
-                name: "TitelAttribute",
+                name: "DaneDostawyTypy",
                 columns: table => new
                 {
-                    PK_Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    TitelVariante = table.Column<int>(type: "int", nullable: true),
-                    RefNr = table.Column<string>(type: "nvarchar(450)", nullable: true),
-                    CL_Interpret = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Produktionsdatum = table.Column<DateTime>(type: "datetime2", nullable: true),
-                    CL_Veroeffentlichung = table.Column<DateTime>(type: "datetime2", nullable: true),
-                    CL_Studio = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Uebersetzung = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ReleaseDate = table.Column<DateTime>(type: "datetime2", nullable: true),
-                    CL_SupplierProductGroupID = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_SupplierProductGroupDescription = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ProductGroupID = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ProductGroupDescription = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ProductTypeID = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ProductTypeDescription = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_BrandLabel = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Label = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Manufacturer = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Publisher = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Format = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_FormatInformation = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Region = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_FSK = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_BSW = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_HardwarePlattform = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_ESRB = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_IMDBId = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_DVDReleaseDate = table.Column<DateTime>(type: "datetime2", nullable: true),
-                    CL_VideoStandard = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_SuperThemen = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Serie = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    CL_Platform = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    OL_FilmTitel = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    TitelImportStatusType = table.Column<int>(type: "int", nullable: false),
-                    ImportEntryType = table.Column<int>(type: "int", nullable: true),
-                    PK_TitelAttributeId = table.Column<Guid>(type: "uniqueidentifier", nullable: true)
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    CeneoDataImportu = table.Column<DateTime>(type: "datetime2", nullable: false),
+                    TypGeneric_Lp = table.Column<int>(type: "int", nullable: false),
+                    TypGeneric_P_FnCjCeneoDostawa = table.Column<int>(type: "int", nullable: false),
+                    TypGeneric_P_FnCjCeneoWysylka = table.Column<int>(type: "int", nullable: false),
+                    TypGeneric_P_FnPalcyIGazetyDostawa = table.Column<int>(type: "int", nullable: false),
+                    Typ = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    Status = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    V = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    W = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    X = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    Y = table.Column<string>(type: "nvarchar(max)", nullable: true)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_TitelAttribute", x => x.PK_Id);
-                    // A row may point at another row of this same table through
-                    // PK_TitelAttributeId. No onDelete is given, and a self-reference cannot
-                    // cascade in SQL Server, so deleting a row that others point at fails until
-                    // those references are cleared. A null reference is allowed and marks a row
-                    // with no parent.
-                    table.ForeignKey(
-                        name: "FK_TitelAttribute_TitelAttribute_PK_TitelAttributeId",
-                        column: x => x.PK_TitelAttributeId,
-                        principalTable: "TitelAttribute",
-                        principalColumn: "PK_Id");
+                    table.PrimaryKey("PK_DaneDostawyTypy", x => x.Id);
                 });
 
-            // Both indexes are created before the foreign key is added. This index on
-            // FK_OrdersList_Id lets the Restrict check on OrdersLists deletes find referencing
-            // rows without scanning the whole table.
-            migrationBuilder.CreateIndex(
-                name: "IX_IxnoriaPremiumOrderLists_FK_OrdersList_Id",
-                table: "IxnoriaPremiumOrderLists",
-                column: "FK_OrdersList_Id");
+            // Each row belongs to exactly one Formularze row through RachunekId. The foreign key
+            // requires that form to exist when the attachment is inserted.
+            migrationBuilder.CreateTable(
+                name: "ZalacznikiObjetePalety",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    ModificationDate = table.Column<DateTime>(type: "datetime2", nullable: false),
+                    RachunekId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    RekordNr = table.Column<int>(type: "int", nullable: false),
+                    Lp = table.Column<int>(type: "int", nullable: false),
+                    Palety = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    OpI_Uwagi = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    Stoły_SetPromocja_300gm2 = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    PojemnikiNaSpinki_055EUR = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    StojakVRow_MaxSprężyn4 = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    Mediateki_35Mm_0205 = table.Column<string>(type: "nvarchar(max)", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ZalacznikiObjetePalety", x => x.Id);
+                    // Deleting a Formularze row also deletes every pallet attachment whose
+                    // RachunekId points to it. No application-side cleanup is needed for these
+                    // rows.
+                    table.ForeignKey(
+                        name: "FK_ZalacznikiObjetePalety_Formularze_RachunekId",
+                        column: x => x.RachunekId,
+                        principalTable: "Formularze",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
 
-            // The index on the self-reference column supports finding a row's children and the
-            // delete check on the parent row.
+            // The index is unique, so it cannot be built if existing Formularze rows share a
+            // NumerPelyRachunku value. If the column is nullable, SQL Server also allows only one
+            // NULL under this index.
             migrationBuilder.CreateIndex(
-                name: "IX_TitelAttribute_PK_TitelAttributeId",
-                table: "TitelAttribute",
-                column: "PK_TitelAttributeId");
+                name: "IX_Formularze_NumerPelyRachunku",
+                table: "Formularze",
+                column: "NumerPelyRachunku",
+                unique: true);
 
-            // Restrict makes SQL Server refuse to delete an OrdersLists row while any order-list
-            // row still points at it through FK_OrdersList_Id. Those rows must be cleared or
-            // repointed first. The column is nullable, so rows with no link are never checked
-            // against OrdersLists.
-            migrationBuilder.AddForeignKey(
-                name: "FK_IxnoriaPremiumOrderLists_OrdersLists_FK_OrdersList_Id",
-                table: "IxnoriaPremiumOrderLists",
-                column: "FK_OrdersList_Id",
-                principalTable: "OrdersLists",
-                principalColumn: "Id",
-                onDelete: ReferentialAction.Restrict);
+            // This index backs the foreign key. It makes lookups by form, and the cascade delete
+            // from Formularze, use an index instead of a table scan.
+            migrationBuilder.CreateIndex(
+                name: "IX_ZalacznikiObjetePalety_RachunekId",
+                table: "ZalacznikiObjetePalety",
+                column: "RachunekId");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // No other table references this one, so it can be dropped in any order. Its rows are
+            // lost on rollback.
+            migrationBuilder.DropTable(
+                name: "DaneDostawyTypy");
+
+            // This table holds the only foreign key to Formularze in this migration. Dropping it
+            // here means the later Formularze changes no longer depend on it.
+            migrationBuilder.DropTable(
+                name: "ZalacznikiObjetePalety");
+
+            // Removing the unique index means duplicate NumerPelyRachunku values can be inserted
+            // again after rollback.
+            migrationBuilder.DropIndex(
+                name: "IX_Formularze_NumerPelyRachunku",
+                table: "Formularze");
+
+            // Dropping these columns discards their values. Reapplying Up restores the defaults,
+            // not the previous data.
+            migrationBuilder.DropColumn(
+                name: "ModificationDate",
+                table: "Zadania");
+
+            migrationBuilder.DropColumn(
+                name: "RachunekId",
+                table: "Zadania");
+
+            migrationBuilder.DropColumn(
+                name: "Pakiet",
+                table: "Formularze");
+
+            migrationBuilder.DropColumn(
+                name: "StatusNa",
+                table: "Formularze");
+
+            migrationBuilder.DropColumn(
+                name: "KsiegaPrzychodu",
+                table: "DaneFormularzy");
+
+            migrationBuilder.DropColumn(
+                name: "ObrotyIRozrachunki",
+                table: "DaneFormularzy");
+
+            migrationBuilder.DropColumn(
+                name: "PlanyIRaportyHandlowe",
+                table: "DaneFormularzy");
+
+            migrationBuilder.DropColumn(
+                name: "PodpisUchwały",
+                table: "DaneFormularzy");
+
+            migrationBuilder.DropColumn(
+                name: "PodpisyRachunki",
+                table: "DaneFormularzy");
+
+            migrationBuilder.DropColumn(
+                name: "StatuetkaIStatyw",
+                table: "DaneFormularzy");
         }
     }
 }
