@@ -1,0 +1,18 @@
+using Ixnoria.Common.Ixnoria.DAL.Contexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
+{
+    [DbContext(typeof(MssqlIxnoriaContext))]
+    
+    [Migration("20221215111711_UpdatePPPrzesylkaStructure_1")]
+    public partial class UpdatePPPrzesylkaStructure_1 : Migration
+    {
+        
+    }
+}
