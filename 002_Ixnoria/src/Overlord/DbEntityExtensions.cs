@@ -14,7 +14,7 @@ namespace Ixnoria.Overlord {
       var badgeIdProperty = entity.GetType().GetProperties().First(x => x.GetCustomAttribute<PrimaryKeyAttribute>() != null);
       // The key is read by property name and returned as int, so only integer primary keys fit
       // here.
-      var id = ((object)entity).GetPropertyValue<int>(badgeIdProperty.Name, true);
+      var id = entity.GetPropertyValue<int>(badgeIdProperty.Name, true);
       return id;
     }
 

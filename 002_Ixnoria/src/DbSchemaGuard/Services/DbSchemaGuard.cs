@@ -221,7 +221,7 @@ namespace Ixnoria.DbSchemaGuard.Services
             }
             else if (isSupported && !isOverlordUpToDate)
             {
-                return ReturnOverlordOutdated(overlordMinVersion, ((object)overlordCurrentVersion).ToString());
+                return ReturnOverlordOutdated(overlordMinVersion, overlordCurrentVersion.ToString());
             }
 
             // Only unsupported schemas reach this point; the reference schema is used only to

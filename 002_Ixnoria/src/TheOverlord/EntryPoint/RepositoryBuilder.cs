@@ -387,7 +387,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
         public IOverlordSprawa[] Build(int idSprawy, params int[] kolejneIdSpraw)
         {
             kolejneIdSpraw = (kolejneIdSpraw ?? new int[0]).UnionWithItem(idSprawy).ToArray();
-            return Build((IEnumerable<int>)kolejneIdSpraw);
+            return Build(kolejneIdSpraw);
         }
         public IOverlordSprawa[] Build(IEnumerable<int> idSpraw)
         {
@@ -432,12 +432,12 @@ namespace Ixnoria.TheOverlord.EntryPoint
         public KodKlauzuliSprawyBindingCollection Build(DataBox<string> kodKlauzuli, params DataBox<string>[] kolejneKodyKlauzul)
         {
             var allData = (kolejneKodyKlauzul ?? Array.Empty<DataBox<string>>()).UnionWithItem(kodKlauzuli).ToArray();
-            return Build((IEnumerable<DataBox<string>>)allData);
+            return Build(allData);
         }
         /// <summary>
         /// The cast selects the collection overload instead of the params one.
         /// </summary>
-        public KodKlauzuliSprawyBindingSingle Build(DataBox<string> kodKlauzuli) => Build((IEnumerable<DataBox<string>>)new[] { kodKlauzuli }).SingleOrDefault();
+        public KodKlauzuliSprawyBindingSingle Build(DataBox<string> kodKlauzuli) => Build(new[] { kodKlauzuli }).SingleOrDefault();
         public KodKlauzuliSprawyBindingCollection Build(IEnumerable<string> kodyKlauzul)
         {
             var data = _builderEngine.Build(_buildingConfig, kodyKlauzul);
@@ -446,12 +446,12 @@ namespace Ixnoria.TheOverlord.EntryPoint
         public KodKlauzuliSprawyBindingCollection Build(string kodKlauzuli, params string[] kolejneKodyKlauzul)
         {
             var allData = (kolejneKodyKlauzul ?? Array.Empty<string>()).UnionWithItem(kodKlauzuli).ToArray();
-            return Build((IEnumerable<string>)allData);
+            return Build(allData);
         }
         /// <summary>
         /// The cast selects the IEnumerable overload; without it, the params overload would be
         /// chosen.
         /// </summary>
-        public KodKlauzuliSprawyBindingSingle Build(string kodKlauzuli) => Build((IEnumerable<string>)new[] { kodKlauzuli }).SingleOrDefault();
+        public KodKlauzuliSprawyBindingSingle Build(string kodKlauzuli) => Build(new[] { kodKlauzuli }).SingleOrDefault();
     }
 }

@@ -103,7 +103,7 @@ namespace Ixnoria.Overlord.Abstractions.SprawyRepositoriesBuilding
 
         public static implicit operator SprawyIdentifiersBatch(int idSprawy) => new(idSprawy);
         public static implicit operator SprawyIdentifiersBatch(SygnaturaSprawy sygnaturaSprawy) => new(sygnaturaSprawy);
-        public static implicit operator SprawyIdentifiersBatch(int[] ids) => new((IEnumerable<int>)ids);
-        public static implicit operator SprawyIdentifiersBatch(SygnaturaSprawy[] sygnaturySpraw) => new((IEnumerable<SygnaturaSprawy>)sygnaturySpraw);
+        public static implicit operator SprawyIdentifiersBatch(int[] ids) => new(ids);
+        public static implicit operator SprawyIdentifiersBatch(SygnaturaSprawy[] sygnaturySpraw) => new(sygnaturySpraw);
     }
 }

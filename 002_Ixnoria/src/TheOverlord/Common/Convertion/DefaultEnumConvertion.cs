@@ -27,7 +27,7 @@ public static class DefaultEnumConvertion
 		foreach (ETypSprawy typ in Enum.GetValues<ETypSprawy>())
 		{
 			if (KKCommonEnumConverters.GetTypSprawy(KKCommonEnumConverters.GetTypSprawy(typ)) != typ
-				|| KSQLCommonEnumConverters.GetTypSprawy((int?)KSQLCommonEnumConverters.GetTypSprawy(typ)) != typ)
+				|| KSQLCommonEnumConverters.GetTypSprawy(KSQLCommonEnumConverters.GetTypSprawy(typ)) != typ)
 			{
 				throw new InvalidOperationException("Brak kodu typu sprawy: " + typ);
 			}

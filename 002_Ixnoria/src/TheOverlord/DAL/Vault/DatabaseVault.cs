@@ -157,25 +157,25 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 		{
 			// The cast throws InvalidCastException if the current manager does not also implement
 			// IDbTinySprawaManager.
-			var result = ((IDbTinySprawaManager)Init()).GetTinySprawy(ids);
+			var result = Init().GetTinySprawy(ids);
 			return result;
 		}
 
 		public TinySprawa[] GetTinySprawy(IEnumerable<SygnaturaSprawy>? sygnatury)
 		{
-			var result = ((IDbTinySprawaManager)Init()).GetTinySprawy(sygnatury);
+			var result = Init().GetTinySprawy(sygnatury);
 			return result;
 		}
 
 		public TinySprawa[] GetTinySprawy(DateTime dataOD, DateTime dataDO, ETypSprawy typSprawy)
 		{
-			var result = ((IDbTinySprawaManager)Init()).GetTinySprawy(dataOD, dataDO, typSprawy);
+			var result = Init().GetTinySprawy(dataOD, dataDO, typSprawy);
 			return result;
 		}
 
 		public TinySprawa[] GetTinySprawy(int yearFromSygnatura_FROM, int yearFromSygnatura_TO)
 		{
-			var result = ((IDbTinySprawaManager)Init()).GetTinySprawy(yearFromSygnatura_FROM, yearFromSygnatura_TO);
+			var result = Init().GetTinySprawy(yearFromSygnatura_FROM, yearFromSygnatura_TO);
 			return result;
 		}
 

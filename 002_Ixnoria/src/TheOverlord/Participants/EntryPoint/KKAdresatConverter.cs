@@ -45,7 +45,7 @@ public class KKAdresatConverter
         KKAdres kkAdres =
             new KKAdres
             {
-                SkrotLokacji =(int?)adresat.IdAdresStalyNavigation?.SkrotLokacji,
+                SkrotLokacji =adresat.IdAdresStalyNavigation?.SkrotLokacji,
                 Ulica = adresat.IdAdresStalyNavigation?.Ulica,
                 NumerBudynku = adresat.IdAdresStalyNavigation?.Numer,
                 NumerLokalu = adresat.IdAdresStalyNavigation?.Numer,

@@ -167,7 +167,7 @@ namespace Ixnoria.Overlord.Core.Connection.Data
       if (obj is not ConnectionInfo other)
         return false;
 
-      return Equals(other as ConnectionInfo);
+      return Equals(other);
     }
 
     /// <summary>

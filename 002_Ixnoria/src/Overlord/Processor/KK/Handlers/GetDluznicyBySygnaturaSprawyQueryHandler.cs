@@ -102,7 +102,7 @@ internal class GetDluznicyBySygnaturaSprawyQueryHandler :
                 Nazwa2 = (string)d.F_OSONAZW2,
                 IdOsoby = (int)d.F_OSOID2,
                 IdDluznika = (int)d.F_OSOID1,
-                IdSpraw = new[] { (int)sp.IdSprawy }
+                IdSpraw = new[] { sp.IdSprawy }
             });
             result.AddRange(osobyPowiazane);
         }

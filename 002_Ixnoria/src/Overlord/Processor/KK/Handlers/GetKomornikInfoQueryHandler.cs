@@ -54,8 +54,8 @@ internal class GetKomornikInfoQueryHandler : KKQueryTaskHandlerBase<GetKomornikI
 			where x.IdAdres.HasValue
 			select x.IdAdres.Value).ToArray();
 		IEnumerable<Adresy> adresy = await dbOperationContext.QueryAsync<Adresy>("SELECT * FROM `adresy` WHERE idAdresy IN @ids", new { ids = adresIds });
-		(Konta, NumerRachunku, Adresy)[] kontaKomornika = konta.Join(numery, (Konta x) => x.IdRachunek, (NumerRachunku y) => (int?)y.IdNumerRachunku, (Konta x, NumerRachunku numer) => (Konta: x, NumerRachunku: numer))
-			.GroupJoin(adresy, d => d.NumerRachunku.IdAdres, (Adresy y) => (int?)y.IdAdresy, ((Konta Konta, NumerRachunku NumerRachunku) x, IEnumerable<Adresy> ys) => (x.Konta, x.NumerRachunku, ys.FirstOrDefault())).ToArray();
+		(Konta, NumerRachunku, Adresy)[] kontaKomornika = konta.Join(numery, (Konta x) => x.IdRachunek, (NumerRachunku y) => y.IdNumerRachunku, (Konta x, NumerRachunku numer) => (Konta: x, NumerRachunku: numer))
+			.GroupJoin(adresy, d => d.NumerRachunku.IdAdres, (Adresy y) => y.IdAdresy, ((Konta Konta, NumerRachunku NumerRachunku) x, IEnumerable<Adresy> ys) => (x.Konta, x.NumerRachunku, ys.FirstOrDefault())).ToArray();
 		// The same joined name fills both the genitive and nominative full-name fields.
 		string fullNazwyKanceliaryRachunkuNadawczego = ClearSpacje(kom.Nazwa1) + " " + ClearSpacje(kom.Nazwa2) + " " + ClearSpacje(kom.Nazwa3);
 		return FunctionResult<IKomornik>.Success(new Ixnoria.Common.Shared.DataContainers.Komornik

@@ -36,7 +36,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
             var rokSprawy    = query.SygnaturaSprawy.RokSprawy;
             // A blank or whitespace-only suffix is treated as no suffix, so it selects the second
             // predicate instead of matching a literal blank value.
-            var postfix      = string.IsNullOrWhiteSpace(query.SygnaturaSprawy.Postfix) ? (string?) null : query.SygnaturaSprawy.Postfix;
+            var postfix      = string.IsNullOrWhiteSpace(query.SygnaturaSprawy.Postfix) ? null : query.SygnaturaSprawy.Postfix;
 
             // Two separate expressions are built rather than one with a conditional inside, so the
             // query provider gets a plain equality or a plain null-or-empty test.

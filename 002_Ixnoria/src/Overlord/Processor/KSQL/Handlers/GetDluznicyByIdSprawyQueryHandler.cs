@@ -57,8 +57,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                             KRS = KrsWithPrefix((string)row.krs),
                             Typ = GetTypDluznika(
                                 (int)row.typUczestnika,
-                                row.dataRozpoczeciaDzialalnosci == null ? (DateTime?)null : (DateTime)row.dataRozpoczeciaDzialalnosci,
-                                row.dataZakonczeniaDzialalnosci == null ? (DateTime?)null : (DateTime)row.dataZakonczeniaDzialalnosci),
+                                row.dataRozpoczeciaDzialalnosci == null ? null : (DateTime)row.dataRozpoczeciaDzialalnosci,
+                                row.dataZakonczeniaDzialalnosci == null ? null : (DateTime)row.dataZakonczeniaDzialalnosci),
                             Sprawy = new List<SprawaInfo>() { new SprawaInfo() { IdSprawy = (int)row.idsprawy, Sygnatura = SygnaturaSprawy.Create(typSprawy, (int)row.rok, (int)row.numer) } },
                             Status = EKRZDebtorStatus.NeverChecked
                         };

@@ -88,8 +88,8 @@ internal class GetDluznicyForKRZByDateQueryHandler
                 REGON = (string)item.regon,
                 KRS = KrsWithPrefix((string)item.krs),
                 Typ = GetTypDluznika((int)item.typ,
-                    item.w_data_rozpoczecia_dzialalnosci == null ? (DateTime?)null : (DateTime)item.w_data_rozpoczecia_dzialalnosci,
-                    item.w_data_zakonczenia_dzialalnosci == null ? (DateTime?)null : (DateTime)item.w_data_zakonczenia_dzialalnosci),
+                    item.w_data_rozpoczecia_dzialalnosci == null ? null : (DateTime)item.w_data_rozpoczecia_dzialalnosci,
+                    item.w_data_zakonczenia_dzialalnosci == null ? null : (DateTime)item.w_data_zakonczenia_dzialalnosci),
             };
 
             // The paginator value is passed through as the signature letter.

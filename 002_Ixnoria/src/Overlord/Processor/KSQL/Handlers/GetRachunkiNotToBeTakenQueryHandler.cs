@@ -70,7 +70,7 @@ internal class GetRachunkiNotToBeTakenQueryHandler(
                 await dbContext.QueryAsync(queryToExecuteFormatted);
 
             // Rows come back untyped, so each id_konto is read dynamically and cast to int.
-            var accountAffectedIds = result.Select(x => (int)((dynamic)x).id_konto);
+            var accountAffectedIds = result.Select(x => (int)x.id_konto);
 
             accountsToUpdate.AddRange(accountAffectedIds);
         }

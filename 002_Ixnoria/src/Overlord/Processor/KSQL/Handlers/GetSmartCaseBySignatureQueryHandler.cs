@@ -71,8 +71,8 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
             var case_state = new StatusSprawy
             {
-                StanGlownySprawy_FromDB = StanSprawyConverter.Convert((int?)(int)caseRawSingle.Stanglownysprawy),
-                StanDodatkowySprawy_FromDB = StanSprawyConverter.Convert((int?)(int)caseRawSingle.Standodatkowysprawy)
+                StanGlownySprawy_FromDB = StanSprawyConverter.Convert((int)caseRawSingle.Stanglownysprawy),
+                StanDodatkowySprawy_FromDB = StanSprawyConverter.Convert((int)caseRawSingle.Standodatkowysprawy)
             };
             var caseState = case_state.StanAktualnySprawy_FromDB;
 
@@ -130,7 +130,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 return 0;
             }
 
-            return (int)attr.Value;
+            return attr.Value;
         }
 
         private SygnaturaSprawy GetKSQLSygnatura(int idSprawy, int typSprawy, int nrSprawy, int rokSprawy, string litera)

@@ -62,7 +62,7 @@ internal class UpdateFlagaEsadCommandHandler : KSQLCommandTaskHandlerBase<Update
 		}
 
 		// Wykonaj aktualizację
-		var resultUpdate = await contextMain.UpdateAsync<Sprawa>(sprawa, (s => (object)s.Esad, newEsadValue));
+		var resultUpdate = await contextMain.UpdateAsync<Sprawa>(sprawa, (s => s.Esad, newEsadValue));
 
 		// Wprowadź wpis do historii
 		await histTransaction.AddHistoryRecordUpdateAsync(sprawa.Ident, mainDbVersion, sprawa.GetTableName(), critiria_timeBegin, sprawa, resultUpdate.usedColumns);

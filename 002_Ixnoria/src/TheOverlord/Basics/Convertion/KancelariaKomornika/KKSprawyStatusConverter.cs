@@ -17,7 +17,7 @@ namespace Ixnoria.TheOverlord.Basics.Convertion.KancelariaKomornika
             {
                 DataZmiany = status.DataZamkniecia,
                 ID = status.ID,
-                NewSposobZamkniecia = (int?)status.SposobZamkniecia
+                NewSposobZamkniecia = status.SposobZamkniecia
             };
 
             return statusSprawy;

@@ -26,7 +26,7 @@ namespace Ixnoria.TheOverlord.Basics.Convertion.KancelariaKomornika
                 NazwaSadu = tytul.NazwaSadu,
                 SygnaturaAkt = tytul.SygnaturaAkt,
                 SygnaturaKlauzuli = tytul.SygnKlauzuli,
-                TypTytulu = (int?)tytul.TypTytul,
+                TypTytulu = tytul.TypTytul,
                 TylkoWaluta = tytul.TylkoWaluta,
                 Referendarz = tytul.Referendarz
             };

@@ -71,7 +71,7 @@ internal class UpdaterContextVault
             // Taken from the shared pool, so the same instance can sit both here and in the main
             // list, and in the delete list as well.
             context = GetContext<T>(rokBazy, numerBazy);
-            _contextsUsedToPerformUpdates.Add((IDbContext)context);
+            _contextsUsedToPerformUpdates.Add(context);
         }
 
         return (T)context;
@@ -86,7 +86,7 @@ internal class UpdaterContextVault
         if (context is null)
         {
             context = GetContext<T>(rokBazy, numerBazy);
-            _contextsUsedToPerformDeletes.Add((IDbContext)context);
+            _contextsUsedToPerformDeletes.Add(context);
         }
 
         return (T)context;
@@ -133,7 +133,7 @@ internal class UpdaterContextVault
             context = ContextFactory.CreateContext<T>(rokBazy, numerBazy, precedingConnection, false);
 
         // Only contexts created here enter the main pool, which GetContext searches first.
-        _contexts.Add((IDbContext)context);
+        _contexts.Add(context);
 
         return context;
     }

@@ -20,7 +20,7 @@ public static class DbSetDownloadHelper
         var set = dbSet.ToArray();
         // The join keeps set order, drops entities with a null id, and returns each entity once
         // per matching id, so duplicate ids give duplicate entries.
-        var joined = set.Join(ids, x => idSelector(x), y => (int?)y, (x, y) => x).ToArray();
+        var joined = set.Join(ids, x => idSelector(x), y => y, (x, y) => x).ToArray();
         
         return joined;
     }

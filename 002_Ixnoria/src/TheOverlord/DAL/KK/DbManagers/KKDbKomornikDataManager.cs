@@ -70,7 +70,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
                         Kod_pocztowy = kDataFromDb.Kod,
                         Miejscowosc = kDataFromDb.Miejscowosc,
                         Ulica = kDataFromDb.Ulica,
-                        SkrotLokacji = KKCommonEnumConverters.GetSkrotLokacji((int?)kDataFromDb.SkrotLokacji),
+                        SkrotLokacji = KKCommonEnumConverters.GetSkrotLokacji(kDataFromDb.SkrotLokacji),
                         NumerBudynku = kDataFromDb.NrDomu,
                         NumerLokalu = kDataFromDb.NrLokal
                     }

@@ -143,13 +143,13 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbManagers
                             from s in ctx.Sprawy
 
                             join wier in ctx.Wierzyciele
-                                on (int?)s.ID equals wier.IdSprawy
+                                on s.ID equals wier.IdSprawy
 
                             join osoba in ctx.Osoby
-                                on wier.IdOsoba equals (int?)osoba.ID
+                                on wier.IdOsoba equals osoba.ID
 
                             join ddo in ctx.DodatkoweDaneOsob
-                                on osoba.IdDodatkoweDaneOsob equals (int?)ddo.ID
+                                on osoba.IdDodatkoweDaneOsob equals ddo.ID
 
                             orderby s.ID descending
 

@@ -249,7 +249,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.DbUpdaters
                 Tresc = BinaryReverser.TransformFirst50Bytes(tresc),
                 Rozszerzenie = rozszerzenie,
                 SzInt = 263,
-                SzShort = (short)263,
+                SzShort = 263,
                 RokBazy = rokBazy ?? DateTime.Now.Year,
                 NumerBazy = numerBazy ?? 0
             };

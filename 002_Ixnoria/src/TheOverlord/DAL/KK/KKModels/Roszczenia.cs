@@ -80,7 +80,7 @@ public class Roszczenia : IKKMainDbEntity, IKKDbEntity, IDbEntity, ISprawaLinkab
     /// </summary>
     public ETypRoszczenia? GetTypRoszczenia()
     {
-        ETypRoszczenia? typ = KKCommonEnumConverters.GetTypRoszczenia((int?)TypRoszczenia);
+        ETypRoszczenia? typ = KKCommonEnumConverters.GetTypRoszczenia(TypRoszczenia);
         return typ;
     }
 
@@ -103,7 +103,7 @@ public class Roszczenia : IKKMainDbEntity, IKKDbEntity, IDbEntity, ISprawaLinkab
 
     public ERodzajOprocentowania? GetRodzajOprocentowania()
     {
-        ERodzajOprocentowania? rodzaj = KKCommonEnumConverters.GetRodzajOprocentowania((int?)RodzajOprocentowania);
+        ERodzajOprocentowania? rodzaj = KKCommonEnumConverters.GetRodzajOprocentowania(RodzajOprocentowania);
         return rodzaj;
     }
 

@@ -67,11 +67,11 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModelsS
             {
                 // Both properties map to column "sz", so exactly one must be ignored, or EF would
                 // see two properties on one column.
-                modelBuilder.Entity<Skany>().Ignore(skan => (object)skan.SzShort);
+                modelBuilder.Entity<Skany>().Ignore(skan => skan.SzShort);
             }
             else
             {
-                modelBuilder.Entity<Skany>().Ignore(skan => (object)skan.SzInt);
+                modelBuilder.Entity<Skany>().Ignore(skan => skan.SzInt);
             }
         }
     }

@@ -107,7 +107,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
                             d = dluznik,
                         }
                         into l
-                        join sprawa in context.Sprawa on l.d.IdSprawy equals (int?)sprawa.ID
+                        join sprawa in context.Sprawa on l.d.IdSprawy equals sprawa.ID
                         select new
                         {
                             IdUcz = l.u.ID,

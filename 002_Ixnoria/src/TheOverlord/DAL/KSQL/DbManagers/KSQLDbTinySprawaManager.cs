@@ -85,7 +85,7 @@ internal partial class KSQLDbTinySprawaManager : IDbTinySprawaManager
     {
         // The domain case type is converted to the database code before it is used in the
         // date-range filter.
-        var t = (int)KSQLCommonEnumConverters.GetTypSprawy(typSprawy);
+        var t = KSQLCommonEnumConverters.GetTypSprawy(typSprawy);
         var filter = _filters.GetPrzedzialCzasuFilter(dataOD, dataDO, t);
 
         var final = GetSprawyBasicData(filter);

@@ -135,7 +135,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.DbManagers
                                 .Join(
                                     context.Sprawa,
                                     x => x.k.IdSprawy,
-                                    s => (int?)s.ID,
+                                    s => s.ID,
                                     (x, s) => new { ucz = x.u.ID, spr = s.ID })
                                 .ToArray()
                                 .Select(x => new IdSprawGetter.SprawaIDDdoLubUczIdPair

@@ -58,7 +58,7 @@ public class KSQLDBRepositoriesPostProcessor
                     .Join(
                         czynnoscIds,
                         x => x.IdAdresataPisma,
-                        y => (int?)y,
+                        y => y,
                         (x, y) => x)
                     .ToList();
             }

@@ -28,7 +28,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
             // balance change.
             foreach (KSQLRoszczenia roszczenie in context.Roszczenia.Where(t => t.IdKwoty == splata.IdKwoty && t.TypKwoty != 6))
             {
-                if (splata.Kwota != (decimal)0)
+                if (splata.Kwota != 0)
                 {
                     context.WplataUnits.Add(new WplataUnit()
                     {
@@ -47,16 +47,16 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                     // Zeroing the repayment after its first use means the principal is booked
                     // against only the first matching claim; later claims in the loop see zero and
                     // get no record.
-                    splata.Kwota = (decimal)0;
+                    splata.Kwota = 0;
                 }
                 // A null Odsetki counts as zero and adds no record.
-                if ((splata.Odsetki ?? (decimal)0) != (decimal)0)
+                if ((splata.Odsetki ?? 0) != 0)
                 {
                     context.WplataUnits.Add(new WplataUnit()
                     {
                         Id_ksiega_pieniezna = splata.IdKsp,
                         Data = splata.DataWplaty,
-                        Kwota = splata.Odsetki ?? (decimal)0,
+                        Kwota = splata.Odsetki ?? 0,
                         OdKogoPieniadzeNazwaRazem = null,
                         DlaKogoPieniadzeNazwaRazem = DlaKogoHajs(context.InputData.Wierzyciel, splata.IdKsp, context.InputData.ZlecenieKsp),
                         Id_osoba_wplacajaca = new int?(),
@@ -66,10 +66,10 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                         Id_tytul_wyknawczy = roszczenie.IdTytWykonawczy,
                         IsPozaKsiega_aka_UposledzonyWpis = splata.IsPozaKsiega
                     });
-                    roszczenie.Odsetki -= splata.Odsetki ?? (decimal)0;
+                    roszczenie.Odsetki -= splata.Odsetki ?? 0;
                     // Zeroed for the same reason as the principal, so interest lands on one claim
                     // only, which need not be the one that took the principal.
-                    splata.Odsetki = new decimal?((decimal)0);
+                    splata.Odsetki = new decimal?(0);
                 }
             }
         }

@@ -176,7 +176,7 @@ internal class KSQLSwiadczeniaMainEngine : IKSQLSwiadczeniaMainEngine, ILoggable
         {
             // The null casts to KSQLRoszczenia to pick that overload, and it passes no single
             // claim for this interval.
-            _przedzialyProcessor.Processing(context, context.ProgiCzasowe[i], context.ProgiCzasowe[i + 1], (KSQLRoszczenia)null);
+            _przedzialyProcessor.Processing(context, context.ProgiCzasowe[i], context.ProgiCzasowe[i + 1], null);
         }
 
         // Checks whether any claim has interest of type 2. If none does, the per-claim

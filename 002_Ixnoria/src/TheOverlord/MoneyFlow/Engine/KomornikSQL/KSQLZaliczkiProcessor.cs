@@ -44,7 +44,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
 
         //Wyszukanie wpłat należności
         var kspNaleznosciWplata = kspNaleznosci
-            .Join(pienWplacajacy, a => a.IdKsp, b => (int?)b.Ident, (kspNa, kspp) => new { kspNa, kspp })
+            .Join(pienWplacajacy, a => a.IdKsp, b => b.Ident, (kspNa, kspp) => new { kspNa, kspp })
             .Where(a => a.kspNa.TypKwoty == 23 || a.kspNa.TypKwoty == 25 || a.kspNa.TypKwoty == 36)
             .Select(a => a.kspNa);
 

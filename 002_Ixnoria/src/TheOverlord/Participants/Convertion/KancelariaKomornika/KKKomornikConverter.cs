@@ -32,7 +32,7 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
                     NumerBudynku = komornik.NrDomu,
                     NumerLokalu = komornik.NrLokal,
                     Poczta = komornik.Poczta,
-                    SkrotLokacji = (int?)komornik.SkrotLokacji,
+                    SkrotLokacji = komornik.SkrotLokacji,
                     Ulica = komornik.Ulica
                 },
                 Email = komornik.Email,

@@ -80,10 +80,10 @@ namespace Ixnoria.TheOverlord.Participants.Convertion.KancelariaKomornika
                 CzyjPelnomocnik = czyj,
                 Id_dluznika_or_wierzyciela = idDluzWierz,
 
-                SkadPieniadze = (int?)pelnomocnik.SkadPieniadze,
+                SkadPieniadze = pelnomocnik.SkadPieniadze,
                 DataKoncaReprezentowania = pelnomocnik.TerminWymagalnosci,
                 IdPelnomocnika = pelnomocnik.ID,
-                TypPelnomocnika = (int?)pelnomocnik.TypPelnomocnika,
+                TypPelnomocnika = pelnomocnik.TypPelnomocnika,
                 Osoba = _osobaConverter.Convert(pelnomocnik.OsobyNavigation, pelnomocnik.IdSprawy)
             };
         }

@@ -34,7 +34,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KancelariaKomornika
 				Adresat = null,
 				Adres = default,
 				IdOdbiorca = kkKz.IdUczestnikaAdresata,
-				TypListu = (ETypListu)default,
+				TypListu = default,
 				TypKopertozwrotki = ETypKopertozwrotki.Koperta,
 				DataWyslania = kkKz.DataWyslania,
 				DataDoreczenia = kkKz.DataDoreczenia,

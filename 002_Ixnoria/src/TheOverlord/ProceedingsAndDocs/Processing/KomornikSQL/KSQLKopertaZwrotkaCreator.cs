@@ -34,7 +34,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.Processing.KomornikSQL
 				Adresat = null,
 				Adres = default,
 				IdOdbiorca = ksqlKz.IdUczestnikaAdresata,
-				TypListu = (ETypListu)default,
+				TypListu = default,
 				TypKopertozwrotki = ETypKopertozwrotki.Koperta,
 				DataWyslania = ksqlKz.DataWyslania,
 				DataDoreczenia = ksqlKz.DataDoreczenia,

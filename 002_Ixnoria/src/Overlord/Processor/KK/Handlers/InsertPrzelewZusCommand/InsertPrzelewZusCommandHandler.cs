@@ -30,11 +30,11 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 	{
 		private readonly IClock _clock;
 
-		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_PRZELEWU_UKK = ( (short)5106, (short)384 );
-		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_PRZELEWU_UOKSIE = ( (short)4062, (short)248 );
+		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_PRZELEWU_UKK = ( 5106, 384 );
+		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_PRZELEWU_UOKSIE = ( 4062, 248 );
 
-		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_OPLATY_UKK = ( (short)5108, (short)386 );
-		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_OPLATY_UOKSIE = ( (short)4060, (short)280 );
+		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_OPLATY_UKK = ( 5108, 386 );
+		private static readonly ( short UstawaKod, short PrzepisKod ) KOD_OPLATY_UOKSIE = ( 4060, 280 );
 
 		public InsertPrzelewZusCommandHandler(IDbOperationContextFactory<IKKConnectionStringProvider> dbOperationContextFactory, IEntityUpdateManager entityUpdateManager, IKKHistoryService historyService, IClock clock)
 			: base(

@@ -48,7 +48,7 @@ internal static class KontaFixer
 		}
 		// Accounts whose owner ID already matches a person in the case need no linking; only the
 		// rest are processed.
-		var kontaSyfWOsoby = cialoSprwy.Join( kontaSyf, x => (int?)x.ID, x => x.IdOsoba, ( osoba, konto ) => (osoba, konto) ).ToArray();
+		var kontaSyfWOsoby = cialoSprwy.Join( kontaSyf, x => x.ID, x => x.IdOsoba, ( osoba, konto ) => (osoba, konto) ).ToArray();
 		var kontaSyfBezOsoby = kontaSyf.Except( kontaSyfWOsoby.Select( x => x.konto ), new Utils.IdEqualityComparer<Konta>( x => x.ID ) ).ToArray();
 
 		foreach ( var konto in kontaSyfBezOsoby )

@@ -27,7 +27,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.BindingsManagers
         protected override Func<AdresDoKorespondencji, int?> GetChildKeySelector()
         {
             // Widened to int? so that it compares against the nullable foreign key.
-            return (e => (int?)e.ID);
+            return (e => e.ID);
         }
 
         protected override Func<Wierzyciel, int?> GetParentKeySelector()

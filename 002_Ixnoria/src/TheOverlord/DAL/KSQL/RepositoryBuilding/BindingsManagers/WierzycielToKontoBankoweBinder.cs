@@ -26,7 +26,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.BindingsManagers
 
         protected override Func<KontoBankowe, int?> GetChildKeySelector()
         {
-            return (e => (int?)e.ID);
+            return (e => e.ID);
         }
 
         protected override Func<Wierzyciel, int?> GetParentKeySelector()

@@ -24,7 +24,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.BindingsManagers
 
         protected override Func<Sprawa, int?> GetChildKeySelector()
         {
-            return (e => (int?)e.ID);
+            return (e => e.ID);
         }
 
         protected override Func<Wierzyciel, int?> GetParentKeySelector()

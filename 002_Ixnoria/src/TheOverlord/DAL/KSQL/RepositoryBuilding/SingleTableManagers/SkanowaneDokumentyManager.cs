@@ -30,9 +30,9 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
 
             // The owner kind is needed because IdWlas alone does not say which table the owner ID
             // refers to.
-            var czynnoscType = (int)_helper.GetType<KSQLModels.Czynnosc>();
-            var tytulType = (int)_helper.GetType<KSQLModels.Tytul>();
-            var adresatPismaType = (int)_helper.GetType<KSQLModels.AdresatPisma>();
+            var czynnoscType = _helper.GetType<KSQLModels.Czynnosc>();
+            var tytulType = _helper.GetType<KSQLModels.Tytul>();
+            var adresatPismaType = _helper.GetType<KSQLModels.AdresatPisma>();
 
             var czynnoscDokumenty = DownloadDokumentyOfType(context, czynnoscType, idCzynnosc);
             var tytulDokumenty = DownloadDokumentyOfType(context, tytulType, idTytul);

@@ -321,7 +321,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
                         splataNeww.Id_osoba_wplacajaca = -1;
                         splataNeww.UserData.Clear();
                         splataDluznikaModification =
-                            new SplataDluznikaModification(fittingWplata, fittingWplata, (WplataUnit)splataNeww);
+                            new SplataDluznikaModification(fittingWplata, fittingWplata, splataNeww);
                     }
                     else
                     {
@@ -351,7 +351,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
                             nowa.Id_osoba_wplacajaca = -1;
                             nowa.UserData.Clear();
                             splataDluznikaModification = new SplataDluznikaModification(fittingCase3, lewaModification,
-                                (WplataUnit)nowa, lewa);
+                                nowa, lewa);
                             
                         }
                     }

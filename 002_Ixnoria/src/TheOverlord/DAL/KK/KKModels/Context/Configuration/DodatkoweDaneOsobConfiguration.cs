@@ -21,11 +21,11 @@ internal class DodatkoweDaneOsobConfiguration : IContextConfiguration<DodatkoweD
     {
       // Exactly one of TypOsoba or TypOsobaInt is ever mapped, and the ignored one is never read
       // or written.
-      entityBuilder.Ignore(pD => (object)pD.TypOsoba);
+      entityBuilder.Ignore(pD => pD.TypOsoba);
     }
     else
     {
-      entityBuilder.Ignore(pD => (object)pD.TypOsobaInt);
+      entityBuilder.Ignore(pD => pD.TypOsobaInt);
     }
   }
 }

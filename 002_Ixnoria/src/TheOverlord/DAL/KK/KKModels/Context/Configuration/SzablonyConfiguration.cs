@@ -23,7 +23,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
         public void Configure(EntityTypeBuilder<Szablony> entityBuilder)
         {
             // The key expression casts to int, so EF Core must see the key as an int property.
-            entityBuilder.HasKey(x => (int)x.ID).HasName("szablony_pkey");
+            entityBuilder.HasKey(x => x.ID).HasName("szablony_pkey");
             entityBuilder.ToTable("szablony");
 
             entityBuilder.Property(x => x.ID).HasColumnName("id");

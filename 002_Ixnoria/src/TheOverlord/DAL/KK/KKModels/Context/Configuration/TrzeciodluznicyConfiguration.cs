@@ -11,15 +11,15 @@ namespace Ixnoria.TheOverlord.DAL.KK.KKModels.Context.Configuration
         public void Configure(EntityTypeBuilder<Trzeciodluznicy> entityBuilder)
         {
             // The key expression casts to int, as in the other configurations here.
-            entityBuilder.HasKey(x => (int)x.ID).HasName("trzeciodluznicy_pkey");
+            entityBuilder.HasKey(x => x.ID).HasName("trzeciodluznicy_pkey");
 
             entityBuilder.ToTable("trzeciodluznicy");
 
             // Each foreign-key column gets its own single-column index; the names must match the
             // existing database indexes.
-            entityBuilder.HasIndex(x => (int?)x.IdDluznik).HasName("trzeciodluznicy_id_dluznik_idx");
-            entityBuilder.HasIndex(x => (int?)x.IdOsoba).HasName("trzeciodluznicy_id_osoba_idx");
-            entityBuilder.HasIndex(x => (int?)x.IdSprawy).HasName("trzeciodluznicy_id_sprawy_idx");
+            entityBuilder.HasIndex(x => x.IdDluznik).HasName("trzeciodluznicy_id_dluznik_idx");
+            entityBuilder.HasIndex(x => x.IdOsoba).HasName("trzeciodluznicy_id_osoba_idx");
+            entityBuilder.HasIndex(x => x.IdSprawy).HasName("trzeciodluznicy_id_sprawy_idx");
 
             entityBuilder.Property(x => x.ID).HasColumnName("id");
             // The three id columns default to NULL, so a row may be saved without a debtor, person

@@ -8,7 +8,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
 	{
 		public void Configure(EntityTypeBuilder<NieruchomoscDluznika> entityBuilder)
 		{
-			entityBuilder.HasKey(x => (int)x.ID).HasName("PK_NieruchomoscDluznika");
+			entityBuilder.HasKey(x => x.ID).HasName("PK_NieruchomoscDluznika");
 			entityBuilder.ToTable("NieruchomoscDluznika");
 			// The database assigns ID from the Generator sequence on insert, so new links leave ID
 			// unset and read it back after saving.

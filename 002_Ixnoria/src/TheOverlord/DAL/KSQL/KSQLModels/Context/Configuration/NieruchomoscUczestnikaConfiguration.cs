@@ -8,7 +8,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels.Context.Configuration
 	{
 		public void Configure(EntityTypeBuilder<NieruchomoscUczestnika> entityBuilder)
 		{
-			entityBuilder.HasKey(x => (int)x.ID).HasName("PK__NieruhomoscUczestnika");
+			entityBuilder.HasKey(x => x.ID).HasName("PK__NieruhomoscUczestnika");
 			entityBuilder.ToTable("NieruhomoscUczestnika");
 			// The ID comes from the Generator sequence at insert time, so callers should not
 			// assign it themselves.

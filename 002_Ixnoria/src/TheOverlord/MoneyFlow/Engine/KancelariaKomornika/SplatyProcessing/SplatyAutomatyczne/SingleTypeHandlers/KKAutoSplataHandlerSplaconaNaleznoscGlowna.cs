@@ -113,7 +113,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SplatyProcess
                     // The remaining interest is the rounded interest minus the payment. For
                     // example, 12.35 minus 5.00 leaves 7.35, which is written back to the record
                     // below.
-                    context.KwotaOdsetek -= (decimal)splataDluznika.Kwota!;
+                    context.KwotaOdsetek -= splataDluznika.Kwota!;
                     context.SplaconeOdsetki += splataDluznika.Kwota;
 
                     _logManager.Log($@"-Sumuje odsetki zaplacone z rekordu ({context.SplaconeOdsetki})", nameof(HandleSplataINTERNAL), nameof(KKAutoSplataHandlerNieoprocentowane));
