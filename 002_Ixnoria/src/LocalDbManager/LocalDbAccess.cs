@@ -216,8 +216,7 @@ namespace LocalDbManager
                         var result = function.Invoke();
                         // A null pointer returned by the native function becomes an empty string,
                         // which callers then treat as not found.
-                        var outPut = Marshal.PtrToStringUni(result) ?? string.Empty;
-                        return outPut;
+                        return Marshal.PtrToStringUni(result) ?? string.Empty;
                     }
                     catch (Exception ex)
                     {

@@ -33,14 +33,12 @@ namespace Ixnoria.Overlord.AdditionalData
 
       if (sprawa.Ustawa == EUstawa.UOKSIE)
       {
-        var dresult = await GetOplatyStosunkoweUoksieAsync(sprawa, calculationDate.Value);
-        return dresult;
+        return await GetOplatyStosunkoweUoksieAsync(sprawa, calculationDate.Value);
       }
 
       if (sprawa.Ustawa == EUstawa.UKK)
       {
-        var dresult = await GetOplatyStosunkoweUkkAsync(sprawa, calculationDate.Value);
-        return dresult;
+        return await GetOplatyStosunkoweUkkAsync(sprawa, calculationDate.Value);
       }
 
       // Only UOKSIE and UKK are handled. Any other statute gives a failure result rather than an
@@ -54,16 +52,14 @@ namespace Ixnoria.Overlord.AdditionalData
 
       if (sprawa.Ustawa == EUstawa.UKK)
       {
-        var dresult = await GetStaleOplatyEgzekucyjneUkkAsync(sprawa, calculationDate.Value);
-        return dresult;
+        return await GetStaleOplatyEgzekucyjneUkkAsync(sprawa, calculationDate.Value);
 
       }
 
 
       if (sprawa.Ustawa == EUstawa.UOKSIE)
       {
-        var dresult = await GetStaleOplatyEgzekucyjneUoksieAsync(sprawa, calculationDate.Value);
-        return dresult;
+        return await GetStaleOplatyEgzekucyjneUoksieAsync(sprawa, calculationDate.Value);
 
       }
 

@@ -44,7 +44,6 @@ public static class UsedTablesInformer
         }
         // Drops null, empty and whitespace names, then removes exact duplicates and sorts.
         // Case-sensitive, so "Sprawy" and "sprawy" both stay.
-        var result = usedTables.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct().OrderBy(x => x).ToArray();
-        return result;
+        return usedTables.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct().OrderBy(x => x).ToArray();
     }
 }

@@ -415,8 +415,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
 
         public UczestnikSprawyBindingCollection Build(IEnumerable<PersonalIdentification> uczestnik, EUczestnik typUczestnika = EUczestnik.Dluznik)
         {
-            var data = _builderEngine.Build(_buildingConfig, uczestnik, typUczestnika);
-            return data;
+            return _builderEngine.Build(_buildingConfig, uczestnik, typUczestnika);
         }
         /// <summary>
         /// A single participant is wrapped in a one-element array. The result is null when nothing
@@ -426,8 +425,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
 
         public KodKlauzuliSprawyBindingCollection Build(IEnumerable<DataBox<string>> kodyKlauzul)
         {
-            var data = _builderEngine.Build(_buildingConfig, kodyKlauzul);
-            return data;
+            return _builderEngine.Build(_buildingConfig, kodyKlauzul);
         }
         public KodKlauzuliSprawyBindingCollection Build(DataBox<string> kodKlauzuli, params DataBox<string>[] kolejneKodyKlauzul)
         {
@@ -440,8 +438,7 @@ namespace Ixnoria.TheOverlord.EntryPoint
         public KodKlauzuliSprawyBindingSingle Build(DataBox<string> kodKlauzuli) => Build(new[] { kodKlauzuli }).SingleOrDefault();
         public KodKlauzuliSprawyBindingCollection Build(IEnumerable<string> kodyKlauzul)
         {
-            var data = _builderEngine.Build(_buildingConfig, kodyKlauzul);
-            return data;
+            return _builderEngine.Build(_buildingConfig, kodyKlauzul);
         }
         public KodKlauzuliSprawyBindingCollection Build(string kodKlauzuli, params string[] kolejneKodyKlauzul)
         {

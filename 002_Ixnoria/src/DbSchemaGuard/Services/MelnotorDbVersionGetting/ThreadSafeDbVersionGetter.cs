@@ -30,8 +30,7 @@ namespace Ixnoria.DbSchemaGuard.Services.MelnotorDbVersionGetting
             await _semaphoreSlim.WaitAsync();
             try
             {
-                var result = await _melnotorDbVersionGetter.GetMelnotorDbVersionAsync(connData);
-                return result;
+                return await _melnotorDbVersionGetter.GetMelnotorDbVersionAsync(connData);
             }
             finally
             {

@@ -80,8 +80,7 @@ namespace MoneyFlowLib.InternalDataContainers.KancelariaKomornika
         /// </summary>
         public object Clone()
         {
-            var cln = this.MemberwiseClone();
-            return cln;
+            return this.MemberwiseClone();
         }
 
         public override string ToString()

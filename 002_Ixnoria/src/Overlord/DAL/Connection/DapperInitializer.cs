@@ -124,8 +124,7 @@ namespace Ixnoria.Overlord.DAL.Connection {
     public class TableResolver : ITableNameResolver {
       public string ResolveTableName (Type type) {
         // Throws on types lacking TableNameAttribute.
-        var result = type.GetCustomAttribute<TableNameAttribute> ().TableName;
-        return result;
+        return type.GetCustomAttribute<TableNameAttribute> ().TableName;
       }
     }
 

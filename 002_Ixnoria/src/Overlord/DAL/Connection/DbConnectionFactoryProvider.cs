@@ -25,8 +25,7 @@ namespace Ixnoria.Overlord.DAL.Connection {
       // ambiguous registration.
       switch (matchingFactories.Length) {
         case 1: {
-          var result = matchingFactories.Single ();
-          return result;
+          return matchingFactories.Single ();
         }
         case 0:
           throw new NotSupportedException (Core.Configuration.Resources.DbProviderNotSupportedMsg + dbProviderType);

@@ -161,8 +161,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig
       var missing = (pieces ?? new EConfigPiece[0])
         .Except(this)
         .ToArray();
-      var ret = missing.Length == 0;
-      return ret;
+      return missing.Length == 0;
     }
 
     public override string ToString()

@@ -26,8 +26,7 @@ namespace Ixnoria.TheOverlord.Configuration.BuilderConfig
     /// </summary>
     public static EModule GetModule(this EConfigPiece param)
     {
-      var ret = ReflectionHelpers.GetAttributeValue<EModuleAttribute, EModule>(param, x => x.Value, EModule.NIEZNANY);
-      return ret;
+      return ReflectionHelpers.GetAttributeValue<EModuleAttribute, EModule>(param, x => x.Value, EModule.NIEZNANY);
     }
 
     /// <summary>

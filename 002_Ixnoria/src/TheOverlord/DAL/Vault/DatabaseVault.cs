@@ -70,20 +70,17 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 
 		public int[] GetExistingLataSpraw()
 		{
-			var result = Init().GetExistingLataSpraw();
-			return result;
+			return Init().GetExistingLataSpraw();
 		}
 
 		public IKomornikBasicData GetKomornikBasicData()
 		{
-			var result = Init().GetKomornikBasicData();
-			return result;
+			return Init().GetKomornikBasicData();
 		}
 
 		public PersonalIdentification[] GetIdSprawDluznikow(IEnumerable<PersonalIdentification> pairs)
 		{
-			var result = Init().GetIdSprawDluznikow(pairs);
-			return result;
+			return Init().GetIdSprawDluznikow(pairs);
 		}
 
 		public IWierzyciel[] GetAllWierzyciele()
@@ -95,32 +92,27 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 
 		public PersonalIdentification[] GetIdSprawWierzycieli(IEnumerable<PersonalIdentification> pairs)
 		{
-			var result = Init().GetIdSprawWierzycieli(pairs);
-			return result;
+			return Init().GetIdSprawWierzycieli(pairs);
 		}
 
 		public DateTime GetCurrentDate()
 		{
-			var result = Init().GetCurrentDate();
-			return result;
+			return Init().GetCurrentDate();
 		}
 
 		public string[] GetAllPeseleDluznikow()
 		{
-			var result = Init().GetAllPeseleDluznikow();
-			return result;
+			return Init().GetAllPeseleDluznikow();
 		}
 
 		public DluznikBasicData[] GetAllDluznicyBasicData()
 		{
-			var result = Init().GetAllDluznicyBasicData();
-			return result;
+			return Init().GetAllDluznicyBasicData();
 		}
 
 		public int[] GetAllIdSpraw()
 		{
-			var result = Init().GetAllIdSpraw().ToArray();
-			return result;
+			return Init().GetAllIdSpraw().ToArray();
 		}
 
 		/// <summary>
@@ -131,8 +123,7 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 		{
 			var enumerable = kodyKlauzul?.Select(x => DataBox.Create(x));
 			var arr = enumerable?.ToArray() ?? Array.Empty<DataBox<string>>();
-			var err = GetIdSprawByKodyKlauzul(arr);
-			return err;
+			return GetIdSprawByKodyKlauzul(arr);
 		}
 
 		public KodKlauzuliSprawyBindingCollection GetIdSprawByKodyKlauzul(IEnumerable<DataBox<string>>? kodyKlauzul)
@@ -143,46 +134,39 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 					x.KodKlauzuli,
 					x.IdSpraw?.ToArray(),
 					null));
-			var final = new KodKlauzuliSprawyBindingCollection(converted);
-			return final;
+			return new KodKlauzuliSprawyBindingCollection(converted);
 		}
 
 		public string[] GetAllKodyKlauzulInDatabase()
 		{
-			var result = Init().GetAllKodyKlauzulInDatabase();
-			return result;
+			return Init().GetAllKodyKlauzulInDatabase();
 		}
 
 		public TinySprawa[] GetTinySprawy(IEnumerable<int>? ids)
 		{
 			// The cast throws InvalidCastException if the current manager does not also implement
 			// IDbTinySprawaManager.
-			var result = Init().GetTinySprawy(ids);
-			return result;
+			return Init().GetTinySprawy(ids);
 		}
 
 		public TinySprawa[] GetTinySprawy(IEnumerable<SygnaturaSprawy>? sygnatury)
 		{
-			var result = Init().GetTinySprawy(sygnatury);
-			return result;
+			return Init().GetTinySprawy(sygnatury);
 		}
 
 		public TinySprawa[] GetTinySprawy(DateTime dataOD, DateTime dataDO, ETypSprawy typSprawy)
 		{
-			var result = Init().GetTinySprawy(dataOD, dataDO, typSprawy);
-			return result;
+			return Init().GetTinySprawy(dataOD, dataDO, typSprawy);
 		}
 
 		public TinySprawa[] GetTinySprawy(int yearFromSygnatura_FROM, int yearFromSygnatura_TO)
 		{
-			var result = Init().GetTinySprawy(yearFromSygnatura_FROM, yearFromSygnatura_TO);
-			return result;
+			return Init().GetTinySprawy(yearFromSygnatura_FROM, yearFromSygnatura_TO);
 		}
 
 		public TinySprawa[] GetAllTinySprawy()
 		{
-			var result = Init().GetAllTinySprawy();
-			return result;
+			return Init().GetAllTinySprawy();
 		}
 
 		/// <summary>
@@ -192,14 +176,12 @@ namespace Ixnoria.TheOverlord.DAL.Vault
 		public DbAccessibilityResult CheckPermissions()
 		{
 			Init();
-			var result = DbPermissionsChecker.CheckPermissions();
-			return result;
+			return DbPermissionsChecker.CheckPermissions();
 		}
 
 		public string[] GetRecognizedDatabasesNames()
 		{
-			var result = Init().GetRecognizedDatabasesNames();
-			return result;
+			return Init().GetRecognizedDatabasesNames();
 		}
 
 		/// <summary>

@@ -35,8 +35,7 @@ namespace Ixnoria.TheOverlord.DAL.Vault
                 if (message.Contains(preSignal1) && message.Contains(preSignal2))
                 {
                     var i = message.IndexOf(preSignal2);
-                    var ret = message.Substring(0, i).Replace(preSignal1, string.Empty).Replace("archive", string.Empty).Trim();
-                    return ret;
+                    return message.Substring(0, i).Replace(preSignal1, string.Empty).Replace("archive", string.Empty).Trim();
                 }
 
                 #endregion

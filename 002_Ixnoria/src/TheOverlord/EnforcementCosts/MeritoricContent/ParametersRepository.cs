@@ -32,15 +32,13 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent
         /// <inheritdoc/>
         public SingleKosztEgzekucyjnyInfo[] GetAllKosztyInfosForKK()
         {
-            var result = GetAllKosztyInfos(DIC_ArtykulyKK);
-            return result;
+            return GetAllKosztyInfos(DIC_ArtykulyKK);
         }
 
         /// <inheritdoc/>
         public SingleKosztEgzekucyjnyInfo[] GetAllKosztyInfosForKSQL()
         {
-            var result = GetAllKosztyInfos(DIC_KodyKSQL);
-            return result;
+            return GetAllKosztyInfos(DIC_KodyKSQL);
         }
 
         /// <inheritdoc/>
@@ -48,8 +46,7 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent
         {
             // The single value yields at most one info object, so SingleOrDefault cannot throw
             // here. It returns null when the value lacks an entry in DIC or in the KK dictionary.
-            var result = GetInfoForKK(value.TurnIntoArray()).SingleOrDefault();
-            return result;
+            return GetInfoForKK(value.TurnIntoArray()).SingleOrDefault();
         }
 
         /// <inheritdoc/>
@@ -58,15 +55,13 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent
             // The first value is appended after moreValues, so it comes last in the result order.
             // Duplicates between value and moreValues collapse into one entry. Concat throws
             // ArgumentNullException if moreValues is passed as null explicitly.
-            var result = GetInfoForKK(moreValues.Concat(value.TurnIntoArray()));
-            return result;
+            return GetInfoForKK(moreValues.Concat(value.TurnIntoArray()));
         }
 
         /// <inheritdoc/>
         public SingleKosztEgzekucyjnyInfo[] GetInfoForKK(IEnumerable<EDBValue> values)
         {
-            var result = GetSpecificKoszty(values, DIC_ArtykulyKK);
-            return result;
+            return GetSpecificKoszty(values, DIC_ArtykulyKK);
         }
 
         /// <inheritdoc/>
@@ -74,8 +69,7 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent
         {
             // Returns null when the value lacks an entry in DIC or in the KSQL dictionary;
             // otherwise the one matching info object.
-            var result = GetInfoForKSQL(value.TurnIntoArray()).SingleOrDefault();
-            return result;
+            return GetInfoForKSQL(value.TurnIntoArray()).SingleOrDefault();
         }
 
         /// <inheritdoc/>
@@ -83,15 +77,13 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.MeritoricContent
         {
             // The first value goes last, as in the KK overload. Duplicates collapse to one entry
             // downstream.
-            var result = GetInfoForKSQL(moreValues.Concat(value.TurnIntoArray()));
-            return result;
+            return GetInfoForKSQL(moreValues.Concat(value.TurnIntoArray()));
         }
 
         /// <inheritdoc/>
         public SingleKosztEgzekucyjnyInfo[] GetInfoForKSQL(IEnumerable<EDBValue> values)
         {
-            var result = GetSpecificKoszty(values, DIC_KodyKSQL);
-            return result;
+            return GetSpecificKoszty(values, DIC_KodyKSQL);
         }
 
         /// <inheritdoc/>

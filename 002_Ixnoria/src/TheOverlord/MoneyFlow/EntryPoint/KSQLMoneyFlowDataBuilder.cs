@@ -136,8 +136,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.EntryPoint
             // Only the working date changes; all case data, payments and interest tables from the
             // original build are reused.
             i.DataPracy = date;
-            var result = InitializeQuantumProcessorIfNecessery().GetValue(i);
-            return result;
+            return InitializeQuantumProcessorIfNecessery().GetValue(i);
         }
 
         private IKSQLSwiadczeniaMainEngine InitializeQuantumProcessorIfNecessery()

@@ -64,8 +64,7 @@ namespace Ixnoria.TheOverlord.ProceedingsAndDocs.EntryPoint
             if (_engine == null) _engine = DependencyManager.Instance.GetInstance<IProceedingsAndDocsEngine<KKInput>>();
 
             // The same input can be built repeatedly until ResetConfiguration replaces it.
-            var data = _engine.CreateCzynnosciData(_input);
-            return data;
+            return _engine.CreateCzynnosciData(_input);
         }
         #endregion        
     }

@@ -58,8 +58,7 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
             // The sequence is enumerated only when the shared Build runs, so a lazy source is read
             // once, at that point.
             Func<TinySprawa[]> originalInputGetter = ()=> tinySprawy.ToArray();
-            var result = Build(configPieces, originalInputGetter);
-            return result;
+            return Build(configPieces, originalInputGetter);
         }
 
         public Sprawa[] Build(BuildingConfig configPieces, IEnumerable<int> idSpraw)
@@ -68,23 +67,20 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
             // sequence do not affect the query.
             int[] originalInput = idSpraw.ToArray();
             Func<TinySprawa[]> originalInputGetter = () => _dbVault.GetTinySprawy(originalInput);
-            var result = Build(configPieces, originalInputGetter);
-            return result;
+            return Build(configPieces, originalInputGetter);
         }
 
         public Sprawa[] Build(BuildingConfig configPieces, IEnumerable<SygnaturaSprawy> sygnatury)
         {
             SygnaturaSprawy[] originalInput = sygnatury.ToArray();
             Func<TinySprawa[]> originalInputGetter = () => _dbVault.GetTinySprawy(originalInput);
-            var result = Build(configPieces, originalInputGetter);
-            return result;
+            return Build(configPieces, originalInputGetter);
         }
 
         public Sprawa[] Build(BuildingConfig configPieces, DateTime zakres_dataOD, DateTime zakres_dataDO, ETypSprawy typSprawy)
         {
             Func<TinySprawa[]> originalInputGetter = () => _dbVault.GetTinySprawy(zakres_dataOD, zakres_dataDO, typSprawy);
-            var result = Build(configPieces, originalInputGetter);
-            return result;
+            return Build(configPieces, originalInputGetter);
         }
 
         /// <summary>
@@ -130,8 +126,7 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
             // later links it to each of them.
             var idSpraw = databoxUczestnika.SelectMany(x => x.IdSpraw).Distinct().ToArray();
             var sprawy = Build(configPieces, idSpraw) ?? Array.Empty<Sprawa>();
-            var result = _sprawyOutputBindingProcessor.BindWithUczestnicy(databoxUczestnika, sprawy);
-            return result;          
+            return _sprawyOutputBindingProcessor.BindWithUczestnicy(databoxUczestnika, sprawy);
         }
 
         public KodKlauzuliSprawyBindingCollection Build(BuildingConfig configPieces, IEnumerable<DataBox<string>> kodyKlauzul) 
@@ -143,8 +138,7 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
 
             // The lookup receives the caller's original sequence, not the copied array, so it
             // enumerates the sequence a second time.
-            var result = BuildForKodyINTERNAL(configPieces, () => _dbVault.GetIdSprawByKodyKlauzul(kodyKlauzul));
-            return result;
+            return BuildForKodyINTERNAL(configPieces, () => _dbVault.GetIdSprawByKodyKlauzul(kodyKlauzul));
         }
 
         public KodKlauzuliSprawyBindingCollection Build(BuildingConfig configPieces, IEnumerable<string> kodyKlauzul)
@@ -154,8 +148,7 @@ namespace Ixnoria.TheOverlord.Processing.BuilderHelpers
             if (!databoxKodKlauzuli.Any())
                 return new(Array.Empty<KodKlauzuliSprawyBindingSingle>());
 
-            var result = BuildForKodyINTERNAL(configPieces, () => _dbVault.GetIdSprawByKodyKlauzul(kodyKlauzul));
-            return result;
+            return BuildForKodyINTERNAL(configPieces, () => _dbVault.GetIdSprawByKodyKlauzul(kodyKlauzul));
         }
 
         /// <summary>

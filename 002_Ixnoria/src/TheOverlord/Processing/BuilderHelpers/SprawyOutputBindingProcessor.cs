@@ -27,8 +27,7 @@ internal class SprawyOutputBindingProcessor : ISprawyOutputBindingProcessor
             var entry = new UczestnikSprawyBindingSingle(item, foundSprawy, uczestnikWithId.IdSpraw?.ToArray()); 
             list.Add(entry);
         }
-        var result = new UczestnikSprawyBindingCollection(list);
-        return result;
+        return new UczestnikSprawyBindingCollection(list);
     }
 
     /// <summary>
@@ -48,8 +47,7 @@ internal class SprawyOutputBindingProcessor : ISprawyOutputBindingProcessor
             var item = new KodKlauzuliSprawyBindingSingle(kodWithId.KodKlauzuli, [.. kodWithId.IdSpraw], foundSprawy);
             list.Add(item);
         }
-        var result = new KodKlauzuliSprawyBindingCollection(list); 
-        return result;
+        return new KodKlauzuliSprawyBindingCollection(list);
     }
 
     #endregion Methods

@@ -21,8 +21,7 @@ namespace Ixnoria.Overlord.DAL.KK.Services
         public virtual async Task<IKKHistoryTransaction> BeginHistoryTransactionAsync(IDbOperationContext kkHistoryDbContext)
         {
             var ixnoriaHistoryTransaction = await _ixnoriaHistoryService.BeginIxnoriaHistoryTransactionAsync();
-            var retVal = new KKHistoryTransaction(kkHistoryDbContext, ixnoriaHistoryTransaction);
-            return retVal;
+            return new KKHistoryTransaction(kkHistoryDbContext, ixnoriaHistoryTransaction);
         }
     }
 }

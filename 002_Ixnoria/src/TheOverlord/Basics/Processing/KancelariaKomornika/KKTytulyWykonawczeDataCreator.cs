@@ -62,8 +62,7 @@ namespace Ixnoria.TheOverlord.Basics.Processing.KancelariaKomornika
             var tytulyResults = tytuly.Select(t => _tytulWykonawczyCreator.CreateTytul(t,
                 roszczeniaWithTytul)).Where(x => x != null).ToList();
 
-            var r = tytulyResults;
-            return r;
+            return tytulyResults;
         }
 
         private List<int> GetRoszczenia(IEnumerable<KKRoszczenie> roszczenia)

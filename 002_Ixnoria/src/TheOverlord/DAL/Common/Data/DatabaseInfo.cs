@@ -72,8 +72,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.Data
             if (other is null || ComapareTo(other) != 0)
                 return false;
 
-            var result = ConnectionString == other.ConnectionString && IsFirstPick == other.IsFirstPick && Name == other.Name;
-            return result;
+            return ConnectionString == other.ConnectionString && IsFirstPick == other.IsFirstPick && Name == other.Name;
         }
 
         /// <summary>
@@ -105,8 +104,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.Data
         public override string ToString()
         {
             // Missing values print as "?", e.g. "Main (3)2021, Skany" or "Main (?)?, Pisma".
-            var result = string.Format("{0} ({1}){2}, {3}", Name, DbNumber != null ? DbNumber.ToString() : "?", Year != null ? Year.ToString() : "?", DatabaseType);
-            return result;
+            return string.Format("{0} ({1}){2}, {3}", Name, DbNumber != null ? DbNumber.ToString() : "?", Year != null ? Year.ToString() : "?", DatabaseType);
         }
 
         public override bool Equals(object obj)

@@ -937,8 +937,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.Conversion
 			// Receipt dates from 2019-01-01 onward fall under UOKSIE and earlier ones under TAKSA.
 			// UKK is never returned here. Only the date part is meant to count, though dataWplywu
 			// is compared with its time included, so 2018-12-31 23:59 still gives TAKSA.
-			var wynik = dataWplywu >= new DateTime(2019, 1, 1).Date ? EUstawa.UOKSIE : EUstawa.TAKSA;
-			return wynik;
+			return dataWplywu >= new DateTime(2019, 1, 1).Date ? EUstawa.UOKSIE : EUstawa.TAKSA;
 		}
 		#endregion
 

@@ -102,8 +102,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels
             // Only the first payer row counts; when an entry has several payers, the others are
             // ignored for the type.
             var ktoWplaca = KspWplacajacy?.FirstOrDefault();
-            var result = Convert(ktoWplaca?.Typ, ktoWplaca?.IdUczestnikaNavigation?.TypUczestnika);
-            return result;
+            return Convert(ktoWplaca?.Typ, ktoWplaca?.IdUczestnikaNavigation?.TypUczestnika);
         }
 
         public ESposobEgzekucji GetSposobEgzekucji()
@@ -111,8 +110,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModels
             // The method is read from the first payer's Typ2 only; with no payer rows, null is
             // passed to the converter.
             var znak2Wplacajacego = KspWplacajacy?.FirstOrDefault()?.Typ2;
-            var result = KSQLCommonEnumConverters.GetSposobEgzekucjiForKoszt(znak2Wplacajacego);
-            return result;
+            return KSQLCommonEnumConverters.GetSposobEgzekucjiForKoszt(znak2Wplacajacego);
         }
 
         private EKtoWplacaType Convert(int? typWplacajacegoFromDB, int? typUczestnikaFromDB)

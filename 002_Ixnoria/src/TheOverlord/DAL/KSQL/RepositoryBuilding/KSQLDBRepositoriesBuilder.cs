@@ -51,14 +51,12 @@ public class KSQLDBRepositoriesBuilder : ILoggable
 
     public static KSQLDBRepositoriesBuilder Create(string connectionString, EDBProvider dbProvider)
     {
-        var selfie = new KSQLDBRepositoriesBuilder(connectionString, dbProvider, true);
-        return selfie;
+        return new KSQLDBRepositoriesBuilder(connectionString, dbProvider, true);
     }
 
     public static KSQLDBRepositoriesBuilder Create()
     {
-        var selfie = new KSQLDBRepositoriesBuilder(null, null, false);
-        return selfie;
+        return new KSQLDBRepositoriesBuilder(null, null, false);
     }
 
     public KSQLDBRepositoriesBuilder Add<T>()
@@ -114,8 +112,7 @@ public class KSQLDBRepositoriesBuilder : ILoggable
         IEnumerable<int> sprawyIds,
         IDalNotificationToken? dalToken = null)
     {
-        var selfie = BuildInternal(sprawyIds, dalToken);
-        return selfie;
+        return BuildInternal(sprawyIds, dalToken);
     }
 
     private Sprawa[] BuildInternal(

@@ -44,8 +44,7 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.Processing.Common
                                                                                        || x.Ustawy.Contains(EUstawa.UOKSIE))
                                                                                    && x.TypKwoty == EWgOe.OplataEgzekucyjna));
 
-            var result = new KosztyEgzekucyjneAllData(all, ukk, ukkOe, uoksie, uoksieOe, ustawa);
-            return result;
+            return new KosztyEgzekucyjneAllData(all, ukk, ukkOe, uoksie, uoksieOe, ustawa);
         }
     }
 }

@@ -87,8 +87,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.Common
                     }
                 }
 
-                var ret = new DateTime(rok, miesiac, dzien);
-                return ret;
+                return new DateTime(rok, miesiac, dzien);
             } catch (Exception ex)
             {
                 // Any failure is rethrown as ArgumentOutOfRangeException carrying the requested

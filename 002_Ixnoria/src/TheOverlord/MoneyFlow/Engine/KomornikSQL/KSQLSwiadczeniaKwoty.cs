@@ -276,8 +276,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
         /// the result is 0. Serves both the owed (N) and outstanding (Pz) totals.
         /// </summary>
         private decimal FilterKwotyNalezneAndPz(List<KSQLRoszczenia> roszczenia, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
-            var wynik = Math.Round(roszczenia.Where(x => x.TypKwoty == (int)rodzajWplaty).Sum(x => x.Kwota), 2);
-            return wynik;
+            return Math.Round(roszczenia.Where(x => x.TypKwoty == (int)rodzajWplaty).Sum(x => x.Kwota), 2);
         }
 
         /// <summary>
@@ -285,8 +284,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
         /// payments the result is 0.
         /// </summary>
         private decimal FilterKwotySplacone(KSQLSwiadczeniaContext context, global::Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums.ERodzajWplaty rodzajWplaty) {
-            var wynik = context.WplataUnits.Where(wplata => wplata.RodzajWplaty == rodzajWplaty).Sum(wplata => wplata.Kwota);
-            return wynik;
+            return context.WplataUnits.Where(wplata => wplata.RodzajWplaty == rodzajWplaty).Sum(wplata => wplata.Kwota);
         }
 
         public decimal GetCalculatedWartoscSwiadczenia_S(SwiadczenieDoWyegzekwowania swiadczenia) {

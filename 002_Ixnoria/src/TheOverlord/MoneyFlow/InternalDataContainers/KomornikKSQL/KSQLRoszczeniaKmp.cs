@@ -22,8 +22,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.InternalDataContainers.KomornikKSQL
 		/// </summary>
 		public override string ToString()
 		{
-            var retVal = ReflectionHelpers.AllPropertiesToStringSafe(this);
-            return retVal;
+            return ReflectionHelpers.AllPropertiesToStringSafe(this);
 		}
 	}
 }

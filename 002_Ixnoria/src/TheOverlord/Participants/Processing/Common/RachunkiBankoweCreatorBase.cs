@@ -125,8 +125,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.Common
 					sb.Append(spacja);
 				}
 			}
-			var result = sb.ToString().Trim();
-			return result;
+			return sb.ToString().Trim();
 		}
 	}
 }

@@ -26,8 +26,7 @@ namespace Ixnoria.TheOverlord.DAL.Common.RepositoryBuilding.Abstraction
         {
             RepoInitializedCheck();
 
-            var config = _config;
-            return config;
+            return _config;
         }
         protected Repository<T_Config> GetRepository()
         {

@@ -36,8 +36,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // addresses.
             int[] idAdresu = osobyStalyAdres.Concat(osobyTymczasowyAdres).Concat(dluznikAdresDzialalnosc).Concat(numerRachunku).Where(x => x > 0).Distinct().ToArray();
 
-            var result = GetDataByPrimaryKey(idAdresu, context.Adresy);
-            return result;
+            return GetDataByPrimaryKey(idAdresu, context.Adresy);
         }
 
         /// <summary>

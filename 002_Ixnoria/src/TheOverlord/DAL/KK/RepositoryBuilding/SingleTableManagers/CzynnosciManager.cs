@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override Czynnosci[] Download(KKContext context)
         {
             var idSpraw = GetIdSpraw();
-            var result = GetDataByIdSpraw(idSpraw, context.Czynnosci);
-            return result;
+            return GetDataByIdSpraw(idSpraw, context.Czynnosci);
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override DecyzjeUww[] Download(KKContext context)
         {
             var idSpraw = GetIdSpraw();
-            var result = GetDataByIdSpraw(idSpraw, context.DecyzjeUww);
-            return result;
+            return GetDataByIdSpraw(idSpraw, context.DecyzjeUww);
         }
     }
 }

@@ -22,8 +22,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override DecyzjeZus[] Download(KKContext context)
         {
             var idSpraw = GetIdSpraw();
-            var result = GetDataByIdSpraw(idSpraw, context.DecyzjeZus);
-            return result;
+            return GetDataByIdSpraw(idSpraw, context.DecyzjeZus);
         }
     }
 }

@@ -28,8 +28,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             var additional = GetDataByPrimaryKey(idDluznikow, context.Dluznicy);
 
             // A debtor found by both queries appears once, deduplicated by ID.
-            var result = additional.Concat(downloaded).DistinctByID(x => x.ID).ToArray();
-            return result;
+            return additional.Concat(downloaded).DistinctByID(x => x.ID).ToArray();
         }
 
         protected override Type[] GetDependencies()

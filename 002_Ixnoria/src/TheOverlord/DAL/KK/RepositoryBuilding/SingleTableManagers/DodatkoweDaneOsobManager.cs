@@ -22,8 +22,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // result means no query keys.
             var osobyDlDodatkoweDane = GetSingleTableData<Osoby>().GetEmptyArrayIfNull().Select(x => x.IdDodatkoweDaneOsob ?? -1).Where(x => x > 0).Distinct().ToArray();
 
-            var result = GetDataByPrimaryKey(osobyDlDodatkoweDane, context.DodatkoweDaneOsob);
-            return result;
+            return GetDataByPrimaryKey(osobyDlDodatkoweDane, context.DodatkoweDaneOsob);
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override DokumentySkanowane[] Download(KKContext context)
         {
             int[] idSpraw = GetIdSpraw();
-            var result = GetDataByIdSpraw(idSpraw, context.DokumentySkanowane);
-            return result;
+            return GetDataByIdSpraw(idSpraw, context.DokumentySkanowane);
         }
     }
 }

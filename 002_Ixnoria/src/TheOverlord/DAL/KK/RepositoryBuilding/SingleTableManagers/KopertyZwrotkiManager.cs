@@ -19,8 +19,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // as KopertyZwrotki primary keys. Duplicates are dropped first, so repeated IDs such
             // as 5, 5, 9 become one lookup for 5 and 9.
             var ids = this.GetSingleTableData<KopertyZwrotkiCzynnosci>().GetEmptyArrayIfNull().Select(x => x.ID).Distinct().ToArray();
-            var data = this.GetDataByPrimaryKey(ids, context.KopertyZwrotki);
-            return data;
+            return this.GetDataByPrimaryKey(ids, context.KopertyZwrotki);
         }
 
         protected override Type[] GetDependencies()

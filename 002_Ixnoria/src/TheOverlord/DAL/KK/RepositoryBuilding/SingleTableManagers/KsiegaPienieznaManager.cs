@@ -16,8 +16,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         {
             // Rows are selected by the case IDs the base class collects, not by their own keys.
             var ids = GetIdSpraw();
-            var data = this.GetDataByIdSpraw(ids, context.KsiegaPieniezna);
-            return data;
+            return this.GetDataByIdSpraw(ids, context.KsiegaPieniezna);
         }
         protected override Type[] GetDependencies()
         {

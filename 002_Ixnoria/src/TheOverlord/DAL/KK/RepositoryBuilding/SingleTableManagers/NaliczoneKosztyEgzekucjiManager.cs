@@ -17,8 +17,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // Rows are selected by the case IDs the base class collects. This manager declares no
             // other record type that must be loaded first.
             var ids = GetIdSpraw();
-            var data = this.GetDataByIdSpraw(ids, context.NaliczoneKosztyEgzekucji);
-            return data;
+            return this.GetDataByIdSpraw(ids, context.NaliczoneKosztyEgzekucji);
         }
     }
 }

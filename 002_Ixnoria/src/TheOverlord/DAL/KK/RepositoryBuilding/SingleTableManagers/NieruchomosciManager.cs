@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // Links with no IdNieruchomosci are skipped, and shared properties are kept once. For
             // example, links pointing to 3, null and 3 produce the single key 3.
             var ids = this.GetSingleTableData<NieruchomosciWSprawie>().GetEmptyArrayIfNull().Where(x => x.IdNieruchomosci.HasValue).Select(x => x.IdNieruchomosci.Value).Distinct().ToArray();
-            var data = this.GetDataByPrimaryKey(ids, context.Nieruchomosci);
-            return data;
+            return this.GetDataByPrimaryKey(ids, context.Nieruchomosci);
         }
 
         protected override Type[] GetDependencies()

@@ -22,8 +22,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // empty.
             var kontaIds = GetSingleTableData<Konta>().GetEmptyArrayIfNull()
                 .Where(x => x.IdRachunek > 0).Select(x => x.IdRachunek!.Value).Distinct().ToArray();
-            var dataArray = GetDataByPrimaryKey(kontaIds, context.NumerRachunku);
-            return dataArray;
+            return GetDataByPrimaryKey(kontaIds, context.NumerRachunku);
         }
 
         /// <summary>

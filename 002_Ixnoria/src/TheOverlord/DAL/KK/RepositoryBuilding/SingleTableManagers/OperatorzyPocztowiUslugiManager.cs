@@ -22,8 +22,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             // only real ids are queried; duplicates collapse to one key.
             var uslugaPocztowaIds = GetSingleTableData<KopertyZwrotki>().GetEmptyArrayIfNull()
                 .Select(x => x.IdUslugaPocztowa ?? -1).Where(x => x > 0).Distinct().ToArray();
-            var dataArray = GetDataByPrimaryKey(uslugaPocztowaIds, context.OperatorzyPocztowiUslugi);
-            return dataArray;
+            return GetDataByPrimaryKey(uslugaPocztowaIds, context.OperatorzyPocztowiUslugi);
         }
 
         protected override Type[] GetDependencies()

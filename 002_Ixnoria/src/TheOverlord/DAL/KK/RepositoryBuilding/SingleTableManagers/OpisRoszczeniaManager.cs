@@ -19,8 +19,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         {
             var sprawaIds = GetIdSpraw();
             // The case ids are used directly as primary keys of OpisRoszczenia.
-            var dataArray = GetDataByPrimaryKey(sprawaIds, context.OpisRoszczenia);
-            return dataArray;
+            return GetDataByPrimaryKey(sprawaIds, context.OpisRoszczenia);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
 
         protected override OprocentowaniaStale[] Download(KKContext context)
         {
-            var dataArray = context.OprocentowaniaStale.ToArray();
-            return dataArray;
+            return context.OprocentowaniaStale.ToArray();
         }
     }
 }

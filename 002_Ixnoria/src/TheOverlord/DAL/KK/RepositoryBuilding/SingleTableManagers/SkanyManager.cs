@@ -52,8 +52,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
             {
                 p.Tresc = BinaryReverser.TransformFirst50Bytes(p.Tresc);
             }
-            var output = allSkany.ToArray();
-            return output;
+            return allSkany.ToArray();
         }
 
         /// <summary>

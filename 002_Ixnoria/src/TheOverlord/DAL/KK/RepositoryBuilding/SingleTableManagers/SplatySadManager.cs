@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override SplatySad[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.SplatySad);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.SplatySad);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override SplatyUww[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.SplatyUww);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.SplatyUww);
         }
     }
 }

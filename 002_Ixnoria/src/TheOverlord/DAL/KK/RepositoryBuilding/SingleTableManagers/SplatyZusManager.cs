@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override SplatyZus[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.SplatyZus);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.SplatyZus);
         }
     }
 }

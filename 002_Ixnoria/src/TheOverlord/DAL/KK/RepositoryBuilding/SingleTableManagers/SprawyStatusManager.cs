@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override SprawyStatus[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.SprawyStatus);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.SprawyStatus);
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
 
         protected override Szablony[] Download(KKContext context)
         {
-            var output = context.Szablony.ToArray();
-            return output;
+            return context.Szablony.ToArray();
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override Trzeciodluznicy[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.Trzeciodluznicy);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.Trzeciodluznicy);
         }
     }
 }

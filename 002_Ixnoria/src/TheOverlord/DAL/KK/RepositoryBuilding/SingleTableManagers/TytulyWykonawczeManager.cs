@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KK.RepositoryBuilding.SingleTableManagers
         protected override TytulyWykonawcze[] Download(KKContext context)
         {
             var idSprawy = GetIdSpraw();
-            var output = GetDataByIdSpraw(idSprawy, context.TytulyWykonawcze);
-            return output;
+            return GetDataByIdSpraw(idSprawy, context.TytulyWykonawcze);
         }
     }
 }

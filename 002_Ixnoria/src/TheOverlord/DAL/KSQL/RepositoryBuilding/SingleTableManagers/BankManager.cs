@@ -20,8 +20,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
         protected override Bank[] Download(KSQLContext context)
         {
             // Every row is read; nothing here limits the size of the result.
-            var result = context.Bank.ToArray();
-            return result;
+            return context.Bank.ToArray();
         }
     }
 }

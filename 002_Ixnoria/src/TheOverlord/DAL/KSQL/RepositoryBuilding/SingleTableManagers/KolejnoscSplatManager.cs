@@ -23,8 +23,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
 			// for this call.
 			var idSpraw = GetIdSpraw();
 #pragma warning restore 618
-			var result = GetDataByIdSpraw(idSpraw, context.KolejnoscSplat);
-			return result;
+			return GetDataByIdSpraw(idSpraw, context.KolejnoscSplat);
 		}
 	}
 }

@@ -35,8 +35,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers{
 			// Distinct keeps an account shared by several records, or by both columns of one
 			// record, from being requested twice; empty sources simply add nothing.
 			var ids = idsFromPelnomocnictwo.Concat(idsFromPelnomocnictwoDL).Concat(idsFromPelnomocnik).Concat(idsFromPelnomocnikKR).Concat(idsFromPelnomocnikKRZwrot).Concat(idsFromWierzycielKRBankowe).Concat(idsFromWierzycielKRZwrot).Concat(idsFromKD).Concat(idsFromKU).Concat(idsFromKK).Distinct().ToArray();
-			var result = GetDataByPrimaryKey(ids, context.KontoBankowe);
-			return result;
+			return GetDataByPrimaryKey(ids, context.KontoBankowe);
 		}
 
 		/// <summary>

@@ -18,8 +18,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
         protected override Kwota[] Download(KSQLContext context)
         {
             var spr_ids = GetIdSpraw();
-            var result = GetDataByIdSpraw(spr_ids, context.Kwota);
-            return result;
+            return GetDataByIdSpraw(spr_ids, context.Kwota);
         }
     }
 }

@@ -32,8 +32,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
         /// </summary>
         protected override Type[] GetDependencies()
         {
-            var result = new[] { typeof(Wierzyciel) };
-            return result;
+            return new[] { typeof(Wierzyciel) };
         }
     }
 }

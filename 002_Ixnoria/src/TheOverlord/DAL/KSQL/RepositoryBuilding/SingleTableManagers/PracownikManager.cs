@@ -17,8 +17,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
         {
             // Staff records depend on no other table, so the whole table is read in one query with
             // no filtering.
-            var result = context.Pracownik.ToArray();
-            return result;
+            return context.Pracownik.ToArray();
         }
     }
 }

@@ -17,7 +17,6 @@ internal class RataSprawaManager : KSQLSprawaDependentSingleTableManagerBase<KSQ
         // Plans are stored per case, so the rows are limited to the cases in scope.
         var idsSprawa = GetIdSpraw();
 
-        var data = GetDataByIdSpraw(idsSprawa, context.RataSprawa);
-        return data;
+        return GetDataByIdSpraw(idsSprawa, context.RataSprawa);
     }
 }

@@ -22,7 +22,6 @@ internal class
         // plans.
         var idsSprawa = GetIdSpraw();
 
-        var data = GetDataByIdSpraw(idsSprawa, context.RodzajEgzekucji);
-        return data;
+        return GetDataByIdSpraw(idsSprawa, context.RodzajEgzekucji);
     }
 }

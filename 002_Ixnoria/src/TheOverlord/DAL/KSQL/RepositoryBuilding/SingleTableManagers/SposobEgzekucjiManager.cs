@@ -19,8 +19,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
             // The case IDs come from the base class, so the case data must be loaded before this
             // runs.
             var idSprawy = GetIdSpraw();
-            var data = GetDataByIdSpraw(idSprawy, context.SposobEgzekucji);
-            return data;
+            return GetDataByIdSpraw(idSprawy, context.SposobEgzekucji);
         }
     }
 }

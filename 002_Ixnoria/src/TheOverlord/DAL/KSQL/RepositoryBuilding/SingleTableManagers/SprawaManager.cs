@@ -23,8 +23,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
 
         protected override Sprawa[] Download(KSQLContext context)
         {
-            var data = GetDataByPrimaryKey(_idSprawToDownload, context.Sprawa);
-            return data;
+            return GetDataByPrimaryKey(_idSprawToDownload, context.Sprawa);
         }
     }
 }

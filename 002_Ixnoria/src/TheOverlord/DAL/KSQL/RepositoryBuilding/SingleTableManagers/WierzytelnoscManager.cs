@@ -20,8 +20,7 @@ class WierzytelnoscManager : KSQLSingleTableManagerBase<KSQLContext, Wierzytelno
         // A claim linked to both a debtor and a participant appears in both lists, so Distinct
         // keeps each id once, e.g. [5,7] and [7,9] give [5,7,9].
         var arr = wd.Concat(wu).Distinct().ToArray();
-        var result = GetDataByPrimaryKey(arr, context.Wierzytelnosc);
-        return result;
+        return GetDataByPrimaryKey(arr, context.Wierzytelnosc);
     }
 
     /// <summary>

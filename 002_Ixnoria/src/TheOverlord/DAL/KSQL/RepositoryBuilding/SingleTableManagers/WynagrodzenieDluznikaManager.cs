@@ -24,8 +24,7 @@ internal partial class WynagrodzenieDluznikaManager : KSQLSingleTableManagerBase
         var loanerIds = GetSingleTableData<Dluznik>().GetEmptyArrayIfNull(x => x.ID);
         // GetData chooses between the single-id, range and id-list loaders; both local loaders
         // filter on IdDluznika, not the row's own key.
-        var result = GetData(loanerIds, context.WynagrodzenieDluznika, DownloadByID, DownloadByRange, DownloadByIDs);
-        return result;
+        return GetData(loanerIds, context.WynagrodzenieDluznika, DownloadByID, DownloadByRange, DownloadByIDs);
     }
 
     protected override System.Type[] GetDependencies() => new[] { typeof(Dluznik) };

@@ -22,8 +22,7 @@ internal class WynagrodzenieManager : KSQLSingleTableManagerBase<KSQLContext, Wy
         var ids = GetSingleTableData<WynagrodzenieDluznika>().GetEmptyArrayIfNull(x => x.IdWynagrodzenia);
         // IdWynagrodzenia is matched against this table's primary key, so no custom loaders are
         // needed here.
-        var data = GetDataByPrimaryKey(ids, context.Wynagrodzenie);
-        return data;
+        return GetDataByPrimaryKey(ids, context.Wynagrodzenie);
     }
 
     /// <summary>

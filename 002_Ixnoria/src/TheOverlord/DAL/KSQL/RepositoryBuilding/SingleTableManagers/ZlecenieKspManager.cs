@@ -21,8 +21,7 @@ internal partial class ZlecenieKspManager : KSQLSingleTableManagerBase<KSQLConte
         // Only orders of cases already loaded are fetched; with no Ksp rows the ID array is empty.
         var ids = GetSingleTableData<Ksp>().GetEmptyArrayIfNull(x => x.ID);
         // Filtering is by the IdKsp foreign key, so one case ID can return many orders.
-        var data = GetData(ids, context.ZlecenieKsp, DownloadByID, DownloadByRange, DownloadByIDs);
-        return data;
+        return GetData(ids, context.ZlecenieKsp, DownloadByID, DownloadByRange, DownloadByIDs);
     }
 
     /// <summary>
@@ -30,8 +29,7 @@ internal partial class ZlecenieKspManager : KSQLSingleTableManagerBase<KSQLConte
     /// </summary>
     protected override System.Type[] GetDependencies()
     {
-        var result = new[]{ typeof(Ksp)};
-        return result;
+        return new[]{ typeof(Ksp)};
     }
 
     private static ZlecenieKsp[] DownloadByID(IQueryable<ZlecenieKsp> set, int id) =>

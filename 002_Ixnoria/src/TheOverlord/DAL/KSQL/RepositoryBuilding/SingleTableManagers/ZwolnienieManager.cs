@@ -21,8 +21,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.RepositoryBuilding.SingleTableManagers
             var zwKeys = GetSingleTableData<ZwolnienieWierzyciela>().GetEmptyArrayIfNull(x => x.IdZwolnienia);
             // Union drops keys shared by both link tables, so each header is requested once; two
             // empty sets give an empty key array.
-            var data = GetDataByPrimaryKey(zdKeys.Union(zwKeys).ToArray(), context.Zwolnienie);
-            return data;
+            return GetDataByPrimaryKey(zdKeys.Union(zwKeys).ToArray(), context.Zwolnienie);
         }
 
         /// <summary>

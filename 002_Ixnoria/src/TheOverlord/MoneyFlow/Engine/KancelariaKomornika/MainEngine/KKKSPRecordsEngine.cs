@@ -53,8 +53,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
         {
             // The raw int is cast unchecked, so a value outside the enum still yields an
             // EKtoWplacaKK; only null stays null.
-            var res = !i.HasValue ? (EKtoWplacaKK?)null : (EKtoWplacaKK)i.Value;
-            return res;
+            return !i.HasValue ? (EKtoWplacaKK?)null : (EKtoWplacaKK)i.Value;
         }
 
         /// <summary>

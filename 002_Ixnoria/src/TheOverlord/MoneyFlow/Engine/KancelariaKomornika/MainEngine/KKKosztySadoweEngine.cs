@@ -56,8 +56,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
         {
             // Math.Round without a mode rounds half to even, so 2.345 gives 2.34 and 2.355 gives
             // 2.36. An empty collection sums to 0.
-            var res = Math.Round(source.Sum(x => x.KwotaTemp), 2);
-            return res;
+            return Math.Round(source.Sum(x => x.KwotaTemp), 2);
         }
     }
 }

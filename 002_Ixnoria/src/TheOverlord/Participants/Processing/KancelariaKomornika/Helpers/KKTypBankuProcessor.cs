@@ -70,8 +70,7 @@ namespace Ixnoria.TheOverlord.Participants.Processing.KancelariaKomornika.Helper
 
             // If ties remain, the first in input order wins.
             var kkBank = tmpBanki.First();
-            var result = _eTypBankuConverter.Convert(kkBank);
-            return result;
+            return _eTypBankuConverter.Convert(kkBank);
         }
     }
 }

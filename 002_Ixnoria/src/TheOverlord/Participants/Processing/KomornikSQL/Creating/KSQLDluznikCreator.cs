@@ -132,13 +132,11 @@ internal class KSQLDluznikCreator : IKSQLDluznikCreator
 
     private List<Zwolnienie> ProcessZwolnienia(KSQLDluznik ksqlDluznik)
     {
-        var ret = _zwolnieniaCreator.CreateZwolnienia(ksqlDluznik.Zwolnienia ?? Array.Empty<KSQLZwolnienie>());
-        return ret;
+        return _zwolnieniaCreator.CreateZwolnienia(ksqlDluznik.Zwolnienia ?? Array.Empty<KSQLZwolnienie>());
     }
 
     private List<Trzeciodluznik> ProcessTrzeciodluznicy(PublicDataContainers.KomornikSQL.KSQLDluznik kSQLDluznik, Dluznik dluznik, IEnumerable<KSQLBank> allBanki, bool isLocalDbActive)
     {
-        var ret = _trzeciodluznikCreator.CreateTrzeciodluznicy(kSQLDluznik.Trzeciodluznicy ?? Array.Empty<KSQLTrzeciodluznik>(), dluznik, allBanki, isLocalDbActive);
-        return ret;
+        return _trzeciodluznikCreator.CreateTrzeciodluznicy(kSQLDluznik.Trzeciodluznicy ?? Array.Empty<KSQLTrzeciodluznik>(), dluznik, allBanki, isLocalDbActive);
     }
 }

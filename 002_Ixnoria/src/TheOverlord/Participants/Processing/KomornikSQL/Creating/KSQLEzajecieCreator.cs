@@ -46,7 +46,6 @@ internal class KSQLEzajecieCreator : IKSQLEzajecieCreator
     {
         // A null input gives an empty list, never null; entries that produce null are skipped, so
         // the result can be shorter than the input.
-        var ret = ksqlez?.Select(x=>CreateEzajecie(x, associatedRachunek)).Where(x=>x != null).ToList() ?? new List<Ezajecie>();
-        return ret;
+        return ksqlez?.Select(x=>CreateEzajecie(x, associatedRachunek)).Where(x=>x != null).ToList() ?? new List<Ezajecie>();
     }
 }

@@ -27,8 +27,7 @@ internal class KSQLRachunkiBankoweCreator(IKSQLAdresyCreator adresyProcessor,
         // sequence.
         allBanki = (allBanki?.ToArray()) ?? [];
 
-        var result = (konta ?? []).Select(konto => CreateRachunekBankowy(konto, allBanki, includeEzajecia, isLocalDbActive)).ToList();
-        return result;
+        return (konta ?? []).Select(konto => CreateRachunekBankowy(konto, allBanki, includeEzajecia, isLocalDbActive)).ToList();
     }
 
     public RachunekBankowy CreateRachunekBankowy(KSQLKonto konto, IEnumerable<KSQLBank> allBanki, bool includeEzajecia, bool isLocalDbActive)
