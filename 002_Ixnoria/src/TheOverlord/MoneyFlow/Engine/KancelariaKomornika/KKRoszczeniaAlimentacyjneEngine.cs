@@ -113,20 +113,20 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika
             var kwota = kwotaRosz;
             var data = dataRosz;
 
-            var d = data.Day;
+            var dayOfMonth = data.Day;
 
-            var d2 = DateTime.DaysInMonth(data.Year, data.Month);
+            var daysInMonth = DateTime.DaysInMonth(data.Year, data.Month);
 
             if (isOstatnieRoszczenie)
             {
                 // Last-month share covers days before the cut date: (kwota / daysInMonth) * (day -
                 // 1). Example: 600.00 cut on 11 June gives 600/30*10 = 200.00.
-                return Math.Round((kwota / d2) * (d - 1), 2);
+                return Math.Round((kwota / daysInMonth) * (dayOfMonth - 1), 2);
             }
 
             // First-month share counts the start day itself: (kwota / daysInMonth) * (daysInMonth
             // - day + 1). Example: 600.00 starting 21 June gives 600/30*10 = 200.00.
-            return Math.Round((kwota / d2) * (d2 - d + 1), 2);
+            return Math.Round((kwota / daysInMonth) * (daysInMonth - dayOfMonth + 1), 2);
         }
 
         private void ObliczProgiCzasoweRoszczen(KKSwiadczeniaInput repo, DateTime data)

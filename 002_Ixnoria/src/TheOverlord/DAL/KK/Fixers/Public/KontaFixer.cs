@@ -35,23 +35,23 @@ internal static class KontaFixer
 		var wierzyciele = sprawa.WierzycieleNavigation?.Select( x => x.OsobyNavigation ).Where( x => x != null ).ToArray() ?? Array.Empty<Osoby>();
 		// Debtors and creditors merged and de-duplicated by ID, so a person who is both appears
 		// once.
-		var cialoSprwy = dluznicy
+		var osobySprawy = dluznicy
 			.Concat( wierzyciele )
 			.ToLookup( x => x.ID )
 			.Select( x => x.First() )
 			.ToArray();
 
-		var kontaSyf = sprawa.Konta.ToArraySafe();
-		if ( kontaSyf.Length == 0 )
+		var kontaSprawy = sprawa.Konta.ToArraySafe();
+		if ( kontaSprawy.Length == 0 )
 		{
 			ActiveLogger.Instance.LogWarning( "Nie można znaleziono żadnego konta w sprawie "+sprawa.GetSygnatura()?.ToString() );
 		}
 		// Accounts whose owner ID already matches a person in the case need no linking; only the
 		// rest are processed.
-		var kontaSyfWOsoby = cialoSprwy.Join( kontaSyf, x => x.ID, x => x.IdOsoba, ( osoba, konto ) => (osoba, konto) ).ToArray();
-		var kontaSyfBezOsoby = kontaSyf.Except( kontaSyfWOsoby.Select( x => x.konto ), new Utils.IdEqualityComparer<Konta>( x => x.ID ) ).ToArray();
+		var kontaSprawyWOsoby = osobySprawy.Join( kontaSprawy, x => x.ID, x => x.IdOsoba, ( osoba, konto ) => (osoba, konto) ).ToArray();
+		var kontaSprawyBezOsoby = kontaSprawy.Except( kontaSprawyWOsoby.Select( x => x.konto ), new Utils.IdEqualityComparer<Konta>( x => x.ID ) ).ToArray();
 
-		foreach ( var konto in kontaSyfBezOsoby )
+		foreach ( var konto in kontaSprawyBezOsoby )
 		{
 			var osoba = konto.IdOsobaNavigation;
 			var dodatkoweDane = osoba?.IdDodatkoweDaneOsobNavigation;
@@ -67,7 +67,7 @@ internal static class KontaFixer
 				var nip = dodatkoweDane.Nip?.MakeOnlyDigits();
 				var regon = dodatkoweDane.Regon?.MakeOnlyDigits();
 
-				foreach ( var o in cialoSprwy )
+				foreach ( var o in osobySprawy )
 				{
 					var dane = o.IdDodatkoweDaneOsobNavigation;
 					if ( dane != null )
@@ -91,7 +91,7 @@ internal static class KontaFixer
 
 			// Name fallback, used only when no ID matched: the first person whose name is
 			// contained in the account owner's name.
-			foreach ( var o in cialoSprwy )
+			foreach ( var o in osobySprawy )
 			{
 				if ( osoba.NazwaRazem.DeepContains( o.NazwaRazem, false ) )
 				{

@@ -306,7 +306,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
 
                     if (fittingWplata != null)
                     {
-                        WplataUnitExtended splataNeww = fittingWplata.MakeClone();
+                        WplataUnitExtended nowaSplata = fittingWplata.MakeClone();
                         tempKwotaSaldaWierzycielaDoPrzepieciaNaSaldoDluznika =
                             tempKwotaSaldaWierzycielaDoPrzepieciaNaSaldoDluznika -
                             fittingWplata.RemainingKwotaForSplatyFixing;
@@ -316,12 +316,12 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.SaldoDluznika
                         // The replacement repayment is tagged with the bailiff's payment type and
                         // name, and -1 as payer id, with UserData cleared so the copy carries no
                         // data from the original payer.
-                        splataNeww.RodzajWplaty = rodzajSplatyKomornika;
-                        splataNeww.OdKogoPieniadzeNazwaRazem = nazwaKomornika;
-                        splataNeww.Id_osoba_wplacajaca = -1;
-                        splataNeww.UserData.Clear();
+                        nowaSplata.RodzajWplaty = rodzajSplatyKomornika;
+                        nowaSplata.OdKogoPieniadzeNazwaRazem = nazwaKomornika;
+                        nowaSplata.Id_osoba_wplacajaca = -1;
+                        nowaSplata.UserData.Clear();
                         splataDluznikaModification =
-                            new SplataDluznikaModification(fittingWplata, fittingWplata, splataNeww);
+                            new SplataDluznikaModification(fittingWplata, fittingWplata, nowaSplata);
                     }
                     else
                     {
