@@ -487,7 +487,7 @@ internal class InsertPrzelewZusCommandHandler : KSQLCommandTaskHandlerBase<Inser
             DowodKsp = "",
             Zamkniecie = 0,
             Lp = numerKsiegiAkaLp,
-            Rok = dataKsiegowania.Year,//zmiana na podstawie #65
+            Rok = dataKsiegowania.Year,
             DataKsiegowania = dataKsiegowania,
             DataUstStanu = dataKsiegowania,
             SumaPrzychodu = 0,
