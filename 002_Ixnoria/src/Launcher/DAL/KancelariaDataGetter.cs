@@ -38,10 +38,10 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
   public (Option<KancelariaRichData>, EKancelariaDataStatus) GetKancelariaData(
     IConnectionStringData connectionStringData)
   {
-    Ixnoria.Common.Shared.DataContainers.KomornikBasicData komornikBasicData1 = (Ixnoria.Common.Shared.DataContainers.KomornikBasicData) null;
-    Ixnoria.Common.Shared.DataContainers.DBInitialization.DBConnectionParams dbConnectionParams1 = (Ixnoria.Common.Shared.DataContainers.DBInitialization.DBConnectionParams) null;
-    BailiffSprawyCount bailiffSprawyCount = (BailiffSprawyCount) null;
-    List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay> sprawyData = (List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay>) null;
+    Ixnoria.Common.Shared.DataContainers.KomornikBasicData komornikBasicData1 = null;
+    Ixnoria.Common.Shared.DataContainers.DBInitialization.DBConnectionParams dbConnectionParams1 = null;
+    BailiffSprawyCount bailiffSprawyCount = null;
+    List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay> sprawyData = null;
     // An exception skips the remaining steps. Values read before it are kept, so the basic data
     // can be set while the counts stay null.
     try
@@ -55,7 +55,7 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
       // around midnight on New Year's Eve. On 29 Feb, AddYears(-1) gives 28 Feb, which is still
       // the previous year.
       int year2 = now.AddYears(-1).Year;
-      Func<Ixnoria.Common.Shared.DataContainers.TinySprawa, bool> func = (Func<Ixnoria.Common.Shared.DataContainers.TinySprawa, bool>) (x => ((IEnumerable<ETypSprawy>) KancelariaDataGetter._supportedTypes).Contains<ETypSprawy>(x.Typ));
+      Func<Ixnoria.Common.Shared.DataContainers.TinySprawa, bool> func = x => ((IEnumerable<ETypSprawy>) KancelariaDataGetter._supportedTypes).Contains<ETypSprawy>(x.Typ);
       // Each query passes the same year as both bounds, so each array holds one year's cases.
       Ixnoria.Common.Shared.DataContainers.TinySprawa[] array1 = databaseVault.GetTinySprawy(year2, year2).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(func).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
       Ixnoria.Common.Shared.DataContainers.TinySprawa[] array2 = databaseVault.GetTinySprawy(year1, year1).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(func).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
@@ -80,12 +80,12 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
   {
     try
     {
-      return (List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay>) null;
+      return null;
     }
     catch (Exception ex)
     {
       ActiveLogger.Instance.LogError(" ", ex);
-      return (List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay>) null;
+      return null;
     }
   }
 }

@@ -18,13 +18,13 @@ public class KancelariaSprawyCountProcessor : IKancelariaSprawyCountProcessor
   {
     // Cases without a filing date are dropped. Grouping uses the full DateTime, so the same day
     // with different times gives separate entries. Empty input gives an empty list.
-    IEnumerable<IGrouping<DateTime, TinySprawa>> dayGroupings = sprawy.Where<TinySprawa>((Func<TinySprawa, bool>) (x => x.DataWniosku_aka_DataWplywu.HasValue)).ToLookup<TinySprawa, DateTime>((Func<TinySprawa, DateTime>) (x => x.DataWniosku_aka_DataWplywu.Value));
+    IEnumerable<IGrouping<DateTime, TinySprawa>> dayGroupings = sprawy.Where<TinySprawa>(x => x.DataWniosku_aka_DataWplywu.HasValue).ToLookup<TinySprawa, DateTime>(x => x.DataWniosku_aka_DataWplywu.Value);
     List<SprawyCountSingleDay> sprawyCountSingleDayList = new List<SprawyCountSingleDay>();
     foreach (IGrouping<DateTime, TinySprawa> grouping1 in dayGroupings)
     {
       // Each day is stored as a compressed integer key rather than a DateTime.
       int key = DateCompressor.Transform(grouping1.Key);
-      IEnumerable<IGrouping<ETypSprawy, TinySprawa>> groupings = grouping1.ToLookup<TinySprawa, ETypSprawy>((Func<TinySprawa, ETypSprawy>) (x => x.Typ));
+      IEnumerable<IGrouping<ETypSprawy, TinySprawa>> groupings = grouping1.ToLookup<TinySprawa, ETypSprawy>(x => x.Typ);
       SprawyCountSingleDay countSingleDay = new SprawyCountSingleDay()
       {
         Sprawy = new List<SprawyCountSingleType>(),
@@ -41,6 +41,6 @@ public class KancelariaSprawyCountProcessor : IKancelariaSprawyCountProcessor
       }
       sprawyCountSingleDayList.Add(countSingleDay);
     }
-    return (IEnumerable<SprawyCountSingleDay>) sprawyCountSingleDayList;
+    return sprawyCountSingleDayList;
   }
 }

@@ -45,7 +45,7 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
     {
       // PostgreSQL runs the whole script as one command through the base class. SQL Server splits
       // the script into pieces and uses its own connection.
-      valueTuple = this._connectionStringData.IsPostgres ? this.ExecuteCommand<(bool, Exception)>((Func<DbCommand, (bool, Exception)>) (command => this.MigratePostgreSQL(command, script))) : this.ExceuteMigrateMSSQL(script);
+      valueTuple = this._connectionStringData.IsPostgres ? this.ExecuteCommand<(bool, Exception)>(command => this.MigratePostgreSQL(command, script)) : this.ExceuteMigrateMSSQL(script);
     }
     catch (Exception ex)
     {
@@ -58,11 +58,11 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
       ++MigrationScriptInvoker._migrationFailCounter;
       if (MigrationScriptInvoker._migrationFailCounter > MigrationScriptInvoker.Acceptable_Amount_Of_Failures)
       {
-        string msg = string.Format("" + string.Empty, (object) MigrationScriptInvoker._migrationFailCounter);
+        string msg = string.Format("" + string.Empty, MigrationScriptInvoker._migrationFailCounter);
         this.LogError(msg);
         // Blocks until the asynchronous alert send has finished.
-        Ixnoria.Utils.Synchronizer.AwaitAsyncAction((Func<System.Threading.Tasks.Task>) (() => this._alertSender.SendAlertAsync(AlertType.MigrationFailed, msg)));
-        return (true, (Exception) null);
+        Ixnoria.Utils.Synchronizer.AwaitAsyncAction(() => this._alertSender.SendAlertAsync(AlertType.MigrationFailed, msg));
+        return (true, null);
       }
     }
     return valueTuple;
@@ -82,18 +82,18 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
       this.LogError(ex);
       return (false, ex);
     }
-    return (true, (Exception) null);
+    return (true, null);
   }
 
   private (bool Success, Exception? Exception) ExceuteMigrateMSSQL(
     string migrationScript)
   {
-    DbConnection dbConnection = (DbConnection) null;
-    DbCommand dbCommand = (DbCommand) null;
+    DbConnection dbConnection = null;
+    DbCommand dbCommand = null;
     try
     {
-      dbConnection = (DbConnection) new SqlConnection(ConnectionStringBuilder.GetConnectionString(this._connectionStringData));
-      dbCommand = (DbCommand) new SqlCommand((string) null, dbConnection as SqlConnection);
+      dbConnection = new SqlConnection(ConnectionStringBuilder.GetConnectionString(this._connectionStringData));
+      dbCommand = new SqlCommand(null, dbConnection as SqlConnection);
       dbConnection.Open();
       // Pieces run in order on one connection without a transaction. A failure stops the remaining
       // pieces, and earlier pieces stay applied.
@@ -124,6 +124,6 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
       dbConnection?.Dispose();
       dbCommand?.Dispose();
     }
-    return (true, (Exception) null);
+    return (true, null);
   }
 }
