@@ -74,7 +74,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
 
         private async Task<ServerResponse<DateTime>> GetServerTimeCore()
         {
-            var response = await MakeRequest<DateTime>(ServerTimeEndpoint.GetServerUtcDateTime, (Dictionary<string, string>)null, HttpMethod.Get, false, true, true);
+            var response = await MakeRequest<DateTime>(ServerTimeEndpoint.GetServerUtcDateTime, null, HttpMethod.Get, false, true, true);
             return response;
         }
 

@@ -29,11 +29,11 @@ namespace Ixnoria.WebServers.Models.LicensesStatisticsServer
             // The integer key is sent only when the DoubleID holds one; otherwise null, never
             // zero.
             ZawiadomienieOWszczeciuEgzekucjiId = zawiadomienieOWszczeciuEgzekucjiId.HasNewIDInteger()
-                                                     ? (int?)zawiadomienieOWszczeciuEgzekucjiId.NewID
+                                                     ? zawiadomienieOWszczeciuEgzekucjiId.NewID
                                                      : null;
             // The legacy Guid key is filled independently, so both, one or neither may be set.
             ZawiadomienieOWszczeciuEgzekucjiId_old = zawiadomienieOWszczeciuEgzekucjiId.HasOldIDGuid()
-                                                         ? (Guid?)zawiadomienieOWszczeciuEgzekucjiId.OldID
+                                                         ? zawiadomienieOWszczeciuEgzekucjiId.OldID
                                                          : null;
         }
         

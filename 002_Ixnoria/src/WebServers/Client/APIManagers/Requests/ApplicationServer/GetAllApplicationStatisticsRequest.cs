@@ -31,7 +31,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
             // statistics models. The last flag is true here, while both applications requests pass
             // false.
             return await _manager.MakeRequest<IEnumerable<ApplicationStatisticsViewModel>>
-                (UrlAddress.Applications.GetAllApplicationStatistics, (Dictionary<string, string>)null, HttpMethod.Get, true, true, true);
+                (UrlAddress.Applications.GetAllApplicationStatistics, null, HttpMethod.Get, true, true, true);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
             // last flag is false here, unlike the statistics, custom version and dependency
             // requests.
             return await _manager.MakeRequest<IEnumerable<ApplicationExtendedViewModel>>
-                (UrlAddress.Applications.GetAllApplicationsExtended, (Dictionary<string, string>)null, HttpMethod.Get, true, true, false);
+                (UrlAddress.Applications.GetAllApplicationsExtended, null, HttpMethod.Get, true, true, false);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
             // parameters. The final flag matches the extended request and differs from the other
             // three.
             return await _manager.MakeRequest<IEnumerable<ApplicationViewModel>>
-                (UrlAddress.Applications.GetAllApplications, (Dictionary<string, string>)null, HttpMethod.Get, true, true, false);
+                (UrlAddress.Applications.GetAllApplications, null, HttpMethod.Get, true, true, false);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
             // Dictionary to choose that overload, and the flags match the statistics and
             // dependency requests.
             return await _manager.MakeRequest<IEnumerable<CustomVersionExtendedViewModel>>
-                (UrlAddress.Applications.GetAllCustomVersions, (Dictionary<string, string>)null, HttpMethod.Get, true, true, true);
+                (UrlAddress.Applications.GetAllCustomVersions, null, HttpMethod.Get, true, true, true);
         }
     }
 }

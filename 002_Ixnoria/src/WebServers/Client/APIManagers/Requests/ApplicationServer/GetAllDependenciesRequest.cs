@@ -30,7 +30,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
             // The URL constant ends in "Async" even though it names an address. The null
             // Dictionary means no parameters are sent, and the flags match the statistics request.
             return await _manager.MakeRequest<IEnumerable<DependencyViewModel>>
-                (UrlAddress.Applications.GetAllDependenciesAsync, (Dictionary<string, string>)null, HttpMethod.Get, true, true, true);
+                (UrlAddress.Applications.GetAllDependenciesAsync, null, HttpMethod.Get, true, true, true);
         }
     }
 }

@@ -34,6 +34,6 @@ public class GetAllIconsRequest : IServerRequest
         // implement that interface fails here with an InvalidCastException. The null is typed as a
         // dictionary so the call carries no query parameters. Unlike the other requests here, this
         // one passes true in all three flags.
-        return await ((IServerApiManager)_manager).MakeRequest<IEnumerable<IconViewModel>>("icons", (Dictionary<string, string>)null, HttpMethod.Get, true, true, true);
+        return await _manager.MakeRequest<IEnumerable<IconViewModel>>("icons", null, HttpMethod.Get, true, true, true);
     }
 }

@@ -33,6 +33,6 @@ public class GetAllThirdPartyRequest : IServerRequest
         // Same call shape as the icons request, but the first flag is false here. Keep these flags
         // as they are when copying the pattern, since their meaning is decided by MakeRequest. No
         // query parameters are sent.
-        return await ((IServerApiManager)_manager).MakeRequest<IEnumerable<ThirdPartyViewModel>>("thirdparties", (Dictionary<string, string>)null, HttpMethod.Get, false, true, true);
+        return await _manager.MakeRequest<IEnumerable<ThirdPartyViewModel>>("thirdparties", null, HttpMethod.Get, false, true, true);
     }
 }

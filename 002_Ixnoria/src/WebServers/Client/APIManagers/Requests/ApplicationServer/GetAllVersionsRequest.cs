@@ -32,6 +32,6 @@ public class GetAllVersionsRequest : IServerRequest
     {
         // This is the only request in the group whose last flag is false, while the first two stay
         // true. The route takes no parameters, so every version is requested at once.
-        return await ((IServerApiManager)_manager).MakeRequest<IEnumerable<VersionExtendedViewModel>>("versions", (Dictionary<string, string>)null, HttpMethod.Get, true, true, false);
+        return await _manager.MakeRequest<IEnumerable<VersionExtendedViewModel>>("versions", null, HttpMethod.Get, true, true, false);
     }
 }

@@ -35,7 +35,7 @@ public class GetApplicationsByTagRequest : IServerRequest
         // The filter goes as a single "type" query parameter holding the decimal text of the
         // integer. For example, 3 is sent as "3". Any integer is passed through, including ones
         // that match no ApplicationType member.
-        return await ((IServerApiManager)_manager).MakeRequest<IEnumerable<ApplicationViewModel>>("applications", new Dictionary<string, string> { { "type", type.ToString() } }, HttpMethod.Get, false, true, true);
+        return await _manager.MakeRequest<IEnumerable<ApplicationViewModel>>("applications", new Dictionary<string, string> { { "type", type.ToString() } }, HttpMethod.Get, false, true, true);
     }
 
     /// <summary>

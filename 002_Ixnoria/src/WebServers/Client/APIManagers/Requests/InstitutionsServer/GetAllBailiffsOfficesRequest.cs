@@ -40,9 +40,9 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.InstitutionsServer
             // IServerApiManager.MakeRequest, not here; per the class purpose they cover session
             // and API-key authentication. The cast is needed because the request goes through the
             // general server API contract.
-            var result = await ((IServerApiManager)_manager).MakeRequest<IEnumerable<BailiffsOfficeDto>>(
+            var result = await _manager.MakeRequest<IEnumerable<BailiffsOfficeDto>>(
                     "GetAllBailiffsOffices",
-                    (Dictionary<string, string>)null,
+                    null,
                     HttpMethod.Get,
                     true,
                     true,

@@ -37,7 +37,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.InstitutionsServer
 		{
 			// The null cast picks the MakeRequest overload taking a string dictionary; a bare null
 			// would be ambiguous between overloads. This GET sends no parameters.
-			var response = await _manager.MakeRequest<IEnumerable<DistrictCourtDto>>(_manager.URL_GET_ALL_DISTRICT_COURTS, (Dictionary<string, string>)null, HttpMethod.Get, true, true, true);
+			var response = await _manager.MakeRequest<IEnumerable<DistrictCourtDto>>(_manager.URL_GET_ALL_DISTRICT_COURTS, null, HttpMethod.Get, true, true, true);
 			return response;
 		}
 	}

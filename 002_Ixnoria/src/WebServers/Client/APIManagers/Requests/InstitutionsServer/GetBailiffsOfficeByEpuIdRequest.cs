@@ -39,7 +39,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.InstitutionsServer
                 // The cast is needed because MakeRequest is called through IServerApiManager, not
                 // IInstitutionsServerManager. The epuId travels as a string parameter of a GET
                 // request.
-                return await ((IServerApiManager)_manager).MakeRequest<BailiffsOfficeDto>("sgwk-get-bailiffsoffice-by-epuid", new Dictionary<string, string>
+                return await _manager.MakeRequest<BailiffsOfficeDto>("sgwk-get-bailiffsoffice-by-epuid", new Dictionary<string, string>
 				{
 					{ "epuId", epuId }
 				}, HttpMethod.Get, true, true, true);

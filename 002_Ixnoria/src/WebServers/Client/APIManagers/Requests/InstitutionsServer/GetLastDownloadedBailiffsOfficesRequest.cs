@@ -56,6 +56,6 @@ public class GetLastDownloadedBailiffsOfficesRequest : RequestWithBorrowedAccess
   {
     // Sends a GET with no parameters. The meaning of the three true flags is fixed by MakeRequest
     // and not by this class.
-    return await ((IServerApiManager) this._manager).MakeRequest<IEnumerable<BailiffsOfficeDto>>(LastDownloadedBailiffsOfficesEndpoint, (Dictionary<string, string>) null, HttpMethod.Get, true, true, true);
+    return await this._manager.MakeRequest<IEnumerable<BailiffsOfficeDto>>(LastDownloadedBailiffsOfficesEndpoint, (Dictionary<string, string>) null, HttpMethod.Get, true, true, true);
   }
 }
