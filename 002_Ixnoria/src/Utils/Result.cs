@@ -34,7 +34,7 @@ namespace Ixnoria.Utils
         {
             _outputDataValue = outputData;
             // The cast to Enum triggers the implicit conversion to RichEnum.
-            _errorValue = (Enum)ENoError.NoError;
+            _errorValue = ENoError.NoError;
             _isOK = true;
         }
 

@@ -105,12 +105,12 @@ public class ConnectionTester(
 			Func<(EDBProvider?, bool, string)> sqlServerTestLambda = () =>
 				{
 					var (isSuccessfull, connStr) = TestConnectionMSSQL(connectionString!, connData, useConnString, switchIsPostgresFlagIfNecessery, collector);
-					return isSuccessfull ? (EDBProvider.SQLServer, true, connStr) : ((EDBProvider?)null, false, connStr);
+					return isSuccessfull ? (EDBProvider.SQLServer, true, connStr) : (null, false, connStr);
 				},
 				PostgreTestLambda = () =>
 				{
 					var (isSuccessfull, connStr) = TestConnectionPOSTGREST(connectionString!, connData, useConnString, switchIsPostgresFlagIfNecessery, collector);
-					return isSuccessfull ? (EDBProvider.PostgreSQL, true, connStr) : ((EDBProvider?)null, false, connStr);
+					return isSuccessfull ? (EDBProvider.PostgreSQL, true, connStr) : (null, false, connStr);
 				};
 			(EDBProvider? prov, bool isSuccessfull, string connString) result;
 			if (specifiedProvider == EDBProvider.SQLServer)

@@ -11,7 +11,7 @@ namespace Ixnoria.Utils.ExtensionMethods
         {
             // The cast selects the Action overload; without it a call with no arguments would be
             // ambiguous with the bool overload.
-            task.Forget((Action<Exception>)null);
+            task.Forget(null);
         }
         public static void Forget(this Task task, Action<Exception> errorLogger = null)
         {

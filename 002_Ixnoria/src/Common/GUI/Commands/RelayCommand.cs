@@ -21,7 +21,7 @@ public class RelayCommand : ICommand
         }
     }
 
-    public RelayCommand(Action<object> execute) : this(execute, (Predicate<object>)null)
+    public RelayCommand(Action<object> execute) : this(execute, null)
     {
     }
 

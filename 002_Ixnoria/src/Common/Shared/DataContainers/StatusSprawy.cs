@@ -144,7 +144,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         private ESposobZakonczeniaSprawy? GetSposobZakonczeniaSprawy(EStanSprawy? stan)
         {
             // A missing state maps to a missing ending method rather than a default.
-            return stan == null ? (ESposobZakonczeniaSprawy?)null : stan.Value.GetSposobZakonczeniaSprawy();
+            return stan == null ? null : stan.Value.GetSposobZakonczeniaSprawy();
         }
 
         private EStanSprawy? GetStanAktualny(EStanSprawy? stanGlowny, EStanSprawy? stanDodatkowy)

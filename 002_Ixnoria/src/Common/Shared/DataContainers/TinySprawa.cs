@@ -27,7 +27,7 @@ namespace Ixnoria.Common.Shared.DataContainers
         public virtual ISygnaturaSprawy Sygnatura { get; set; }
 
         [JsonIgnore]
-        public virtual ETypSprawy Typ => (ETypSprawy)(Sygnatura?.TypSprawy ?? 0);
+        public virtual ETypSprawy Typ => Sygnatura?.TypSprawy ?? 0;
 
         [JsonIgnore]
         public virtual int Numer => Sygnatura?.NumerSprawy ?? -1;

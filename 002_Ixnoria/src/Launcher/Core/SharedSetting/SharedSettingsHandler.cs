@@ -134,7 +134,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError(e, "Failed during importing default values from KOMPAS", nameof(SharedSettingsHandler), 97);
+        this.LogError(e, "Failed during importing default values from KOMPAS", nameof(SharedSettingsHandler), 97);
       }
 
       // Runs outside the try so the default path is set even when loading or importing failed.
@@ -171,7 +171,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
           var configToSet =
             ixnoriaConnection != null
               ? new DatabaseConfiguration(ixnoriaConnection)
-              : (IConfiguration?)komGlobalConfig?.Configuration
+              : komGlobalConfig?.Configuration
                   ?? epuGlobalConfig?.Configuration;
 
           if (configToSet != null)
@@ -252,7 +252,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError("Failed to load configuration from others Komorniks", e, nameof(FillEmptyConfigurationsWithImported), nameof(SharedSettingsHandler), 195);
+        this.LogError("Failed to load configuration from others Komorniks", e, nameof(FillEmptyConfigurationsWithImported), nameof(SharedSettingsHandler), 195);
       }
     }
 
@@ -273,7 +273,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError("Failed to create pisma ixnoria default directory", e, nameof(SetPismaIxnoriaDefaultPath), nameof(SharedSettingsHandler), 224);
+        this.LogError("Failed to create pisma ixnoria default directory", e, nameof(SetPismaIxnoriaDefaultPath), nameof(SharedSettingsHandler), 224);
       }
     }
 
@@ -320,7 +320,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError(e, "Failed to load settings", nameof(SharedSettingsHandler), 272);
+        this.LogError(e, "Failed to load settings", nameof(SharedSettingsHandler), 272);
       }
     }
 
@@ -394,7 +394,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError(e, nameof(AssignSetting), nameof(SharedSettingsHandler), 325);
+        this.LogError(e, nameof(AssignSetting), nameof(SharedSettingsHandler), 325);
         return AssignResultEnum.FailedToAssign;
       }
 
@@ -515,7 +515,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
       }
       catch (Exception e)
       {
-        ((ILoggable)this).LogError(e, "Failed while saving past configuration", nameof(SharedSettingsHandler), 412);
+        this.LogError(e, "Failed while saving past configuration", nameof(SharedSettingsHandler), 412);
       }
 
       return false;

@@ -11,9 +11,9 @@ namespace Ixnoria.Common.DAL.Models.EPU
 	{
 		public void Configure(EntityTypeBuilder<Adnotacje> builder)
 		{
-			builder.HasKey((Adnotacje adnotacja) => (object)adnotacja.Id);
+			builder.HasKey((Adnotacje adnotacja) => adnotacja.Id);
 			// Non-unique index, so one case may carry many annotations.
-			builder.HasIndex((Adnotacje adnotacja) => (object)adnotacja.ExtSprawaId);
+			builder.HasIndex((Adnotacje adnotacja) => adnotacja.ExtSprawaId);
 			// Non-unique as well; several annotations may share a clause code.
 			builder.HasIndex((Adnotacje adnotacja) => adnotacja.KodKlauzuli);
 			builder.Property(adnotacja => adnotacja.ExtSprawaId).IsRequired(true);

@@ -217,7 +217,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.SQLServer, EMelnotor.KancelariaKomornika, exceptions,
                 connString, KK_MSSQL_QUERY)
                 ? EMelnotor.KancelariaKomornika
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KK_POSTGREST(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -230,7 +230,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.PostgreSQL, EMelnotor.KancelariaKomornika, exceptions,
                 connString, KK_POSTGRES_QUERY)
                 ? EMelnotor.KancelariaKomornika
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KSQL_SQLSERVER(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -243,7 +243,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.SQLServer, EMelnotor.KomornikSQL, exceptions,
                 connString, KSQL_MSSQL_QUERY)
                 ? EMelnotor.KomornikSQL
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KSQL_POSTGREST(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -256,7 +256,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.PostgreSQL, EMelnotor.KomornikSQL, exceptions,
                 connString, KSQL_POSTGRES_QUERY)
                 ? EMelnotor.KomornikSQL
-                : (EMelnotor?)null;
+                : null;
         }
 
         /// <summary>
@@ -279,13 +279,13 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
                 bool isPostgres = provider == EDBProvider.PostgreSQL;
 
                 conn = isPostgres
-                    ? (DbConnection)new NpgsqlConnection(connString)
+                    ? new NpgsqlConnection(connString)
                     : new SqlConnection(connString);
 
                 conn.Open();
 
                 cmd = isPostgres
-                    ? (DbCommand)new NpgsqlCommand(query, (NpgsqlConnection)conn)
+                    ? new NpgsqlCommand(query, (NpgsqlConnection)conn)
                     : new SqlCommand(query, (SqlConnection)conn);
 
                 // ExecuteNonQuery is enough here: the probe only needs the table to exist, and

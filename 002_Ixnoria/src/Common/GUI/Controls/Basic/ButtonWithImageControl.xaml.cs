@@ -168,7 +168,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic
         /// </summary>
         public object? ButtonCommandParameter
         {
-            get { return (object?)GetValue(SetButtonCommandParameterProperty); }
+            get { return GetValue(SetButtonCommandParameterProperty); }
             set { SetValue(SetButtonCommandParameterProperty, value); }
         }
         private static void OnSetButtonCommandParameterChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -103,7 +103,7 @@ public class OgnivoUnitOfWork : IIxnoriaOgnivoUnitOfWork, IDisposable
             .Where(x => x.PropertyType.GetGenericTypeDefinition() == typeof(IGenericRepository<>))
             .ToDictionary(
             x => x.PropertyType.GenericTypeArguments[0],
-            x => (object)this.GetPropertyValue(x.Name, true));
+            x => this.GetPropertyValue(x.Name, true));
 
         return dictionary;
     }
