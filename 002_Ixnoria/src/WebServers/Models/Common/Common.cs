@@ -274,8 +274,7 @@ namespace Ixnoria.WebServers.Models.Common
         public static DoubleID Create(int? newID, Guid? oldID)
         {
             // Null parts become the -1 / Guid.Empty placeholders, so Create(null, null) is empty.
-            var result = new DoubleID(newID, oldID);
-            return result;
+            return new DoubleID(newID, oldID);
         }
 
         /// <summary>
@@ -379,8 +378,7 @@ namespace Ixnoria.WebServers.Models.Common
             // The output has the form "NewID;OldID", for example
             // "5;00000000-0000-0000-0000-000000000000" for an integer-only ID. Absent parts appear
             // as -1 and the all-zero GUID.
-            var result = string.Format("{0};{1}", NewID, OldID);
-            return result;
+            return string.Format("{0};{1}", NewID, OldID);
         }
 
         /// <summary>
@@ -390,8 +388,7 @@ namespace Ixnoria.WebServers.Models.Common
         public DoubleID WithoutIntID()
         {
             // The integer part becomes -1, so the copy can only match by GUID.
-            var result = new DoubleID(null, OldID);
-            return result;
+            return new DoubleID(null, OldID);
         }
 
         /// <summary>
@@ -401,8 +398,7 @@ namespace Ixnoria.WebServers.Models.Common
         public DoubleID WithoutGuidID()
         {
             // The GUID part becomes Guid.Empty, so the copy can only match by a positive integer.
-            var result = new DoubleID(NewID, null);
-            return result;
+            return new DoubleID(NewID, null);
         }
 
         #region Interfaces

@@ -14,14 +14,12 @@ public static class SignalRDtoConverter<TDtoType>
 {
     public static string SerializeAndEncrypt(TDtoType value)
     {
-        var result = AesJsonSerializer.Default.SerializeAndEncrypt(value);
-        return result;
+        return AesJsonSerializer.Default.SerializeAndEncrypt(value);
     }
 
     public static TDtoType DecryptAndDeserialize(string encryptedJson)
     {
-        var result = AesJsonSerializer.Default.DecryptAndDeserialize<TDtoType>(encryptedJson);
-        return result;
+        return AesJsonSerializer.Default.DecryptAndDeserialize<TDtoType>(encryptedJson);
     }
 }
 
@@ -132,8 +130,7 @@ public static class ServerResponseExtensions
     public static T GetDataOrThrow<T>(this ServerResponse<T> response)
     {
         response.ThrowIfFailure();
-        var result = response.Data.ValueOrFailure();
-        return result;
+        return response.Data.ValueOrFailure();
     }
 
     public static T? GetDataOrDefault<T>(this ServerResponse<T> response)

@@ -74,8 +74,7 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.ApplicationServer
 
 			public override WebServerError ToWebServerError()
 			{
-				var result = new WebServerError(EWebServerError.SupportedDbSchemaFailure, UserFriendlyMessage, HttpStatusCode);
-				return result;
+				return new WebServerError(EWebServerError.SupportedDbSchemaFailure, UserFriendlyMessage, HttpStatusCode);
 			}
 		}
 	}

@@ -38,8 +38,7 @@ public class CheckSupportDbSchemaRequest : RequestWithBorrowedAccessTokenBase, I
         // The int overload only formats the hash with ToString() and delegates; a negative hash
         // yields a leading minus sign, e.g. -42 becomes "-42", which the server receives
         // unchanged.
-        var result = CheckSupportWithoutBorrowedAccessTokenAsync(hash.ToString(), thirdPartyType, dbProvider);
-        return result;
+        return CheckSupportWithoutBorrowedAccessTokenAsync(hash.ToString(), thirdPartyType, dbProvider);
     }
 
     /// <summary>
@@ -71,8 +70,7 @@ public class CheckSupportDbSchemaRequest : RequestWithBorrowedAccessTokenBase, I
     {
         // Same int-to-string conversion as the unauthenticated overload; keep the two in step so a
         // given hash is sent as the same text on both paths.
-        var result = CheckSupportWithBorrowedAccessTokenAsync(hash.ToString(), thirdPartyType, dbProvider);
-        return result;
+        return CheckSupportWithBorrowedAccessTokenAsync(hash.ToString(), thirdPartyType, dbProvider);
     }
 
     /// <summary>

@@ -35,16 +35,14 @@ namespace Ixnoria.WebServers.Client.APIManagers.Requests.DiagnosticServer {
         /// Leaves the base class's token-borrowing behaviour at its default.
         /// </summary>
         public virtual Task<ServerResponse<DiagnosticApplicationSettingsModel>> GetDiagnosticApplicationSettingsWithBorrowedAccessTokenAsync(string applicationName) {
-            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), true);
-            return result;
+            return MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), true);
         }
         /// <summary>
         /// Passes borrowAccessTokenFromApiAccessInfo false; otherwise it sends the same request as
         /// the method above.
         /// </summary>
         public virtual Task<ServerResponse<DiagnosticApplicationSettingsModel>> GetDiagnosticApplicationSettingsWithoutBorrowedAccessTokenAsync(string applicationName) {
-            var result = MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), false);
-            return result;
+            return MakeRequestCore(() => GetDiagnosticApplicationSettingsCoreAsync(applicationName), false);
         }
     }
 }
