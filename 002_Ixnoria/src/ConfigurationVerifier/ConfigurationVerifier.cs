@@ -681,8 +681,7 @@ namespace Ixnoria.ConfigurationVerifier
         {
             var logged = await zusAccountAction.LoginAsync(credentials.Username, credentials.Password);
             var isSuccess = logged == Ixnoria.Zusilla.Models.Http.ELoginResult.Success;
-            var result = new ConfigurationVerifyResult(isSuccess ? string.Empty : logged.Description(), isSuccess, logged);
-            return result;
+            return new ConfigurationVerifyResult(isSuccess ? string.Empty : logged.Description(), isSuccess, logged);
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ public class FunctionResult<T> : FunctionResultWithData
     {
         // Cast back to the typed result; with throwing turned off a failed result is still
         // returned rather than null.
-        var result = base.GetPositiveResultOrThrow(proceedWithThrowingIfFailure) as FunctionResult<T>;
-        return result;
+        return base.GetPositiveResultOrThrow(proceedWithThrowingIfFailure) as FunctionResult<T>;
     }
 
     /// <summary>

@@ -21,8 +21,7 @@ public class IdEqualityComparer<T> : IEqualityComparer<T>
         var xId = _idSelector(x);
         var yId = _idSelector(y);
 
-        var result = xId.Equals(yId);
-        return result;
+        return xId.Equals(yId);
     }
 
     public int GetHashCode(T obj)

@@ -124,8 +124,7 @@ public struct Maybe<T>
                 }
 
 
-                var result = (T) Activator.CreateInstance(tp, nonPublic: true);
-                return result;
+                return (T) Activator.CreateInstance(tp, nonPublic: true);
             }
         }
         catch

@@ -267,8 +267,7 @@ public class ConnectionTester(
 		{
 			// A copy is returned so later additions do not change a result that has already been
 			// handed out.
-			var result = _exs.ToDictionary(x => x.Key, x => x.Value);
-			return result;
+			return _exs.ToDictionary(x => x.Key, x => x.Value);
 		}
 	}
 }

@@ -13,8 +13,7 @@ public static class MyDomain
 	{
 		var currentDomain = GetMyDomainName();
 		
-		var result = CheckDomain(currentDomain);
-		return result;
+		return CheckDomain(currentDomain);
 	}
 	
 	/// <summary>
@@ -24,8 +23,7 @@ public static class MyDomain
 	{
 		string currentDomain = GetMyDomainNameSafe(out ex);
 		
-		var result = CheckDomain(currentDomain);
-		return result;
+		return CheckDomain(currentDomain);
 	}
 
 	/// <summary>

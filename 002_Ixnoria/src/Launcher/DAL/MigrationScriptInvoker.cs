@@ -75,7 +75,7 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
     try
     {
       command.CommandText = script;
-      int num = command.ExecuteNonQuery();
+      command.ExecuteNonQuery();
     }
     catch (Exception ex)
     {
@@ -100,7 +100,7 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
       foreach (string text in migrationScript.Split(this._separator, StringSplitOptions.RemoveEmptyEntries))
       {
         dbCommand.CommandText = text;
-        int num = dbCommand.ExecuteNonQuery();
+        dbCommand.ExecuteNonQuery();
       }
     }
     catch (Exception ex)

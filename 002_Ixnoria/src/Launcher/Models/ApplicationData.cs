@@ -68,8 +68,7 @@ public class ApplicationData : ILoggable
 	{
 		get
 		{
-			var retVal = _state;
-			return retVal;
+			return _state;
 		}
 		set
 		{
@@ -84,8 +83,7 @@ public class ApplicationData : ILoggable
 	{
 		get
 		{
-			var retVal = _lastUpdateOrInstallStatus;
-			return retVal;
+			return _lastUpdateOrInstallStatus;
 		}
 		// Raises DataChanged on every assignment, including an unchanged value.
 		set
@@ -98,8 +96,7 @@ public class ApplicationData : ILoggable
 	{
 		get
 		{
-			var retVal = _lastApplicationLaunchStatus;
-			return retVal;
+			return _lastApplicationLaunchStatus;
 		}
 		set
 		{

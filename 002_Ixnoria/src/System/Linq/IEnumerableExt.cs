@@ -176,8 +176,7 @@ namespace System.Linq {
             var maxValue = source.Max(selector);
 
             // Ties return the first matching item; a null maximum throws on Equals.
-            var result = source.First(x => maxValue.Equals(selector(x)));
-            return result;
+            return source.First(x => maxValue.Equals(selector(x)));
         }
 
 

@@ -59,8 +59,7 @@ namespace Ixnoria.Utils.Compression
                     EncryptHeaders = true,
                 };
                 SetLibraryTryPerformOperation(() => compressor.CompressStream(new MemoryStream(fileContent), ms, password));
-                var result = ms.ToArray();
-                return result;
+                return ms.ToArray();
             }
         }
         public void ZipFiles(IEnumerable<Ixnoria.Utils.Compression.BytescontentFilenamePair> files, string output7zFilePath, string password = "", ECompressionLevel compressionLevel = ECompressionLevel.Fast)
@@ -111,8 +110,7 @@ namespace Ixnoria.Utils.Compression
                     EncryptHeaders = true,
                 };
                 SetLibraryTryPerformOperation(() => compressor.CompressStreamDictionary(dict, ms, password));
-                var result = ms.ToArray();
-                return result;
+                return ms.ToArray();
             }
         }
         public byte[] ZipFiles(IEnumerable<(byte[], string)> files, string password = "", ECompressionLevel compressionLevel = ECompressionLevel.Fast)
@@ -131,8 +129,7 @@ namespace Ixnoria.Utils.Compression
                 };
                 SetLibraryTryPerformOperation(string.IsNullOrWhiteSpace(password) ? new Action(() => compressor.CompressFiles(ms, filePaths.ToArray()))
                                                                                   : () => compressor.CompressFilesEncrypted(ms, password, filePaths.ToArray()));
-                var result = ms.ToArray();
-                return result;
+                return ms.ToArray();
             }
         }
         public byte[] UnzipFile(string input7zFilePath, string password = "")

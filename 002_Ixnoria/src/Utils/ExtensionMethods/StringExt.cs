@@ -14,19 +14,16 @@ namespace Ixnoria.Utils.ExtensionMethods
     {
         public static byte[] ToByteArrayDefault(this string input)
         {
-            var result = Encoding.Default.GetBytes(input);
-            return result;
+            return Encoding.Default.GetBytes(input);
         }
         public static byte[] ToByteArrayUTF8(this string input)
         {
-            var result = Encoding.UTF8.GetBytes(input);
-            return result;
+            return Encoding.UTF8.GetBytes(input);
         }
         public static string Tab(this string input)
         {
             var onlyText = input.Trim();
-            var result = "\t" + onlyText;
-            return result;
+            return "\t" + onlyText;
         }
         /// <summary>
         /// Only the first character, and optionally the character right after a '-' or a
@@ -76,8 +73,7 @@ namespace Ixnoria.Utils.ExtensionMethods
                 me.Append(currentChar);
             }
 
-            var result = me.ToString();
-            return result;
+            return me.ToString();
         }
         public static string FirstLetterToLower(this string input)
         {
@@ -85,8 +81,7 @@ namespace Ixnoria.Utils.ExtensionMethods
             var first = input.Substring(0, 1).ToLower();
             var withoutFirst = input.Substring(1);
 
-            var result = first + withoutFirst;
-            return result;
+            return first + withoutFirst;
         }
         public static bool IsEmpty(this string input)
         {
@@ -356,8 +351,7 @@ namespace Ixnoria.Utils.ExtensionMethods
                     stringBuilder.Append(c);
                 }
             }
-            var result = stringBuilder.ToString();
-            return result;
+            return stringBuilder.ToString();
         }
         public static string ReplacePlChars(this string s)
         {
@@ -783,8 +777,7 @@ namespace Ixnoria.Utils.ExtensionMethods
                     result.Append(ch);
             }
 
-            var final = result.ToString().ClearMultipleSpacebars();
-            return final;
+            return result.ToString().ClearMultipleSpacebars();
         }
         public static string ClearMultipleSpacebars(this string input)
         {
@@ -793,14 +786,12 @@ namespace Ixnoria.Utils.ExtensionMethods
 
             // Only the space character is collapsed; tabs and newlines stay.
             var words = input.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            var result = string.Join(" ", words).Trim();
-            return result;
+            return string.Join(" ", words).Trim();
         }
         public static bool IsFilled(this string input)
         {
             var isWhiteSpace = string.IsNullOrWhiteSpace(input);
-            var result = !isWhiteSpace;
-            return result;
+            return !isWhiteSpace;
         }
         public static string CleanNumberOnlyDigits(this string number)
         {
@@ -819,16 +810,14 @@ namespace Ixnoria.Utils.ExtensionMethods
             if (string.IsNullOrWhiteSpace(number))
                 return string.Empty;
 
-            var result = new string(number.Where(c => function(c)).ToArray());
-            return result;
+            return new string(number.Where(c => function(c)).ToArray());
         }
 
         private static string GetLetters()
         {
             // Letter set used by the MakeOnly filters; membership is case-sensitive, so both
             // cases are listed.
-            var result = "qwertyuiopasdfghjklzxcvbnmQWERTYUIOPASDFGHJKLZXCVBNMąćęłńóśźżĄĆĘŁŃÓŚŹŻ";
-            return result;
+            return "qwertyuiopasdfghjklzxcvbnmQWERTYUIOPASDFGHJKLZXCVBNMąćęłńóśźżĄĆĘŁŃÓŚŹŻ";
         }
         public static string ReplaceSomeCharsWithNonbreakableSubstitutes(this string s)
         {

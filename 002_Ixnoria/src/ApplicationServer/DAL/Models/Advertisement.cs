@@ -34,7 +34,6 @@ public class Advertisement : DeletableDbEntityBase<int>
     /// </summary>
     public DoubleID GetID()
     {
-        var result = new DoubleID(Id, Id_old);
-        return result;
+        return new DoubleID(Id, Id_old);
     }
 }

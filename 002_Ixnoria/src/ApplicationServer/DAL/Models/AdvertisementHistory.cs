@@ -36,7 +36,6 @@ public class AdvertisementHistory : Base
 
     public DoubleID GetAdvertisementId()
     {
-        var result = new DoubleID(AdvertisementId, AdvertisementId_old);
-        return result;
+        return new DoubleID(AdvertisementId, AdvertisementId_old);
     }
 }

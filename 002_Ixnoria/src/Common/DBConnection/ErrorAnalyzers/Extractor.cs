@@ -17,8 +17,7 @@ namespace Ixnoria.Common.DBConnection.ErrorAnalyzers
 
 			ExtractInternal(ex, result, extractionMethod);
 
-			var res = result.Distinct().ToArray();
-			return res;
+			return result.Distinct().ToArray();
 		}
 
 		/// <summary>

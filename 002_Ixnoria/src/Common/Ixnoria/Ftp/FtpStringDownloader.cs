@@ -18,8 +18,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp
 					client.Credentials = new NetworkCredential(login, password);
 				}
 
-				var result = client.DownloadString(address);
-				return result;
+				return client.DownloadString(address);
 			}
 		}
 

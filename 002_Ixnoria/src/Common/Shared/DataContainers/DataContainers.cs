@@ -27,8 +27,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
 		public override string ToString()
 		{
-			var result = UlicaWithSkrot + ", " + Miejscowosc + ", " + Kod_pocztowy + " " + Poczta;
-			return result;
+			return UlicaWithSkrot + ", " + Miejscowosc + ", " + Kod_pocztowy + " " + Poczta;
 		}
 
 		public virtual string ToStringWithFeatures()
@@ -190,8 +189,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
 		public override string ToString()
 		{
-			var result = this.BailiffName.ToString();
-			return result;
+			return this.BailiffName.ToString();
 		}
 	}
 
@@ -232,8 +230,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 			{
 				// Null parts are treated as empty, so building the text never throws.
 				var temp = (FirstName ?? string.Empty) + " " + (LastName ?? string.Empty) + " (" + (Court ?? string.Empty);
-				var result = string.IsNullOrWhiteSpace(FirstName) && string.IsNullOrWhiteSpace(LastName) && string.IsNullOrWhiteSpace(Court) ? string.Empty : temp;
-				return result;
+				return string.IsNullOrWhiteSpace(FirstName) && string.IsNullOrWhiteSpace(LastName) && string.IsNullOrWhiteSpace(Court) ? string.Empty : temp;
 			}
 		}
 
@@ -242,41 +239,35 @@ namespace Ixnoria.Common.Shared.DataContainers
 		{
 			get
 			{
-				var result = string.IsNullOrWhiteSpace(this.FullName);
-				return result;
+				return string.IsNullOrWhiteSpace(this.FullName);
 			}
 		}
 
 		public override string ToString()
 		{
-			var result = this.FullName;
-			return result;
+			return this.FullName;
 		}
 
 		public string ToStringWithoutPolishChars()
 		{
-			var result = this.ToString().ReplacePlChars();
-			return result;
+			return this.ToString().ReplacePlChars();
 		}
 		public override int GetHashCode()
 		{
 			// This hashes the same three fields that Equals compares, so equal names always share
 			// a hash code.
-			var result = HashCode.Combine(FirstName, LastName, Court);
-			return result;
+			return HashCode.Combine(FirstName, LastName, Court);
 		}
 		public override bool Equals(object obj)
 		{
-			var result = (obj is BailiffName) ? Equals((BailiffName)obj) : false;
-			return result;
+			return (obj is BailiffName) ? Equals((BailiffName)obj) : false;
 		}
 
         public bool Equals(BailiffName other)
         {
             // Ordinal, case-sensitive comparison of all three fields. A name built with nulls
             // (default) and one built with empty strings are not equal.
-            var result = this.FirstName == other.FirstName && this.LastName == other.LastName && this.Court == other.Court;
-            return result;
+            return this.FirstName == other.FirstName && this.LastName == other.LastName && this.Court == other.Court;
         }
 
         public static implicit operator string(BailiffName value)
@@ -370,8 +361,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 				return false;
 			}
 
-			var result = first.Value.Equals(second.Value);
-			return result;
+			return first.Value.Equals(second.Value);
 		}
 
 		private static bool AreEqual(string first, string second)
@@ -391,8 +381,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 				return false;
 			}
 
-			var result = first.Equals(second);
-			return result;
+			return first.Equals(second);
 		}
 
 		#endregion
@@ -402,8 +391,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
 		public object Clone()
 		{
-			var result = new BailiffName(this.FirstName, this.LastName, this.Court);
-			return result;
+			return new BailiffName(this.FirstName, this.LastName, this.Court);
 		}
 
 		#endregion
@@ -426,8 +414,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
             // Culture-sensitive string comparison of the formatted text. A null argument sorts
             // before any name.
-            var result = first.CompareTo(second);
-            return result;
+            return first.CompareTo(second);
         }
 
         /// <summary>
@@ -439,8 +426,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             var first = ToString();
             var second = other.ToString();
 
-            var result = first.CompareTo(second);
-            return result;
+            return first.CompareTo(second);
         }
 
 		#endregion

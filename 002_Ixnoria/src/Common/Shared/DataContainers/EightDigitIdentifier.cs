@@ -43,9 +43,7 @@ namespace Ixnoria.Common.Shared.DataContainers
 
             // Only the length is checked here, so whatever the cleaning leaves must be eight
             // characters; for example "12-345-678" cleans to "12345678" and passes.
-            var _Result = _x2.Length == 8 ? new EightDigitIdentifier(_x2) : null;
-
-            return _Result;
+            return _x2.Length == 8 ? new EightDigitIdentifier(_x2) : null;
         }
 
         /// <summary>

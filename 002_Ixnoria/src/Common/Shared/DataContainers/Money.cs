@@ -56,15 +56,13 @@ namespace Ixnoria.Common.Shared.DataContainers
             // The double is converted through the implicit operator, so it is rounded to grosze
             // before adding.
             Money m_value2 = value2;
-            var result = value1 + m_value2;
-            return result;
+            return value1 + m_value2;
         }
 
         public static Money operator +(Money value1, decimal value2)
         {
             Money m_value2 = value2;
-            var result = value1 + m_value2;
-            return result;
+            return value1 + m_value2;
         }
 
         public static Money operator -(Money value1, Money value2)
@@ -79,15 +77,13 @@ namespace Ixnoria.Common.Shared.DataContainers
         public static Money operator -(Money value1, double value2)
         {
             Money m_value2 = value2;
-            var result = value1 - m_value2;
-            return result;
+            return value1 - m_value2;
         }
 
         public static Money operator -(Money value1, decimal value2)
         {
             Money m_value2 = value2;
-            var result = value1 - m_value2;
-            return result;
+            return value1 - m_value2;
         }
 
         public static Money operator *(Money value, int mnoznik)
@@ -116,33 +112,28 @@ namespace Ixnoria.Common.Shared.DataContainers
 
         public static implicit operator double(Money value)
         {
-            var result = Math.Round((value._totalGr / 100d), 2);
-            return result;
+            return Math.Round((value._totalGr / 100d), 2);
         }
 
         public static implicit operator Money(decimal value)
         {
-            var record = new Money(value);
-            return record;
+            return new Money(value);
         }
 
         public static implicit operator decimal(Money value)
         {
             // Conversion to decimal is exact; conversion to double may not be.
-            var record = (decimal)value._totalGr / 100;
-            return record;
+            return (decimal)value._totalGr / 100;
         }
 
         public string ToString(string intToStringFormatForZlotowki)
         {
-            var result = string.Format("{0}{1}.{2:00}", (this._totalGr < 0 && this.Zl == 0) ? "-" : string.Empty, this.Zl.ToString(intToStringFormatForZlotowki).Replace("BRAK", string.Empty), Math.Abs(this.Gr));
-            return result;
+            return string.Format("{0}{1}.{2:00}", (this._totalGr < 0 && this.Zl == 0) ? "-" : string.Empty, this.Zl.ToString(intToStringFormatForZlotowki).Replace("BRAK", string.Empty), Math.Abs(this.Gr));
         }
 
         public override string ToString()
         {
-            var result = this.ToString("N0");
-            return result;
+            return this.ToString("N0");
         }
     }
 }

@@ -24,8 +24,7 @@ public static class AddNavigationHostBuilderExtension
 	/// </summary>
 	public static IServiceCollection AddNavigationByAttributeService(this IServiceCollection services, Assembly assemblyToScan)
 	{
-		var result = services.AddNavigationByAttributeService(new []{ assemblyToScan });
-		return result;
+		return services.AddNavigationByAttributeService(new []{ assemblyToScan });
 	}
 
 	public static IServiceCollection AddNavigationByAttributeService(this IServiceCollection services,

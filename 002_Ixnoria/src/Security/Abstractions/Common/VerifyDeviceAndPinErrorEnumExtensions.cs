@@ -8,8 +8,7 @@ namespace Ixnoria.Security.Abstractions.Common
         /// </summary>
         public static bool IsOK(this VerifyDeviceAndPinErrorEnum value)
         {
-            var result = value == VerifyDeviceAndPinErrorEnum.OK_NoErrors;
-            return result;
+            return value == VerifyDeviceAndPinErrorEnum.OK_NoErrors;
         }
     }
 }

@@ -52,8 +52,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
         {
             lock (LOCK_OBJ)
             {
-                var result = CheckInternal(connectionData, null, false, writeResultToLog);
-                return result;
+                return CheckInternal(connectionData, null, false, writeResultToLog);
             }
         }
 
@@ -65,8 +64,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
         {
             lock (LOCK_OBJ)
             {
-                var result = CheckInternal(null, connectionString, true, writeResultToLog);
-                return result;
+                return CheckInternal(null, connectionString, true, writeResultToLog);
             }
         }
 

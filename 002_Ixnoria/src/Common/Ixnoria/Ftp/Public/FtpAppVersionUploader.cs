@@ -47,7 +47,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                 var valueTuple = await _ftpFileUploader.UploadFile(uploadUrl, zipWithFilesContent);
                 if (uploadFileList)
                 {
-                    var qwe = await _ftpFileUploader.UploadFile(fileListUploadUrl, fileListContent);
+                    await _ftpFileUploader.UploadFile(fileListUploadUrl, fileListContent);
                 }
 
                 // Both returned values come from the zip upload; the file list upload result is

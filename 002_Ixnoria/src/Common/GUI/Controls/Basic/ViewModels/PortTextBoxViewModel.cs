@@ -47,8 +47,7 @@ namespace Ixnoria.Common.GUI.Controls.Basic.ViewModels {
         }
 
         private bool ValidatePort(string s) {
-            var result = int.TryParse(s, out int val) && val < 65536 && val > 0;
-            return result;
+            return int.TryParse(s, out int val) && val < 65536 && val > 0;
         }
 
         public PortTextBoxViewModel() { }

@@ -14,8 +14,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public.Data
         /// </summary>
         public override string ToString()
         {
-            var result = Name;
-            return result;
+            return Name;
         }
     }
 }

@@ -126,8 +126,7 @@ namespace Ixnoria.Common.Shared.Behaviours.Abstraction.PipelineBehaviour
         public bool IsSet<TDataChunk>() where TDataChunk : class, IPipelineContextDataChunk
         {
             var dataType = typeof(TDataChunk);
-            var result = _dataChunks.ContainsKey(dataType);
-            return result;
+            return _dataChunks.ContainsKey(dataType);
         }
     }
 }

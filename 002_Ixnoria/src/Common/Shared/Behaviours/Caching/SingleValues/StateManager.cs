@@ -121,8 +121,7 @@ public class StateManager<T> : IStateBroadcaster<T>, IAsyncStateBroadcaster<T>, 
             if (value == null)
                 return "<null>";
 
-            var result = toStringConverter.Invoke(value);
-            return result;
+            return toStringConverter.Invoke(value);
         }
     }
 
