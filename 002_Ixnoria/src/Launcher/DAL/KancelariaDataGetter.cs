@@ -38,8 +38,8 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
   public (Option<KancelariaRichData>, EKancelariaDataStatus) GetKancelariaData(
     IConnectionStringData connectionStringData)
   {
-    Ixnoria.Common.Shared.DataContainers.KomornikBasicData komornikBasicData1 = null;
-    Ixnoria.Common.Shared.DataContainers.DBInitialization.DBConnectionParams dbConnectionParams1 = null;
+    Ixnoria.Common.Shared.DataContainers.KomornikBasicData komornikBasicData = null;
+    Ixnoria.Common.Shared.DataContainers.DBInitialization.DBConnectionParams dbConnectionParams = null;
     BailiffSprawyCount bailiffSprawyCount = null;
     List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay> sprawyData = null;
     // An exception skips the remaining steps. Values read before it are kept, so the basic data
@@ -47,21 +47,21 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
     try
     {
       IDatabaseVault databaseVault = DatabaseVault.Enter(connectionStringData);
-      komornikBasicData1 = databaseVault.GetKomornikBasicData() as Ixnoria.Common.Shared.DataContainers.KomornikBasicData;
-      dbConnectionParams1 = databaseVault.GetDbParams();
+      komornikBasicData = databaseVault.GetKomornikBasicData() as Ixnoria.Common.Shared.DataContainers.KomornikBasicData;
+      dbConnectionParams = databaseVault.GetDbParams();
       DateTime now = DateTime.Now;
-      int year1 = now.Year;
+      int currentYear = now.Year;
       // The previous year is taken from the same clock reading as the current year, so both agree
       // around midnight on New Year's Eve. On 29 Feb, AddYears(-1) gives 28 Feb, which is still
       // the previous year.
-      int year2 = now.AddYears(-1).Year;
-      Func<Ixnoria.Common.Shared.DataContainers.TinySprawa, bool> func = x => ((IEnumerable<ETypSprawy>) KancelariaDataGetter._supportedTypes).Contains<ETypSprawy>(x.Typ);
+      int previousYear = now.AddYears(-1).Year;
+      Func<Ixnoria.Common.Shared.DataContainers.TinySprawa, bool> isSupportedType = x => ((IEnumerable<ETypSprawy>) KancelariaDataGetter._supportedTypes).Contains<ETypSprawy>(x.Typ);
       // Each query passes the same year as both bounds, so each array holds one year's cases.
-      Ixnoria.Common.Shared.DataContainers.TinySprawa[] array1 = databaseVault.GetTinySprawy(year2, year2).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(func).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
-      Ixnoria.Common.Shared.DataContainers.TinySprawa[] array2 = databaseVault.GetTinySprawy(year1, year1).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(func).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
-      SprawyCount sprawyCount1 = new SprawyCount(array1.Length, ESprawyRange.SingleYear, new int?(year2));
-      SprawyCount sprawyCount2 = new SprawyCount(array2.Length, ESprawyRange.SingleYear, new int?(year1));
-      bailiffSprawyCount = new BailiffSprawyCount(sprawyCount1, sprawyCount2);
+      Ixnoria.Common.Shared.DataContainers.TinySprawa[] previousYearSprawy = databaseVault.GetTinySprawy(previousYear, previousYear).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(isSupportedType).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
+      Ixnoria.Common.Shared.DataContainers.TinySprawa[] currentYearSprawy = databaseVault.GetTinySprawy(currentYear, currentYear).Where<Ixnoria.Common.Shared.DataContainers.TinySprawa>(isSupportedType).ToArray<Ixnoria.Common.Shared.DataContainers.TinySprawa>();
+      SprawyCount previousYearCount = new SprawyCount(previousYearSprawy.Length, ESprawyRange.SingleYear, new int?(previousYear));
+      SprawyCount currentYearCount = new SprawyCount(currentYearSprawy.Length, ESprawyRange.SingleYear, new int?(currentYear));
+      bailiffSprawyCount = new BailiffSprawyCount(previousYearCount, currentYearCount);
       sprawyData = this.GetSprawyData(databaseVault);
     }
     catch (Exception ex)
@@ -70,9 +70,9 @@ public class KancelariaDataGetter(IKancelariaSprawyCountProcessor kancelariaSpra
     }
     // Basic data is checked before the database parameters, so when both are missing the status is
     // ErrorKomornikData.
-    if (komornikBasicData1 == null)
+    if (komornikBasicData == null)
       return (Option.None<KancelariaRichData>(), EKancelariaDataStatus.ErrorKomornikData);
-    return dbConnectionParams1 == null ? (Option.None<KancelariaRichData>(), EKancelariaDataStatus.ErrorDBParams) : (Option.Some<KancelariaRichData>(new KancelariaRichData(komornikBasicData1, dbConnectionParams1, bailiffSprawyCount, sprawyData)), EKancelariaDataStatus.Success);
+    return dbConnectionParams == null ? (Option.None<KancelariaRichData>(), EKancelariaDataStatus.ErrorDBParams) : (Option.Some<KancelariaRichData>(new KancelariaRichData(komornikBasicData, dbConnectionParams, bailiffSprawyCount, sprawyData)), EKancelariaDataStatus.Success);
   }
 
   private List<Ixnoria.WebServers.Models.LicenseServer.OrganizationModels.SprawyKomornicze.SprawyCountSingleDay> GetSprawyData(
