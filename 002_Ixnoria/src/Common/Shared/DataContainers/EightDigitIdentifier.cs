@@ -39,11 +39,11 @@ namespace Ixnoria.Common.Shared.DataContainers
         {
             // Null input becomes an empty string, which fails the length check and yields null
             // instead of throwing.
-            var _x2 = dirtyEightDigitIdentifier?.CleanNumberOnlyDigits() ?? string.Empty;
+            var digitsOnly = dirtyEightDigitIdentifier?.CleanNumberOnlyDigits() ?? string.Empty;
 
             // Only the length is checked here, so whatever the cleaning leaves must be eight
             // characters; for example "12-345-678" cleans to "12345678" and passes.
-            return _x2.Length == 8 ? new EightDigitIdentifier(_x2) : null;
+            return digitsOnly.Length == 8 ? new EightDigitIdentifier(digitsOnly) : null;
         }
 
         /// <summary>

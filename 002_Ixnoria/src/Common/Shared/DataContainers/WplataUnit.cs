@@ -101,37 +101,37 @@ namespace Ixnoria.Common.Shared.DataContainers
             }
 
             // Only the calendar day counts; the time of day is ignored in equality and hashing.
-            var flag1 = this.Data.Date == wplata.Data.Date;
+            var sameDate = this.Data.Date == wplata.Data.Date;
             // Two blank names count as equal. The Equals call is reached only when at least one
             // side is not blank.
-            var flag2 = (string.IsNullOrWhiteSpace(this.DlaKogoPieniadzeNazwaRazem) &&
+            var sameDlaKogo = (string.IsNullOrWhiteSpace(this.DlaKogoPieniadzeNazwaRazem) &&
                          string.IsNullOrWhiteSpace(wplata.DlaKogoPieniadzeNazwaRazem)) ||
                         this.DlaKogoPieniadzeNazwaRazem.Equals(wplata.DlaKogoPieniadzeNazwaRazem);
-            var flag3 = (string.IsNullOrWhiteSpace(this.OdKogoPieniadzeNazwaRazem) &&
+            var sameOdKogo = (string.IsNullOrWhiteSpace(this.OdKogoPieniadzeNazwaRazem) &&
                          string.IsNullOrWhiteSpace(wplata.OdKogoPieniadzeNazwaRazem)) ||
                         this.OdKogoPieniadzeNazwaRazem.Equals(wplata.OdKogoPieniadzeNazwaRazem);
-            // A null ledger id equals 0 here, unlike flag5 and flag6, which also require both
-            // sides to agree on HasValue.
-            var flag4 = this.Id_ksiega_pieniezna.GetValueOrDefault() == wplata.Id_ksiega_pieniezna.GetValueOrDefault();
-            var flag5 = this.Id_odbiorca_pieniedzy.GetValueOrDefault() ==
+            // A null ledger id equals 0 here, unlike sameOdbiorcaPieniedzy and sameOsobaWplacajaca,
+            // which also require both sides to agree on HasValue.
+            var sameKsiegaPieniezna = this.Id_ksiega_pieniezna.GetValueOrDefault() == wplata.Id_ksiega_pieniezna.GetValueOrDefault();
+            var sameOdbiorcaPieniedzy = this.Id_odbiorca_pieniedzy.GetValueOrDefault() ==
                         wplata.Id_odbiorca_pieniedzy.GetValueOrDefault() &&
                         this.Id_odbiorca_pieniedzy.HasValue == wplata.Id_odbiorca_pieniedzy.HasValue;
-            var flag6 = this.Id_osoba_wplacajaca.GetValueOrDefault() == wplata.Id_osoba_wplacajaca.GetValueOrDefault() &&
+            var sameOsobaWplacajaca = this.Id_osoba_wplacajaca.GetValueOrDefault() == wplata.Id_osoba_wplacajaca.GetValueOrDefault() &&
                         this.Id_osoba_wplacajaca.HasValue == wplata.Id_osoba_wplacajaca.HasValue;
-            var flag7 = IsPozaKsiega_aka_UposledzonyWpis == wplata.IsPozaKsiega_aka_UposledzonyWpis;
-            var flag8 = IsUznanie_aka_UposledzonyWpis == wplata.IsUznanie_aka_UposledzonyWpis;
+            var samePozaKsiega = IsPozaKsiega_aka_UposledzonyWpis == wplata.IsPozaKsiega_aka_UposledzonyWpis;
+            var sameUznanie = IsUznanie_aka_UposledzonyWpis == wplata.IsUznanie_aka_UposledzonyWpis;
             // Amounts equal after rounding to 2 places, e.g. 10.004 and 10.001 both give 10.00.
-            var flag9 = Math.Round(this.Kwota, 2) == Math.Round(wplata.Kwota, 2);
-            var flag10 = this.RodzajWplaty == wplata.RodzajWplaty;
-            var flag11 = this.RodzajWplatySubType == wplata.RodzajWplatySubType;
-            var flag12 = flag1 && flag2 && flag3 && flag4 && flag5 && flag6 && flag7 && flag8 && flag9 && flag10 && flag11;
+            var sameKwota = Math.Round(this.Kwota, 2) == Math.Round(wplata.Kwota, 2);
+            var sameRodzajWplaty = this.RodzajWplaty == wplata.RodzajWplaty;
+            var sameRodzajWplatySubType = this.RodzajWplatySubType == wplata.RodzajWplatySubType;
+            var flag12 = sameDate && sameDlaKogo && sameOdKogo && sameKsiegaPieniezna && sameOdbiorcaPieniedzy && sameOsobaWplacajaca && samePozaKsiega && sameUznanie && sameKwota && sameRodzajWplaty && sameRodzajWplatySubType;
             return flag12;
         }
 
         public override bool Equals(object? obj)
         {
-            var flag = obj is IWplataUnit wplata;
-            var flag2 = flag && this.Equals((IWplataUnit)obj);
+            var isWplataUnit = obj is IWplataUnit wplata;
+            var flag2 = isWplataUnit && this.Equals((IWplataUnit)obj);
             return flag2;
         }
 
