@@ -331,9 +331,7 @@ namespace Ixnoria.Common.Shared.DataContainers
                 .ToArray()
                 ?? [];
 
-            var result2 = result;
-
-            return result2;
+            return result;
         }
 
         /// <summary>
@@ -350,9 +348,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             // 10.005 becomes 10.00, while 10.015 becomes 10.02.
             result = Math.Round(result, 2);
 
-            var result2 = result;
-
-            return result2;
+            return result;
         }
 
         /// <summary>

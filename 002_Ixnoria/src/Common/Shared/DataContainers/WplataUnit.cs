@@ -124,15 +124,13 @@ namespace Ixnoria.Common.Shared.DataContainers
             var sameKwota = Math.Round(this.Kwota, 2) == Math.Round(wplata.Kwota, 2);
             var sameRodzajWplaty = this.RodzajWplaty == wplata.RodzajWplaty;
             var sameRodzajWplatySubType = this.RodzajWplatySubType == wplata.RodzajWplatySubType;
-            var flag12 = sameDate && sameDlaKogo && sameOdKogo && sameKsiegaPieniezna && sameOdbiorcaPieniedzy && sameOsobaWplacajaca && samePozaKsiega && sameUznanie && sameKwota && sameRodzajWplaty && sameRodzajWplatySubType;
-            return flag12;
+            return sameDate && sameDlaKogo && sameOdKogo && sameKsiegaPieniezna && sameOdbiorcaPieniedzy && sameOsobaWplacajaca && samePozaKsiega && sameUznanie && sameKwota && sameRodzajWplaty && sameRodzajWplatySubType;
         }
 
         public override bool Equals(object? obj)
         {
             var isWplataUnit = obj is IWplataUnit wplata;
-            var flag2 = isWplataUnit && this.Equals((IWplataUnit)obj);
-            return flag2;
+            return isWplataUnit && this.Equals((IWplataUnit)obj);
         }
 
         /// <summary>
