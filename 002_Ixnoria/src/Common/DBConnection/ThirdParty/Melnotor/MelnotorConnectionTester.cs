@@ -52,8 +52,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
         {
             lock (LOCK_OBJ)
             {
-                var result = CheckInternal(connectionData, null, false, writeResultToLog);
-                return result;
+                return CheckInternal(connectionData, null, false, writeResultToLog);
             }
         }
 
@@ -65,8 +64,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
         {
             lock (LOCK_OBJ)
             {
-                var result = CheckInternal(null, connectionString, true, writeResultToLog);
-                return result;
+                return CheckInternal(null, connectionString, true, writeResultToLog);
             }
         }
 
@@ -217,7 +215,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.SQLServer, EMelnotor.KancelariaKomornika, exceptions,
                 connString, KK_MSSQL_QUERY)
                 ? EMelnotor.KancelariaKomornika
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KK_POSTGREST(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -230,7 +228,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.PostgreSQL, EMelnotor.KancelariaKomornika, exceptions,
                 connString, KK_POSTGRES_QUERY)
                 ? EMelnotor.KancelariaKomornika
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KSQL_SQLSERVER(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -243,7 +241,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.SQLServer, EMelnotor.KomornikSQL, exceptions,
                 connString, KSQL_MSSQL_QUERY)
                 ? EMelnotor.KomornikSQL
-                : (EMelnotor?)null;
+                : null;
         }
 
         private void Try_KSQL_POSTGREST(List<ConnectingFailedException> exceptions, string connString, ref EMelnotor? thirdPartyApp)
@@ -256,7 +254,7 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
             thirdPartyApp = TryConnectInternal(EDBProvider.PostgreSQL, EMelnotor.KomornikSQL, exceptions,
                 connString, KSQL_POSTGRES_QUERY)
                 ? EMelnotor.KomornikSQL
-                : (EMelnotor?)null;
+                : null;
         }
 
         /// <summary>
@@ -279,13 +277,13 @@ namespace Ixnoria.Common.DBConnection.ThirdParty.Melnotor
                 bool isPostgres = provider == EDBProvider.PostgreSQL;
 
                 conn = isPostgres
-                    ? (DbConnection)new NpgsqlConnection(connString)
+                    ? new NpgsqlConnection(connString)
                     : new SqlConnection(connString);
 
                 conn.Open();
 
                 cmd = isPostgres
-                    ? (DbCommand)new NpgsqlCommand(query, (NpgsqlConnection)conn)
+                    ? new NpgsqlCommand(query, (NpgsqlConnection)conn)
                     : new SqlCommand(query, (SqlConnection)conn);
 
                 // ExecuteNonQuery is enough here: the probe only needs the table to exist, and
