@@ -142,7 +142,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
         private bool CheckIsAnuWplatBezposrednia(List<KKWyplatyWierzycielowi> wyplatyWierzycielowi)
         {
             // A null list counts as having no direct payments; payout type 20 is the one flagged.
-            return wyplatyWierzycielowi?.Any(x => x.Typ_wyplaty == 20) ?? false;
+            return wyplatyWierzycielowi?.Any(x => x.Typ_wyplaty == (int)ETypWyplaty.WyplataBezposrednia) ?? false;
         }
     }
 }

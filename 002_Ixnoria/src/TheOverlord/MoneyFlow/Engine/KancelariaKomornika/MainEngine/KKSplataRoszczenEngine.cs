@@ -34,7 +34,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
                     if (context.InputData.AreOsobyPresent)
                         porta = context.InputData.Porta.Where(x => x.Id_ksiega == item.Id_ksiega_pieniezna).ToList();
 
-                    var roszet = item.Typ_wyplaty != 0 ? context.Roszczenia.FirstOrDefault() : null;
+                    var roszet = item.Typ_wyplaty != (int)ETypWyplaty.RozliczAutomatycznie ? context.Roszczenia.FirstOrDefault() : null;
 
                     // When the first claim is dated after the payout, the payout date is moved to
                     // the claim date, but only if a later payout of the same type exists; the
@@ -54,9 +54,9 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
         private bool IsTypWyplatyWierzycielowiProper(KKWyplatyWierzycielowi item)
         {
             // Only these payout type codes count as claim repayments; every other code is skipped.
-            bool x = item.Typ_wyplaty == 0 || item.Typ_wyplaty == 5 || item.Typ_wyplaty == 6 || item.Typ_wyplaty == 7 || item.Typ_wyplaty == 8 || item.Typ_wyplaty == 9
-                || item.Typ_wyplaty == 10 || item.Typ_wyplaty == 11 || item.Typ_wyplaty == 12 || item.Typ_wyplaty == 14 || item.Typ_wyplaty == 15 || item.Typ_wyplaty == 16
-                || item.Typ_wyplaty == 17 || item.Typ_wyplaty == 20;
+            bool x = item.Typ_wyplaty == (int)ETypWyplaty.RozliczAutomatycznie || item.Typ_wyplaty == (int)ETypWyplaty.KosztyProcesu || item.Typ_wyplaty == (int)ETypWyplaty.KosztyKlauzuli || item.Typ_wyplaty == (int)ETypWyplaty.ZasadzoneKosztyAdwokackie || item.Typ_wyplaty == (int)ETypWyplaty.KosztyPoprzedniejEgzekucji || item.Typ_wyplaty == (int)ETypWyplaty.KosztyAdwpokackieWPostepowaniuEgzekucyjnym
+                || item.Typ_wyplaty == (int)ETypWyplaty.KosztyInne || item.Typ_wyplaty == (int)ETypWyplaty.ZwrotZaliczkiWierzycielowi || item.Typ_wyplaty == (int)ETypWyplaty.ZwrotOplatyWierzyciela || item.Typ_wyplaty == (int)ETypWyplaty.SplataNaleznosciGlownej || item.Typ_wyplaty == (int)ETypWyplaty.SplataOdsetek || item.Typ_wyplaty == (int)ETypWyplaty.Zaleglosci
+                || item.Typ_wyplaty == (int)ETypWyplaty.RatyZalegle || item.Typ_wyplaty == (int)ETypWyplaty.WyplataBezposrednia;
             return x;
         }
     }
