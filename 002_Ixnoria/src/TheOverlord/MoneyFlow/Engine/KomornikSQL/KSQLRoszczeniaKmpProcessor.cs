@@ -68,7 +68,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                 // earliest month, and CleanRaty takes the day of the last one.
                 List<KSQLRata> ratySprawy = rata.Where(x => x.IdRataSprawy == item.Id && x.Data < _dataPracy).OrderBy(x => x.Data).ToList();
 
-                if (item.TypRaty == 1) //zwykłe alimenty
+                if (item.TypRaty == (int)Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.AlimentyZwykle) //zwykłe alimenty
                 {
                     _ratyAlimentyZwykle.AddRange(WyliczRaty(ratySprawy, odsetkiAlim, Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.AlimentyZwykle, _dataPracy));
                     // Only ordinary maintenance adds to the enforced value and installment count.
@@ -77,17 +77,17 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
                     WyliczWartoscEgzekwowanegoSwiadczeniaSwiadczenpowtarzajacych(ratySprawy, context);
                 }
 
-                if (item.TypRaty == 4) //Fundusz alimentacyjny
+                if (item.TypRaty == (int)Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL) //Fundusz alimentacyjny
                 {
                     _ratyFAL.AddRange(WyliczRaty(ratySprawy, odsetkiAlim, Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.FAL, _dataPracy, item));
                 }
 
-                if (item.TypRaty == 3) //UWW
+                if (item.TypRaty == (int)Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW) //UWW
                 {
                     _ratyUWW.AddRange(WyliczRaty(ratySprawy, odsetkiAlim, Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.UWW, _dataPracy));
                 }
 
-                if (item.TypRaty == 2) //ZUS
+                if (item.TypRaty == (int)Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS) //ZUS
                 {
                     _ratyZUS.AddRange(WyliczRaty(ratySprawy, odsetkiAlim, Engine.KomornikSQL.Enum.ERodzajRoszczeniaKmp.ZUS, _dataPracy));
                 }

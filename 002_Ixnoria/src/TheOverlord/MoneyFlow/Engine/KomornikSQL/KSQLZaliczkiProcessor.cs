@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnoria.Common.Log;
+using Ixnoria.Common.Shared.Abstractions.Enums;
 using Ixnoria.Common.Shared.Abstractions.TheOverlord.Enums;
 using Ixnoria.Common.Shared.DataContainers;
 using Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL.Interfaces;
@@ -45,7 +46,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
         //Wyszukanie wpłat należności
         var kspNaleznosciWplata = kspNaleznosci
             .Join(pienWplacajacy, a => a.IdKsp, b => b.Ident, (kspNa, kspp) => new { kspNa, kspp })
-            .Where(a => a.kspNa.TypKwoty == 23 || a.kspNa.TypKwoty == 25 || a.kspNa.TypKwoty == 36)
+            .Where(a => a.kspNa.TypKwoty == (int)ETypKwotyKSQL.SplataZaliczkiNaOplatyStale || a.kspNa.TypKwoty == (int)ETypKwotyKSQL.SplataZaliczkiNaWydatki || a.kspNa.TypKwoty == (int)ETypKwotyKSQL.SplataPodatkuVAT)
             .Select(a => a.kspNa);
 
         // Shared across both loops and overwritten before every use, so no earlier value leaks
@@ -115,7 +116,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
         //Dodanie zaliczek z KspNaleznosci
         foreach (var item in kspNaleznosciWplata)
         {
-            if (item.TypKwoty == 36)
+            if (item.TypKwoty == (int)ETypKwotyKSQL.SplataPodatkuVAT)
             {
                 wierzycielSad = CzyWierzycielSad(wierzyciel, kspWplacajacy, item);
 
@@ -135,7 +136,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 );
             }
 
-            if (item.TypKwoty == 23)
+            if (item.TypKwoty == (int)ETypKwotyKSQL.SplataZaliczkiNaOplatyStale)
             {
                 wierzycielSad = CzyWierzycielSad(wierzyciel, kspWplacajacy, item);
 
@@ -150,7 +151,7 @@ internal class KSQLZaliczkiProcessor : IKSQLZaliczkiProcessor, ILoggable
                 );
             }
 
-            if (item.TypKwoty == 25)
+            if (item.TypKwoty == (int)ETypKwotyKSQL.SplataZaliczkiNaWydatki)
             {
                 wierzycielSad = CzyWierzycielSad(wierzyciel, kspWplacajacy, item);
                 var kwota = item.Kwota + item.Odsetki;
