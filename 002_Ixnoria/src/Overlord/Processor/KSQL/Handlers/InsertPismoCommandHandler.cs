@@ -9,6 +9,7 @@ using Ixnoria.Overlord.Core.Connection.Services;
 using Ixnoria.Overlord.Core.SqlHelpers;
 using Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities;
 using Ixnoria.Overlord.DAL.KSQL.Services.Interfaces;
+using Ixnoria.Overlord.Processor.KSQL.Data;
 using Ixnoria.Overlord.Processor.KSQL.Handlers.Base;
 using Ixnoria.Overlord.Processor.KSQL.Services.Interfaces;
 using Ixnoria.Overlord.Tasks;
@@ -70,7 +71,7 @@ internal class InsertPismoCommandHandler : KSQLCommandTaskHandlerBase<InsertPism
             Data = dataCzynnosci,
             DataZakl = dataCzynnosci,
             NazwaCzynnosci = command.NazwaCzynnosci,
-            Kod = 11,
+            Kod = (int)ETypCzynnosci.Pismo,
             StanCzynnosci = 2,
             IdPracownika = pracownik.Ident,
             IdSprawy = command.IdSprawy

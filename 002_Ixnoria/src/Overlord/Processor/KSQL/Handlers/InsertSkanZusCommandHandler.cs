@@ -59,7 +59,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 Data = czynnoscData,
                 DataZakl = czynnoscData,
                 NazwaCzynnosci = (command.NazwaCzynnosci.Length <= 1024) ? command.NazwaCzynnosci : command.NazwaCzynnosci.Substring(0, 1024),
-                Kod = 10,
+                Kod = (int)ETypCzynnosci.CzynnoscObca,
                 StanCzynnosci = 2,
                 IdPracownika = pracownikId,
                 IdSprawy = command.IdSprawy
