@@ -77,7 +77,7 @@ namespace Ixnoria.Common.Shared.DataContainers
             // it; a null input also becomes Indywidualne, so the result is never null.
             var result = rodzajRoszczenia == ERodzajRoszczenia.RoszczenieUWW || rodzajRoszczenia == ERodzajRoszczenia.RoszczenieZUS
                 ? ERodzajOprocentowania.BrakOprocentowania
-                : rodzajRoszczenia != ERodzajRoszczenia.RoszczenieNFAL && (int?)input == 5
+                : rodzajRoszczenia != ERodzajRoszczenia.RoszczenieNFAL && input == ERodzajOprocentowania.OdsetkiNFAL
                     ? ERodzajOprocentowania.Indywidualne
                     : input != null
                         ? input.Value
