@@ -239,7 +239,7 @@ namespace Ixnoria.WebServers.Client.APIManagers
 				{
                     return new(new TimeoutNegativeResponse((int)(_httpClient?.Timeout.TotalSeconds ?? -1)).ToWebServerError(), requestId);
 				}
-                else if ((int?)code == 503)
+                else if (code == HttpStatusCode.ServiceUnavailable)
                 {
                     return new(new ServerUnreachableNegativeResponse().ToWebServerError(), requestId);
                 }
