@@ -1,3 +1,5 @@
+using Ixnoria.Common.Mail.Configuration;
+
 namespace Ixnoria.Common.Mail.Internal
 {
     /// <summary>
@@ -11,7 +13,7 @@ namespace Ixnoria.Common.Mail.Internal
             displayName: "Listonosz",
             password: "<PASSWORD>",
             imapHost: "mail.mailer.example",
-            imapPort: 993,
+            imapPort: (int)MailConfiguration.IMAPPortEnum.IMAPSSL,
             smtpPort: 465)]
         OverlordAddress = 0x00,
 
@@ -24,7 +26,7 @@ namespace Ixnoria.Common.Mail.Internal
             displayName: "Listonosz",
             password: "<PASSWORD>",
             imapHost: "mail.mailer.example",
-            imapPort: 993,
+            imapPort: (int)MailConfiguration.IMAPPortEnum.IMAPSSL,
             smtpPort: 465)]
         ListonoszIxnoria = 0x1,
     }
