@@ -19,7 +19,7 @@ namespace Ixnoria.Tests.Common
 		private const string User = "kancelaria@ixnoria.test";
 
 		private static MailClient Client(string password, int smtpPort = 25, string sentCatalog = "Sent")
-			=> new MailClient(User, password, new SMTPConfiguration("127.0.0.1", smtpPort, User, "Kancelaria"), new POP3Configuration("127.0.0.1", POP3PortEnum.POP3), new IMAPConfiguration("127.0.0.1", 143, sentCatalog));
+			=> new MailClient(User, password, new SMTPConfiguration("127.0.0.1", smtpPort, User, "Kancelaria"), new POP3Configuration("127.0.0.1", POP3PortEnum.POP3), new IMAPConfiguration("127.0.0.1", IMAPPortEnum.IMAP, sentCatalog));
 
 		[Fact]
 		public void MessageIsSentSavedToSentAndReceived()
