@@ -16,7 +16,6 @@ public static class SftpAccessor
 			: address.ServerAddress;
 
 		// Returned unconnected; the caller must connect and dispose it.
-		var client = new SftpClient(serverAddress, FtpData.L_MA_ZDA_VARIABLE, FtpData.P_MA_ZDA_VARIABLE);
-		return client;
+		return new SftpClient(serverAddress, FtpData.L_MA_ZDA_VARIABLE, FtpData.P_MA_ZDA_VARIABLE);
 	}
 }

@@ -23,9 +23,7 @@ namespace Ixnoria
 					// Expects the arity suffix, as in "List`1"; a generic name without a backtick
 					// makes Substring throw, which the catch turns into the full type name.
 					var name = type.Name.Substring(0, type.Name.IndexOf('`'));
-					var res = name + "<" + string.Join(",", descGenericTypeArguments) + ">";
-
-					return res;
+					return name + "<" + string.Join(",", descGenericTypeArguments) + ">";
 				}
 				else
 				{
@@ -49,9 +47,7 @@ namespace Ixnoria
 		{
 			var memberInfos = GetMembersIncludingInheritedTypes(type, bindingFlags);
 			// Null when no member has this name; overloads share one entry per name.
-			var memberInfo = memberInfos.FirstOrDefault(x => x.Name == serachedMemberName);
-
-			return memberInfo;
+			return memberInfos.FirstOrDefault(x => x.Name == serachedMemberName);
 		}
 
 		public static MemberInfo[] GetMembersIncludingInheritedTypes(this Type type)
@@ -64,8 +60,7 @@ namespace Ixnoria
 			var members = new Dictionary<string, MemberInfo>();
 			FetchMembers(type, bindingFlags, members);
 
-			var membersArray = members.Values.ToArray();
-			return membersArray;
+			return members.Values.ToArray();
 		}
 
 		public static PropertyInfo[] GetPropertiesIncludingInheritedTypes(this Type type)

@@ -502,8 +502,7 @@ namespace Ixnoria.ConfigurationVerifier
             // earlier catch text.
             if (!anyFailed)
             {
-                var failedReportSB = string.Join("; ", protocolResults.Where(q => failedResults.Contains(q.Key)).Select(q => $"[{q.Key}]: {q.Value.Message}"));
-                failedReport = failedReportSB;
+                failedReport = string.Join("; ", protocolResults.Where(q => failedResults.Contains(q.Key)).Select(q => $"[{q.Key}]: {q.Value.Message}"));
             }
             else if (protocolResults.Count == 1)
             {

@@ -568,8 +568,7 @@ namespace Ixnoria.Contents
                 return string.Empty;
             }
 
-            string result = string.Join(" ", input.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Trim();
-            return result;
+            return string.Join(" ", input.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Trim();
         }
     }
 }

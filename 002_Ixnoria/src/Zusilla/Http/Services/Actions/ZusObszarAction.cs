@@ -123,9 +123,7 @@ namespace Ixnoria.Zusilla.Http.Services.Actions
 
             // The area only counts as opened once this post also succeeds. Its result, not the
             // page's, is what gets returned.
-            var postCurrencyParamsResult = await ProcessRequestAsync(EZusRequest.PostCurrencyParams);
-
-            return postCurrencyParamsResult;
+            return await ProcessRequestAsync(EZusRequest.PostCurrencyParams);
         }
     }
 }

@@ -158,8 +158,7 @@ public static class ConnectionChecker
             var cnEndIndex = certDN.IndexOf(@",", cnStartIndex);
             // With no comma after the CN, the name runs to the end of the subject.
             if (cnEndIndex < 0) cnEndIndex = certDN.Length;
-            var cn = certDN.Substring(cnStartIndex, cnEndIndex - cnStartIndex);
-            return cn;
+            return certDN.Substring(cnStartIndex, cnEndIndex - cnStartIndex);
         }
     }
 
