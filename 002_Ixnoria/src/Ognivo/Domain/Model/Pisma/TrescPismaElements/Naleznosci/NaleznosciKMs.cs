@@ -16,14 +16,14 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
     /// </summary>
     public sealed class NaleznosciKMS : OgnivoEntity
     {
-        private readonly Maybe<KwotaZRozbiciemWalutowym> amin;
-        private readonly Maybe<KwotaZRozbiciemWalutowym> amio;
-        private readonly Maybe<KwotaZRozbiciemWalutowym> amip;
-        private readonly Maybe<KwotaZRozbiciemWalutowym> amiq;
-        private readonly Maybe<KwotaPLNiVAT> amir;
-        private readonly Maybe<KwotaZRozbiciemWalutowym> amis;
-        private readonly Maybe<KwotaWPLN> amit;
-        private readonly Maybe<KwotaWPLN> amiu;
+        private readonly Maybe<KwotaZRozbiciemWalutowym> _grzywny;
+        private readonly Maybe<KwotaZRozbiciemWalutowym> _karyPieniezne;
+        private readonly Maybe<KwotaZRozbiciemWalutowym> _oplatyIKosztyPostepowania;
+        private readonly Maybe<KwotaZRozbiciemWalutowym> _kosztyPoprzedniejEgzekucji;
+        private readonly Maybe<KwotaPLNiVAT> _oplataEgzekucyjna;
+        private readonly Maybe<KwotaZRozbiciemWalutowym> _kosztyZastepstwaWEgzekucji;
+        private readonly Maybe<KwotaWPLN> _wydatkiGotowkowe;
+        private readonly Maybe<KwotaWPLN> _kosztPrzelewu;
 
         /// <summary>
         /// A null argument becomes an empty Maybe, so the builder can pass only the amounts it was
@@ -31,26 +31,26 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
         /// </summary>
         internal NaleznosciKMS([CanBeNull] KwotaZRozbiciemWalutowym grzywny = null, [CanBeNull] KwotaZRozbiciemWalutowym karyPieniezne = null, [CanBeNull] KwotaZRozbiciemWalutowym oplatyIKosztyPostepowania = null, [CanBeNull] KwotaZRozbiciemWalutowym kosztyPoprzedniejEgzekucji = null, [CanBeNull] KwotaPLNiVAT oplataEgzekucyjna = null, [CanBeNull] KwotaZRozbiciemWalutowym kosztyZastepstwaWEgzekucji = null, [CanBeNull] KwotaWPLN wydatkiGotowkowe = null, [CanBeNull] KwotaWPLN kosztPrzelewu = null)
         {
-            amin = grzywny.ToMaybe();
-            amio = karyPieniezne.ToMaybe();
-            amip = oplatyIKosztyPostepowania.ToMaybe();
-            amiq = kosztyPoprzedniejEgzekucji.ToMaybe();
-            amir = oplataEgzekucyjna.ToMaybe();
-            amis = kosztyZastepstwaWEgzekucji.ToMaybe();
-            amit = wydatkiGotowkowe.ToMaybe();
-            amiu = kosztPrzelewu.ToMaybe();
+            _grzywny = grzywny.ToMaybe();
+            _karyPieniezne = karyPieniezne.ToMaybe();
+            _oplatyIKosztyPostepowania = oplatyIKosztyPostepowania.ToMaybe();
+            _kosztyPoprzedniejEgzekucji = kosztyPoprzedniejEgzekucji.ToMaybe();
+            _oplataEgzekucyjna = oplataEgzekucyjna.ToMaybe();
+            _kosztyZastepstwaWEgzekucji = kosztyZastepstwaWEgzekucji.ToMaybe();
+            _wydatkiGotowkowe = wydatkiGotowkowe.ToMaybe();
+            _kosztPrzelewu = kosztPrzelewu.ToMaybe();
             // Runs last because IsValid reads every field assigned above.
             ValidateBrutally();
         }
 
-        public Maybe<KwotaZRozbiciemWalutowym> Grzywny => amin;
-        public Maybe<KwotaZRozbiciemWalutowym> KaryPieniezne => amio;
-        public Maybe<KwotaZRozbiciemWalutowym> OplatyIKosztyPostepowania => amip;
-        public Maybe<KwotaZRozbiciemWalutowym> KosztyPoprzedniejEgzekucji => amiq;
-        public Maybe<KwotaPLNiVAT> OplataEgzekucyjna => amir;
-        public Maybe<KwotaZRozbiciemWalutowym> KosztyZastepstwaWEgzekucji => amis;
-        public Maybe<KwotaWPLN> WydatkiGotowkowe => amit;
-        public Maybe<KwotaWPLN> KosztPrzelewu => amiu;
+        public Maybe<KwotaZRozbiciemWalutowym> Grzywny => _grzywny;
+        public Maybe<KwotaZRozbiciemWalutowym> KaryPieniezne => _karyPieniezne;
+        public Maybe<KwotaZRozbiciemWalutowym> OplatyIKosztyPostepowania => _oplatyIKosztyPostepowania;
+        public Maybe<KwotaZRozbiciemWalutowym> KosztyPoprzedniejEgzekucji => _kosztyPoprzedniejEgzekucji;
+        public Maybe<KwotaPLNiVAT> OplataEgzekucyjna => _oplataEgzekucyjna;
+        public Maybe<KwotaZRozbiciemWalutowym> KosztyZastepstwaWEgzekucji => _kosztyZastepstwaWEgzekucji;
+        public Maybe<KwotaWPLN> WydatkiGotowkowe => _wydatkiGotowkowe;
+        public Maybe<KwotaWPLN> KosztPrzelewu => _kosztPrzelewu;
         /// <summary>
         /// True when no transfer cost was given or when the given cost is below zero. A cost of
         /// exactly zero gives false.
