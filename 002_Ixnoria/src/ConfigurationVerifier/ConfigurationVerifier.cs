@@ -493,14 +493,13 @@ namespace Ixnoria.ConfigurationVerifier
             // Deferred query; it is re-evaluated by Any and again inside the Contains filter
             // below, so protocolResults must not change between these uses.
             var failedResults = protocolResults.Where(q => q.Value.State != MailResultEnum.OK).Select(q => q.Key);
-            // anyFailed is true when no protocol failed, so it reads as "all passed" and is passed
-            // as the success flag; the branches below depend on that inverted meaning.
-            var anyFailed = !failedResults.Any();
+            // True when no protocol failed; passed on as the success flag.
+            var isSuccess = !failedResults.Any();
 
             // Entered only when at least one tested protocol failed; the report joins only the
             // failed protocols, for example "[POP3]: message; [SMTP]: message", and overwrites any
             // earlier catch text.
-            if (!anyFailed)
+            if (!isSuccess)
             {
                 failedReport = string.Join("; ", protocolResults.Where(q => failedResults.Contains(q.Key)).Select(q => $"[{q.Key}]: {q.Value.Message}"));
             }
@@ -515,17 +514,17 @@ namespace Ixnoria.ConfigurationVerifier
                 ActiveLogger.Instance.Log("Test połączenia zakończony sukcesem: " + string.Join(", ", protocolResults.Keys), "IxnoriaPocztaSettings");
             }
 
-            return new ConfigurationVerifyResult(failedReport, anyFailed, protocolResults);
+            return new ConfigurationVerifyResult(failedReport, isSuccess, protocolResults);
         }
 
         /// <summary>
-        /// Passes if FullPath names an existing directory or file. Here anyFailed is the success
-        /// flag, true only after the existence check.
+        /// Passes if FullPath names an existing directory or file. The success flag is true only
+        /// after the existence check.
         /// </summary>
         public static ConfigurationVerifyResult TestConfiguration(ThirdPartyApplicationConfiguration conf)
         {
             string? failedReport = string.Empty;
-            bool anyFailed = false;
+            bool isSuccess = false;
             if (conf == null)
             {
                 throw new ArgumentNullException(nameof(ThirdPartyApplicationConfiguration));
@@ -548,11 +547,11 @@ namespace Ixnoria.ConfigurationVerifier
                 }
 
                 ActiveLogger.Instance.Log($"Ścieżka {appName} poprawna: {conf.FullPath}");
-                anyFailed = true;
+                isSuccess = true;
             }
             catch (Exception ex)
             {
-                anyFailed = false;
+                isSuccess = false;
 
                 if (ex is UnauthorizedAccessException)
                 {
@@ -591,20 +590,19 @@ namespace Ixnoria.ConfigurationVerifier
                     ActiveLogger.Instance.LogError(failedReport = $"Wykryto nieobsługiwany wyjątek dla ścieżki " + conf.FullPath, ex);
                 }
 
-                return new ConfigurationVerifyResult(failedReport, anyFailed);
+                return new ConfigurationVerifyResult(failedReport, isSuccess);
             }
 
-            return new ConfigurationVerifyResult(string.Empty, anyFailed);
+            return new ConfigurationVerifyResult(string.Empty, isSuccess);
         }
 
         /// <summary>
-        /// Passes if the letters folder can be created and a file written in it; as above,
-        /// anyFailed is the success flag.
+        /// Passes if the letters folder can be created and a file written in it.
         /// </summary>
         public static ConfigurationVerifyResult TestConfiguration(CommonConfiguration conf)
         {
             string? failedReport = string.Empty;
-            bool anyFailed = false;
+            bool isSuccess = false;
             if (conf == null)
             {
                 throw new ArgumentNullException(nameof(CommonConfiguration));
@@ -627,11 +625,11 @@ namespace Ixnoria.ConfigurationVerifier
                 }
 
                 ActiveLogger.Instance.Log($"Ścieżka testowa poprawna: {conf.PismaIxnoriaPath}");
-                anyFailed = true;
+                isSuccess = true;
             }
             catch (Exception ex)
             {
-                anyFailed = false;
+                isSuccess = false;
 
                 if (ex is UnauthorizedAccessException)
                 {
@@ -666,10 +664,10 @@ namespace Ixnoria.ConfigurationVerifier
                     ActiveLogger.Instance.LogError(failedReport = $"Wykryto nieobsługiwany wyjątek dla ścieżki " + conf.PismaIxnoriaPath, ex);
                 }
 
-                return new ConfigurationVerifyResult(failedReport, anyFailed);
+                return new ConfigurationVerifyResult(failedReport, isSuccess);
             }
 
-            return new ConfigurationVerifyResult(string.Empty, anyFailed);
+            return new ConfigurationVerifyResult(string.Empty, isSuccess);
         }
 
         /// <summary>
@@ -707,13 +705,13 @@ namespace Ixnoria.ConfigurationVerifier
             var connectionChecking = await ConnectionChecker.CheckConnectionAsync(certificate, conf.CertificateSetting.CertificatePIN, conf.KodUzytkownika, conf.KodUczestnika, CreateCertificateManagerFactory, EEnvironment.Production);
             // Report text is the error description when the check returned an error, otherwise
             // empty; success follows CanConnect, not the error.
-            var str = new ConfigurationVerifyResult(connectionChecking.Error.HasValue ? connectionChecking.Error.Value.Description() : "", connectionChecking.CanConnect, connectionChecking);
-            ActiveLogger.Instance.Log(str.ToString(), "ConfigurationVerifier");
+            var result = new ConfigurationVerifyResult(connectionChecking.Error.HasValue ? connectionChecking.Error.Value.Description() : "", connectionChecking.CanConnect, connectionChecking);
+            ActiveLogger.Instance.Log(result.ToString(), "ConfigurationVerifier");
 
             // Passed as a factory so the connection check builds its certificate manager from the
             // certificate and PIN it is given.
             static ICertificateManager CreateCertificateManagerFactory(X509Certificate2 cert, string pin) => new CertificateManager(cert, pin);
-            return str;
+            return result;
         }
     }
 }
