@@ -39,9 +39,9 @@ public sealed class MiesiacRokWymagalnosciRaty: OgnivoEntity
 
         // Zero-padded so the value always has the shape yyyy-MM, e.g. year 2024 and month 3 give
         // "2024-03".
-        var month2 = month.ToString().PadLeft(2, '0');
+        var paddedMonth = month.ToString().PadLeft(2, '0');
 
-        Value = $"{year}-{month2}";
+        Value = $"{year}-{paddedMonth}";
     }
 
     public string Value { get; }

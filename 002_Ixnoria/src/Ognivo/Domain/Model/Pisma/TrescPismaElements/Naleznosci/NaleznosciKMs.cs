@@ -65,7 +65,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
         {
             // KosztPrzelewu is left out here, so a notice carrying only a transfer cost is
             // invalid.
-            var necessaryDataEmpty = Grzywny.HasValue || KaryPieniezne.HasValue || OplatyIKosztyPostepowania.HasValue ||
+            var anyNecessaryDataPresent = Grzywny.HasValue || KaryPieniezne.HasValue || OplatyIKosztyPostepowania.HasValue ||
                                      KosztyPoprzedniejEgzekucji.HasValue || OplataEgzekucyjna.HasValue || KosztyZastepstwaWEgzekucji.HasValue || WydatkiGotowkowe.HasValue;
 
             // All figures are added as raw decimals, whatever their currency. For example, fines
@@ -93,7 +93,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
                                   (KosztyZastepstwaWEgzekucji.Value?.RozbicieWalutowe.Value?.CzescWWalucie?.Sum(x => x.Kwota) ??
                                   0) +
                                   (WydatkiGotowkowe.Value?.KwotaPLN ?? 0)) > 0;
-            return necessaryDataEmpty && isGreaterThan0;
+            return anyNecessaryDataPresent && isGreaterThan0;
         }
     }
 
