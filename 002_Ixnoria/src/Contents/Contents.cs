@@ -391,24 +391,24 @@ namespace Ixnoria.Contents
         {
             // The resource string is re-encoded as UTF-8 so that the reader's encoding matches the
             // encoding declared in the XML header.
-            byte[] byteArray1 = Encoding.UTF8.GetBytes(Resources.Content);
+            byte[] contentBytes = Encoding.UTF8.GetBytes(Resources.Content);
             var xmlSerializer = new XmlSerializer(typeof(Napisy));
-            Napisy ixnoriaContents_1 = new Napisy();
+            Napisy ixnoriaContents = new Napisy();
 
-            using (MemoryStream memoryStream = new MemoryStream(byteArray1))
+            using (MemoryStream memoryStream = new MemoryStream(contentBytes))
             using (StreamReader streamReader = new StreamReader(memoryStream, Encoding.UTF8))
             {
-                ixnoriaContents_1 = (Napisy)xmlSerializer.Deserialize(streamReader);
+                ixnoriaContents = (Napisy)xmlSerializer.Deserialize(streamReader);
 
             }
 
             // This dereferences Pouczenie.Skarga and RODO with no null checks, so the XML must
             // contain both elements.
-            ixnoriaContents_1 = AddWyjustowanie(ixnoriaContents_1);
+            ixnoriaContents = AddWyjustowanie(ixnoriaContents);
             // This runs after AddWyjustowanie, so the fallback text it sets never receives the
             // marker.
-            HotFix(ixnoriaContents_1);
-            _ixnoriaContents = ixnoriaContents_1;
+            HotFix(ixnoriaContents);
+            _ixnoriaContents = ixnoriaContents;
         }
 
         public static Napisy IxnoriaContents
