@@ -20,22 +20,22 @@ public class KancelariaSprawyCountProcessor : IKancelariaSprawyCountProcessor
     // with different times gives separate entries. Empty input gives an empty list.
     IEnumerable<IGrouping<DateTime, TinySprawa>> dayGroupings = sprawy.Where<TinySprawa>(x => x.DataWniosku_aka_DataWplywu.HasValue).ToLookup<TinySprawa, DateTime>(x => x.DataWniosku_aka_DataWplywu.Value);
     List<SprawyCountSingleDay> sprawyCountSingleDayList = new List<SprawyCountSingleDay>();
-    foreach (IGrouping<DateTime, TinySprawa> grouping1 in dayGroupings)
+    foreach (IGrouping<DateTime, TinySprawa> dayGrouping in dayGroupings)
     {
       // Each day is stored as a compressed integer key rather than a DateTime.
-      int key = DateCompressor.Transform(grouping1.Key);
-      IEnumerable<IGrouping<ETypSprawy, TinySprawa>> groupings = grouping1.ToLookup<TinySprawa, ETypSprawy>(x => x.Typ);
+      int key = DateCompressor.Transform(dayGrouping.Key);
+      IEnumerable<IGrouping<ETypSprawy, TinySprawa>> typeGroupings = dayGrouping.ToLookup<TinySprawa, ETypSprawy>(x => x.Typ);
       SprawyCountSingleDay countSingleDay = new SprawyCountSingleDay()
       {
         Sprawy = new List<SprawyCountSingleType>(),
         TimeSpan = key
       };
-      foreach (IGrouping<ETypSprawy, TinySprawa> grouping2 in groupings)
+      foreach (IGrouping<ETypSprawy, TinySprawa> typeGrouping in typeGroupings)
       {
         SprawyCountSingleType sprawyCountSingleType = new SprawyCountSingleType()
         {
-          TypSprawy = grouping2.Key,
-          Count = grouping2.Count<TinySprawa>()
+          TypSprawy = typeGrouping.Key,
+          Count = typeGrouping.Count<TinySprawa>()
         };
         countSingleDay.Sprawy.Add(sprawyCountSingleType);
       }

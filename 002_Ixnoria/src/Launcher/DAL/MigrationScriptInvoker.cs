@@ -40,20 +40,20 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
 
   public (bool Success, Exception? Exception) Migrate(string script)
   {
-    (bool, Exception) valueTuple;
+    (bool, Exception) result;
     try
     {
       // PostgreSQL runs the whole script as one command through the base class. SQL Server splits
       // the script into pieces and uses its own connection.
-      valueTuple = this._connectionStringData.IsPostgres ? this.ExecuteCommand<(bool, Exception)>(command => this.MigratePostgreSQL(command, script)) : this.ExceuteMigrateMSSQL(script);
+      result = this._connectionStringData.IsPostgres ? this.ExecuteCommand<(bool, Exception)>(command => this.MigratePostgreSQL(command, script)) : this.ExceuteMigrateMSSQL(script);
     }
     catch (Exception ex)
     {
-      valueTuple = (false, ex);
+      result = (false, ex);
     }
     // Once the counter passes the threshold, each further failure is logged and alerted, and the
     // call returns success with no exception.
-    if (!valueTuple.Item1)
+    if (!result.Item1)
     {
       ++MigrationScriptInvoker._migrationFailCounter;
       if (MigrationScriptInvoker._migrationFailCounter > MigrationScriptInvoker.Acceptable_Amount_Of_Failures)
@@ -65,7 +65,7 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
         return (true, null);
       }
     }
-    return valueTuple;
+    return result;
   }
 
   private (bool Success, Exception? Exception) MigratePostgreSQL(
@@ -97,9 +97,9 @@ internal class MigrationScriptInvoker : DbBase, Ixnoria.Common.Log.ILoggable
       dbConnection.Open();
       // Pieces run in order on one connection without a transaction. A failure stops the remaining
       // pieces, and earlier pieces stay applied.
-      foreach (string text in migrationScript.Split(this._separator, StringSplitOptions.RemoveEmptyEntries))
+      foreach (string scriptPiece in migrationScript.Split(this._separator, StringSplitOptions.RemoveEmptyEntries))
       {
-        dbCommand.CommandText = text;
+        dbCommand.CommandText = scriptPiece;
         dbCommand.ExecuteNonQuery();
       }
     }

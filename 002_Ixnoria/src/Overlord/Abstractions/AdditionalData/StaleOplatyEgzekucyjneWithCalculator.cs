@@ -89,19 +89,19 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
         {
             // Null when the separate 53a_1 wage is unset, even if the general wage is set.
             // Example: a wage of 7000.00 gives 140.0000.
-            bool num = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.HasValue;
-            object obj;
-            if (!num)
+            bool hasWynagrodzenie = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.HasValue;
+            object result;
+            if (!hasWynagrodzenie)
             {
-                obj = null;
+                result = null;
             }
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.GetValueOrDefault();
-                decimal num2 = value * new decimal(2, 0, 0, false, 2);
-                obj = num2;
+                decimal dwaProcent = value * new decimal(2, 0, 0, false, 2);
+                result = dwaProcent;
             }
-            return (decimal?)obj;
+            return (decimal?)result;
         }
     }
     public decimal? Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS
@@ -109,19 +109,19 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
         get
         {
             // Null when the wage is unset. Example: a wage of 7000.00 gives 1750.0000.
-            bool num = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.HasValue;
-            object obj;
-            if (!num)
+            bool hasWynagrodzenie = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.HasValue;
+            object result;
+            if (!hasWynagrodzenie)
             {
-                obj = null;
+                result = null;
             }
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.GetValueOrDefault();
-                decimal num2 = value * new decimal(25, 0, 0, false, 2);
-                obj = num2;
+                decimal dwadziesciaPiecProcent = value * new decimal(25, 0, 0, false, 2);
+                result = dwadziesciaPiecProcent;
             }
-            return (decimal?)obj;
+            return (decimal?)result;
         }
     }
 
@@ -134,21 +134,21 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             return;
         }
 
-        decimal num = sprawa.MoneyFlowData.Splata_Zaliczki_Na_Oplaty_Stale;
-        this.Log("Koszty stałe:" + num);
+        decimal splataZaliczki = sprawa.MoneyFlowData.Splata_Zaliczki_Na_Oplaty_Stale;
+        this.Log("Koszty stałe:" + splataZaliczki);
         System.Collections.Generic.IReadOnlyList<Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny> koszty = sprawa.KosztyEgzekucyjne.OeData.Koszty;
         this.Log("Wyciągnięte elem:" + koszty.Count);
-        decimal num2 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UKK_44_wierzyciel)?.KwotaN_NoVat ?? decimal.Zero;
-        this.Log("KwotaN_NoVat:" + num2);
-        decimal num3 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UKK_44_wierzyciel)?.KwotaS_Wierzyciel_NoVat ?? decimal.Zero;
-        this.Log("KwotaS_Wierzyciel_NoVat:" + num3);
+        decimal kwotaNNoVat = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UKK_44_wierzyciel)?.KwotaN_NoVat ?? decimal.Zero;
+        this.Log("KwotaN_NoVat:" + kwotaNNoVat);
+        decimal kwotaSWierzycielNoVat = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UKK_44_wierzyciel)?.KwotaS_Wierzyciel_NoVat ?? decimal.Zero;
+        this.Log("KwotaS_Wierzyciel_NoVat:" + kwotaSWierzycielNoVat);
         // The creditor amount counts only when both the N and S amounts of the 44 entry are
         // exactly 100. A missing entry gives zero for both, so the fee becomes zero.
-        if (num2 == new decimal(100) && num3 == new decimal(100))
+        if (kwotaNNoVat == new decimal(100) && kwotaSWierzycielNoVat == new decimal(100))
         {
             // Subtracts the advance already paid, floored at zero. Example: 100 minus an advance
             // of 30 gives 70, and an advance of 120 gives 0.
-            Oe_UKK_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = ((!(num3 < num)) ? new decimal?(num3 - num) : new decimal?(decimal.Zero));
+            Oe_UKK_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = ((!(kwotaSWierzycielNoVat < splataZaliczki)) ? new decimal?(kwotaSWierzycielNoVat - splataZaliczki) : new decimal?(decimal.Zero));
         }
         else
         {
@@ -159,107 +159,107 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
 
     public void CalculateUoksie(IOverlordSprawa sprawa)
     {
-        decimal? num = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS;
+        decimal? wynagrodzenie = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS;
         // Without the general wage nothing is computed and both UOKSIE results keep their earlier
         // values.
-        if (!num.HasValue)
+        if (!wynagrodzenie.HasValue)
         {
             return;
         }
 
         this.Log("Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS " + Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS);
         System.Collections.Generic.IReadOnlyList<Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny> koszty = sprawa.KosztyEgzekucyjne.OeData.Koszty;
-        decimal? num2 = new decimal?(decimal.Zero);
-        decimal? num3 = new decimal?(decimal.Zero);
-        decimal? num4 = new decimal?(decimal.Zero);
-        decimal? num5 = new decimal?(decimal.Zero);
+        decimal? stala53a1 = new decimal?(decimal.Zero);
+        decimal? stala53a2 = new decimal?(decimal.Zero);
+        decimal? stala57 = new decimal?(decimal.Zero);
+        decimal? stala58 = new decimal?(decimal.Zero);
         // Each lookup takes only the first entry of its type. A missing entry counts as zero.
-        decimal num6 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_1_wierzyciel)?.KwotaS_Suma_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_53a_1_wierzyciel:" + num6);
-        decimal num7 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaN_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik wyl:" + num7);
-        decimal num8 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik pot:" + num8);
-        decimal num9 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaS_Dluznik_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik sum:" + num9);
-        decimal num10 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaS_Wierzyciel_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik wierzyciel:" + num10);
-        decimal num11 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_57_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_57_dluznik:" + num11);
-        decimal num12 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_58_dluznik)?.KwotaN_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_58_dluznik" + num12);
-        decimal num13 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_58_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
-        this.Log("wyeksportowana Oe_UOKSIE_58_dluznik pot:" + num13);
+        decimal kwotaSSuma53a1 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_1_wierzyciel)?.KwotaS_Suma_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_53a_1_wierzyciel:" + kwotaSSuma53a1);
+        decimal kwotaN53a2 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaN_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik wyl:" + kwotaN53a2);
+        decimal kwotaPZ53a2 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik pot:" + kwotaPZ53a2);
+        decimal kwotaSDluznik53a2 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaS_Dluznik_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik sum:" + kwotaSDluznik53a2);
+        decimal kwotaSWierzyciel53a2 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_2_dluznik)?.KwotaS_Wierzyciel_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_53a_2_dluznik wierzyciel:" + kwotaSWierzyciel53a2);
+        decimal kwotaPZ57 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_57_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_57_dluznik:" + kwotaPZ57);
+        decimal kwotaN58 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_58_dluznik)?.KwotaN_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_58_dluznik" + kwotaN58);
+        decimal kwotaPZ58 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_58_dluznik)?.KwotaPZ_WithVat ?? decimal.Zero;
+        this.Log("wyeksportowana Oe_UOKSIE_58_dluznik pot:" + kwotaPZ58);
         this.Log("Wyliczona zmienna: Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS = " + Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS);
-        if (num6 > decimal.Zero)
+        if (kwotaSSuma53a1 > decimal.Zero)
         {
             // Caps the creditor's 53a_1 amount at 2 percent of the 53a_1 wage. If that wage is
-            // unset, both comparisons with null are false, so num2 stays 0.
-            if (num6 <= Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
+            // unset, both comparisons with null are false, so stala53a1 stays 0.
+            if (kwotaSSuma53a1 <= Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
             {
-                num2 = new decimal?(num6);
+                stala53a1 = new decimal?(kwotaSSuma53a1);
             }
-            else if (num6 > Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
+            else if (kwotaSSuma53a1 > Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
             {
-                num2 = Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS;
+                stala53a1 = Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS;
             }
-            this.Log("efekt UOKSIE_stala_Oe_obciazajaca_wierzyciel_pismo_n = " + num2);
+            this.Log("efekt UOKSIE_stala_Oe_obciazajaca_wierzyciel_pismo_n = " + stala53a1);
         }
 
-        if (num2 > decimal.Zero)
+        if (stala53a1 > decimal.Zero)
         {
             // What remains of the general wage after the capped 53a_1 amount. It limits the
             // debtor's 53a_2 amount.
-            decimal? num14 = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS - num2;
-            this.Log("pozostałosci = " + num14);
-            if (num7 > num14)
+            decimal? pozostalosc = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS - stala53a1;
+            this.Log("pozostałosci = " + pozostalosc);
+            if (kwotaN53a2 > pozostalosc)
             {
                 this.Log("pozostałosci 2 = ");
                 // When the remainder is exceeded, the remainder is used, less the debtor-paid sum
                 // if one exists. Example: a wage of 7000 with a 53a_1 amount of 140 leaves 6860. A
                 // 53a_2 amount of 8000 with 500 paid gives 6360.
-                num3 = (num9 > decimal.Zero) ? (num14 - num9) : num14;
+                stala53a2 = (kwotaSDluznik53a2 > decimal.Zero) ? (pozostalosc - kwotaSDluznik53a2) : pozostalosc;
             }
-            else if (num7 > decimal.Zero)
+            else if (kwotaN53a2 > decimal.Zero)
             {
                 this.Log("pozostałosci 1 = ");
-                num3 = new decimal?((num9 > decimal.Zero) ? (num7 - num9) : num7);
+                stala53a2 = new decimal?((kwotaSDluznik53a2 > decimal.Zero) ? (kwotaN53a2 - kwotaSDluznik53a2) : kwotaN53a2);
             }
         }
 
-        num4 = new decimal?(num11);
-        this.Log("zwykły 53a2 = " + num4);
+        stala57 = new decimal?(kwotaPZ57);
+        this.Log("zwykły 53a2 = " + stala57);
         this.Log("58_25 = " + Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS);
         // The 58 PZ amount counts only while the 58 N amount stays within 25 percent of the wage,
         // and otherwise it is zero. The wage is non-null here, so exactly one branch runs.
-        if (num12 <= Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
+        if (kwotaN58 <= Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
         {
-            num5 = new decimal?(num13);
+            stala58 = new decimal?(kwotaPZ58);
         }
-        else if (num12 > Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
+        else if (kwotaN58 > Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
         {
-            num5 = new decimal?(decimal.Zero);
+            stala58 = new decimal?(decimal.Zero);
         }
 
-        this.Log("58_25 ok = " + num5);
-        decimal num22 = sprawa.MoneyFlowData.Splata_Zaliczki_Na_Oplaty_Stale;
-        this.Log("Splata_Zaliczki_Na_Oplaty_Stale = " + num22);
-        // The advance offset is the smaller of num2 and the advance paid. Example: num2 of 140
-        // with an advance of 200 gives an offset of 140.
-        decimal? num23 = (num2 < num22) ? num2 : new decimal?(num22);
-        this.Log("a = " + num23);
+        this.Log("58_25 ok = " + stala58);
+        decimal splataZaliczki = sprawa.MoneyFlowData.Splata_Zaliczki_Na_Oplaty_Stale;
+        this.Log("Splata_Zaliczki_Na_Oplaty_Stale = " + splataZaliczki);
+        // The advance offset is the smaller of stala53a1 and the advance paid. Example: stala53a1
+        // of 140 with an advance of 200 gives an offset of 140.
+        decimal? odliczenieZaliczki = (stala53a1 < splataZaliczki) ? stala53a1 : new decimal?(splataZaliczki);
+        this.Log("a = " + odliczenieZaliczki);
         if (sprawa.Typ == ETypSprawy.Km || sprawa.Typ == ETypSprawy.GKm)
         {
             // The Km/GKm result includes the 53a amounts and is rounded to 2 places. The KMS/KMP
-            // result below leaves out num2 and num3, is not rounded, and can be negative.
-            decimal? num35 = num2 + num3 + num4 + num5 - num23;
+            // result below leaves out stala53a1 and stala53a2, is not rounded, and can be negative.
+            decimal? stalaKmGkm = stala53a1 + stala53a2 + stala57 + stala58 - odliczenieZaliczki;
             // Value is safe here because every operand is non-null at this point.
-            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = new decimal?(System.Math.Round(num35.Value, 2));
+            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = new decimal?(System.Math.Round(stalaKmGkm.Value, 2));
             this.Log("efekt Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = " + Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n);
         }
         else if (sprawa.Typ == ETypSprawy.Kms || sprawa.Typ == ETypSprawy.Kmp)
         {
-            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KMS_i_KMP_pismo_n = num4 + num5 - num23;
+            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KMS_i_KMP_pismo_n = stala57 + stala58 - odliczenieZaliczki;
             this.Log("Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KMS_i_KMP_pismo_n = " + Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KMS_i_KMP_pismo_n);
         }
     }

@@ -44,7 +44,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                 string uploadUrl = $"{currentCatalog}.zip";
                 string fileListUploadUrl = $"{currentCatalog}.txt";
 
-                var valueTuple = await _ftpFileUploader.UploadFile(uploadUrl, zipWithFilesContent);
+                var zipUploadResult = await _ftpFileUploader.UploadFile(uploadUrl, zipWithFilesContent);
                 if (uploadFileList)
                 {
                     await _ftpFileUploader.UploadFile(fileListUploadUrl, fileListContent);
@@ -52,7 +52,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
 
                 // Both returned values come from the zip upload; the file list upload result is
                 // never returned.
-                return (valueTuple.Item1, valueTuple.Item2);
+                return (zipUploadResult.Item1, zipUploadResult.Item2);
             });
         }
     }

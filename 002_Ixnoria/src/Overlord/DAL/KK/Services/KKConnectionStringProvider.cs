@@ -65,13 +65,13 @@ internal class KKConnectionStringProvider(DatabasesInfo dbNames, IConnectionInfo
         // message.
         if (_detectedDatabases.PismaDbs.Count() == 0)
             throw new ArgumentOutOfRangeException("Brak baz Pism");
-        int value = _detectedDatabases.PismaDbs.Max((DatabaseInfo x) => x.Year);
+        int newestYear = _detectedDatabases.PismaDbs.Max((DatabaseInfo x) => x.Year);
         // The year is reported before the lookup, so the callback still runs even if the later
         // number lookup throws.
         Action<int>? action = yearAssigner;
         if (action != null)
-            action(value);
-        return GetConnectionStringToPismaDatabase(value, databaseNumberAssigner);
+            action(newestYear);
+        return GetConnectionStringToPismaDatabase(newestYear, databaseNumberAssigner);
     }
 
     public virtual IConnectionString GetConnectionStringToSkanyDatabase(int year, int? number)
@@ -96,11 +96,11 @@ internal class KKConnectionStringProvider(DatabasesInfo dbNames, IConnectionInfo
         // message.
         if (_detectedDatabases.SkanyDbs.Count() == 0)
             throw new ArgumentOutOfRangeException("Brak baz Skany");
-        int value = _detectedDatabases.SkanyDbs.Max((DatabaseInfo x) => x.Year);
+        int newestYear = _detectedDatabases.SkanyDbs.Max((DatabaseInfo x) => x.Year);
         Action<int>? action = yearAssigner;
         if (action != null)
-            action(value);
-        return GetConnectionStringToSkanyDatabase(value, databaseNumberAssigner);
+            action(newestYear);
+        return GetConnectionStringToSkanyDatabase(newestYear, databaseNumberAssigner);
     }
 
     /// <summary>
@@ -109,37 +109,37 @@ internal class KKConnectionStringProvider(DatabasesInfo dbNames, IConnectionInfo
     /// </summary>
     private IConnectionString GetConnectionStringToNewestDatabaseForGivenYear(int year, IEnumerable<DatabaseInfo> infos, string dbType, Action<int?>? databaseNumberAssigner = null)
     {
-        DatabaseInfo[] array = infos.Where((DatabaseInfo x) => x.Year == year).ToArray();
-        if (array.Length == 0)
+        DatabaseInfo[] databasesForYear = infos.Where((DatabaseInfo x) => x.Year == year).ToArray();
+        if (databasesForYear.Length == 0)
             throw new ArgumentOutOfRangeException("Brak baz " + dbType + " dla podanego roku " + year);
         // Numbered databases take priority over unnumbered ones for the same year.
-        DatabaseInfo[] array2 = array.Where((DatabaseInfo x) => x.Number.HasValue).ToArray();
+        DatabaseInfo[] numberedDatabases = databasesForYear.Where((DatabaseInfo x) => x.Number.HasValue).ToArray();
         DatabaseInfo databaseInfo;
-        if (array2.Length != 0)
+        if (numberedDatabases.Length != 0)
         {
             // Max is evaluated again for every element, so this costs quadratic time in the number
             // of databases for the year.
-            databaseInfo = array2.First((DatabaseInfo x) => x.Number == array2.Max((DatabaseInfo y) => y.Number!.Value));
-            Action<int?>? action = databaseNumberAssigner;
-            if (action != null)
+            databaseInfo = numberedDatabases.First((DatabaseInfo x) => x.Number == numberedDatabases.Max((DatabaseInfo y) => y.Number!.Value));
+            Action<int?>? numberAssigner = databaseNumberAssigner;
+            if (numberAssigner != null)
             {
                 int? number = databaseInfo.Number;
                 // Number is never null in this branch, so GetValueOrDefault always yields the real
                 // number.
-                action(number.GetValueOrDefault());
+                numberAssigner(number.GetValueOrDefault());
             }
         }
         else
         {
             // Never null here, because the array was checked to be non-empty; with several
             // unnumbered databases the first one listed wins.
-            databaseInfo = array.FirstOrDefault();
-            Action<int?>? action2 = databaseNumberAssigner;
-            if (action2 != null)
+            databaseInfo = databasesForYear.FirstOrDefault();
+            Action<int?>? numberAssigner = databaseNumberAssigner;
+            if (numberAssigner != null)
             {
                 int? number = null;
                 // Null tells the caller that the chosen database has no number.
-                action2(number);
+                numberAssigner(number);
             }
         }
         return _mainDbConnectionInfo.ChangeDatabase(databaseInfo.DatabaseName).ToConnectionString();
