@@ -14,11 +14,10 @@ namespace Ixnoria.Overlord.Abstractions.AdditionalData;
 public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILoggable
 {
     /// <summary>
-    /// decimal(lo, mid, hi, negative, scale) gives 25 scaled by 10^-2, so 0.25. The 2 percent
-    /// multiplier below is 0.02.
+    /// 25 percent as a multiplier, 0.25. The 2 percent multiplier below is 0.02.
     /// </summary>
-    private static readonly decimal MULTIPLIER_25_Percent = new decimal(25, 0, 0, false, 2);
-    private static readonly decimal MULTIPLIER_2_Percent = new decimal(2, 0, 0, false, 2);
+    private static readonly decimal MULTIPLIER_25_Percent = 0.25m;
+    private static readonly decimal MULTIPLIER_2_Percent = 0.02m;
 
     private decimal? przecietneWynagrodzenie;
     public decimal? Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS
@@ -98,7 +97,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.GetValueOrDefault();
-                decimal dwaProcent = value * new decimal(2, 0, 0, false, 2);
+                decimal dwaProcent = value * 0.02m;
                 result = dwaProcent;
             }
             return (decimal?)result;
@@ -118,7 +117,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.GetValueOrDefault();
-                decimal dwadziesciaPiecProcent = value * new decimal(25, 0, 0, false, 2);
+                decimal dwadziesciaPiecProcent = value * 0.25m;
                 result = dwadziesciaPiecProcent;
             }
             return (decimal?)result;
@@ -144,7 +143,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
         this.Log("KwotaS_Wierzyciel_NoVat:" + kwotaSWierzycielNoVat);
         // The creditor amount counts only when both the N and S amounts of the 44 entry are
         // exactly 100. A missing entry gives zero for both, so the fee becomes zero.
-        if (kwotaNNoVat == new decimal(100) && kwotaSWierzycielNoVat == new decimal(100))
+        if (kwotaNNoVat == 100m && kwotaSWierzycielNoVat == 100m)
         {
             // Subtracts the advance already paid, floored at zero. Example: 100 minus an advance
             // of 30 gives 70, and an advance of 120 gives 0.

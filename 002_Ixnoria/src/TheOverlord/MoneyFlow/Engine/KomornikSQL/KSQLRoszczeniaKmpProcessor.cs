@@ -468,7 +468,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
 
                 DateTime dataRaty = GetDateTimeSafe(item.Data.Year, item.Data.Month, ileDni);
                 DateTime dataKoncowa = item.DataKoncowa ?? dataPracy;
-                decimal kwotaRaty = new decimal();
+                decimal kwotaRaty = 0m;
 
                 _logManager.Log("rataItem: ", "WyliczRaty", "-", 390);
 
@@ -681,7 +681,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KomornikSQL
             int dniMiesiaca = DateTime.DaysInMonth(data.Year, data.Month);
             int dni = czyOstatniaRata ? dataDo.Day : dataDo.Subtract(data).Days + 1;
             _logManager.Log("int ileRat = czyOstatniaRata ? {dataDo.Day} : ({dataDo} - {data}).Days + 1", "WyliczPierwszaOstatniaRate", "-", 580);
-            decimal init = new decimal();
+            decimal init = 0m;
             init = Math.Round((kwota.Value / dniMiesiaca) * dni, 2);
             _logManager.Log(": {init}", "WyliczPierwszaOstatniaRate", "-", 584);
             return init;
