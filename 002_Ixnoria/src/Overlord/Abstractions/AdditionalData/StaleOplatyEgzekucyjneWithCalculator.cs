@@ -97,7 +97,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.GetValueOrDefault();
-                decimal dwaProcent = value * 0.02m;
+                decimal dwaProcent = value * MULTIPLIER_2_Percent;
                 result = dwaProcent;
             }
             return (decimal?)result;
@@ -117,7 +117,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.GetValueOrDefault();
-                decimal dwadziesciaPiecProcent = value * 0.25m;
+                decimal dwadziesciaPiecProcent = value * MULTIPLIER_25_Percent;
                 result = dwadziesciaPiecProcent;
             }
             return (decimal?)result;
