@@ -424,7 +424,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok
         private Func<string, DbCommand> GetCommandFactory()
         =>
             this._dbProvider == EDBProvider.PostgreSQL
-            ? (Func<string, DbCommand>)(query =>
+            ? (query =>
                 new NpgsqlCommand(
                     query + ENDING_POSTGRES,
                     (NpgsqlConnection)this._connection,
@@ -440,7 +440,7 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok
         private Action<DbCommand, string, object> GetCommandParamAdder()
         =>
             this._dbProvider == EDBProvider.PostgreSQL
-            ? (Action<DbCommand, string, object>)((cmd, paramName, value) =>
+            ? ((cmd, paramName, value) =>
                 ((NpgsqlCommand)cmd).Parameters.Add(
                     new NpgsqlParameter(paramName, value ?? DBNull.Value)
                 ))
