@@ -151,7 +151,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
         }
         else
         {
-            Oe_UKK_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = new decimal?(decimal.Zero);
+            Oe_UKK_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = decimal.Zero;
         }
         this.Log("Efekt: " + Oe_UKK_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n);
     }
@@ -168,10 +168,10 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
 
         this.Log("Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS " + Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS);
         System.Collections.Generic.IReadOnlyList<Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny> koszty = sprawa.KosztyEgzekucyjne.OeData.Koszty;
-        decimal? stala53a1 = new decimal?(decimal.Zero);
-        decimal? stala53a2 = new decimal?(decimal.Zero);
-        decimal? stala57 = new decimal?(decimal.Zero);
-        decimal? stala58 = new decimal?(decimal.Zero);
+        decimal? stala53a1 = decimal.Zero;
+        decimal? stala53a2 = decimal.Zero;
+        decimal? stala57 = decimal.Zero;
+        decimal? stala58 = decimal.Zero;
         // Each lookup takes only the first entry of its type. A missing entry counts as zero.
         decimal kwotaSSuma53a1 = koszty.FirstOrDefault((Ixnoria.Common.Shared.Abstractions.TheOverlord.IKosztEgzekucyjny x) => x.DBValueType == EDBValue.Oe_UOKSIE_53a_1_wierzyciel)?.KwotaS_Suma_WithVat ?? decimal.Zero;
         this.Log("wyeksportowana Oe_UOKSIE_53a_1_wierzyciel:" + kwotaSSuma53a1);
@@ -196,7 +196,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             // unset, both comparisons with null are false, so stala53a1 stays 0.
             if (kwotaSSuma53a1 <= Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
             {
-                stala53a1 = new decimal?(kwotaSSuma53a1);
+                stala53a1 = kwotaSSuma53a1;
             }
             else if (kwotaSSuma53a1 > Oe_UOKSIE_53a_1_2_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
             {
@@ -222,22 +222,22 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else if (kwotaN53a2 > decimal.Zero)
             {
                 this.Log("pozostałosci 1 = ");
-                stala53a2 = new decimal?((kwotaSDluznik53a2 > decimal.Zero) ? (kwotaN53a2 - kwotaSDluznik53a2) : kwotaN53a2);
+                stala53a2 = (kwotaSDluznik53a2 > decimal.Zero) ? (kwotaN53a2 - kwotaSDluznik53a2) : kwotaN53a2;
             }
         }
 
-        stala57 = new decimal?(kwotaPZ57);
+        stala57 = kwotaPZ57;
         this.Log("zwykły 53a2 = " + stala57);
         this.Log("58_25 = " + Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS);
         // The 58 PZ amount counts only while the 58 N amount stays within 25 percent of the wage,
         // and otherwise it is zero. The wage is non-null here, so exactly one branch runs.
         if (kwotaN58 <= Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
         {
-            stala58 = new decimal?(kwotaPZ58);
+            stala58 = kwotaPZ58;
         }
         else if (kwotaN58 > Oe_UOKSIE_58_25_Procent_Przecietne_Wynagrodzenie_MSC_GUS)
         {
-            stala58 = new decimal?(decimal.Zero);
+            stala58 = decimal.Zero;
         }
 
         this.Log("58_25 ok = " + stala58);
@@ -253,7 +253,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             // result below leaves out stala53a1 and stala53a2, is not rounded, and can be negative.
             decimal? stalaKmGkm = stala53a1 + stala53a2 + stala57 + stala58 - odliczenieZaliczki;
             // Value is safe here because every operand is non-null at this point.
-            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = new decimal?(System.Math.Round(stalaKmGkm.Value, 2));
+            Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = System.Math.Round(stalaKmGkm.Value, 2);
             this.Log("efekt Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n = " + Oe_UOKSIE_stala_Oe_obciazajaca_dluznik_KM_i_GKM_pismo_n);
         }
         else if (sprawa.Typ == ETypSprawy.Kms || sprawa.Typ == ETypSprawy.Kmp)
