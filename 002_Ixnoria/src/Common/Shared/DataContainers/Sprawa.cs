@@ -58,7 +58,7 @@ public class Sprawa : TinySprawaExtended, IOverlordSprawa
     public virtual DateTime? DataZawieszenia { get; set; }
 
 
-    public virtual int IloscTomowAkt { get; set; } //EWX-5189
+    public virtual int IloscTomowAkt { get; set; }
 
 
     /// <summary>
