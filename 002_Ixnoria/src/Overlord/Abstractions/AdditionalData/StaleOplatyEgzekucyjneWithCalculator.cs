@@ -97,8 +97,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS_FOR_53a_1.GetValueOrDefault();
-                decimal dwaProcent = value * MULTIPLIER_2_Percent;
-                result = dwaProcent;
+                result = value * MULTIPLIER_2_Percent;
             }
             return (decimal?)result;
         }
@@ -117,8 +116,7 @@ public class StaleOplatyEgzekucyjneWithCalculator : IStaleOplatyEgzekucyjne, ILo
             else
             {
                 decimal value = Oe_UOKSIE_Przecietne_Wynagrodzenie_MSC_GUS.GetValueOrDefault();
-                decimal dwadziesciaPiecProcent = value * MULTIPLIER_25_Percent;
-                result = dwadziesciaPiecProcent;
+                result = value * MULTIPLIER_25_Percent;
             }
             return (decimal?)result;
         }
