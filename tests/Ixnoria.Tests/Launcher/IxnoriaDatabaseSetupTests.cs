@@ -75,5 +75,28 @@ namespace Ixnoria.Tests.Launcher
 			using var context = new NpgsqlIxnoriaContext(created);
 			Assert.Equal(context.Database.GetMigrations(), context.Database.GetAppliedMigrations());
 		}
+
+		[Fact]
+		public void A_login_is_created_with_a_password_that_holds_a_quote()
+		{
+			string login = "ixnoria_login_" + Guid.NewGuid().ToString("N");
+			var result = new ServerLoginHandler(_server, login, "it's mine", login, "it's mine").CreateLogin();
+			try
+			{
+				Assert.Equal(CreateLoginResult.Created, result);
+				using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+					?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres", Username = login, Password = "it's mine" }.ConnectionString);
+				connection.Open();
+			}
+			finally
+			{
+				NpgsqlConnection.ClearAllPools();
+				using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+					?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" }.ConnectionString);
+				connection.Open();
+				using var command = new NpgsqlCommand($"DROP ROLE IF EXISTS \"{login}\"", connection);
+				command.ExecuteNonQuery();
+			}
+		}
 	}
 }

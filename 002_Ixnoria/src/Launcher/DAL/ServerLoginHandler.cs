@@ -110,7 +110,11 @@ internal class ServerLoginHandler : Common.DAL.DbBase
         DbDataReader? dataReader = null;
         try
         {
-            command.CommandText = string.Format(Scripts.SQL_SERVER_SELECT_IF_LOGIN_EXISTS, _login);
+            command.CommandText = Scripts.SQL_SERVER_SELECT_IF_LOGIN_EXISTS;
+            var parameter = command.CreateParameter();
+            parameter.ParameterName = "@login";
+            parameter.Value = _login;
+            command.Parameters.Add(parameter);
 
             dataReader = command.ExecuteReader();
 
@@ -154,7 +158,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            command.CommandText = string.Format(Scripts.SQL_SERVER_ALTER_LOGIN, _login, _alteredLogin);
+            command.CommandText = string.Format(Scripts.SQL_SERVER_ALTER_LOGIN, _login.Replace("]", "]]"), _alteredLogin.Replace("]", "]]"));
             command.ExecuteNonQuery();
         }
         catch (Exception ex)
@@ -170,7 +174,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            command.CommandText = string.Format(Scripts.SQL_SERVER_CREATE_LOGIN, _login, _password);
+            command.CommandText = string.Format(Scripts.SQL_SERVER_CREATE_LOGIN, _login.Replace("]", "]]"), _password.Replace("'", "''"));
             command.ExecuteNonQuery();
         }
         catch (Exception ex)
@@ -185,7 +189,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            command.CommandText = string.Format(Scripts.SQL_SERVER_ADD_DBCREATOR_ROLE_TO_LOGIN, _login);
+            command.CommandText = string.Format(Scripts.SQL_SERVER_ADD_DBCREATOR_ROLE_TO_LOGIN, _login.Replace("]", "]]"));
             command.ExecuteNonQuery();
         }
         catch (Exception ex)
@@ -201,7 +205,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            command.CommandText = string.Format(Scripts.POSTGRESQL_ADD_DBCREATOR_ROLE_TO_LOGIN, _login);
+            command.CommandText = string.Format(Scripts.POSTGRESQL_ADD_DBCREATOR_ROLE_TO_LOGIN, _login.Replace("\"", "\"\""));
             command.ExecuteNonQuery();
         }
         catch (Exception ex)
@@ -216,7 +220,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
     {
         try
         {
-            command.CommandText = string.Format(Scripts.POSTGRESQL_CREATE_LOGIN, _login, _password);
+            command.CommandText = string.Format(Scripts.POSTGRESQL_CREATE_LOGIN, _login.Replace("\"", "\"\""), _password.Replace("'", "''"));
             command.ExecuteNonQuery();
         }
         catch (Exception ex)
