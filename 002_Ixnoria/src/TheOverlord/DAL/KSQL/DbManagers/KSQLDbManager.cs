@@ -144,7 +144,7 @@ public class KSQLDbManager : Common.DbManagers.DbManager, IKSQLDbManager, IKSQLS
             TypPracownika = "Administrator aplikacji",
             Imie = "Ixnoria",
             Nazwisko = "Admin",
-            Haslo = "#C5C2A96A768947F7AC71F5D64B3131D1@#D9C3345B6BF04CCFAA083F7A9BA04257",
+            Haslo = $"#{Guid.NewGuid():N}@#{Guid.NewGuid():N}".ToUpperInvariant(),
             Zablokowany = 0,
             Skrot = "CtbAdm",
             Hash = 1,
