@@ -28,10 +28,10 @@ namespace Ixnoria.WebServers.Client.APIManagers
         {
             try
             {
-                ActiveLogger.Instance.Log($"Setting up ServicePointManager.SecurityProtocols to {SecurityProtocolType.Ssl3} | {SecurityProtocolType.Tls} | {SecurityProtocolType.Tls11} | {SecurityProtocolType.Tls12}");
+                ActiveLogger.Instance.Log($"Setting up ServicePointManager.SecurityProtocols to {SecurityProtocolType.Tls12} | {SecurityProtocolType.Tls13}");
 
                 // See for few things https://infosecwriteups.com/tls-versions-in-net-applications-6b1ac2fbb72e
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
             }
             catch (Exception ex)
             {
