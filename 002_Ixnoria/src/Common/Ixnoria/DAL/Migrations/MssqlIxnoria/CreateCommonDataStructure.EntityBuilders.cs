@@ -49,7 +49,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
             // name fails on insert or update rather than being shortened.
             b.Property<string>("StatusName")
                 .IsRequired()
-                .HasColumnType("nvarchar(16)");
+                .HasColumnType("nvarchar(50)");
 
             // A non-nullable bit column, so rows created without setting it get false. The seed
             // sets it explicitly for every row, so the stored values come only from the data
