@@ -264,13 +264,29 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .IsRequired()
                     .HasColumnType("nvarchar(max)");
 
+                b.Property<string>("bask")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("basm")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("cle_ksh")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("clrs_main")
+                    .HasColumnType("nvarchar(max)");
+
                 b.Property<string>("code")
-                    .IsRequired()
-                    .HasColumnType("nvarchar(50)");
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("comment")
+                    .HasColumnType("nvarchar(max)");
 
                 b.Property<string>("desc_pytania")
-                    .IsRequired()
-                    .HasColumnType("nvarchar(50)");
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("g_clrs")
+                    .HasColumnType("nvarchar(max)");
 
                 b.Property<string>("kod")
                     .IsRequired()
@@ -281,8 +297,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     .HasColumnType("nvarchar(50)");
 
                 b.Property<string>("opis")
-                    .IsRequired()
-                    .HasColumnType("nvarchar(50)");
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("typ")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("tytul")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ugrs_clsm")
+                    .HasColumnType("nvarchar(max)");
 
                 // Id is the only key. Pytanie, kod and code have no unique index, so duplicate
                 // values are allowed.
