@@ -38,11 +38,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 // 8 bytes wide in this column type.
                 b.Property<byte[]>("Rowversion")
                     .IsRequired()
-                    .HasColumnName("DefectType")
+                    .HasColumnName("ROWVERSION")
                     .HasColumnType("RAW(8)");
 
                 b.Property<DateTime>("ModifiedAt")
-                    .HasColumnName("ROWVERSION")
+                    .HasColumnName("MODIFIED_DATE")
                     .HasColumnType("TIMESTAMP(6)");
 
                 b.HasKey("Id");
