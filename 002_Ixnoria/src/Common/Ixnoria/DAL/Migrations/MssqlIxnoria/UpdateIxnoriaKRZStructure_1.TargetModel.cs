@@ -23,7 +23,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     // that ZusillaRachunek deletes its PartieRozrachunku rows too.
                     b.HasOne("Ixnoria.Common.DAL.Models.Zusilla.ZusillaRachunek", "ZFaktura")
                         .WithMany("PartieRozrachunku")
-                        .HasForeignKey("")
+                        .HasForeignKey("ZFakturaId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
                 });
