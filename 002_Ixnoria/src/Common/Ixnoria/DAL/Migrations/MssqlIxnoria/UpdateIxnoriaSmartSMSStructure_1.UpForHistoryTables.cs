@@ -392,7 +392,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     ManagerBankAccountNumber = b.Property<string>(name: "Manager_Bank_AccountNumber", type: "nvarchar(max)", nullable: true),
                     Manager_UOKIKPolicyLink = b.Property<string>(type: "nvarchar(max)", nullable: true),
                     Manager_PostalAddress = b.Property<string>(type: "nvarchar(max)", nullable: true),
-                    WitrynaWww = b.Property<string>(name: "Witryna_www", type: "nvarchar(450)", nullable: true),
+                    WitrynaWww = b.Property<Guid?>(name: "Witryna_www", type: "uniqueidentifier", nullable: true),
                     PaperUUID = b.Property<Guid>(name: "Paper_UUID", type: "uniqueidentifier", nullable: false)
                 },
                 constraints: table =>
