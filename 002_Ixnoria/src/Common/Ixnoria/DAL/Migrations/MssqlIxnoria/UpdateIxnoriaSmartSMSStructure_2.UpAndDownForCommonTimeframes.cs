@@ -98,26 +98,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // This creates CommonTimeframes with an int Id instead of smallint and adds no seed
-            // rows. It creates the table rather than dropping it, so it will only succeed if no
-            // table with that name exists at the time it runs.
-            migrationBuilder.CreateTable(
-                name: "CommonTimeframes",
-                columns: table => new
-                {
-                    Id = table.Column<int>(type: "int", nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1"),
-                    TimeFrom = table.Column<string>(type: "TIME", nullable: false),
-                    TimeTill = table.Column<string>(type: "TIME", nullable: false),
-                    AddedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false),
-                    IsPeakTime = table.Column<bool>(type: "bit", nullable: false)
-                },
-                constraints: table =>
-                {
-                    // The primary key name is the same as the one used in Up, so anything that
-                    // refers to PK_CommonTimeframes by name works against either layout.
-                    table.PrimaryKey("PK_CommonTimeframes", x => x.Id);
-                });
+            // Drops the CommonTimeframes table that Up created, together with its seed rows and
+            // any rows added since.
+            migrationBuilder.DropTable(
+                name: "CommonTimeframes");
         }
     }
 }
