@@ -11,8 +11,7 @@ using Newtonsoft.Json;
 namespace Ixnoria.ApplicationServer.DAL.Models;
 
 /// <summary>
-/// Stored database schema, one row per distinct Hash; the unique index on Hash alone also makes the
-/// composite index unique in practice.
+/// Stored database schema, one row per Hash, ThirdPartyType and DBProvider.
 /// </summary>
 [Table("SupportedDbSchema")]
 public class SupportedDbSchema : DbEntityBase<int>
@@ -48,10 +47,8 @@ public class SupportedDbSchema : DbEntityBase<int>
                 s.DBProvider,
             })
             .IsUnique();
-        // Stricter than the composite index: the same Hash cannot be stored even for another
-        // provider or third-party type.
+        // Not unique: the same Hash may be stored for another provider or third-party type.
         modelBuilder.Entity<SupportedDbSchema>()
-            .HasIndex(s => s.Hash)
-            .IsUnique();
+            .HasIndex(s => s.Hash);
     }
 }
