@@ -44,6 +44,9 @@ namespace Ixnoria.Tests.Common
 			var all = (await _manager.GetAllAverageSalaryDataAsync()).ToArray();
 			Assert.Equal(2, all.Length);
 			Assert.Equal("M.P. 2023", all.Single(x => x.Amount == 7100m).GusAnnouncement.Name);
+			// A new figure comes back as stored, with the Id it was saved under.
+			var added = await _manager.InsertOrUpdateAverageSalaryAsync(Salary(7500m, Utc(2024, 3, 1)));
+			Assert.Equal((await _manager.GetAllAverageSalaryDataAsync()).Single(x => x.Amount == 7500m).Id, added.Id);
 		}
 	}
 }

@@ -71,22 +71,22 @@ namespace Ixnoria.Common.CommonData.Core
 
      // Sets persist only when something was added or changed, so an unchanged figure causes no
      // save.
-     AddOrUpdateAverageSalary(salaryWithSameApplicableSince, averageSalary, context, ref persist);
+     AddOrUpdateAverageSalary(ref salaryWithSameApplicableSince, averageSalary, context, ref persist);
 
      if (persist)
      {
          await context.SaveChangesAsync();
      }
 
-     return averageSalary;
+     return _mapper.Map<global::Ixnoria.Common.CommonData.Models.AverageSalary>(salaryWithSameApplicableSince);
  }
 
  public virtual async Task<IEnumerable<IAverageSalary>> InsertOrUpdateAverageSalaryRangeAsync(IEnumerable<IAverageSalary> averageSalaries)
  {
-     // Materialized once so the loop and the returned sequence both see the same items and a lazy
-     // source is not enumerated twice.
+     // Materialized once so a lazy source is not enumerated twice.
      averageSalaries = averageSalaries.ToArray();
      using var context = _context;
+     var stored = new List<AverageSalary>();
 
      var persist = false;
      // Loads every stored figure in one query and matches in memory, so a batch costs one round
@@ -98,7 +98,8 @@ namespace Ixnoria.Common.CommonData.Core
      foreach (var averageSalary in averageSalaries)
      {
          var mappedSalary = salariesMapped.FirstOrDefault(x => x.ApplicableSince.Date == averageSalary.ApplicableSince.Date);
-         AddOrUpdateAverageSalary(mappedSalary, averageSalary, context, ref persist);
+         AddOrUpdateAverageSalary(ref mappedSalary, averageSalary, context, ref persist);
+         stored.Add(mappedSalary);
      }
 
      if (persist)
@@ -106,10 +107,10 @@ namespace Ixnoria.Common.CommonData.Core
          await context.SaveChangesAsync();
      }
 
-     return averageSalaries;
+     return _mapper.Map<IEnumerable<global::Ixnoria.Common.CommonData.Models.AverageSalary>>(stored);
  }
 
- private void AddOrUpdateAverageSalary(AverageSalary salaryWithSameApplicableSince, IAverageSalary averageSalary,
+ private void AddOrUpdateAverageSalary(ref AverageSalary salaryWithSameApplicableSince, IAverageSalary averageSalary,
      ICommonDataContext context, ref bool persist)
  {
      if (salaryWithSameApplicableSince != null)
