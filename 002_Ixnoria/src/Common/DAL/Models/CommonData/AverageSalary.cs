@@ -30,7 +30,7 @@ namespace Ixnoria.Common.DAL.Models.CommonData
         /// Identyfikator obwieszczenia
         /// </summary>
         [Column("ObwieszczenieId")]
-        public virtual int GusAnnouncementID { get; set; }
+        public virtual int? GusAnnouncementID { get; set; }
 
         /// <summary>
         /// Model obwieszczenia
