@@ -14,11 +14,9 @@ namespace Ixnoria.Tests.Common
 	public class CommonDataTests : IClassFixture<IxnoriaPostgresDatabase>
 	{
 		private readonly ICommonDataManager _manager;
-		private readonly IxnoriaPostgresDatabase _database;
 
 		public CommonDataTests(IxnoriaPostgresDatabase database)
 		{
-			_database = database;
 			using (var context = new NpgsqlIxnoriaContext(database.Data))
 				context.Database.Migrate();
 			_manager = new ServiceCollection().AddCommonData(_ => database.Data).BuildServiceProvider().GetRequiredService<ICommonDataManager>();
@@ -49,16 +47,9 @@ namespace Ixnoria.Tests.Common
 			// A new figure comes back as stored, with the Id it was saved under.
 			var added = await _manager.InsertOrUpdateAverageSalaryAsync(Salary(7500m, Utc(2024, 3, 1)));
 			Assert.Equal((await _manager.GetAllAverageSalaryDataAsync()).Single(x => x.Amount == 7500m).Id, added.Id);
-		}
-
-		[Fact]
-		public void AverageSalaryMayBeStoredWithoutAnnouncement()
-		{
-			using var context = new NpgsqlIxnoriaContext(_database.Data);
-			// Rolled back on dispose, so the other case's figures stay as they are.
-			using var transaction = context.Database.BeginTransaction();
-			context.AverageSalarys.Add(new global::Ixnoria.Common.DAL.Models.CommonData.AverageSalary { Amount = 5000m, ApplicableSince = Utc(2021, 3, 1), CreationTime = DateTime.UtcNow });
-			context.SaveChanges();
+			// A figure without an announcement is stored too.
+			await _manager.InsertOrUpdateAverageSalaryAsync(new AverageSalary { Amount = 5000m, ApplicableSince = Utc(2021, 3, 1) });
+			Assert.Equal(5000m, await _manager.GetAverageSalaryAsync(Utc(2021, 3, 1)));
 		}
 	}
 }

@@ -139,9 +139,9 @@ namespace Ixnoria.Common.CommonData.Core
          // rather than bound to existing keys.
          salaryWithSameApplicableSince = _mapper.Map<AverageSalary>(averageSalary);
          salaryWithSameApplicableSince.Id = 0;
-         salaryWithSameApplicableSince.GusAnnouncement.Id = 0;
+         salaryWithSameApplicableSince.GusAnnouncement?.Id = 0;
          salaryWithSameApplicableSince.CreationTime = DateTime.UtcNow;
-         salaryWithSameApplicableSince.GusAnnouncement.CreationTime = DateTime.UtcNow;
+         salaryWithSameApplicableSince.GusAnnouncement?.CreationTime = DateTime.UtcNow;
          context.AverageSalarys.Add(salaryWithSameApplicableSince);
          persist = true;
      }
