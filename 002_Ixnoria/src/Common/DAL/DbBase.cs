@@ -114,4 +114,14 @@ public class DbBase : ILoggable
 
         return result;
     }
+
+    protected static void AddParameter(DbCommand command, string name, object value)
+    {
+        var parameter = command.CreateParameter();
+        parameter.ParameterName = name;
+        // A null value is sent as DBNull, because ADO.NET does not accept a plain null as a
+        // parameter value.
+        parameter.Value = value ?? DBNull.Value;
+        command.Parameters.Add(parameter);
+    }
 }

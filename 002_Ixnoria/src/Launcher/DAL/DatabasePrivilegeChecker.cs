@@ -133,16 +133,6 @@ namespace Ixnoria.Launcher.DAL
             return privileges;
         }
 
-        private static void AddParameter(DbCommand command, string name, object value)
-        {
-            var parameter = command.CreateParameter();
-            parameter.ParameterName = name;
-            // A null value is sent as DBNull, because ADO.NET does not accept a plain null as a
-            // parameter value.
-            parameter.Value = value ?? DBNull.Value;
-            command.Parameters.Add(parameter);
-        }
-
         private bool CheckDatabaseOwnedByLogin(DbCommand command, string database)
         {
             command.CommandText =

@@ -111,10 +111,7 @@ internal class ServerLoginHandler : Common.DAL.DbBase
         try
         {
             command.CommandText = Scripts.SQL_SERVER_SELECT_IF_LOGIN_EXISTS;
-            var parameter = command.CreateParameter();
-            parameter.ParameterName = "@login";
-            parameter.Value = _login;
-            command.Parameters.Add(parameter);
+            AddParameter(command, "@login", _login);
 
             dataReader = command.ExecuteReader();
 
