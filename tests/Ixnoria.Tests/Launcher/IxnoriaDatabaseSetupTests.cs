@@ -33,8 +33,7 @@ namespace Ixnoria.Tests.Launcher
 		public IxnoriaDatabaseSetupTests(StandInServers servers)
 		{
 			_servers = servers;
-			var builder = new NpgsqlConnectionStringBuilder(
-				Environment.GetEnvironmentVariable("IXNORIA_TEST_PG") ?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria");
+			var builder = PostgresDatabase();
 			_server = new ConnectionStringData
 			{
 				Server = builder.Host, Port = builder.Port.ToString(), Login = builder.Username, Password = builder.Password,
@@ -42,11 +41,16 @@ namespace Ixnoria.Tests.Launcher
 			};
 		}
 
+		/// <summary>
+		/// The test server's maintenance database, which the setup connects to.
+		/// </summary>
+		private static NpgsqlConnectionStringBuilder PostgresDatabase() => new(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
+			?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" };
+
 		public void Dispose()
 		{
 			NpgsqlConnection.ClearAllPools();
-			using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-				?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" }.ConnectionString);
+			using var connection = new NpgsqlConnection(PostgresDatabase().ConnectionString);
 			connection.Open();
 			using var command = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{_databaseName}\" WITH (FORCE)", connection);
 			command.ExecuteNonQuery();
@@ -84,15 +88,13 @@ namespace Ixnoria.Tests.Launcher
 			try
 			{
 				Assert.Equal(CreateLoginResult.Created, result);
-				using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-					?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres", Username = login, Password = "it's mine" }.ConnectionString);
+				using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(PostgresDatabase().ConnectionString) { Username = login, Password = "it's mine" }.ConnectionString);
 				connection.Open();
 			}
 			finally
 			{
 				NpgsqlConnection.ClearAllPools();
-				using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("IXNORIA_TEST_PG")
-					?? "Host=127.0.0.1;Port=5432;Username=ixnoria;Password=ixnoria") { Database = "postgres" }.ConnectionString);
+				using var connection = new NpgsqlConnection(PostgresDatabase().ConnectionString);
 				connection.Open();
 				using var command = new NpgsqlCommand($"DROP ROLE IF EXISTS \"{login}\"", connection);
 				command.ExecuteNonQuery();
