@@ -120,6 +120,19 @@ namespace Ixnoria.Tests.Launcher
 			Assert.Equal(database, await organization.GetSettingAsync<DatabaseConfiguration>("BazaIxnoria", true));
 		}
 
+		[Fact]
+		public async Task A_setting_that_fails_its_test_is_told_to_the_verification_failed_listeners()
+		{
+			var handler = _host.Services.GetRequiredService<ISharedSettingsHandler>();
+			SharedSettingEnum? failed = null;
+			handler.SettingVerificationFailed += x => failed = x;
+
+			// No folder for the letters is set.
+			Assert.False((await handler.VerifySetting(SharedSettingEnum.Common, new CommonConfiguration())).Result);
+
+			Assert.Equal(SharedSettingEnum.Common, failed);
+		}
+
 		/// <summary>
 		/// The application server's configuration of the test's application for this launcher, with its defaults.
 		/// </summary>

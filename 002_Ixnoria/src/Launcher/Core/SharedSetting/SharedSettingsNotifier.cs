@@ -133,7 +133,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
         {
             try
             {
-                SettingVerificationFailed?.Invoke(sharedSetting);
+                SettingUpdateFailed?.Invoke(sharedSetting);
             }
             catch (Exception exception)
             {
@@ -145,7 +145,7 @@ namespace Ixnoria.Launcher.Core.SharedSetting
         {
             try
             {
-                SettingUpdateFailed?.Invoke(sharedSetting);
+                SettingVerificationFailed?.Invoke(sharedSetting);
             }
             catch (Exception exception)
             {
