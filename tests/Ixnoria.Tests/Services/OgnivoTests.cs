@@ -218,7 +218,7 @@ namespace Ixnoria.Tests.Services
 						.AddNazwaPisma().AddWysylaneOdbieraneType(EWysylaneOdbierane.PismoWysylane).AddAdresatPismaUczestnik((EightDigitIdentifier)Bank).AddAdditionalData()
 						.AddTrescPisma().AddNaglowek("Kraków", Date).AddOznaczeniePismaSygnaturaAkt("KMS 3/26").AddDaneNadawcyKomornika()).AddDaneAdresataBanku())
 					.AddWierzycielOsoba().AddRequiredData(new[] { "Anna" }, "Nowak").Submit()
-					.AddDluznikInstytucja().AddNazwa("Firma Sp. z o.o.").AddNumeryWRejestrach().AddOptionalSimpleData(nip: 123456789)
+					.AddDluznikInstytucja().AddNazwa("Firma Sp. z o.o.").AddNumeryWRejestrach().AddOptionalSimpleData(nip: "1234567890")
 						.AddOptionalInnyRejestr("CEIDG", "C-1").AddOptionalAdresPolski().AddRequiredData("Warszawa", "3", "00-002").Submit().Submit().Submit()
 					.AddTytulWykonawczy("Postanowienie").AddNaleznosciKMS().AddGrzywny().AddRequiredKwotaPLN(300m).Submit().Submit()
 					.AddZakresZajmowanychRachunkow().AddSpecificRachunekPLN("61109010140000071219812874").Submit()
@@ -259,11 +259,11 @@ namespace Ixnoria.Tests.Services
 			var documents = results.Select(x => XElement.Parse(_server.Sent.Single(s => s.Id == x.Data.Value.MessageID).Document)).ToArray();
 			Assert.Equal(new[] { "5102", "5103", "5104", "5105", "5106", "5109" },
 				documents.Select(x => x.Descendants().First(e => e.Name.LocalName == "TypPisma").Value));
-			// 5103 seizes the account it names, and its institution debtor keeps its other register and address.
+			// 5103 seizes the account it names, and its institution debtor keeps its ten-digit NIP, other register and address.
 			Assert.Equal("false", Element(documents[1], "WszystkieRachunki").Value);
 			Assert.Equal("61109010140000071219812874", Element(Element(documents[1], "WskazanyRachunek"), "NrRachunku").Value);
 			var numery = Element(documents[1], "NumeryWRejestrach");
-			Assert.Equal(("C-1", "Warszawa"), (Element(Element(numery, "InnyRejestr"), "Oznaczenie").Value, Element(Element(numery, "Adres"), "Miejscowosc").Value));
+			Assert.Equal(("1234567890", "C-1", "Warszawa"), (Element(numery, "Nip").Value, Element(Element(numery, "InnyRejestr"), "Oznaczenie").Value, Element(Element(numery, "Adres"), "Miejscowosc").Value));
 			// The instalment of 5105 is due in the month and year given (month first), written year first.
 			Assert.Equal("2026-12", Element(documents[3], "MiesiacRokWymagalnosciRaty").Value);
 			// 5109 lifts the seizure for the debtor it names, not for every debtor.

@@ -11,10 +11,9 @@ public interface INumeryWRejestrachBuilder<out TParentBuilder> :
     IOgnivoEntityBuilder<TParentBuilder>
 {
     /// <summary>
-    /// The numbers are ints, so leading zeros are not kept, and a value too large for an int cannot
-    /// be stored.
+    /// The numbers are kept as text, so leading zeros and ten- or fourteen-digit numbers are kept.
     /// </summary>
-    INumeryWRejestrachBuilder<TParentBuilder> AddOptionalSimpleData(int? krs = null, int? nip = null, int? regon = null);
+    INumeryWRejestrachBuilder<TParentBuilder> AddOptionalSimpleData(string? krs = null, string? nip = null, string? regon = null);
 
     /// <summary>
     /// Registers outside KRS, NIP and REGON are named by the caller together with their number.

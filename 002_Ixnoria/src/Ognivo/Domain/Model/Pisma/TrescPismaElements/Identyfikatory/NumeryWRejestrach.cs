@@ -15,7 +15,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
         /// <summary>
         /// ctr.
         /// </summary>
-        public NumeryWRejestrach(IEnumerable<InnyRejestr>? innyRejestr=null, int? krs = null, int? nip = null, int? regon = null,
+        public NumeryWRejestrach(IEnumerable<InnyRejestr>? innyRejestr=null, string? krs = null, string? nip = null, string? regon = null,
                                     AdresBase? adres = null)
         {
             // Unlike InneIdentyfikatory, this constructor runs no validation, so an instance with
@@ -27,11 +27,11 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
             Adres = adres.ToMaybe();
         }
 
-        public Maybe<int> Krs { get; }
+        public Maybe<string> Krs { get; }
 
-        public Maybe<int> Nip { get; }
+        public Maybe<string> Nip { get; }
 
-        public Maybe<int> Regon { get; }
+        public Maybe<string> Regon { get; }
 
         public IEnumerable<InnyRejestr> InnyRejestr => _innyRejestr;
 

@@ -61,7 +61,7 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Identyfikatory
         /// <param name="nip">Numer NIP (w rozumieniu ustawy z dnia 20 listopada 1998 r. o zryczałtowanym podatku dochodowym od niektórych przychodów osiąganych przez osoby fizyczne (Dz.U. z 2020 r. poz. 654)).</param>
         /// <param name="regon">Numer REGON (w rozumieniu art. 1 pkt 12 ustawy  dnia 29 września 1994 r. o rachunkowości).</param>
         /// <returns>Obiekt implementujący ten interfejs, pozwalający na skorzystanie z pozostałych metod.</returns>
-        public INumeryWRejestrachBuilder<TParentBuilder> AddOptionalSimpleData(int? krs = null, int? nip = null, int? regon = null)
+        public INumeryWRejestrachBuilder<TParentBuilder> AddOptionalSimpleData(string? krs = null, string? nip = null, string? regon = null)
         {
             // The numbers are passed on in the constructor's order; a null value stays absent and
             // becomes an empty Maybe.
