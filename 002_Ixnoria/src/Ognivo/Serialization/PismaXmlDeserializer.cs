@@ -21,7 +21,7 @@ internal class PismaXmlDeserializer : IPismaXmlDeserializer
         }
         catch (XmlException ex)
         {
-            throw new FormatException("Pismo nie jest poprawnym XML.", ex);
+            throw new PismoDeserializationException(pismoXml, ex);
         }
 
         string Value(string name) => pismo.Descendants(OgnivoNamespace + name).FirstOrDefault()?.Value;

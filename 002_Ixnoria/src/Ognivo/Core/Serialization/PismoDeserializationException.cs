@@ -9,6 +9,11 @@ public class PismoDeserializationException : Exception
 {
     private readonly string _pismoXml;
 
+    public PismoDeserializationException(string pismoXml, Exception innerException) : base(null, innerException)
+    {
+        _pismoXml = pismoXml;
+    }
+
     /// <summary>
     /// XML zwrócony przez Ognivo, który spowodował błąd deserializacji
     /// </summary>
