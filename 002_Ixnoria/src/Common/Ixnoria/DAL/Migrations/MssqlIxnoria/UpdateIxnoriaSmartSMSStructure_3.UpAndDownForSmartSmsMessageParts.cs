@@ -102,6 +102,16 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     table.PrimaryKey("PK_IxnoriaSmartSMSMessagesPartsDatas", x => x.IxnoriaSmartSMSMessagePartDataID);
                 });
 
+            // The unique index makes the four columns (prefix time, total parts, size in bytes,
+            // current part) identify a single message-part data row. Both link tables reference
+            // exactly this column set, so all four values must match for a link to resolve.
+            migrationBuilder.CreateIndex(
+                name: "IX_IxnoriaSmartSMSMessagesPartsDatas_IxnoriaSmartSMSMessagePrefixID_IxnoriaSmartSMSMessagePrefixTotalParts_IxnoriaSmartSMSMessagePrefix~",
+                schema: "Channels",
+                table: "IxnoriaSmartSMSMessagesPartsDatas",
+                columns: new[] { "IxnoriaSmartSMSMessagePrefixID", "IxnoriaSmartSMSMessagePrefixTotalParts", "IxnoriaSmartSMSMessagePrefixSizeInBytes", "IxnoriaSmartSMSMessagePrefixCurrentPart" },
+                unique: true);
+
             // Each row ties one message part, identified by the four prefix columns, to one dose
             // and stores the text of that part.
             migrationBuilder.CreateTable(
@@ -179,16 +189,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                         principalColumn: "ShipmentID",
                         onDelete: ReferentialAction.Restrict);
                 });
-
-            // The unique index makes the four columns (prefix time, total parts, size in bytes,
-            // current part) identify a single message-part data row. Both link tables reference
-            // exactly this column set, so all four values must match for a link to resolve.
-            migrationBuilder.CreateIndex(
-                name: "IX_IxnoriaSmartSMSMessagesPartsDatas_IxnoriaSmartSMSMessagePrefixID_IxnoriaSmartSMSMessagePrefixTotalParts_IxnoriaSmartSMSMessagePrefix~",
-                schema: "Channels",
-                table: "IxnoriaSmartSMSMessagesPartsDatas",
-                columns: new[] { "IxnoriaSmartSMSMessagePrefixID", "IxnoriaSmartSMSMessagePrefixTotalParts", "IxnoriaSmartSMSMessagePrefixSizeInBytes", "IxnoriaSmartSMSMessagePrefixCurrentPart" },
-                unique: true);
 
             // The unique index makes each four-column message-part key appear at most once in the
             // dose link table, so one message part can be tied to only one dose. Adding a second
