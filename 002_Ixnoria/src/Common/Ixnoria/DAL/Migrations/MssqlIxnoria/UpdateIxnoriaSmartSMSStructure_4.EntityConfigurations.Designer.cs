@@ -76,7 +76,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 				b.Property<string>("EntryType").HasColumnType("nvarchar(255)");
 				b.Property<Guid>("UnitsID").HasColumnType("uniqueidentifier");
 				b.Property<string>("EntryType1").HasColumnType("nvarchar(255)");
-				b.Property<string>("ImageBase64").HasColumnType("nvarchar(255)");
+				b.Property<string>("ImageBase64").HasColumnType("nvarchar(max)");
 				b.Property<string>("MobileNumber").HasColumnType("nvarchar(255)");
 				b.HasKey("ID");
 				b.HasIndex("UnitsID");
