@@ -1716,7 +1716,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
 
                 b.HasIndex(@"CaseId");
 
-                b.ToTable(@"Debtors");
+                b.ToTable(@"Debtors", @"smartsms2");
             });
 
             modelBuilder.Entity(SmartSms2EntityAfterDebtor, BuildSmartSms2EntityAfterDebtor);
