@@ -15,13 +15,86 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.DropTable(
+            // The table is created empty. Up creates the structure only and moves no rows into
+            // it.
+            migrationBuilder.CreateTable(
                 name: "SmartSmsMessage",
-                schema: "ixnoria");
+                schema: "ixnoria",
+                columns: table => new
+                {
+                    MessageGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "NEWSEQUENTIALID()"),
+                    Content = table.Column<string>(type: "nvarchar(1000)", maxLength: 1000, nullable: true),
+                    CreatedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
+                    IsActive = table.Column<bool>(type: "bit", nullable: false, defaultValue: true),
+                    MessageTypesEnumId = table.Column<int>(type: "int", nullable: false),
+                    ModifiedByAccountGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    ModifiedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
+                    SendDateTime = table.Column<DateTime>(type: "datetime2", nullable: true)
+                },
+                constraints: table =>
+                {
+                    // NEWSEQUENTIALID() works only as a column default, so keys are generated only
+                    // when an insert leaves MessageGuid unset.
+                    table.PrimaryKey("PK_SmartSmsMessage", x => x.MessageGuid);
+                    // NoAction means SQL Server refuses to delete an Account row that a message
+                    // still references. Cascade on update carries a changed AccountGuid through to
+                    // this column.
+                    table.ForeignKey(
+                        name: "FK_SmartSmsMessage_Account_ModifiedByAccountGuid",
+                        column: x => x.ModifiedByAccountGuid,
+                        principalSchema: "ixnoria",
+                        principalTable: "Account",
+                        principalColumn: "AccountGuid",
+                        onDelete: ReferentialAction.NoAction,
+                        onUpdate: ReferentialAction.Cascade);
+                });
 
-            migrationBuilder.DropTable(
+            // MessageGuid here is required but has no foreign key to SmartSmsMessage in this
+            // definition. Only ModifiedByAccountGuid is constrained.
+            migrationBuilder.CreateTable(
                 name: "SmartSmsRecipient",
-                schema: "ixnoria");
+                schema: "ixnoria",
+                columns: table => new
+                {
+                    RecipientGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "NEWSEQUENTIALID()"),
+                    CreatedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
+                    Destination = table.Column<string>(type: "nvarchar(32)", maxLength: 32, nullable: true),
+                    IsActive = table.Column<bool>(type: "bit", nullable: false, defaultValue: true),
+                    MessageGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    ModifiedByAccountGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    ModifiedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
+                    RecipientName = table.Column<string>(type: "nvarchar(256)", maxLength: 256, nullable: true),
+                    RecipientTypesEnumId = table.Column<int>(type: "int", nullable: false),
+                    Status = table.Column<int>(type: "int", nullable: false)
+                },
+                constraints: table =>
+                {
+                    // RecipientGuid defaults to NEWSEQUENTIALID() in the same way as MessageGuid,
+                    // so inserts may leave it unset.
+                    table.PrimaryKey("PK_SmartSmsRecipient", x => x.RecipientGuid);
+                    table.ForeignKey(
+                        name: "FK_SmartSmsRecipient_Account_ModifiedByAccountGuid",
+                        column: x => x.ModifiedByAccountGuid,
+                        principalSchema: "ixnoria",
+                        principalTable: "Account",
+                        principalColumn: "AccountGuid",
+                        onDelete: ReferentialAction.NoAction,
+                        onUpdate: ReferentialAction.Cascade);
+                });
+
+            // This index covers the foreign key column, so checks against Account deletes and
+            // updates do not scan the table.
+            migrationBuilder.CreateIndex(
+                name: "IX_SmartSmsMessage_ModifiedByAccountGuid",
+                schema: "ixnoria",
+                table: "SmartSmsMessage",
+                column: "ModifiedByAccountGuid");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_SmartSmsRecipient_ModifiedByAccountGuid",
+                schema: "ixnoria",
+                table: "SmartSmsRecipient",
+                column: "ModifiedByAccountGuid");
 
             // The column is nullable so rows already in SmartSms can take it without a default
             // value; each existing row gets null.
@@ -116,86 +189,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 schema: "ixnoria",
                 table: "SmartSms");
 
-            // The table is rebuilt empty. Down creates the structure only and moves no rows back
-            // into it.
-            migrationBuilder.CreateTable(
+            migrationBuilder.DropTable(
                 name: "SmartSmsMessage",
-                schema: "ixnoria",
-                columns: table => new
-                {
-                    MessageGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "NEWSEQUENTIALID()"),
-                    Content = table.Column<string>(type: "nvarchar(1000)", maxLength: 1000, nullable: true),
-                    CreatedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
-                    IsActive = table.Column<bool>(type: "bit", nullable: false, defaultValue: true),
-                    MessageTypesEnumId = table.Column<int>(type: "int", nullable: false),
-                    ModifiedByAccountGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    ModifiedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
-                    SendDateTime = table.Column<DateTime>(type: "datetime2", nullable: true)
-                },
-                constraints: table =>
-                {
-                    // NEWSEQUENTIALID() works only as a column default, so keys are generated only
-                    // when an insert leaves MessageGuid unset.
-                    table.PrimaryKey("PK_SmartSmsMessage", x => x.MessageGuid);
-                    // NoAction means SQL Server refuses to delete an Account row that a message
-                    // still references. Cascade on update carries a changed AccountGuid through to
-                    // this column.
-                    table.ForeignKey(
-                        name: "FK_SmartSmsMessage_Account_ModifiedByAccountGuid",
-                        column: x => x.ModifiedByAccountGuid,
-                        principalSchema: "ixnoria",
-                        principalTable: "Account",
-                        principalColumn: "AccountGuid",
-                        onDelete: ReferentialAction.NoAction,
-                        onUpdate: ReferentialAction.Cascade);
-                });
+                schema: "ixnoria");
 
-            // MessageGuid here is required but has no foreign key to SmartSmsMessage in this
-            // definition. Only ModifiedByAccountGuid is constrained.
-            migrationBuilder.CreateTable(
+            migrationBuilder.DropTable(
                 name: "SmartSmsRecipient",
-                schema: "ixnoria",
-                columns: table => new
-                {
-                    RecipientGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false, defaultValueSql: "NEWSEQUENTIALID()"),
-                    CreatedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
-                    Destination = table.Column<string>(type: "nvarchar(32)", maxLength: 32, nullable: true),
-                    IsActive = table.Column<bool>(type: "bit", nullable: false, defaultValue: true),
-                    MessageGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    ModifiedByAccountGuid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    ModifiedDateTime = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "SYSUTCDATETIME()"),
-                    RecipientName = table.Column<string>(type: "nvarchar(256)", maxLength: 256, nullable: true),
-                    RecipientTypesEnumId = table.Column<int>(type: "int", nullable: false),
-                    Status = table.Column<int>(type: "int", nullable: false)
-                },
-                constraints: table =>
-                {
-                    // RecipientGuid defaults to NEWSEQUENTIALID() in the same way as MessageGuid,
-                    // so inserts may leave it unset.
-                    table.PrimaryKey("PK_SmartSmsRecipient", x => x.RecipientGuid);
-                    table.ForeignKey(
-                        name: "FK_SmartSmsRecipient_Account_ModifiedByAccountGuid",
-                        column: x => x.ModifiedByAccountGuid,
-                        principalSchema: "ixnoria",
-                        principalTable: "Account",
-                        principalColumn: "AccountGuid",
-                        onDelete: ReferentialAction.NoAction,
-                        onUpdate: ReferentialAction.Cascade);
-                });
-
-            // This index covers the foreign key column, so checks against Account deletes and
-            // updates do not scan the table.
-            migrationBuilder.CreateIndex(
-                name: "IX_SmartSmsMessage_ModifiedByAccountGuid",
-                schema: "ixnoria",
-                table: "SmartSmsMessage",
-                column: "ModifiedByAccountGuid");
-
-            migrationBuilder.CreateIndex(
-                name: "IX_SmartSmsRecipient_ModifiedByAccountGuid",
-                schema: "ixnoria",
-                table: "SmartSmsRecipient",
-                column: "ModifiedByAccountGuid");
+                schema: "ixnoria");
         }
     }
 }
