@@ -52,13 +52,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     // at the database. An empty string still passes the check.
                     b.Property<string>("Description")
                         .IsRequired()
-                        .HasColumnType("VARCHAR");
+                        .HasColumnType("VARCHAR(MAX)");
 
                     // This column is required, so inserting a row whose Name is null fails at the
                     // database.
                     b.Property<string>("Name")
                         .IsRequired()
-                        .HasColumnType("VARCHAR");
+                        .HasColumnType("VARCHAR(MAX)");
 
                     // This flag is stored per state and set explicitly on every seeded row. States
                     // that share a name can still differ here, as rows 1 and 37 do.
@@ -477,14 +477,14 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     b.Property<string>("Description")
                         .IsRequired()
                         .HasColumnName("xSystemStatusDesc")
-                        .HasColumnType("VARCHAR");
+                        .HasColumnType("VARCHAR(MAX)");
 
                     // The property is called Name in code but the column is xSystemStatusName.
                     // Like Description, it is required, so a null value fails on insert.
                     b.Property<string>("Name")
                         .IsRequired()
                         .HasColumnName("xSystemStatusName")
-                        .HasColumnType("VARCHAR");
+                        .HasColumnType("VARCHAR(MAX)");
 
                     // The DATE type stores only the day, so two history entries written on the
                     // same day cannot be ordered by this column alone. Id reflects the order of
