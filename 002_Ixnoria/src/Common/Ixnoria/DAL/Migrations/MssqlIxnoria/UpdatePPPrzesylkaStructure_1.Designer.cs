@@ -18,14 +18,17 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
         {
             modelBuilder.Entity("Ixnoria.Common.DAL.Models.Ognivo.OgnivoRodzajPaczki", b =>
                 {
+                    b.Property<int>("Id").ValueGeneratedOnAdd()
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
                     b.Property<DateTime>("DataWstawienia").HasColumnType("datetime");
                     // Not nullable, so every row must carry a deletion date even while
                     // UsuniecieLogiczne is false.
                     b.Property<DateTime>("DataUsuniecia");
                     b.Property<bool>("UsuniecieLogiczne");
-                    // The key is the insert timestamp, so two rows with the same DataWstawienia
-                    // value cannot both be stored; the second insert fails on the primary key.
-                    b.HasKey("DataWstawienia");
+                    // The key is an identity Id, so rows that share a DataWstawienia value can
+                    // both be stored.
+                    b.HasKey("Id");
                     b.ToTable("OgnivoRodzajPaczki", "dbo");
                 });
 
