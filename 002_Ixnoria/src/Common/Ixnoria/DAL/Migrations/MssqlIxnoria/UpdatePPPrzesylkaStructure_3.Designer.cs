@@ -155,7 +155,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                     b.Property<long>("Id")
                         .ValueGeneratedOnAdd();
                     b.Property<Guid>("Key");
-                    b.Property<uint>("TableVersion");
+                    b.Property<Guid>("TableVersion");
                     b.Property<DateTime>("Timestamp");
                     b.HasKey("Id");
                     b.HasIndex("Key");
