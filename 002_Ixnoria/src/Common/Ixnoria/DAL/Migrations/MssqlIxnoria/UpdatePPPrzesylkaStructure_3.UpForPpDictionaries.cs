@@ -100,7 +100,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 {
                     id_statusu = table.Column<short>("smallint", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
+                    data_utworzenia = table.Column<DateTime>(type: "datetime2", nullable: false),
                     nazwa = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
+                    opis = table.Column<string>(type: "nvarchar(200)", maxLength: 200, nullable: false),
                     dostepny = table.Column<bool>(type: "bit", nullable: false)
                 },
                 constraints: table =>
