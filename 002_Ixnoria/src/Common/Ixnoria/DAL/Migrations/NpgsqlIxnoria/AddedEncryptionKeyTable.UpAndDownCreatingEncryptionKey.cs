@@ -82,12 +82,12 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         column: x => x.DbVersionId,
                         principalTable: "ExtDbVersion",
                         principalColumn: "Id");
-                    // ExtDatabaseId references ExtTable, not a database table, so it shares a
-                    // principal with TableNameId; any row it points to must exist in ExtTable.
+                    // ExtDatabaseId references the external database list in ExtDb, so any row
+                    // it points to must exist there.
                     table.ForeignKey(
-                        name: "FK_EncryptionKey_ExtTable_ExtDatabaseId",
+                        name: "FK_EncryptionKey_ExtDb_ExtDatabaseId",
                         column: x => x.ExtDatabaseId,
-                        principalTable: "ExtTable",
+                        principalTable: "ExtDb",
                         principalColumn: "Id");
                     table.ForeignKey(
                         name: "FK_EncryptionKey_ExtTable_TableNameId",
