@@ -2060,9 +2060,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .ValueGeneratedOnAdd()
                         .HasColumnType("double precision");
 
-                    b.Property<Guid>("Raports_UniqueKey")
+                    b.Property<int>("Raports_UniqueKey")
                         .ValueGeneratedOnAdd()
-                        .HasColumnType("uuid");
+                        .HasColumnType("integer");
 
                     b.HasKey("NrRejestruRachunkowego");
 
