@@ -125,7 +125,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uuid", nullable: false),
-                    SequenceId = table.Column<Guid>(type: "uuid", nullable: true),
+                    SequenceId = table.Column<int>(type: "int", nullable: true),
                     ResultId = table.Column<Guid>(type: "uuid", nullable: true)
                 },
                 constraints: table =>
