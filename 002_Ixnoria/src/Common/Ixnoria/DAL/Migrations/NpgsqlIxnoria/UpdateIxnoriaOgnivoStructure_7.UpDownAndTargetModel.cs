@@ -145,7 +145,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
                 keyColumn: "record_date",
-                keyValue: new DateTime(2024, 1, 39, 0, 0, 0, 0, DateTimeKind.Utc),
+                keyValue: new DateTime(2024, 1, 1, 0, 0, 0, 0, DateTimeKind.Utc),
                 column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
@@ -161,7 +161,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             migrationBuilder.UpdateData(
                 table: "MasterDatExciseProductGroups",
                 keyColumn: "record_date",
-                keyValue: new DateTime(2024, 1, 41, 0, 0, 0, 0, DateTimeKind.Utc),
+                keyValue: new DateTime(2024, 1, 2, 0, 0, 0, 0, DateTimeKind.Utc),
                 column: "record_date",
                 value: new DateTime(2022, 11, 16, 0, 0, 0, 0, DateTimeKind.Utc));
 
