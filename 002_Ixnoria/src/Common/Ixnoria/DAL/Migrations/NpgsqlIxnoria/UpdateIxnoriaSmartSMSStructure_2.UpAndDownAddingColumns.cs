@@ -80,14 +80,13 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "IsDynamicGroup",
                 table: "PhonebookGroups");
 
-            // Rows still in the table at rollback get the given default, since the column is
-            // non-nullable.
+            // Rows still in the table at rollback get NULL, since Up dropped their phonebook
+            // links; a nullable column lets the foreign key below be added over them.
             migrationBuilder.AddColumn<Guid>(
                 name: "PhonebookId",
                 table: "PhonebookGroups",
                 type: "uuid",
-                nullable: false,
-                defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
+                nullable: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_PhonebookGroups_PhonebookId",
