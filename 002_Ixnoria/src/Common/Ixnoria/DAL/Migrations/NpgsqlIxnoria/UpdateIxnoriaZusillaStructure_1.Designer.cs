@@ -22,11 +22,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 schema: "SCHEMA_PLACEHOLDER");
 
             migrationBuilder.DropTable(
-                name: "ZusillaOdpowiedz",
+                name: "ZusillaRachunek",
                 schema: "SCHEMA_PLACEHOLDER");
 
             migrationBuilder.DropTable(
-                name: "ZusillaRachunek",
+                name: "ZusillaOdpowiedz",
                 schema: "SCHEMA_PLACEHOLDER");
 
             migrationBuilder.DropTable(
