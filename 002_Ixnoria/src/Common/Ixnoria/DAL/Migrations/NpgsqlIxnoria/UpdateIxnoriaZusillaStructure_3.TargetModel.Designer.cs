@@ -143,7 +143,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
 
                     b.Property<int?>("user_id");
 
-                    b.Property<Guid>("uuid");
+                    b.Property<int>("uuid");
 
                     b.Property<string>("value");
 
