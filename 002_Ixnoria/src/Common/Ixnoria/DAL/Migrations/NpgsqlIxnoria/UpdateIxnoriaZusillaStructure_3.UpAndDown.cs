@@ -584,10 +584,10 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 name: "cashdesk_operations_header");
 
             migrationBuilder.DropTable(
-                name: "cashdesk_transactions_headers");
+                name: "cashdesk_transactions_items");
 
             migrationBuilder.DropTable(
-                name: "cashdesk_transactions_items");
+                name: "cashdesk_transactions_headers");
 
             // Dropped after cashdesk_operations_transactions and cashdesk_transactions_headers,
             // which both reference it.
