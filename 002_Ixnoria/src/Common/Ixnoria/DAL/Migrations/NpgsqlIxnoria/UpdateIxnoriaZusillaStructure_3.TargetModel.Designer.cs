@@ -235,8 +235,8 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         .IsRequired()
                         .HasColumnType("text");
 
-                    b.Property<Guid>("web_service_uuid")
-                        .HasColumnType("uuid");
+                    b.Property<int>("web_service_uuid")
+                        .HasColumnType("integer");
 
                     b.HasKey("item_no")
                         .HasName("pk_cashdesk_logins");

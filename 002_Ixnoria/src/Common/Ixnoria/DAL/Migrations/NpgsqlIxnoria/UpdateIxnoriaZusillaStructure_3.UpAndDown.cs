@@ -209,7 +209,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     user_id = table.Column<int>(type: "integer", nullable: true),
                     date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     end_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
-                    uuid = table.Column<Guid>(type: "uuid", nullable: false)
+                    uuid = table.Column<int>(type: "integer", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -230,7 +230,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 {
                     item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     deep_import_type = table.Column<int>(type: "integer", nullable: false),
-                    web_service_uuid = table.Column<Guid>(type: "uuid", nullable: false),
+                    web_service_uuid = table.Column<int>(type: "integer", nullable: false),
                     web_service_url = table.Column<string>(type: "text", nullable: false),
                     web_service_username = table.Column<string>(type: "text", nullable: false),
                     web_service_password = table.Column<string>(type: "text", nullable: false),
@@ -290,7 +290,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     item_no = table.Column<Guid>(type: "uuid", nullable: false),
                     uuid = table.Column<Guid>(type: "uuid", nullable: false),
                     transaction_uuid = table.Column<Guid>(type: "uuid", nullable: true),
-                    transaction_no = table.Column<Guid>(type: "uuid", nullable: false),
+                    transaction_no = table.Column<int>(type: "integer", nullable: false),
                     transaction_summary = table.Column<decimal>(type: "numeric", nullable: false),
                     transaction_summaryVat = table.Column<decimal>(type: "numeric", nullable: false),
                     staff_no = table.Column<string>(type: "text", nullable: false),
@@ -340,7 +340,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     limit_threshold = table.Column<int>(type: "integer", nullable: false),
                     date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     cancel_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-                    transaction_no = table.Column<Guid>(type: "uuid", nullable: false)
+                    transaction_no = table.Column<int>(type: "integer", nullable: false)
                 },
                 constraints: table =>
                 {
