@@ -183,7 +183,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     created_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     close_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     update_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-                    cancel_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false, defaultValueSql: "'1899-12-30T00:00:00,000Z' at time zone 'UTC'"),
+                    cancel_date = table.Column<DateTime>(type: "timestamp without time zone", nullable: false, defaultValueSql: "'1899-12-30T00:00:00.000Z' at time zone 'UTC'"),
                     employee_uuid = table.Column<Guid>(type: "uuid", nullable: false)
                 },
                 constraints: table =>
