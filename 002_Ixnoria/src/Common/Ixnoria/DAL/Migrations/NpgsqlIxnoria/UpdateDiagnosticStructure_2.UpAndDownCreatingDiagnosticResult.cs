@@ -37,6 +37,15 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                     table.PrimaryKey("PK_DiagnosticResult", x => x.Id);
                 });
 
+            // This unique index is what makes IxnoriaId usable as the target of
+            // FK_DiagnosticSequence_DiagnosticResult_SequenceCode. Dropping it or making it
+            // non-unique breaks that link.
+            migrationBuilder.CreateIndex(
+                name: "IX_DiagnosticResult_IxnoriaId",
+                table: "DiagnosticResult",
+                column: "IxnoriaId",
+                unique: true);
+
             migrationBuilder.CreateTable(
                 name: "DiagnosticSequence",
                 columns: table => new
@@ -170,15 +179,6 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         principalTable: "DiagnosticSequenceResult",
                         principalColumn: "Id");
                 });
-
-            // This unique index is what makes IxnoriaId usable as the target of
-            // FK_DiagnosticSequence_DiagnosticResult_SequenceCode. Dropping it or making it
-            // non-unique breaks that link.
-            migrationBuilder.CreateIndex(
-                name: "IX_DiagnosticResult_IxnoriaId",
-                table: "DiagnosticResult",
-                column: "IxnoriaId",
-                unique: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_DiagnosticResultBox_DiagnosticSessionId",
