@@ -7,8 +7,8 @@ using Ixnoria.Ognivo.Domain.Model.Pisma.PismoElements.NadawcaAdresat;
 using System;
 
 /// <summary>
-/// The 5106 letter is sent by an enforcement officer to a case participant. Unlike 5109, its
-/// addressee is a participant, not a bank.
+/// The 5106 letter is sent by an enforcement officer to a participant, the bank named by its
+/// participant code, as 5109 is; the body carries that bank's data.
 /// </summary>
 public sealed class Pismo5106 : PismoBase<Pismo5106Tresc, NadawcaPisma<Komornik>, AdresatPisma<Uczestnik>>
 {

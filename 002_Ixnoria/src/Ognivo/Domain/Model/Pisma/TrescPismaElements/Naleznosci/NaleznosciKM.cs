@@ -24,10 +24,10 @@ public sealed class NaleznosciKM: OgnivoEntity
     public Maybe<KwotaWPLN> KosztPrzelewu { get; }
 
     /// <summary>
-    /// True when no transfer cost was given or it is below zero.
+    /// True when no transfer cost was given or it is not above zero.
     /// </summary>
     public bool KosztPrzekazu =>
-        this.KosztPrzelewu.IsEmpty || this.KosztPrzelewu.Value.KwotaPLN < 0.00m;
+        this.KosztPrzelewu.IsEmpty || this.KosztPrzelewu.Value.KwotaPLN <= 0.00m;
 
     /// <summary>
     /// "Należności w KM" - обгрунтування, пояснює звідки береться ціна, що вказана до оплати

@@ -145,10 +145,10 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
         public Maybe<KwotaWPLN> KosztPrzelewu => _kosztPrzelewu;
 
         /// <summary>
-        /// True when no transfer cost is given or the cost is negative. A cost of exactly 0.00
-        /// gives false, and so does any positive cost.
+        /// True when no transfer cost is given or the cost is not above zero. Any positive cost
+        /// gives false.
         /// </summary>
-        public bool KosztPrzekazu => KosztPrzelewu.IsEmpty || KosztPrzelewu.Value.KwotaPLN < 0.00m;
+        public bool KosztPrzekazu => KosztPrzelewu.IsEmpty || KosztPrzelewu.Value.KwotaPLN <= 0.00m;
 
         /// <summary>
         /// Valid only when at least one amount other than KosztPrzelewu is present, and either

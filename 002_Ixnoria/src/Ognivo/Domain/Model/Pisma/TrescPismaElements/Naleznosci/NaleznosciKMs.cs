@@ -52,10 +52,9 @@ namespace Ixnoria.Ognivo.Domain.Model.Pisma.TrescPismaElements.Naleznosci
         public Maybe<KwotaWPLN> WydatkiGotowkowe => _wydatkiGotowkowe;
         public Maybe<KwotaWPLN> KosztPrzelewu => _kosztPrzelewu;
         /// <summary>
-        /// True when no transfer cost was given or when the given cost is below zero. A cost of
-        /// exactly zero gives false.
+        /// True when no transfer cost was given or when the given cost is not above zero.
         /// </summary>
-        public bool KosztPrzekazu => KosztPrzelewu.IsEmpty || KosztPrzelewu.Value.KwotaPLN < 0.00M;
+        public bool KosztPrzekazu => KosztPrzelewu.IsEmpty || KosztPrzelewu.Value.KwotaPLN <= 0.00M;
 
         /// <summary>
         /// Valid only when two things hold. At least one of the seven amounts other than
