@@ -35,9 +35,9 @@ namespace Ixnoria.TheOverlord.Participants.PublicDataContainers.KancelariaKomorn
 
         public EGdzieKorespondencja GetGdzieKorespondencja()
         {
-            // Only an explicit false maps to AdresStaly; true and null both give AdresTymczasowy,
+            // Only an explicit false maps to AdresTymczasowy; true and null both give AdresStaly,
             // and AdresDzialalnosciGospodarczej is never returned here.
-            return KorespondencjaAdresStaly == false ? EGdzieKorespondencja.AdresStaly : EGdzieKorespondencja.AdresTymczasowy;
+            return KorespondencjaAdresStaly == false ? EGdzieKorespondencja.AdresTymczasowy : EGdzieKorespondencja.AdresStaly;
         }
 
         public ERodzajDokumentu GetRodzajDokumentu()
