@@ -40,15 +40,16 @@ public class KKAdresatConverter
         if (adresat is null)
             return null;
 
-        // Every field is read from the permanent address. If that address is missing, this yields
-        // a KKAdres whose fields are all null rather than null itself.
+        // Every field is read from the permanent address, which holds one number, the building's,
+        // so the flat number stays empty. If that address is missing, this yields a KKAdres whose
+        // other fields are all null rather than null itself.
         KKAdres kkAdres =
             new KKAdres
             {
                 SkrotLokacji =adresat.IdAdresStalyNavigation?.SkrotLokacji,
                 Ulica = adresat.IdAdresStalyNavigation?.Ulica,
                 NumerBudynku = adresat.IdAdresStalyNavigation?.Numer,
-                NumerLokalu = adresat.IdAdresStalyNavigation?.Numer,
+                NumerLokalu = string.Empty,
                 Miejscowosc = adresat.IdAdresStalyNavigation?.Miejscowosc,
                 KodPocztowy = adresat.IdAdresStalyNavigation?.Kod,
                 Poczta = adresat.IdAdresStalyNavigation?.Poczta
