@@ -31,6 +31,7 @@ namespace Ixnoria.TheOverlord.EnforcementCosts.Processing.Common
                 EDBValue.Wg_UOKSIE_39_2_5_ryczalt_hotelowy_rachunek_wierzyciel,
                 EDBValue.Oe_UKK_29_1_wierzyciel_5_procent_na_podst_art_824,
                 EDBValue.Oe_UKK_29_1_wierzyciel_5_procent_umorzenie_na_wniosek_wierz,
+                EDBValue.Oe_UKK_29_2_umorzenie_przed_doreczeniem_zawiadomienia_wierzyciel,
                 EDBValue.Oe_UKK_29_4_wierzyciel,
                 EDBValue.Oe_UKK_30_wierzyciel_niecelowe_wszczecie,
                 EDBValue.Oe_UKK_30_wierzyciel_wskazanie_osoby_niebedacej_dluz,
