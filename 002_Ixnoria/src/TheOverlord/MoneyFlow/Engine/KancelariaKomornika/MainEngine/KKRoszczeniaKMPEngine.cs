@@ -93,7 +93,7 @@ namespace Ixnoria.TheOverlord.MoneyFlow.Engine.KancelariaKomornika.MainEngine
                 context.DataZaleglosciZUS = context.InputData.Zaleglosci.Where(x => x.Data_Zaleglosci <= context.DataPracy && x.Zaleglosci_Zus > 0).Select(x => x.Data_Zaleglosci).LastOrDefault();
 
                 context.DataZaleglosciAlimentowOprocentowanych = context.InputData.Zaleglosci.Where(x => x.Data_Zaleglosci <= context.DataPracy && x.Zaleglosci_Oprocentowane > 0).Select(x => x.Data_Zaleglosci).LastOrDefault();
-                context.DataZaleglosciAlimentowNieOprocentowanych = context.InputData.Zaleglosci.Where(x => x.Data_Zaleglosci <= context.DataPracy && x.Zaleglosci_Oprocentowane > 0).Select(x => x.Data_Zaleglosci).LastOrDefault();
+                context.DataZaleglosciAlimentowNieOprocentowanych = context.InputData.Zaleglosci.Where(x => x.Data_Zaleglosci <= context.DataPracy && x.Zaleglosci_Nieoprocentowane > 0).Select(x => x.Data_Zaleglosci).LastOrDefault();
             }
 
             _logManager.Log("Wyliczam wysokość należności za UWW");
