@@ -28,22 +28,24 @@ namespace Ixnoria.TheOverlord.DAL.KSQL.KSQLModelsSkandok
             = typeof(SkanowaneDokumenty);
 
         /// <summary>
-        /// The command text is the constant's own name with the underscores removed,
-        /// "INSERTSKANDOKSELECTID", and the factory appends the provider ending to it.
+        /// The command text is the table's INSERT with the values as parameters, named as
+        /// KSQLContextSkandok maps the columns; the factory appends the provider ending to it.
         /// </summary>
         private static readonly string INSERT_SKANDOK_SELECT_ID
-            = nameof(INSERT_SKANDOK_SELECT_ID).Replace("_", "");
+            = "INSERT INTO \"OpisSkanDok\" (\"IdSkanDok\", \"NrStrony\", \"Rys\", \"Szer\", \"Wys\", \"Format\", \"NazwaPliku\", \"Rozmiar\", \"UUID\", \"DataMod\") "
+            + "VALUES (@id_skandok, @nrstrony, @rys, @szer, @wys, @format, @nazwapliku, @rozmiar, @uuid, @datamod)";
         private static readonly string INSERT_SKANOWANE_DOKUMENTY_SELECT_ID
-            = nameof(INSERT_SKANOWANE_DOKUMENTY_SELECT_ID).Replace("_", "");
+            = "INSERT INTO \"SkanowaneDokumenty\" (\"IdWlas\", \"Typ\", \"Nazwa\", \"DataDok\", \"DataSkan\", \"SprSygn\", \"FormatObrazu\", \"IdPracownika\", \"Kod\") "
+            + "VALUES (@idwlas, @typ, @nazwa, @datadok, @dataskan, @sprsygn, @formatobrazu, @idpracownika, @kod)";
 
         /// <summary>
-        /// This evaluates to " RETURNING id ; ", so a PostgreSQL insert returns its new id as a
+        /// This evaluates to " RETURNING "ID" ; ", so a PostgreSQL insert returns its new id as a
         /// scalar.
         /// </summary>
         private static readonly string ENDING_POSTGRES =
-            " RETURNING "
-            + nameof(KSQLModelsSkandok.OpisSkanDok.ID).ToLower()
-            + " ; ";
+            " RETURNING \""
+            + nameof(KSQLModelsSkandok.OpisSkanDok.ID)
+            + "\" ; ";
 
         // this differs from above because this is SQL Server ending phrase.
         private static readonly string ENDING_MSSQL =
