@@ -53,7 +53,7 @@ namespace Ixnoria.TheOverlord.Basics.Processing.KomornikSQL
                 Referendarz = tytul.Referendarz == 1,
                 IsWykonany = tytul.Wykonany == 1,
                 PrzeliczanieWalutWgNBP = tytul.PrzeliczanieWalut == 1,
-                TylkoWalutaObca = tytul.PrzeliczanieWalut == 1
+                TylkoWalutaObca = tytul.TylkoWaluta == 1
             };
 
             return result;
