@@ -28,7 +28,7 @@ internal class DokumentySkanowaneConfiguration : IContextConfiguration<Dokumenty
       .HasColumnType("TIMESTAMP WITHOUT TIME ZONE")
       .HasColumnName("datawplywu");
     // Column names are lowercase and must match the table spelling exactly.
-    entityBuilder.Property(d => d.NazwaPliku).HasColumnName("nazwaplliku");
+    entityBuilder.Property(d => d.NazwaPliku).HasColumnName("nazwapliku");
     entityBuilder.Property(i => i.IdSkan).HasColumnName("idskan");
     entityBuilder.Property(i => i.IdSprawy).HasColumnName("idsprawy");
     // Descriptions longer than 2048 characters exceed the column limit.
