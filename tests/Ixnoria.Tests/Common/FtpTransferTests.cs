@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Ixnoria.Common.Ixnoria.Ftp;
 using Ixnoria.Common.Ixnoria.Ftp.Public;
 using Ixnoria.Common.Ixnoria.Ftp.Public.Data;
+using Ixnoria.Common.Ixnoria.Ftp.Public.VersionDirNameProviders;
 using Ixnoria.Common.Log;
 using Ixnoria.Common.Log.Ixnoria;
 using Ixnoria.Utils;
@@ -42,6 +43,14 @@ namespace Ixnoria.Tests.Common
 			Assert.Equal(99, licence.StanowiskaCount);
 			Assert.Equal(new DateTime(2020, 1, 31), licence.ExpirationDate);
 			Assert.Equal(ELicenseStatus.NoLicense, FtpLicenseDownloader.Default.DownloadLicense("Komornik", "Nowak", DateTime.Today).Status);
+		}
+
+		[Fact]
+		public void DowngradePolicyThatNeitherRootServesIsAnErrorNotARefusal()
+		{
+			// No policy is published: the current root fails, the old catalogue is tried, and both errors come back.
+			var error = Assert.Throws<AggregateException>(() => FtpAppVersionDownloader.Default.AllowDowngrade(new EpuVersionDirNameProvider()));
+			Assert.Equal(2, error.InnerExceptions.Count);
 		}
 
 		[Fact]

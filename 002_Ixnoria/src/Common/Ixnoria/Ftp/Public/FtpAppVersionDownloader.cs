@@ -138,8 +138,9 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
         }
 
         /// <summary>
-        /// Returns true only when a policy file reads "allow"; a "deny", a missing or unreadable
-        /// file, or any other text gives false.
+        /// Returns true only when a policy file reads "allow"; a "deny" or any other text gives
+        /// false. A missing or unreadable shared policy on the current root is looked up in the old
+        /// catalogue, and throws when it cannot be read there either.
         /// </summary>
         public bool AllowDowngrade(IVersionDirNameProvider catalogNameProvider, string personalizedCatalog = null)
         {
@@ -170,7 +171,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
 
                     if (!allowed.HasValue)
                     {
-                        allowed = AllowDowngradeInternal(defaultPath);
+                        allowed = AllowDowngradeInternal(defaultPath, true);
                     }
 
                     return allowed == true;
@@ -190,7 +191,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
             }
         }
 
-        private bool? AllowDowngradeInternal(string path)
+        private bool? AllowDowngradeInternal(string path, bool throwOnError = false)
         {
             try
             {
@@ -208,7 +209,7 @@ namespace Ixnoria.Common.Ixnoria.Ftp.Public
                     return false;
                 }
             }
-            catch
+            catch when (!throwOnError)
             {
             }
 
