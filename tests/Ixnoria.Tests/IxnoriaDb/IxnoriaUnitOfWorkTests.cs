@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Ixnoria.Common.DAL.Models.EPU;
 using Ixnoria.Common.DAL.Models.Launcher;
 using Ixnoria.Common.DAL.Models.Ognivo;
 using Ixnoria.Common.Ixnoria.DAL.Contexts;
@@ -86,5 +87,15 @@ public class IxnoriaUnitOfWorkTests : IClassFixture<IxnoriaPostgresDatabase>
         {
             Assert.Single(unitOfWork.GetByPredicate<OgnivoRachunekBankowy>(x => x.NrRachunku == account));
         }
+    }
+
+    [Fact]
+    public void EPU_unit_of_work_saves_an_annotation_without_a_description()
+    {
+        using var unitOfWork = new EPUUnitOfWork(_factory.CreateContext(_database.Data));
+        unitOfWork.AdnotacjeRepository.Insert(new Adnotacje { ExtSprawaId = 5, SygnaturaSprawy = "KM 5/26", KodKlauzuli = "A", DataCzynnosci = DateTime.UtcNow, DataOdnotowania = DateTime.UtcNow, DataDodania = DateTime.UtcNow });
+        unitOfWork.Save();
+
+        Assert.Null(unitOfWork.AdnotacjeRepository.Get(x => x.ExtSprawaId == 5, tracking: false).Single().Opis);
     }
 }

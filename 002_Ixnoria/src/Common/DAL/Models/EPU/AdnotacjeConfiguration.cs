@@ -4,8 +4,8 @@ using Ixnoria.Common.Shared.Abstractions.Enums;
 namespace Ixnoria.Common.DAL.Models.EPU
 {
 	/// <summary>
-	/// EF Core mapping for Adnotacje: every mapped column is required, and the four enum properties
-	/// are stored as their int values.
+	/// EF Core mapping for Adnotacje: every mapped column except the optional Opis is required, and
+	/// the four enum properties are stored as their int values.
 	/// </summary>
 	public class AdnotacjeConfiguration : IEntityTypeConfiguration<Adnotacje>
 	{
@@ -23,7 +23,7 @@ namespace Ixnoria.Common.DAL.Models.EPU
 			// below.
 			builder.Property((Adnotacje adnotacja) => adnotacja.RodzajCzynnosciId).IsRequired(true).HasConversion((ERodzajCzynnosciAdnotacji e) => (int)e, (int x) => (ERodzajCzynnosciAdnotacji)x);
 			builder.Property(adnotacja => adnotacja.Kwota).IsRequired(true);
-			builder.Property(adnotacja => adnotacja.Opis).IsRequired(true);
+			builder.Property(adnotacja => adnotacja.Opis).IsRequired(false);
 			builder.Property((Adnotacje adnotacja) => adnotacja.SposobZakonczeniaId).IsRequired(true).HasConversion((ESposobZakonczeniaSprawy e) => (int)e, (int x) => (ESposobZakonczeniaSprawy)x);
 			builder.Property(adnotacja => adnotacja.KodKlauzuli).IsRequired(true);
 			builder.Property((Adnotacje adnotacja) => adnotacja.StanSprawyId).IsRequired(true).HasConversion((EStanSprawy e) => (int)e, (int x) => (EStanSprawy)x);
