@@ -162,8 +162,9 @@ namespace Ixnoria.Common.GUI.Controls.ListWithDetails
                 CurrentElement = newElement;
                 _currentElementChanged?.Invoke(newElement);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.LogError(ex);
             }
             finally
             {
