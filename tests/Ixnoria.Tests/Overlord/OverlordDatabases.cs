@@ -51,7 +51,9 @@ namespace Ixnoria.Tests.Overlord
 				"INSERT INTO banki (\"nr rozliczeniowy\", \"nazwa banku\", \"skrot nazwy banku\", miejscowosc) VALUES ('10201026', 'Bank KK', 'BKK', 'Lodz');" +
 				Tables(typeof(KK.DomainEntities.Sprawy), typeof(KK.DomainEntities.Czynnosci), typeof(KK.DomainEntities.TinyDluznicy), typeof(KK.DomainEntities.Osoby),
 					typeof(KK.DomainEntities.DodatkoweDaneOsob), typeof(KK.DomainEntities.Ezajecia), typeof(KK.DomainEntities.Komornik), typeof(KK.DomainEntities.TytulyWykonawcze),
-					typeof(KK.DomainEntities.KsiegaPieniezna), typeof(KK.DomainEntities.WyplatyWierzycielowi)) +
+					typeof(KK.DomainEntities.KsiegaPieniezna), typeof(KK.DomainEntities.WyplatyWierzycielowi), typeof(KK.DomainEntities.DokumentySkanowane)) +
+				"CREATE TABLE \"pozostale informacje\" (\"id pozostala info\" serial PRIMARY KEY, waszzn text);" +
+				"INSERT INTO \"dokumenty skanowane\" (\"id dokumenty skanowane\", \"id sprawa\") VALUES (5, 2);" +
 				"CREATE TABLE \"Adnotacje\" (\"Id_adnotacja\" serial PRIMARY KEY, \"Id_sprawa\" int, \"Data_odnotowania\" timestamp, \"Data_czynnosci\" timestamp, \"Uzytkownik\" text, \"Nr_stanowiska\" smallint, \"Typ_czynnosci\" smallint, \"Opis\" text, \"Czy_wyslana\" boolean, \"Kwota\" float8, \"Paczka\" int);" +
 				"INSERT INTO sprawy (\"id sprawy\", \"typ sprawy\", \"numer sprawy\", \"rok sprawy\") VALUES (1, 1, 15, 26), (2, 1, 16, 26);" +
 				"INSERT INTO komornik (imie, nazwisko, pesel, nip) VALUES ('Jan', 'Komornik', '70010112345', '1112223344');" +

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Abstractions.Inserters;
 using Ixnoria.Overlord.Tasks;
 using Xunit;
@@ -98,6 +99,15 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand.EInsertWplataDluznikaCommandResult.Success, wplata.Result);
 			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
 			Assert.Equal(1L, _db.Scalar<long>("uds_" + _db.Kk, "SELECT count(*) FROM historia_modyfikacji_pozycji WHERE opis LIKE 'New KSP Numer:%'"));
+		}
+
+		[Fact]
+		public async Task A_ZUS_transfer_is_checked_against_the_case_of_its_scanned_document()
+		{
+			// Scanned document 5 belongs to case 2, which has no advance payment.
+			var przelew = Ok(await _db.Overlord(_db.Kk).InsertPrzelewZusCommandAsync(new ThirdPartyID { Id2 = 5 }, new DateTime(2026, 1, 9), 10m, null, "1", "Z/1", null, null, null, false));
+
+			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand.EInsertPrzelewZusCommandResult.Failure_LackOfZaliczka, przelew.Result);
 		}
 
 		[Fact]

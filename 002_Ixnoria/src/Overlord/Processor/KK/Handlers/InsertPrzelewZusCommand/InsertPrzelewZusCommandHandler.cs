@@ -66,14 +66,14 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 
 			this.Log(" ComputeKodPrzelewu");
 
-			// The case id is taken from the action identifier in the command. The resulting id is
+			// The action identifier in the command carries the scanned document's id. That id is
 			// also stored as the owner id of the charged costs in CreateAndInsertNke.
-			int idSprawy = new KKSkanZusThirdPartyID(command.IdCzynnosci).DokumentySkanowaneId;
+			int idDokumentuSkanowanego = new KKSkanZusThirdPartyID(command.IdCzynnosci).DokumentySkanowaneId;
 
 
-			// The id is an int interpolated into the SQL text. The join brings in "pozostale
+			// The case is the one the scanned document belongs to. The join brings in "pozostale
 			// informacje" columns alongside the case row. Only the first matching row is used.
-			Sprawy sprawa = ( await contextMain.QueryAsync<Sprawy>($"SELECT * FROM sprawy LEFT JOIN \"pozostale informacje\" ON (sprawy.\"id pozostala info\" = \"pozostale informacje\".\"id pozostala info\") WHERE sprawy.\"id sprawy\" = {idSprawy}") ).FirstOrDefault();
+			Sprawy sprawa = ( await contextMain.QueryAsync<Sprawy>("SELECT * FROM sprawy LEFT JOIN \"pozostale informacje\" ON (sprawy.\"id pozostala informacja\" = \"pozostale informacje\".\"id pozostala info\") WHERE sprawy.\"id sprawy\" = (SELECT \"id sprawa\" FROM \"dokumenty skanowane\" WHERE \"id dokumenty skanowane\" = @IdDokumentuSkanowanego)", new { IdDokumentuSkanowanego = idDokumentuSkanowanego }) ).FirstOrDefault();
 
 			if (sprawa == null)
 			{
@@ -175,7 +175,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 
 			this.Log(" Inserting NaliczoneKosztyEgzekucji and PobraneKosztyEgzekucji ...");
 
-			NaliczoneKosztyEgzekucji nkePrzelew = await CreateAndInsertNke(command, sprawa.IdSprawy, idSprawy, kwotyPrzelewu.KwotaPrzelewu, mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, kodPrzelewu, ksp);
+			NaliczoneKosztyEgzekucji nkePrzelew = await CreateAndInsertNke(command, sprawa.IdSprawy, idDokumentuSkanowanego, kwotyPrzelewu.KwotaPrzelewu, mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, kodPrzelewu, ksp);
 
 			this.Log(" Inserting PobraneKosztyEgzekucji");
 
@@ -192,7 +192,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 
 				this.Log("Backoffice - wysyłamy do urzedu pocztowego\nbez dodatkowej adnotacji o oplacie\n(Komornik zawsze płaci)");
 
-				NaliczoneKosztyEgzekucji nkeOplata = await CreateAndInsertNke(command, sprawa.IdSprawy, idSprawy, kwotyPrzelewu.OplataZaPrzelew, mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, kodOplaty, ksiegaZPobraniemOplaty);
+				NaliczoneKosztyEgzekucji nkeOplata = await CreateAndInsertNke(command, sprawa.IdSprawy, idDokumentuSkanowanego, kwotyPrzelewu.OplataZaPrzelew, mainDbVersion, now, contextMain, historyTransaction, addHistoryActions, sprawa, kodOplaty, ksiegaZPobraniemOplaty);
 
 				if (!isPlatnoscPrzelewuZPobraneOplatyPrzezZus)
 				{
@@ -235,7 +235,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 
 
 		/// <summary>
-		/// Returns the highest "nr pozycji" booked in the given year plus one. Example: the highest
+		/// Returns the highest "numer ksiegi" booked in the given year plus one. Example: the highest
 		/// is 41, so 42 is returned. If no row exists, MAX yields NULL, that value is filtered out,
 		/// and 1 is returned.
 		/// </summary>
@@ -256,9 +256,9 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 		private static string GetRawQuery_HighestNumerKsiegiPienieznej(int rokKsiegi)
 		{
 			return $@"
-			SELECT MAX(""nr pozycji"")
+			SELECT MAX(""numer ksiegi"")
 			FROM ""ksiega pieniezna""
-			WHERE rok = {rokKsiegi}
+			WHERE ""rok ksiegi"" = {rokKsiegi}
 		";
 		}
 
