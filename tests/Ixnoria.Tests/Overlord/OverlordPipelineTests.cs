@@ -50,6 +50,14 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(new[] { $"1 {typ} 15/26", $"2 {typ} 16/26" }, sprawy.OrderBy(s => s.Id).Select(s => s.Id + " " + s.SygnaturaSprawy));
 		}
 
+		[Fact]
+		public async Task A_KSQL_case_found_by_its_signature_comes_with_its_debtors()
+		{
+			var sprawa = Ok(await _db.Overlord(_db.Ksql).GetSmartCaseBySignatureQueryAsync(Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy.Create(Ixnoria.Common.Shared.Abstractions.Enums.ETypSprawy.Kms, 15, 2026)));
+
+			Assert.Equal(new[] { "Adam", "Zenon" }, sprawa.Debtors.Select(d => d.Nazwa1).OrderBy(n => n));
+		}
+
 		[Theory, MemberData(nameof(Systems))]
 		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{

@@ -19,11 +19,12 @@ using SygnaturaSprawy = Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Sygnatur
 namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 {
     /// <summary>
-    /// Lists the tables this handler reads; both queries touch only "sprawa".
+    /// Lists the tables this handler reads: the case from "sprawa", its debtors from "dluznik"
+    /// and "uczestnik".
     /// </summary>
     [UsedTables(new[]
     {
-        "sprawa"
+        "sprawa", "dluznik", "uczestnik"
     })]
     internal class GetSmartCaseBySignatureQueryHandler :
         KSQLQueryTaskHandlerBase<GetSmartCaseBySignatureQuery, ISmartCase>
@@ -52,7 +53,7 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
             // the type is the raw code from GetTypeOfCase, and number and year come from the query
             // signature.
             var sqlGetCase = string.Format(
-                @"SELECT * FROM public.""sprawa"" WHERE ""typsprawy"" = {0} AND ""numersprawy"" = {1} AND ""rok2"" = {2}",
+                @"SELECT * FROM public.""sprawa"" WHERE ""typ_sprawy"" = {0} AND ""nr_sprawy"" = {1} AND ""rok_sprawy"" = {2}",
                 typSprawy, numerSprawy, rokSprawy);
 
             var result_caseRaw = await contextKSQL.QueryAsync(sqlGetCase, null);
@@ -71,21 +72,22 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
 
             var case_state = new StatusSprawy
             {
-                StanGlownySprawy_FromDB = StanSprawyConverter.Convert((int)caseRawSingle.Stanglownysprawy),
-                StanDodatkowySprawy_FromDB = StanSprawyConverter.Convert((int)caseRawSingle.Standodatkowysprawy)
+                StanGlownySprawy_FromDB = StanSprawyConverter.Convert((int?)caseRawSingle.stan_aktualny),
+                StanDodatkowySprawy_FromDB = StanSprawyConverter.Convert((int?)caseRawSingle.stan_dodatkowy)
             };
             var caseState = case_state.StanAktualnySprawy_FromDB;
 
-            SygnaturaSprawy case_ = GetKSQLSygnatura((int)caseRawSingle.ident, (int)caseRawSingle.Typsprawy, (int)caseRawSingle.Numersprawy,
-                (int)caseRawSingle.Rok2,
-                caseRawSingle.Litera);
+            SygnaturaSprawy case_ = GetKSQLSygnatura((int)caseRawSingle.ident, (int)caseRawSingle.typ_sprawy, (int)caseRawSingle.nr_sprawy,
+                (int)caseRawSingle.rok_sprawy,
+                caseRawSingle.litera);
             var caseId = case_.Ident;
 
-            // The second query reads the same table by the chosen row's ident, and each returned
-            // row becomes one debtor; a case with several debtor rows yields several entries.
-            var seq = $@"SELECT * FROM public.""sprawa"" WHERE ""ident"" = {caseId}";
+            // The second query reads the debtors of the chosen case with their participant rows,
+            // and each returned row becomes one debtor.
+            var seq = @"SELECT d.ident AS id_dluznika, d.id_uczestnika, u.nazwa_1, u.nazwa_2, u.nazwa_3, u.pesel, u.nip, u.regon, u.email, u.telefon
+                FROM dluznik d JOIN uczestnik u ON u.ident = d.id_uczestnika WHERE d.id_sprawy = @IdSprawy";
 
-            var result_debtorsRaw = await contextKSQL.QueryAsync(seq, null);
+            var result_debtorsRaw = await contextKSQL.QueryAsync(seq, new { IdSprawy = caseId });
             var debtorsRaw = result_debtorsRaw;
             
             var debtors = new List<SmartDebtor>();
@@ -94,16 +96,16 @@ namespace Ixnoria.Overlord.Processor.KSQL.Handlers
                 debtors.Add(
                     new SmartDebtor
                     {
-                        IdDluznika = (int)debtor.IdDluznika,
-                        IdOsobyUczestnika = (int)debtor.idosuczestnika,
-                        Nazwa1 = (string)debtor.Nazwa1,
-                        Nazwa2 = (string)debtor.Nazwa2,
-                        Nazwa3 = (string)debtor.Nazwa3,
-                        PESEL = (string)debtor.PESEL,
-                        NIP = (string)debtor.NIP,
-                        REGON = (string)debtor.REGON,
-                        Email = (string)debtor.Email,
-                        PhoneNumber = (string)debtor.NrTelefonu
+                        IdDluznika = (int)debtor.id_dluznika,
+                        IdOsobyUczestnika = (int)debtor.id_uczestnika,
+                        Nazwa1 = (string)debtor.nazwa_1,
+                        Nazwa2 = (string)debtor.nazwa_2,
+                        Nazwa3 = (string)debtor.nazwa_3,
+                        PESEL = (string)debtor.pesel,
+                        NIP = (string)debtor.nip,
+                        REGON = (string)debtor.regon,
+                        Email = (string)debtor.email,
+                        PhoneNumber = (string)debtor.telefon
                     }
                 );
             }
