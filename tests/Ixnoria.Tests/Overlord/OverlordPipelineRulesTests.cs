@@ -62,6 +62,17 @@ namespace Ixnoria.Tests.Overlord
 				.Resolve<Wersje.ZadanieBezTabel, string>(new(), EHandledSystemType.KK, "2.0"));
 
 		[Fact]
+		public void A_KSQL_street_behind_a_dotted_street_marker_keeps_its_square_marker()
+		{
+			var converter = new ServiceCollection().AddOverlord(_ => null, null, null, _ => null).BuildServiceProvider()
+				.GetRequiredService<global::Ixnoria.Overlord.Processor.KSQL.Services.Interfaces.IAdresConverter>();
+
+			var adres = converter.ConvertAdres(new global::Ixnoria.Overlord.DAL.KSQL.Models.DomainEntities.Uczestnik { Ulica = "UL.PL. Wolnosci" }, true);
+
+			Assert.Equal((global::Ixnoria.Common.Shared.Abstractions.Enums.ESkrotLokacji.Plac, "Wolnosci"), (adres.SkrotLokacji, adres.Ulica));
+		}
+
+		[Fact]
 		public async Task A_database_of_neither_program_fails_the_task_before_any_handler()
 		{
 			using var db = new IxnoriaPostgresDatabase();

@@ -116,14 +116,11 @@ internal class AdresConverter : IAdresConverter
 
         ESkrotLokacji skrotLokacji;
 
-        // The checks run top to bottom and the first matching prefix wins. Any value starting with
-        // "UL." gets Brak and keeps its text unchanged, prefix included. Reordering these branches
-        // changes which type and text an input gets.
-        if (ulica.StartsWith("UL."))
-        {
-            skrotLokacji = ESkrotLokacji.Brak;
-        }
-        else if (ulica.StartsWith("Ul."))
+        // The checks run top to bottom and the first matching prefix wins. A value starting with
+        // "UL." and no square, avenue or estate marker after it gets Brak and keeps its text
+        // unchanged, prefix included. Reordering these branches changes which type and text an
+        // input gets.
+        if (ulica.StartsWith("Ul."))
         {
             skrotLokacji = ESkrotLokacji.Brak;
         }
@@ -192,6 +189,10 @@ internal class AdresConverter : IAdresConverter
         {
             ulica = ulica.Replace("UL.os.", string.Empty);
             skrotLokacji = ESkrotLokacji.Osiedle;
+        }
+        else if (ulica.StartsWith("UL."))
+        {
+            skrotLokacji = ESkrotLokacji.Brak;
         }
         else
         {
