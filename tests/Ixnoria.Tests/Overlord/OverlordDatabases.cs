@@ -36,6 +36,7 @@ namespace Ixnoria.Tests.Overlord
 		public readonly string Kk = "ovl_kk_2026_" + Guid.NewGuid().ToString("N");
 		public readonly string Ksql = "ovl_ksql_" + Guid.NewGuid().ToString("N");
 		private readonly IxnoriaPostgresDatabase _ixnoria = new IxnoriaPostgresDatabase();
+		public string Ixnoria => _ixnoria.Data.Database;
 
 		public OverlordDatabases()
 		{

@@ -97,6 +97,9 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal("VI Nc-e 1/26", kk
 				? _db.Scalar<string>(_db.Kk, "SELECT \"sygnatura akt\" FROM \"tytuly wykonawcze\" WHERE kod_klauzuli = 'ABC123' AND \"id sprawa\" = 1")
 				: _db.Scalar<string>(_db.Ksql, "SELECT t.sygnatura_tytulu FROM tytul t JOIN uwzg_tytul u ON u.id_tytulu = t.ident WHERE t.esad_kod_klauzuli = 'ABC123' AND u.id_sprawy = 1"));
+			// The title's history entry links no other record.
+			if (kk)
+				Assert.Equal(1L, _db.Scalar<long>(_db.Ixnoria, "SELECT count(*) FROM his.\"WstawienieRekordu\" r JOIN his.\"ExtTabela\" t ON t.\"Id\" = r.\"ExtTableId\" WHERE t.nazwa = 'tytuly wykonawcze' AND r.\"ForeignKeyId\" IS NULL"));
 		}
 
 		[Fact]

@@ -74,7 +74,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers
                 tytul.IdTytuly = await context2.InsertAsync(tytul);
 
                 await ht.AddHistoryRecordInsertAsync(tytul, mainDbVersion, $"{Description} {tytul.KodKlauzuli}",
-                    DateTime.Now, sygnaturaSprawy, EKkHistoryTypModyfikacji.Inne, null, tytul.IdTytuly);
+                    DateTime.Now, sygnaturaSprawy, EKkHistoryTypModyfikacji.Inne);
                 // Nothing is persisted until this call; an exception earlier leaves both databases
                 // unchanged when the scope is disposed.
                 await context.CommitAllTransactionsAsync(); 
