@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Ixnoria.Overlord.Abstractions.Identifiers;
 using Ixnoria.Overlord.Abstractions.Inserters;
 using Ixnoria.Overlord.Tasks;
 using Xunit;
@@ -49,6 +50,14 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(new[] { $"1 {typ} 15/26", $"2 {typ} 16/26" }, sprawy.OrderBy(s => s.Id).Select(s => s.Id + " " + s.SygnaturaSprawy));
 		}
 
+		[Fact]
+		public async Task A_KSQL_case_found_by_its_signature_comes_with_its_debtors()
+		{
+			var sprawa = Ok(await _db.Overlord(_db.Ksql).GetSmartCaseBySignatureQueryAsync(Ixnoria.Common.Shared.DataContainers.SygnaturaSprawy.Create(Ixnoria.Common.Shared.Abstractions.Enums.ETypSprawy.Kms, 15, 2026)));
+
+			Assert.Equal(new[] { "Adam", "Zenon" }, sprawa.Debtors.Select(d => d.Nazwa1).OrderBy(n => n));
+		}
+
 		[Theory, MemberData(nameof(Systems))]
 		public async Task Debtors_of_a_case_are_paged_in_order_and_compared_with_outside_ones(bool kk)
 		{
@@ -88,6 +97,9 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal("VI Nc-e 1/26", kk
 				? _db.Scalar<string>(_db.Kk, "SELECT \"sygnatura akt\" FROM \"tytuly wykonawcze\" WHERE kod_klauzuli = 'ABC123' AND \"id sprawa\" = 1")
 				: _db.Scalar<string>(_db.Ksql, "SELECT t.sygnatura_tytulu FROM tytul t JOIN uwzg_tytul u ON u.id_tytulu = t.ident WHERE t.esad_kod_klauzuli = 'ABC123' AND u.id_sprawy = 1"));
+			// The title's history entry links no other record.
+			if (kk)
+				Assert.Equal(1L, _db.Scalar<long>(_db.Ixnoria, "SELECT count(*) FROM his.\"WstawienieRekordu\" r JOIN his.\"ExtTabela\" t ON t.\"Id\" = r.\"ExtTableId\" WHERE t.nazwa = 'tytuly wykonawcze' AND r.\"ForeignKeyId\" IS NULL"));
 		}
 
 		[Fact]
@@ -98,6 +110,15 @@ namespace Ixnoria.Tests.Overlord
 			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertWplataDluznikaCommand.EInsertWplataDluznikaCommandResult.Success, wplata.Result);
 			Assert.Equal(1L, _db.Scalar<long>(_db.Kk, "SELECT count(*) FROM \"ksiega pieniezna\" WHERE \"id ksiega pieniezna\" = " + wplata.IdKsp));
 			Assert.Equal(1L, _db.Scalar<long>("uds_" + _db.Kk, "SELECT count(*) FROM historia_modyfikacji_pozycji WHERE opis LIKE 'New KSP Numer:%'"));
+		}
+
+		[Fact]
+		public async Task A_ZUS_transfer_is_checked_against_the_case_of_its_scanned_document()
+		{
+			// Scanned document 5 belongs to case 2, which has no advance payment.
+			var przelew = Ok(await _db.Overlord(_db.Kk).InsertPrzelewZusCommandAsync(new ThirdPartyID { Id2 = 5 }, new DateTime(2026, 1, 9), 10m, null, "1", "Z/1", null, null, null, false));
+
+			Assert.Equal(Ixnoria.Overlord.Abstractions.InsertPrzelewZusCommand.EInsertPrzelewZusCommandResult.Failure_LackOfZaliczka, przelew.Result);
 		}
 
 		[Fact]
