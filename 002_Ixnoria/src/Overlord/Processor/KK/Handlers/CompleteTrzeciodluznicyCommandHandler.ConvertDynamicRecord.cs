@@ -33,10 +33,10 @@ Regon = record.regon,
 },
 AdresTymczasowy = new Ixnoria.Overlord.Abstractions.CompleteTrzeciodluznicyCommand.AdresDto
 {
-    Miejscowosc = record.miejscowosc_tymczasowy,
-    Ulica = record.ulica_tymczasowy,
-    KodPocztowy = record.kod_pocztowy_tymczasowy,
-    NumerBudynkuLokalu = record.numer_budynku_lokalu_tymczasowy
+    Miejscowosc = record.miejscowosc,
+    Ulica = record.ulica,
+    KodPocztowy = record.kod_pocztowy,
+    NumerBudynkuLokalu = record.numer_budynku_lokalu
 }
         };
         // Drops the addresses that came back empty.
