@@ -699,7 +699,7 @@ namespace Ixnoria.Overlord.Processor.KK.Handlers.InsertPrzelewZusCommand
 				OdbiorcaNumer = odbiorcaPrzelewuInfo.Adres.NumerBudynkuLokalu,
 				OdbiorcaMiejscowosc = odbiorcaPrzelewuInfo.Adres.Miejscowosc,
 				OdbiorcaKod = odbiorcaPrzelewuInfo.Adres.KodPocztowy,
-				OdbiorcaPoczta = odbiorcaPrzelewuInfo.Adres.KodPocztowy,
+				OdbiorcaPoczta = odbiorcaPrzelewuInfo.Adres.Miejscowosc,
 
 				OdbiorcaBankNazwa = odbiorcaPrzelewuInfo.BankInfo.NazwaBanku,
 				OdbiorcaBankLokacja = 1,
