@@ -23,6 +23,7 @@ namespace Ixnoria.Common.GUI.Controls.ListWithDetails
         private ProgressViewModel _progressViewModel;
         private bool _isExecuting;
         private ListWithDetailsElementViewModel _currentElement;
+        private readonly object _clickLock = new object();
 
         public event Action<(ListWithDetailsElementViewModel? lastElement, ListWithDetailsElementViewModel? newlyClickedElement)> CurrentElementChanging
         {
@@ -144,16 +145,21 @@ namespace Ixnoria.Common.GUI.Controls.ListWithDetails
 
         private void OnElementClicked(ListWithDetailsElementViewModel newElement)
         {
-            try
+            // Clicks that arrive while a switch is in progress are dropped, not queued. Handlers run on
+            // thread-pool threads, so the check and the set are one step, and a dropped click leaves
+            // the flag to the switch that set it.
+            lock (_clickLock)
             {
-                // Clicks that arrive while a switch is in progress are dropped, not queued.
                 if (IsExecuting)
                 {
                     return;
                 }
 
                 IsExecuting = true;
+            }
 
+            try
+            {
                 /// Because especially Custom ViewModels can submit changes at any time (like SaveChanges), we need to give an option to do something before current element changes.
                 _currentElementChanging?.Invoke((_currentElement, newElement));
 
