@@ -75,6 +75,9 @@ namespace Ixnoria.Tests.Common
 				var day = supplier.DateTimeString;
 				Assert.Equal(new[] { day + "_part.txt", day + "_part2_part.txt", day + "_part3_part.txt" }, paths);
 				Assert.True(File.Exists(Path.Combine(directory, day + "_part1_part.txt")));
+				// A folder that isn't made yet holds no parts; the writer makes it when it opens the file.
+				var newFolder = Path.Combine(directory, "nowy");
+				Assert.Equal(Path.Combine(newFolder, day + "_part.txt"), new DateTimeFilePathSupplier(".txt", newFolder).GetFilePath());
 			}
 			finally
 			{

@@ -56,7 +56,12 @@ public class DateTimeFilePathSupplier : IFilePathSupplier
 
     private void BuildFilePath()
     {
-        var partedPaths = System.IO.Directory.GetFiles(Directory, _partedPathSearchPattern);
+        // A folder that doesn't exist yet holds no parts (the writer creates it), and no folder means
+        // the working one.
+        var searchDirectory = Directory == "" ? "." : Directory;
+        var partedPaths = System.IO.Directory.Exists(searchDirectory)
+            ? System.IO.Directory.GetFiles(searchDirectory, _partedPathSearchPattern)
+            : Array.Empty<string>();
 
         if (partedPaths.Any())
         {
