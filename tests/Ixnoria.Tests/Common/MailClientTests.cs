@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using Ixnoria.Common.Mail;
 using Ixnoria.Common.Mail.Configuration;
+using Ixnoria.Common.Mail.Internal;
 using MailKit;
 using MailKit.Net.Imap;
 using MailKit.Search;
@@ -47,6 +48,13 @@ namespace Ixnoria.Tests.Common
 
 			using var wrong = Client("zle-haslo");
 			Assert.Equal(MailResultEnum.FailedToAuth, wrong.TestConnection(ProtocolEnum.IMAP));
+		}
+
+		[Fact]
+		public void ASendersMessageComesFromItsAddressNotItsLoginAccount()
+		{
+			var message = new MailDataConfigurator(ESender.ListonoszIxnoria).CreateNewMessage(new[] { new EmailData(User, "Kancelaria") }, Array.Empty<EmailData>(), "Temat", "Treść");
+			Assert.Equal("postman@mailer.example", Assert.IsType<MimeKit.MailboxAddress>(Assert.Single(message.GetMessage().From)).Address);
 		}
 
 		[Fact]

@@ -14,10 +14,10 @@ namespace Ixnoria.Common.Mail.Internal
 
         public MailDataConfigurator(ESender sender)
         {
-            // Every field is copied once at construction. The Email value is used both as the From
-            // address and as the login user name.
+            // Every field is copied once at construction. The SenderMailName value is the From
+            // address and the Email value is the login user name.
             _senderServer = sender.GetMailAddress().Server;
-            _senderMail = sender.GetMailAddress().Email;
+            _senderMail = sender.GetMailAddress().SenderMailName;
             _senderName = sender.GetMailAddress().Name;
             _senderUserName = sender.GetMailAddress().Email;
             _senderPassword = sender.GetMailAddress().Password;
