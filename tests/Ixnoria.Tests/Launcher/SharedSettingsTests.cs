@@ -118,6 +118,8 @@ namespace Ixnoria.Tests.Launcher
 			var stored = _servers.Application.Store.Last("organizationSettings", x => x.Value<string>("Name") == "BazaIxnoria").Value<string>("Value");
 			Assert.DoesNotContain(_database.Data.Database, stored);
 			Assert.Equal(database, await organization.GetSettingAsync<DatabaseConfiguration>("BazaIxnoria", true));
+			// A read that fails (the server serves no such path) is an error, not a setting the office doesn't have.
+			await Assert.ThrowsAnyAsync<Exception>(() => organization.GetSettingAsync<DatabaseConfiguration>("Baza/Ixnoria", true));
 		}
 
 		[Fact]

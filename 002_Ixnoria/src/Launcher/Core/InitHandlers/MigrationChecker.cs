@@ -115,7 +115,7 @@ namespace Ixnoria.Launcher.Core.InitHandlers
             // the server has none the local one is published.
             if (_accessTokenAuthorizer.IsAuthorized)
             {
-                var connectionFromServer = await GetConnectionFromServer();
+                var connectionFromServer = await GetConnectionFromServer(_dbConfiguration.DatabaseConfiguration);
 
                 if (connectionFromServer == null)
                 {
@@ -123,8 +123,8 @@ namespace Ixnoria.Launcher.Core.InitHandlers
                 }
                 else
                 {
-                    // The local configuration is published only when the server returns null;
-                    // errors while fetching also come back as null, so they lead to an upload too.
+                    // The local configuration is published only when the server has none; a failed
+                    // read gives the local one back, so nothing is replaced or published.
                     if (!connectionFromServer.Equals(_dbConfiguration.DatabaseConfiguration))
                         SetAndSaveDatabaseConfiguration(connectionFromServer);
                 }
@@ -201,10 +201,9 @@ namespace Ixnoria.Launcher.Core.InitHandlers
         }
 
         /// <summary>
-        /// Returns null both when the server has no setting and when the request throws; callers
-        /// cannot tell these apart.
+        /// Returns null when the server has no setting, and valueOnError when the request fails.
         /// </summary>
-        private async Task<DatabaseConfiguration> GetConnectionFromServer()
+        private async Task<DatabaseConfiguration> GetConnectionFromServer(DatabaseConfiguration valueOnError = null)
         {
             try
             {
@@ -218,7 +217,7 @@ namespace Ixnoria.Launcher.Core.InitHandlers
             catch (Exception ex)
             {
                 this.LogError(ex: ex);
-                return null;
+                return valueOnError;
             }
         }
     }

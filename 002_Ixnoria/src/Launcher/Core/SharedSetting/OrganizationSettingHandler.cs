@@ -65,7 +65,10 @@ namespace Ixnoria.Launcher.Core.SharedSetting
         /// <param name="isEncoded">Ustaw na true, gdy oczekiwana wartość zawiera dane wrażliwe</param>
         public async Task<T> GetSettingAsync<T>(string name, bool isEncoded = false)
         {
-            var setting = (await _getOrganizationSettingRequest.GetOrganizationSettingAsync(name)).GetDataOrDefault();
+            var response = await _getOrganizationSettingRequest.GetOrganizationSettingAsync(name);
+            // A failed request throws, so it is not taken for a setting the server doesn't have.
+            response.ThrowIfFailure();
+            var setting = response.GetDataOrDefault();
 
             // An unknown setting yields default(T), e.g. null for reference types and 0 for int.
             if (setting == null)
