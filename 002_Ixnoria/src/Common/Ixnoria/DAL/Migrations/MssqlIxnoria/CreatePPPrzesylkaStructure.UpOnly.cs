@@ -51,7 +51,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 {
                     idKonektora = table.Column<short>(type: "smallint", nullable: false),
                     Nazwa = table.Column<string>(type: "text", nullable: false),
-                    Adres = table.Column<string>(type: "text", nullable: false),
+                    Adres = table.Column<string>(type: "nvarchar(450)", nullable: false),
                     Uzytkownik = table.Column<string>(type: "text", nullable: false),
                     Haslo = table.Column<string>(type: "text", nullable: false),
                     Klient = table.Column<string>(type: "text", nullable: true)
