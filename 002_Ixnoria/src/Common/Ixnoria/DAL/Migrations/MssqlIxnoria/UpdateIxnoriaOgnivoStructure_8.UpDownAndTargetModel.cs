@@ -21,17 +21,17 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    OgnivoInnerCode = table.Column<decimal>(type: "decimal(13,0)", nullable: false),
-                    FullSiteName = table.Column<string>(type: "nvarchar(256)", nullable: true),
-                    IsSiteSelected = table.Column<bool>(type: "bit", nullable: false),
-                    UserUid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    DtCreated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    DtUtcUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    Opc = table.Column<int>(type: "int", nullable: false),
-                    Ouid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    Omk = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                    DtSyncUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    IsDeleted = table.Column<bool>(type: "bit", nullable: false)
+                    OgnivoInnerCode = table.Column<decimal>(name: "ognivo_inner_code", type: "decimal(13,0)", nullable: false),
+                    FullSiteName = table.Column<string>(name: "full_site_name", type: "nvarchar(256)", nullable: true),
+                    IsSiteSelected = table.Column<bool>(name: "is_selected", type: "bit", nullable: false),
+                    UserUid = table.Column<Guid>(name: "user_kor_uid", type: "uniqueidentifier", nullable: false),
+                    DtCreated = table.Column<DateTime>(name: "dt_created", type: "datetime2(0)", nullable: false),
+                    DtUtcUpdated = table.Column<DateTime>(name: "dt_utc_updated", type: "datetime2(0)", nullable: false),
+                    Opc = table.Column<int>(name: "opc", type: "int", nullable: false),
+                    Ouid = table.Column<Guid>(name: "ouid", type: "uniqueidentifier", nullable: false),
+                    Omk = table.Column<Guid>(name: "omk", type: "uniqueidentifier", nullable: true),
+                    DtSyncUpdated = table.Column<DateTime>(name: "dt_sync_updated", type: "datetime2(0)", nullable: false),
+                    IsDeleted = table.Column<bool>(name: "is_deleted", type: "bit", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -43,18 +43,18 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    UnitKey = table.Column<string>(type: "nvarchar(100)", nullable: false),
-                    MDocId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    UnitValue = table.Column<string>(type: "nvarchar(100)", nullable: false),
-                    IsUnitSelected = table.Column<bool>(type: "bit", nullable: false),
-                    UserUid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    DtCreated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    DtUtcUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    Opc = table.Column<int>(type: "int", nullable: false),
-                    Ouid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    Omk = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                    DtSyncUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    IsDeleted = table.Column<bool>(type: "bit", nullable: false)
+                    UnitKey = table.Column<string>(name: "unit_key", type: "nvarchar(100)", nullable: false),
+                    MDocId = table.Column<Guid>(name: "m_doc_id", type: "uniqueidentifier", nullable: false),
+                    UnitValue = table.Column<string>(name: "unit_value", type: "nvarchar(100)", nullable: false),
+                    IsUnitSelected = table.Column<bool>(name: "is_selected", type: "bit", nullable: false),
+                    UserUid = table.Column<Guid>(name: "user_kor_uid", type: "uniqueidentifier", nullable: false),
+                    DtCreated = table.Column<DateTime>(name: "dt_created", type: "datetime2(0)", nullable: false),
+                    DtUtcUpdated = table.Column<DateTime>(name: "dt_utc_updated", type: "datetime2(0)", nullable: false),
+                    Opc = table.Column<int>(name: "opc", type: "int", nullable: false),
+                    Ouid = table.Column<Guid>(name: "ouid", type: "uniqueidentifier", nullable: false),
+                    Omk = table.Column<Guid>(name: "omk", type: "uniqueidentifier", nullable: true),
+                    DtSyncUpdated = table.Column<DateTime>(name: "dt_sync_updated", type: "datetime2(0)", nullable: false),
+                    IsDeleted = table.Column<bool>(name: "is_deleted", type: "bit", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -66,24 +66,24 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    MDocUid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    NodeDefUid = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    NodeDataUid = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    NodeDefType = table.Column<string>(type: "nvarchar(2048)", nullable: true),
-                    NodeDefLabel = table.Column<string>(type: "nvarchar(256)", nullable: true),
-                    NodeHierarchyId = table.Column<string>(type: "nvarchar(1024)", nullable: true),
-                    AttribName = table.Column<string>(type: "nvarchar(512)", nullable: false),
-                    AttribDataValue = table.Column<string>(type: "nvarchar(256)", nullable: true),
-                    DtSourceCreated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    IsActive = table.Column<bool>(type: "bit", nullable: false),
-                    PortalUserUid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    DtCreated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    DtUtcUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    Opc = table.Column<int>(type: "int", nullable: false),
-                    Ouid = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    Omk = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                    DtSyncUpdated = table.Column<DateTime>(type: "datetime2(0)", nullable: false),
-                    IsDeleted = table.Column<bool>(type: "bit", nullable: false)
+                    MDocUid = table.Column<Guid>(name: "m_doc_uid", type: "uniqueidentifier", nullable: false),
+                    NodeDefUid = table.Column<string>(name: "node_def_uid", type: "nvarchar(max)", nullable: true),
+                    NodeDataUid = table.Column<string>(name: "node_data_uid", type: "nvarchar(max)", nullable: true),
+                    NodeDefType = table.Column<string>(name: "node_def_type", type: "nvarchar(2048)", nullable: true),
+                    NodeDefLabel = table.Column<string>(name: "node_def_label", type: "nvarchar(256)", nullable: true),
+                    NodeHierarchyId = table.Column<string>(name: "node_hierarchy_id", type: "nvarchar(1024)", nullable: true),
+                    AttribName = table.Column<string>(name: "attrib_name", type: "nvarchar(512)", nullable: false),
+                    AttribDataValue = table.Column<string>(name: "attrib_data_value", type: "nvarchar(256)", nullable: true),
+                    DtSourceCreated = table.Column<DateTime>(name: "dt_source_created", type: "datetime2(0)", nullable: false),
+                    IsActive = table.Column<bool>(name: "is_active", type: "bit", nullable: false),
+                    PortalUserUid = table.Column<Guid>(name: "portal_user_uid", type: "uniqueidentifier", nullable: false),
+                    DtCreated = table.Column<DateTime>(name: "dt_created", type: "datetime2(0)", nullable: false),
+                    DtUtcUpdated = table.Column<DateTime>(name: "dt_utc_updated", type: "datetime2(0)", nullable: false),
+                    Opc = table.Column<int>(name: "opc", type: "int", nullable: false),
+                    Ouid = table.Column<Guid>(name: "ouid", type: "uniqueidentifier", nullable: false),
+                    Omk = table.Column<Guid>(name: "omk", type: "uniqueidentifier", nullable: true),
+                    DtSyncUpdated = table.Column<DateTime>(name: "dt_sync_updated", type: "datetime2(0)", nullable: false),
+                    IsDeleted = table.Column<bool>(name: "is_deleted", type: "bit", nullable: false)
                 },
                 constraints: table =>
                 {
