@@ -119,7 +119,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.MssqlIxnoria
                 schema: "Channels",
                 columns: table => new
                 {
-                    IxnoriaSmartSMSMessagePartDoseID = table.Column<short>(type: "smallint", nullable: false)
+                    IxnoriaSmartSMSMessagePartDoseID = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
                     IxnoriaSmartSMSMessagePrefixID = table.Column<DateTime>(type: "datetime2", nullable: false),
                     IxnoriaSmartSMSMessagePrefixTotalParts = table.Column<int>(type: "int", nullable: false),
