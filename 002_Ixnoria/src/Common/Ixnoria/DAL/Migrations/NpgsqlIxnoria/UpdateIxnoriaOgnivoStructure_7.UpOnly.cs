@@ -76,10 +76,9 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                 },
                 constraints: table =>
                 {
-                    // TABLE_ID is both the key and the foreign key to Ext_Tables below, so each
-                    // external table has at most one row here, and the row cannot exist before its
-                    // Ext_Tables row.
-                    table.PrimaryKey("ogn_Detail_Tables_PK", x => x.TABLE_ID);
+                    // The key is TABLE_ID with COLUMN_NAME, so an external table has one row here
+                    // for each of its columns, and no row can exist before its Ext_Tables row.
+                    table.PrimaryKey("ogn_Detail_Tables_PK", x => new { x.TABLE_ID, x.COLUMN_NAME });
                     // Deleting a data type cascades and removes every detail-table row that uses
                     // it.
                     table.ForeignKey(
@@ -88,7 +87,7 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
                         principalTable: "ext_DataType",
                         principalColumn: "DATA_TYPE_ID",
                         onDelete: ReferentialAction.Cascade);
-                    // Deleting an Ext_Tables row cascades and removes its row here too. The
+                    // Deleting an Ext_Tables row cascades and removes its rows here too. The
                     // principal table names are quoted identifiers in PostgreSQL, so "Ext_Tables"
                     // and "ext_DataType" must match the existing tables' casing exactly.
                     table.ForeignKey(
