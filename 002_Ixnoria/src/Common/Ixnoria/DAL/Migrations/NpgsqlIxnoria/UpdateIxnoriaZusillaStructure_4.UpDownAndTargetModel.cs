@@ -145,11 +145,11 @@ namespace Ixnoria.Common.Ixnoria.DAL.Migrations.NpgsqlIxnoria
             );
 
             migrationBuilder.DropTable(
-                name: "tak_clients_info_at"
+                name: "tak_clients_info_new_history"
             );
 
             migrationBuilder.DropTable(
-                name: "tak_clients_info_new_history"
+                name: "tak_clients_info_at"
             );
 
             // Puts back the client rows that Up deleted. Ids are long literals to match the
